@@ -1,0 +1,265 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class ActionsTerminal : ActionsF
+{
+	public FTerminalPrefab graph;
+	
+	public int niveauCmd=0;
+	
+	public ActionsTerminal(float crdX=0.0f, float crdY=0.0f, string Nfenetre="unnamed", bool LYOKOCONNECTneed=false, int sizeX=0, int sizeY=0) : base (crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
+	{
+
+	}
+	
+	public void activerEnergieStat()
+	{
+		ActionsF.energieStat.__BB_OBFUSCATOR_13(true);
+	}
+	
+	public override void initialisation( FContentPrefab fenetreGameObject )
+	{
+		// pour faire comme ds ActionsF.cs.
+		base.initialisation( fenetreGameObject );
+		
+		Debug.Log("INITIALISATION COMMANDS WINDOW");
+		
+		graph = fenetreGameObject.GetComponent<FTerminalPrefab>();
+		
+		// The command line starts empty, and the introduction ends with the game version.
+		graph.commandes.text = string.Empty;
+		
+		graph.explication.text = MSG.getSentence("commandesintro")+"\nVersion "+VarG.followTxtVersion;
+		
+	}
+	
+	public void relacherFocus()
+	{
+		// Making the field read-only and clearing GameScene.focusOn together keeps typed keys from
+		// reaching the terminal until focus is given back.
+		graph.commandes.readOnly = true;
+		graph.commandes.DeactivateInputField();
+		GameScene.focusOn = null; 
+	}
+	
+	public override void __BB_OBFUSCATOR_6()
+	{
+		ActionsF.journalVideoLorrizo.__BB_OBFUSCATOR_47("scancard");
+	}
+	
+	static Dictionary <  string, int >	paramE = new Dictionary<string, int>{
+		{"all",0},
+		{"available",1},
+		{"unavailable",2},
+		{"aolink",3},
+		{"x",4},
+		{"t",5},
+		{"y",6},
+		{"r",7},
+		{"active",8},
+		{"inactive",9}
+		};
+
+	static Dictionary <  string, int >	paramSAB = new Dictionary<string, int>{
+		{"x",0},
+		{"y",1},
+		{"unsafe",2},
+		{"safe",3},
+		{"access",4},
+		{"all",5},
+		{"available",6},
+		{"unavailable",7}
+
+		};
+	static Dictionary <  string, int >	paramRG = new Dictionary<string, int>{
+		{"x",0},
+		{"y",1},
+		{"unsafe",2},
+		{"safe",3},
+		{"unhackable",4},
+		{"hackable",5},
+		{"access",6},
+		{"all",7},
+		{"bank",8},
+		{"available",9},
+		{"unavailable",10}
+		};
+
+	static Dictionary <  string, int >	paramRGM = new Dictionary<string, int>{
+		{"x",0},
+		{"y",1},
+		{"unsafe",2},
+		{"safe",3},
+		{"access",4},
+		{"all",5},
+		{"available",6},
+		{"unavailable",7},
+		{"strongconserve",8}
+		};
+	
+	/// <summary>
+	/// These values start at 11, above every value in the x/y filter tables.
+	/// </summary>
+	static Dictionary <  string, int >	paramS = new Dictionary<string, int>{
+		{"strong",11},
+		{"medium",12},
+		{"weak",13}
+		};
+
+	static Dictionary <  string, int >	paramT = new Dictionary<string, int>{
+	{"x",0},
+	{"y",1},
+	{"unsafe",2},
+	{"safe",3},
+	{"unhackable",4},
+	{"hackable",5},
+	{"unlucky",6},
+	{"unstable",7},
+	{"access",8},
+	{"all",9},
+	{"available",10},
+	{"unavailable",11},
+	{"viruswatch",12}
+
+	};
+
+	static Dictionary <  string, int >	paramObjet = new Dictionary<string, int>{
+
+	{"password",0},
+	{"virus",1},
+	{"acces",2},
+	{"niveau",3},
+	{"dossier",4},
+	{"all",5},
+	{"zap",6},
+	{"registreRAMpile",7},
+	{"puits",8},
+	{"bureau",9},
+	{"lockicon",10},
+	{"cadena",11},
+	{"intake",12},
+	{"DNS",13}
+};
+	static Dictionary <  string, int >	paramlist = new Dictionary<string, int>{
+	{"password",0},
+	{"file",4}
+};
+
+	/// <summary>
+	/// Declared without a value, so it stays null until something assigns it.
+	/// </summary>
+	static Dictionary <  string, int >	paramAutre;
+
+	public void KillFocus()
+	{
+		graph.commandes.readOnly = true;
+		graph.commandes.DeactivateInputField();
+		GameScene.focusOn = null; 
+	}
+
+	/// <summary>
+	/// Holds the command history list.
+	/// </summary>
+	public List<string> dernieresCommandes = new List<string>();
+	
+	public void callEnter()
+	{
+		// Input is accepted only while this terminal holds focus, the game is not paused and etat
+		// is 1.
+		if( ( GameScene.focusOn == ActionsF.terminal ) && !VarG.modePause && etat == 1 )
+		{
+			string randomSaisie = graph.commandes.text;
+			
+			audioSourceFenetre.PlayOneShot( BanqueSonore.Instance.sonEnter );
+			
+			
+			// Lower-casing runs before the accent replacements, so only lower-case accented
+			// letters need mapping; a capital É becomes é first and is then caught.
+			randomSaisie = randomSaisie.ToLower();
+			// Whitespace is stripped before the emptiness test, so a line of only spaces counts as
+			// empty and does not reach the handlers.
+			randomSaisie = RemoveWhitespace(randomSaisie);
+			randomSaisie = randomSaisie.Replace("é", "e");
+			randomSaisie = randomSaisie.Replace("è", "e");
+			randomSaisie = randomSaisie.Replace("ê", "e");
+			randomSaisie = randomSaisie.Replace("ë", "e");
+			// Punctuation the player may use as a separator is folded to '.', so the handlers only
+			// have to split on one character.
+			randomSaisie = randomSaisie.Replace("$", ".");
+			randomSaisie = randomSaisie.Replace(";", ".");
+			randomSaisie = randomSaisie.Replace(":", ".");
+			randomSaisie = randomSaisie.Replace(",", ".");
+			randomSaisie = randomSaisie.Replace("/", ".");
+			randomSaisie = randomSaisie.Replace("|", ".");
+			randomSaisie = randomSaisie.Replace("'", ".");
+
+			// The input field is cleared before the handlers run, so anything they write back into
+			// it is not wiped afterwards.
+			graph.commandes.text = string.Empty;
+			
+			if (randomSaisie != string.Empty)
+			{
+				// The keyboard handler runs first, then the system check, both with the same
+				// cleaned string.
+				clavierCMD(randomSaisie);
+				systemCheck(randomSaisie);
+			}
+			else
+			{
+				// An empty entry runs no command and only refreshes focus.
+				GameScene.UpdateFocus();
+			}
+		}
+	}
+
+	public void callEnterAlternatif()
+	{
+		if( ( GameScene.focusOn == ActionsF.terminal ) && !VarG.modePause && etat == 1 )
+		{
+			string randomSaisie = graph.commandes.text;
+			
+			audioSourceFenetre.PlayOneShot( BanqueSonore.Instance.sonEnter );
+			
+			
+			randomSaisie = randomSaisie.ToLower();
+			randomSaisie = RemoveWhitespace(randomSaisie);
+			
+			randomSaisie = randomSaisie.Replace("state_inconscient", "Text");
+			randomSaisie = randomSaisie.Replace("energieProfile.getCampDominant_energie() ", "Copy of ");
+			randomSaisie = randomSaisie.Replace("yumi", "\n");
+			randomSaisie = randomSaisie.Replace("{0:00}", "climScOn");
+			randomSaisie = randomSaisie.Replace("_DissolveInverseOne", "att_normale_");
+			// Lower-casing happens first, so only a lower-case x matches here; replacements
+			// containing capitals never match lower-cased input.
+			randomSaisie = randomSaisie.Replace("x", "\nPath Number ");
+			randomSaisie = randomSaisie.Replace("strategies", "johnny");
+			randomSaisie = randomSaisie.Replace("anisotropicLevelSlider", ">>>>>>>targetEverybody");
+			randomSaisie = randomSaisie.Replace("NOTFOUND : ", "elementTerritoire");
+			randomSaisie = randomSaisie.Replace("_Alpha", "00-00-00-00-00");
+			randomSaisie = randomSaisie.Replace("lorrizo", "overvCompleteAnmStand");
+			
+			graph.commandes.text = string.Empty;
+			
+			if (randomSaisie != string.Empty)
+			{
+				clavierCMD(randomSaisie);
+				__BB_OBFUSCATOR_3(randomSaisie);
+			}
+			else
+			{
+				GameScene.UpdateFocus();
+			}
+		}
+	}
+
+	public override void __BB_OBFUSCATOR_13()
+	{
+		UpperButton.__BB_OBFUSCATOR_23(true);
+	}
+
+	public void activerEnergieStatBis()
+	{
+		ActionsF.energieStat.__BB_OBFUSCATOR_13(true);
+	}
+
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using SafeSerialization;
+/// <summary>
+/// Has no members, so attaching it adds no behaviour or data.
+/// </summary>
+public class CarteGraphDos : MonoBehaviour
+{
+
+}

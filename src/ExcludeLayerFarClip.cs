@@ -1,0 +1,22 @@
+using UnityEngine;
+public class ExcludeLayerFarClip : MonoBehaviour
+{
+	public float newCameraDistance;
+
+	public string layerMask = "noFarClip";
+
+	public bool editorUpdate = false;
+
+	public void Start()
+	{
+		GetComponent<Camera>().layerCullDistances[LayerMask.NameToLayer(layerMask)] = newCameraDistance;
+	}
+
+	public void Update()
+	{
+		// Re-applies the distance every frame only inside the editor with editorUpdate on, so
+		// values can be tuned live.
+		if (!Application.isEditor || !editorUpdate) return;
+		GetComponent<Camera>().layerCullDistances[LayerMask.NameToLayer(layerMask)] = newCameraDistance;
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds no members; everything comes from FContentPrefab.
+/// </summary>
+public class FCarthageKeyPrefab : FContentPrefab {
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using Hill;
+
+/// <summary>
+/// Adds no members of its own, so it behaves exactly like FContentPrefab.
+/// </summary>
+public class FJeremificationPrefab : FContentPrefab
+{
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Adds no members beyond FContentPrefab.
+/// </summary>
+public class FReplikaFactoryPrefab : FContentPrefab {
+
+
+}

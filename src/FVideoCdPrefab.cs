@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds no members, so everything it does comes from FContentPrefab.
+/// </summary>
+public class FVideoCdPrefab : FContentPrefab {
+	
+}

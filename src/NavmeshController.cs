@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty MonoBehaviour; attaching it adds no behaviour or per-frame cost.
+/// </summary>
+public class NavmeshController : MonoBehaviour {
+}

@@ -1,0 +1,92 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class Overvehicule {
+	public static List<Overvehicule> liste = new List<Overvehicule>();
+	public string nom;
+	public bool canMaterialize = true;
+	public bool dematerialisation_en_cours;
+	public bool materialisation_en_cours;
+	public bool materialisation;
+	public GameObject UHD;
+	public Animator UHDanimator;
+	public LyokoGuide linkedLGuide;
+	public void FinishMater(LyokoGuide _newlinkedLGuide){
+		linkedLGuide = _newlinkedLGuide;
+		AddUHD ();
+		materialisation = true;
+	}
+	public LyokoGuide GetGuide(){
+		return linkedLGuide;
+	}
+
+	public static bool isOverV (string nomOV) {
+		bool found = false;
+		foreach (Overvehicule OV in liste) {
+			if(OV.nom == nomOV){
+				found = true;
+				break;
+			}
+		}
+		return found;
+	}
+
+	public Overvehicule(string NOM){
+		nom = NOM;
+		// Each instance adds itself to the shared registry; names are not checked, so getByName
+		// returns the first match.
+		if(!liste.Contains(this))
+			liste.Add(this);
+	}
+	public void AddUHD() {
+		UHD.transform.SetParent (linkedLGuide.transform);
+		UHD.transform.localPosition = new Vector3 (0f, 0f, 0f);
+		UHD.transform.localRotation = Quaternion.identity;
+		UHD.SetActive (true);
+		UHDanimator.Play (nom+"UHDappear", -1, 0f);
+	}
+	public bool isUsed(){
+		// A vehicle counts as in use while summoned or during either transition.
+		if(materialisation)
+			return true;
+		if(dematerialisation_en_cours)
+			return true;
+		return materialisation_en_cours;
+	}
+	public bool isUHDanimatorPlaying(){
+		// Any state other than the idle one on layer 0 counts as playing, including appear and
+		// disappear.
+		return !UHDanimator.GetCurrentAnimatorStateInfo(0).IsName("Base." + nom + "UHDidle");
+	}
+	public void dematerialiser(bool rvlp){
+		ActionsOvervehicule.getByName(nom).dematerialiser(rvlp);
+	}
+	public bool isMater(){
+		return materialisation;
+	}
+	public void RemoveUHD () {
+		if (UHDanimator == null)
+			return;
+		// The disappear animation only starts from idle, so a call during appear or disappear is
+		// ignored.
+		if (UHDanimator.GetCurrentAnimatorStateInfo(0).IsName("Base." + nom + "UHDidle")) {
+			// Reparenting to the stage keeps the overlay in the scene while it fades after the
+			// rider leaves.
+			UHD.transform.SetParent (GameScene.stage3D.transform);
+			UHDanimator.Play (nom+"UHDdisappear", -1, 0f);
+		}
+	}
+	public void SetUHD(GameObject uhdNew) {
+		UHD = (GameObject)Object.Instantiate(uhdNew, GameScene.stage3D.transform);
+		UHDanimator = UHD.GetComponent<Animator>();
+		UHD.SetActive (false);
+	}
+	public static Overvehicule getByName(string nomLG){
+		foreach (Overvehicule glist in liste) {
+			if(glist.nom == nomLG){
+				return glist;
+			}
+		}
+		return null;
+	}
+}
