@@ -1,0 +1,120 @@
+// The host: does Unity's part and no more. It registers the scene table, loads the launcher's scene, runs frames
+// at a fixed step and reads commands from standard input, one a line:
+//   Type.Method arg ...     calls a public method on the live object of that type (or a static one)
+//   wait S                  runs S seconds of game time
+//   key K                   presses key K for one frame
+//   print Type.member...    prints a value of the live object or a static one
+//   quit                    ends the run (so does the end of input)
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityStub;
+
+static class Program
+{
+    static readonly Assembly game = Assembly.Load("Game");
+
+    static int Main(string[] args)
+    {
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        Engine.RegisterScene("LauncherScene", "LauncherScene");
+        Engine.RegisterScene("IntroScene", "IntroScene");
+        Engine.RegisterScene("MenuScene", "MenuBase");
+        Engine.RegisterScene("GameScene", "GameScene");
+        Engine.RegisterScene("ReadmeScene", "ReadmeOverlay");
+        Engine.RegisterScene("DbgScene", "DbgOverlay");
+        Engine.RegisterScene("Results", "Results");
+
+        Console.WriteLine("host: starting scene LauncherScene");
+        Engine.LoadNow("LauncherScene");
+        Engine.Step();
+
+        string line;
+        while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) continue;
+            try { Command(line); }
+            catch (Exception e) { Console.WriteLine("host: " + line + ": " + (e is TargetInvocationException && e.InnerException != null ? e.InnerException : e)); }
+            if (line == "quit") break;
+        }
+        Console.WriteLine("host: end");
+        return 0;
+    }
+
+    static void Command(string line)
+    {
+        var words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        switch (words[0])
+        {
+            case "quit": return;
+            case "wait": Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture)); return;
+            case "key": Engine.PressKey(words[1]); Engine.Step(); return;
+            case "print": Console.WriteLine(words[1] + " = " + Show(Resolve(words[1]))); return;
+        }
+        int dot = words[0].LastIndexOf('.');
+        if (dot < 0) throw new ArgumentException("unknown command");
+        var type = FindType(words[0].Substring(0, dot));
+        string name = words[0].Substring(dot + 1);
+        var argv = words.Skip(1).ToArray();
+        var method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
+            .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == argv.Length)
+            ?? throw new MissingMethodException(type.Name, name);
+        object target = method.IsStatic ? null : Live(type);
+        var ps = method.GetParameters();
+        var values = argv.Select((a, i) => Parse(a, ps[i].ParameterType)).ToArray();
+        var result = method.Invoke(target, values);
+        if (method.ReturnType != typeof(void)) Console.WriteLine(words[0] + " -> " + Show(result));
+    }
+
+    static object Live(Type type)
+    {
+        var o = Engine.FindLive(type);
+        if (ReferenceEquals(o, null)) throw new InvalidOperationException("no live " + type.Name);
+        return o;
+    }
+
+    static Type FindType(string name)
+    {
+        return game.GetType(name) ?? typeof(Engine).Assembly.GetType(name) ?? typeof(Engine).Assembly.GetType("UnityEngine." + name)
+            ?? throw new ArgumentException("unknown type " + name);
+    }
+
+    static object Resolve(string path)
+    {
+        var parts = path.Split('.');
+        var type = FindType(parts[0]);
+        object value = null;
+        bool haveLive = false;
+        for (int i = 1; i < parts.Length; i++)
+        {
+            var t = value?.GetType() ?? type;
+            var flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy;
+            var member = t.GetMember(parts[i], flags).FirstOrDefault()
+                ?? throw new MissingMemberException(t.Name, parts[i]);
+            bool isStatic = member is FieldInfo f0 ? f0.IsStatic : member is PropertyInfo p0 && p0.GetGetMethod(true).IsStatic;
+            if (i == 1 && !isStatic && !haveLive) { value = Live(type); haveLive = true; }
+            value = member is FieldInfo f ? f.GetValue(isStatic ? null : value) : ((PropertyInfo)member).GetValue(isStatic ? null : value);
+        }
+        return parts.Length == 1 ? Live(type) : value;
+    }
+
+    static object Parse(string text, Type type)
+    {
+        if (type == typeof(string)) return text;
+        if (type.IsEnum) return Enum.Parse(type, text, true);
+        if (type == typeof(bool)) return bool.Parse(text);
+        return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+    }
+
+    static string Show(object value)
+    {
+        if (value == null) return "null";
+        if (value is string s) return s;
+        if (value is System.Collections.IEnumerable e && !(value is UnityEngine.Object))
+            return "[" + string.Join(", ", e.Cast<object>().Select(Show)) + "]";
+        return Convert.ToString(value, CultureInfo.InvariantCulture);
+    }
+}
