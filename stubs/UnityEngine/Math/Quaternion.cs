@@ -54,7 +54,7 @@ namespace UnityEngine
 		{
 			deg %= 360f;
 			if (deg < 0f) deg += 360f;
-			return deg >= 360f ? 0f : deg;
+			return deg >= 360f ? 0f : deg + 0f;
 		}
 
 		public static float Dot(Quaternion a, Quaternion b) => a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
