@@ -1,0 +1,20 @@
+// Stands in for Unity's Plane: a unit normal and the signed distance from the origin.
+namespace UnityEngine
+{
+	public struct Plane
+	{
+		Vector3 m_Normal;
+		float m_Distance;
+
+		public Plane(Vector3 inNormal, Vector3 inPoint)
+		{
+			m_Normal = inNormal.normalized;
+			m_Distance = -Vector3.Dot(m_Normal, inPoint);
+		}
+
+		public Vector3 normal { get => m_Normal; set => m_Normal = value; }
+		public float distance { get => m_Distance; set => m_Distance = value; }
+
+		public override string ToString() => "(normal:" + m_Normal + ", distance:" + m_Distance.ToString("F1", Mathf.Invariant) + ")";
+	}
+}
