@@ -12,6 +12,8 @@ namespace UnityEngine
 		public Vector2 position { get => new Vector2(x, y); set { x = value.x; y = value.y; } }
 		public Vector2 size { get => new Vector2(width, height); set { width = value.x; height = value.y; } }
 		public Vector2 center => new Vector2(x + width / 2f, y + height / 2f);
+		public Vector2 min => new Vector2(x, y);
+		public Vector2 max => new Vector2(x + width, y + height);
 
 		public void Set(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
 
