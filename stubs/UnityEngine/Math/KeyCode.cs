@@ -55,6 +55,7 @@ namespace UnityEngine
 		X = 120,
 		Y = 121,
 		Z = 122,
+		LeftCurlyBracket = 123,
 		Delete = 127,
 		World7 = 167,
 		World19 = 179,
