@@ -148,3 +148,8 @@ namespace UnityEngine
         }
     }
 }
+
+namespace UnityEngine
+{
+    public enum Space { World, Self }
+}
