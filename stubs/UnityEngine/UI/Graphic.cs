@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.UI.Graphic and MaskableGraphic: colour, material and the mesh hook; nothing is drawn.
 namespace UnityEngine.UI
 {
+	[RequireComponent(typeof(RectTransform))]
 	public abstract class Graphic : EventSystems.UIBehaviour
 	{
 		private static Material s_DefaultGraphicMaterial;
@@ -33,7 +34,7 @@ namespace UnityEngine.UI
 
 		public RectTransform rectTransform
 		{
-			get { return transform as RectTransform; }
+			get { return GetComponent<RectTransform>(); }
 		}
 
 		// Nothing is drawn, so the fade ends at once: only the resulting alpha is kept.

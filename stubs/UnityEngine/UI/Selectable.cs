@@ -16,23 +16,15 @@ namespace UnityEngine.UI
 
 	public class Selectable : UIBehaviour
 	{
-		private Graphic m_TargetGraphic;
-
 		public bool interactable = true;
 		public ColorBlock colors = new ColorBlock { colorMultiplier = 1f };
 		public SpriteState spriteState;
 
-		// With no target graphic set, the graphic on the same object is taken, as the editor does
-		// when the component is added.
+		// The target graphic is the one on the same object, as the editor sets it when the
+		// component is added.
 		public Image image
 		{
-			get
-			{
-				if (m_TargetGraphic == null)
-					m_TargetGraphic = GetComponent<Graphic>();
-				return m_TargetGraphic as Image;
-			}
-			set { m_TargetGraphic = value; }
+			get { return GetComponent<Graphic>() as Image; }
 		}
 
 		public virtual void Select()
