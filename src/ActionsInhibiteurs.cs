@@ -2,10 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using System.Timers;
-using Galvira.GameView.UniTower;
-using Galvira.Presentation.UniTower;
-using Galvira.Presentation.View.UI.Prefabs;
-using Galvira.Presentation.View.UI.Prefabs.WindowPrefab;
 
 
 /// <summary>

@@ -1,8 +1,4 @@
 using UnityEngine;
-using Galvira.Presentation.View.UI.Prefabs;
-using Galvira.Presentation.View.UI.Prefabs.WindowPrefab;
-using Galvira.GameView.UniTower;
-using Galvira.Presentation.UniTower;
 
 /// <summary>
 /// Controller for the character-status panel; it only binds the panel component when the window is

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Users;
 
 /// <summary>
 /// Window controller for one summonable vehicle; one instance per vehicle, each registered in the

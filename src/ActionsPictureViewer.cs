@@ -1,5 +1,4 @@
 using UnityEngine;
-using SpriteManagement;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,6 +1,4 @@
-using Com.LuisPedroFonseca.ProCamera2D;
 using DG.Tweening;
-using SWS;
 using UnityEngine;
 
 public class ActionsReloadLw : ActionsF

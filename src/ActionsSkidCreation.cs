@@ -1,7 +1,4 @@
-using Assets.Scripts.Content;
 using UnityEngine;
-using Assets.Scripts.Unity;
-using Assets.Scripts.UI.Panels;
 
 /// <summary>
 /// Window actions for the vehicle creation screen. Every camera toggle here writes the one shared

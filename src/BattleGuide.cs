@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using SS;
-using SimpleJSON;
 using DG.Tweening;
 
 public class BattleGuide {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using SafeSerialization;
 using DG.Tweening.Plugins.Options;
 
 public class CarteGraph : MonoBehaviour

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using SafeSerialization;
 /// <summary>
 /// Has no members, so attaching it adds no behaviour or data.
 /// </summary>

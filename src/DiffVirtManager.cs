@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using DG.Tweening;
 using System.Linq;
-using SafeCoroutine;
 
 
 public class DiffVirtManager

@@ -3,7 +3,6 @@ using System.Collections;
 using ZenFulcrum.Portal;
 using System.Collections.Generic;
 using DG.Tweening;
-using Brinomex;
 using System.Linq;
 using UnityEngine.UI;
 using System.Linq;

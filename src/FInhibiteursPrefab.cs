@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Hill;
 
 /// <summary>
 /// Plays open or close animations one step at a time, first through groupesLink and then through

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Hill;
 
 /// <summary>
 /// Adds no members of its own, so it behaves exactly like FContentPrefab.

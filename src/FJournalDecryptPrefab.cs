@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
-using SojaExiles;
 
 public class FJournalDecryptPrefab : FContentPrefab
 {

@@ -8,13 +8,11 @@ using UnityEngine.SceneManagement;
 using System.Runtime.CompilerServices;
 using Pathfinding.Util;
 using Pathfinding;
-using ThePath;
 using Pathfinding.RVO;
 using static RVMesh;
 using Pathfinding.Examples;
 using Pathfinding.RVO.Sampled;
 using Pathfinding.Drawing;
-using EzySlice;
 
 public class FactoryGuide : MonoBehaviour
 {

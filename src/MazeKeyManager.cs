@@ -1,4 +1,3 @@
-using deVoid.Utils;
 using System;
 using System.Collections.Generic;
 using DG.Tweening;

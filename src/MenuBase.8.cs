@@ -5,7 +5,6 @@ using System.IO;
 
 using DG.Tweening;
 
-using SC;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;

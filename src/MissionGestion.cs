@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
 using DG.Tweening;
 using UnityEngine;
-using Com.LuisPedroFonseca.ProCamera2D;
 using Random = UnityEngine.Random;
 
 /// <summary>

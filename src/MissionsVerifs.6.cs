@@ -1,6 +1,4 @@
 using UnityEngine;
-using CodeControl;
-using CnControls;
 
 public partial class MissionsVerifs {
 

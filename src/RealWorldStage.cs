@@ -1,8 +1,6 @@
-using DarkTonic.MasterAudio;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityStandardAssets.Characters.FirstPerson;
 using UnityStandardAssets.ImageEffects;
 
 public class RealWorldStage : MonoBehaviour

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BB;
 using UnityEngine.AI;
 using Pathfinding.Examples;
 
