@@ -129,7 +129,7 @@ public partial class LyokoGuide : LyokoElement
             else if (carthagePos == CarthagePos.inTowerRoom) transitionCarthageRoom(true, _destination);
             else if (carthagePos == CarthagePos.inDomeElevatorRoom)
                 GoOrWaitForElevator(false, CarthageAscenseur.ascenseurGarage);
-            else if (carthagePos == CarthagePos.inDomeBridge)
+            else if (carthagePos == CarthagePos.onDomeBridge)
                 GoOrWaitForElevator(true, CarthageAscenseur.ascenseurDome);
         }
 

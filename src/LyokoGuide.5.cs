@@ -284,7 +284,7 @@ public partial class LyokoGuide : LyokoElement
 
         switch (this.currentMazeMoveAction)
         {// Définition du vecteur du pathfinding en fonction de l'action
-            case MazeMoveAction.backward: this.mazeDirection = new Vector3(632,1193,997); break;
+            case MazeMoveAction.back: this.mazeDirection = new Vector3(632,1193,997); break;
             case MazeMoveAction.forward: this.mazeDirection = new Vector3(1162,1342,67); break;
             case MazeMoveAction.right: this.mazeDirection = new Vector3(936,1880,1169); break;
             case MazeMoveAction.left: this.mazeDirection = new Vector3(1432,899,1913); break;
@@ -368,7 +368,7 @@ public partial class LyokoGuide : LyokoElement
     public void xanaInitiativeLevel()
     {
         // Nothing to do without a saved order; the harassment check below is skipped too.
-        if (this.savedOrderType == Order.none)
+        if (this.savedOrderType == Order.nothing)
         {
             return;
         }
@@ -445,7 +445,7 @@ public partial class LyokoGuide : LyokoElement
             this.AI.enabled = true;
             this.harcelerWhichLG = this.savedOrderStringValue;
             this.setObjectifAlternatif(getByName(this.savedOrderStringValue), false);
-            this.savedOrderType = Order.harassngWaiting;
+            this.savedOrderType = Order.harass;
             this.savedOrderIntValue = -1;
             this.savedOrderStringValue = string.Empty; // IMPORTANT
         }

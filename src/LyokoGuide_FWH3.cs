@@ -427,7 +427,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			if (this.nestedIN == null)
 			{
-				this.savedOrderType = Order.harcelement;
+				this.savedOrderType = Order.harass;
 				this.savedOrderStringValue = lg_a_harceler.nom;
 				if (!this.enChute)
 				{

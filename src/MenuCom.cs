@@ -823,7 +823,7 @@ public class MenuCom : MonoBehaviour
 
 					// In Carthage with a solved maze, destinations are a fixed list instead of the
 					// territory's locations.
-					if (typeM == TypeMenu.secondaireD && acc.chosenSMenu == SecondaryMenu.emplacements)
+					if (typeM == TypeMenu.secondaireD && acc.chosenSMenu == SecondaryMenu.emplacement)
 					{
 						if (acc.guideCibleOrVehicle.GetTerritoire() == VarG.carthage && acc.guideCibleOrVehicle.territoire.GetMaze().status == MazeStatus.resolved)
 						{

@@ -283,7 +283,7 @@ public partial class MissionsVerifs
 				}
 				else if (cA == 6 && VarG.aelita.isVirtualise())
 				{
-					if (LyokoGuideUtilities.getProches(VarG.aelita.GetGuide(), LgTypes.monstre).Count >= 1)
+					if (LyokoGuideUtilities.getProches(VarG.aelita.GetGuide(), LgTypes.Monstre).Count >= 1)
 					{
 						verif = true;
 					}

@@ -788,7 +788,7 @@ public class MondeVirtuel
 		List<Territoire> list = new List<Territoire>();
 		foreach (Territoire listeTerritoire in listeTerritoires)
 		{
-			if (listeTerritoire.status != VirtualBuildStatus.inCreation && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.Surface)
+			if (listeTerritoire.status != VirtualBuildStatus.inCreation && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.surface)
 			{
 				list.Add(listeTerritoire);
 			}
@@ -801,7 +801,7 @@ public class MondeVirtuel
 		List<Territoire> list = new List<Territoire>();
 		foreach (Territoire listeTerritoire in listeTerritoires)
 		{
-			if (listeTerritoire.status != VirtualBuildStatus.inCreation && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.Surface)
+			if (listeTerritoire.status != VirtualBuildStatus.inCreation && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.surface)
 			{
 				list.Add(listeTerritoire);
 			}
@@ -814,7 +814,7 @@ public class MondeVirtuel
 		List<Territoire> list = new List<Territoire>();
 		foreach (Territoire listeTerritoire in listeTerritoires)
 		{
-			if (listeTerritoire.status != VirtualBuildStatus.inCreation && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.Surface)
+			if (listeTerritoire.status != VirtualBuildStatus.inCreation && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.surface)
 			{
 				list.Add(listeTerritoire);
 			}
@@ -827,7 +827,7 @@ public class MondeVirtuel
 		List<Territoire> list = new List<Territoire>();
 		foreach (Territoire listeTerritoire in listeTerritoires)
 		{
-			if (listeTerritoire.status != VirtualBuildStatus.inCreation && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.Surface)
+			if (listeTerritoire.status != VirtualBuildStatus.inCreation && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.surface)
 			{
 				list.Add(listeTerritoire);
 			}
@@ -844,7 +844,7 @@ public class MondeVirtuel
 		List<Territoire> list = new List<Territoire>();
 		foreach (Territoire listeTerritoire in listeTerritoires)
 		{
-			if (listeTerritoire.status != VirtualBuildStatus.notCreated && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.Surface)
+			if (listeTerritoire.status != VirtualBuildStatus.notCreated && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.surface)
 			{
 				list.Add(listeTerritoire);
 			}
@@ -857,7 +857,7 @@ public class MondeVirtuel
 		List<Territoire> list = new List<Territoire>();
 		foreach (Territoire listeTerritoire in listeTerritoires)
 		{
-			if (listeTerritoire.status != VirtualBuildStatus.notCreated && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.Surface)
+			if (listeTerritoire.status != VirtualBuildStatus.notCreated && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.surface)
 			{
 				list.Add(listeTerritoire);
 			}
@@ -870,7 +870,7 @@ public class MondeVirtuel
 		List<Territoire> list = new List<Territoire>();
 		foreach (Territoire listeTerritoire in listeTerritoires)
 		{
-			if (listeTerritoire.status != VirtualBuildStatus.notCreated && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.Surface)
+			if (listeTerritoire.status != VirtualBuildStatus.notCreated && !listeTerritoire.indispo && listeTerritoire.tType == TerritoireType.surface)
 			{
 				list.Add(listeTerritoire);
 			}

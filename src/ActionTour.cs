@@ -1,0 +1,11 @@
+public enum ActionTour
+{
+	retrieveData,
+	decypherDiary,
+	codeEarth,
+	codeLyoko,
+	destroySector,
+	talleTec,
+	hackTower,
+	deleteData
+}

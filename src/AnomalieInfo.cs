@@ -1,0 +1,5 @@
+public enum AnomalieInfo
+{
+	None,
+	TimeLeft
+}

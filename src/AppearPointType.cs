@@ -1,0 +1,5 @@
+public enum AppearPointType
+{
+	manta,
+	vehicle
+}

@@ -1,0 +1,9 @@
+public enum BattletxtType
+{
+	attackName,
+	critic,
+	victoire,
+	defaite,
+	egalite,
+	combat
+}

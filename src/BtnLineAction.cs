@@ -1,0 +1,8 @@
+public enum BtnLineAction
+{
+	Init,
+	Click,
+	Enter,
+	Exit,
+	Refresh
+}

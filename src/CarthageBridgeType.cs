@@ -1,0 +1,8 @@
+public enum CarthageBridgeType
+{
+	tower,
+	arena,
+	keyRoom,
+	elevatorDome,
+	elevatorGarage
+}

@@ -1,0 +1,26 @@
+public enum CarthagePos
+{
+	nothing,
+	inMaze,
+	backInMaze,
+	inCoreRoom,
+	inDomeVoid,
+	onDomeBridge,
+	nearDomeBridge,
+	nearBridge,
+	inArena,
+	inTowerRoom,
+	inGarageSkid,
+	inKeyRoom,
+	inDomeElevatorRoom,
+	inGarageElevatorRoom,
+	underDome,
+	inDome,
+	inDomeCenter,
+	near_DomeEnt,
+	insideTunnel,
+	onSea,
+	underSea,
+	inOH,
+	onOH
+}

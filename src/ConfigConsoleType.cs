@@ -1,0 +1,12 @@
+public enum ConfigConsoleType
+{
+	nothing,
+	rvlp,
+	lyoko,
+	megapod,
+	megapodInit,
+	overv,
+	garageSkid,
+	skidbladnir,
+	terrain
+}

@@ -1,0 +1,10 @@
+public enum DoorStatus
+{
+	Closed,
+	Opening,
+	Open,
+	Closing,
+	DecideCallback,
+	WaitingToReactivate,
+	DisappearCompleted
+}

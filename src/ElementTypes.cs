@@ -1,0 +1,27 @@
+public enum ElementTypes
+{
+	nothing,
+	LyokoGuide,
+	Tour,
+	Cible,
+	NoVirtZone,
+	Interface,
+	InterfaceCarthage,
+	Limite,
+	JumpPoint,
+	BattleZone,
+	AscenseurDome,
+	AscenseurGarage,
+	TunnelMontagne,
+	TunnelForet,
+	TunnelDesert,
+	TunnelBanquise,
+	Arena,
+	Core,
+	CoreDown,
+	SouthPole,
+	GarageSkid,
+	DomeBridge,
+	DomeVoid,
+	MazeClosingRadius
+}

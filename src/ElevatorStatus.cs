@@ -1,0 +1,6 @@
+public enum ElevatorStatus
+{
+	isAtPrimaryPosition,
+	isMoving,
+	isAtSecondaryPosition
+}

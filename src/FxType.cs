@@ -1,0 +1,11 @@
+public enum FxType
+{
+	attack,
+	transporter,
+	chuteColumn,
+	cloneAnalysis,
+	blipTower,
+	towerAttacked,
+	towerRegen,
+	mantaBirth
+}

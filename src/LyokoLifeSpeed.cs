@@ -1,0 +1,10 @@
+public enum LyokoLifeSpeed
+{
+	uberslow,
+	veryslow,
+	slow,
+	normal,
+	fast,
+	veryfast,
+	uberfast
+}

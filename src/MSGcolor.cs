@@ -1,0 +1,16 @@
+public enum MSGcolor
+{
+	blue,
+	red,
+	grey,
+	green,
+	orange,
+	purple,
+	yellow,
+	white,
+	lime,
+	black,
+	dgreen,
+	cyan,
+	violet
+}

@@ -1,0 +1,13 @@
+public enum MazeMoveAction
+{
+	stop,
+	forward,
+	back,
+	left,
+	right,
+	turnLeft,
+	turnRight,
+	turnAround,
+	wait,
+	findDevirt
+}

@@ -1,0 +1,8 @@
+public enum MazeStatus
+{
+	opening,
+	opened,
+	closing,
+	closed,
+	resolved
+}

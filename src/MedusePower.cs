@@ -1,0 +1,7 @@
+public enum MedusePower
+{
+	nul,
+	volMemoire,
+	Xanatifier,
+	findAlgorithm
+}

@@ -1,0 +1,12 @@
+public enum ProgramsTypes
+{
+	nothing,
+	mataelita,
+	data,
+	cloneaelita,
+	materialisation,
+	firewall,
+	reboot,
+	devirtualisation,
+	hopperchannel
+}

@@ -1,0 +1,9 @@
+public enum RealInfoScreenType
+{
+	nothing,
+	warningDemo,
+	warningEndDemo,
+	keyboardChoice,
+	tabInfo,
+	tutoMove
+}

@@ -1,0 +1,11 @@
+public enum SecondaryMenu
+{
+	actions,
+	combo,
+	cibleEnnemis,
+	cibleAllies,
+	lyokowarriors,
+	monsters,
+	overvehicules,
+	emplacement
+}

@@ -1,0 +1,7 @@
+public enum SkyType
+{
+	Sunset,
+	RedSky,
+	Night,
+	MoonLight
+}

@@ -1,0 +1,7 @@
+public enum TerritoireType
+{
+	surface,
+	foret,
+	carthage,
+	Exterieur
+}

@@ -1,0 +1,7 @@
+public enum TransitionFG
+{
+	nothing,
+	monteCharge,
+	scanner,
+	positionChange
+}

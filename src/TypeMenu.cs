@@ -1,0 +1,8 @@
+public enum TypeMenu
+{
+	principal,
+	secondaire,
+	secondaireD,
+	maze,
+	ARBORESCENCE
+}

@@ -1,0 +1,7 @@
+public enum VirtualBuildStatus
+{
+	notCreated,
+	inCreation,
+	created,
+	inDestruction
+}

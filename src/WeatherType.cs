@@ -1,0 +1,5 @@
+public enum WeatherType
+{
+	None,
+	Rain
+}

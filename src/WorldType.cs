@@ -1,0 +1,11 @@
+public enum WorldType
+{
+	nothing,
+	lyoko,
+	factory,
+	city,
+	frontiere,
+	replika,
+	merNumerique,
+	cimetière
+}

@@ -1,0 +1,6 @@
+public enum mCarteStatus
+{
+	nothing,
+	tower,
+	selected
+}

@@ -1,0 +1,7 @@
+public enum modeMatUV
+{
+	MeshRenderer,
+	SpriteRenderer,
+	Image,
+	RawImage
+}

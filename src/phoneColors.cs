@@ -1,0 +1,7 @@
+public enum phoneColors
+{
+	normal,
+	blocked,
+	dead,
+	lyoko
+}

@@ -1,0 +1,8 @@
+public enum zoomOnType
+{
+	nothing,
+	global,
+	kadic,
+	district,
+	powerplant
+}
