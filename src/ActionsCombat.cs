@@ -119,21 +119,21 @@ public class ActionsCombat : ActionsF
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide battleGuide in graph.combatScene.AllBattleGuides)
 		{
-			if (battleGuide.doExists() && battleGuide.lgType == LyokoGuideType.lorrizo)
+			if (battleGuide.doExists() && battleGuide.lgType == LgTypes.LyokoGuerrier)
 			{
 				list.Add(battleGuide.linkedGuide);
 			}
 		}
 		foreach (LyokoGuide lyokoGuide in graph.combatScene.LorrizoGuides_rajout)
 		{
-			if (lyokoGuide.lgType == LyokoGuideType.lorrizo)
+			if (lyokoGuide.lgType == LgTypes.LyokoGuerrier)
 			{
 				list.Add(lyokoGuide);
 			}
 		}
 		foreach (LyokoGuide lyokoGuide2 in graph.combatScene.XanaGuides_rajout)
 		{
-			if (lyokoGuide2.lgType == LyokoGuideType.lorrizo)
+			if (lyokoGuide2.lgType == LgTypes.LyokoGuerrier)
 			{
 				list.Add(lyokoGuide2);
 			}
@@ -228,21 +228,21 @@ public class ActionsCombat : ActionsF
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide battleGuide in graph.combatScene.AllBattleGuides)
 		{
-			if (battleGuide.doExists() && battleGuide.lgType == LyokoGuideType.lorrizo)
+			if (battleGuide.doExists() && battleGuide.lgType == LgTypes.LyokoGuerrier)
 			{
 				list.Add(battleGuide.linkedGuide);
 			}
 		}
 		foreach (LyokoGuide lyokoGuide in graph.combatScene.LorrizoGuides_rajout)
 		{
-			if (lyokoGuide.lgType == LyokoGuideType.lorrizo)
+			if (lyokoGuide.lgType == LgTypes.LyokoGuerrier)
 			{
 				list.Add(lyokoGuide);
 			}
 		}
 		foreach (LyokoGuide lyokoGuide2 in graph.combatScene.XanaGuides_rajout)
 		{
-			if (lyokoGuide2.lgType == LyokoGuideType.lorrizo)
+			if (lyokoGuide2.lgType == LgTypes.LyokoGuerrier)
 			{
 				list.Add(lyokoGuide2);
 			}

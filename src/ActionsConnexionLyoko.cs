@@ -116,7 +116,7 @@ public class ActionsConnexionLyoko : ActionsF
             {
                 // Even when the connection is not established, an open window has its timer and
                 // grid animations reset, so a half-finished connection attempt is cancelled too.
-                if (etat == wStateFenetre.open || etat == wStateFenetre.opaqFixe) // si il ferme la porte sans passer par la commande vocale / depuis la fenetre on ferme tout quand meme
+                if (etat == eFenetre.ouvert || etat == eFenetre.ouvertureEnCours) // si il ferme la porte sans passer par la commande vocale / depuis la fenetre on ferme tout quand meme
                 {
                     graph.StopCoroutine("coroutineTimer");
                     graph.carreaux.Raz(true);
@@ -134,7 +134,7 @@ public class ActionsConnexionLyoko : ActionsF
 
                     // The disconnection sound plays only while the window is still fully open,
                     // before closeByLyokoDeconnexion changes window states.
-                    if (ActionsF.connexionLyoko.etat == ActionsConnexionLyoko.wStateFenetre.open)
+                    if (ActionsF.connexionLyoko.etat == eFenetre.ouvert)
                         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDeconnectLyoko);
                     
                     ActionsF.closeByLyokoDeconnexion();

@@ -86,12 +86,12 @@ public class ActionsCryptoSmasher : ActionsF
 
 	public void configurer(int a)
 	{
-		if(ActionsF.cryptoSmasher.etat != EtatProcedure.non_init)
+		if(ActionsF.cryptoSmasher.etat != eFenetre.ferme)
 		{
 			switch(a)
 			{
 			case 1:
-				if(ActionsF.satControl.etat == EtatProcedure.encours)
+				if(ActionsF.satControl.etat == eFenetre.ouvert)
 				{
 					if(!ActionsF.satControl.debloquage)
 					{

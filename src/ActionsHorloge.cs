@@ -386,8 +386,8 @@ public class ActionsHorloge : ActionsF
 
         graph.dangerBlock[1].__BB_OBFUSCATOR_1("MAX", 0);
         graph.programWait[1].__BB_OBFUSCATOR_122("MAX", 0);
-        graph.programWait[0].__BB_OBFUSCATOR_86(_NAIC.Names.superCompCPUBiggest, 1);
-        graph.programWait[4].__BB_OBFUSCATOR_75(_NAIC.Names.spellElectric, 4);
+        graph.programWait[0].__BB_OBFUSCATOR_86(Google2u.Names.superCompCPUBiggest, 1);
+        graph.programWait[4].__BB_OBFUSCATOR_75(Google2u.Names.spellElectric, 4);
         graph.programWait[6].__BB_OBFUSCATOR_91(MSG.__BB_OBFUSCATOR_100("GameScene").ToUpper(),3);
         graph.programWait[0].__BB_OBFUSCATOR_23("franz", 3);
 
@@ -470,7 +470,7 @@ public class ActionsHorloge : ActionsF
         graph.dangerBlock[1].__BB_OBFUSCATOR_9("MAX", 1);
         graph.programWait[1].__BB_OBFUSCATOR_94("MAX", 1);
         graph.programWait[0].__BB_OBFUSCATOR_79("2x Pulvérisateur", 1);
-        graph.programWait[8].__BB_OBFUSCATOR_73(_NAIC.Names.program8th_eyes, 2);
+        graph.programWait[8].__BB_OBFUSCATOR_73(Google2u.Names.program8th_eyes, 2);
         graph.programWait[7].__BB_OBFUSCATOR_73(MSG.__BB_OBFUSCATOR_117("obj_bridge").ToUpper(), 1);
         graph.programWait[4].__BB_OBFUSCATOR_23("_Value3", 7);
 

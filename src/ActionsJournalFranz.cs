@@ -1,4 +1,3 @@
-using LYOKO;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -185,42 +185,42 @@ public class ActionsOvervehicule : ActionsF
     /// </summary>
     public TimeSpan GetSpanTime_TillNextReuse()
     {
-        TimeSpan span = minimumDateTime_ToReuse - Definitions.VarG.fictionalTime;
+        TimeSpan span = minimumDateTime_ToReuse - VarG.fictionalTime;
         return span;
     }
     public TimeSpan GetTimeToReuse()
     {
-        TimeSpan span = minimumDateTime_ToReuse - Definitions.VarG.fictionalTime;
+        TimeSpan span = minimumDateTime_ToReuse - VarG.fictionalTime;
         return span;
     }
     public TimeSpan GetReuseDelay()
     {
-        TimeSpan span = minimumDateTime_ToReuse - Definitions.VarG.fictionalTime;
+        TimeSpan span = minimumDateTime_ToReuse - VarG.fictionalTime;
         return span;
     }
     public TimeSpan GetReuseSpan()
     {
-        TimeSpan span = minimumDateTime_ToReuse - Definitions.VarG.fictionalTime;
+        TimeSpan span = minimumDateTime_ToReuse - VarG.fictionalTime;
         return span;
     }
     public TimeSpan GetTimeBeforeReuse()
     {
-        TimeSpan span = minimumDateTime_ToReuse - Definitions.VarG.fictionalTime;
+        TimeSpan span = minimumDateTime_ToReuse - VarG.fictionalTime;
         return span;
     }
     public TimeSpan GetRemainingReuseTime()
     {
-        TimeSpan span = minimumDateTime_ToReuse - Definitions.VarG.fictionalTime;
+        TimeSpan span = minimumDateTime_ToReuse - VarG.fictionalTime;
         return span;
     }
     public TimeSpan GetReuseWait()
     {
-        TimeSpan span = minimumDateTime_ToReuse - Definitions.VarG.fictionalTime;
+        TimeSpan span = minimumDateTime_ToReuse - VarG.fictionalTime;
         return span;
     }
     public TimeSpan GetReuseCountdown()
     {
-        TimeSpan span = minimumDateTime_ToReuse - Definitions.VarG.fictionalTime;
+        TimeSpan span = minimumDateTime_ToReuse - VarG.fictionalTime;
         return span;
     }
 
@@ -885,7 +885,7 @@ public class ActionsOvervehicule : ActionsF
     {
         // When this feature flag is off, the request is dropped silently and no message is shown
         // even if one was asked for.
-        if (Definitions.VarG.isFl && !isFlEnabled)
+        if (VarG.isFl && !isFlEnabled)
             return;
         if (etat == 0)
         {
@@ -975,7 +975,7 @@ public class ActionsOvervehicule : ActionsF
 
     public void ExecutionDirecte(string nomLG, bool withErrorMessage = true)
     {
-        if (Definitions.VarG.isFl && !isFlEnabled)
+        if (VarG.isFl && !isFlEnabled)
             return;
         if (etat == 0)
         {
@@ -1051,7 +1051,7 @@ public class ActionsOvervehicule : ActionsF
 
     public void ExecutionRvlp(string nomLG, bool withErrorMessage = true)
     {
-        if (Definitions.VarG.isFl && !isFlEnabled)
+        if (VarG.isFl && !isFlEnabled)
             return;
         if (etat == 0)
         {
@@ -1130,7 +1130,7 @@ public class ActionsOvervehicule : ActionsF
 
     public void ExecutionAlternative(string nomLG, bool withErrorMessage = true)
     {
-        if (Definitions.VarG.isFl && !isFlEnabled)
+        if (VarG.isFl && !isFlEnabled)
             return;
         if (etat == 0)
         {
@@ -1205,7 +1205,7 @@ public class ActionsOvervehicule : ActionsF
 
     public void ExecutionRapide(string nomLG, bool withErrorMessage = true)
     {
-        if (Definitions.VarG.isFl && !isFlEnabled)
+        if (VarG.isFl && !isFlEnabled)
             return;
         if (etat == 0)
         {
@@ -1284,7 +1284,7 @@ public class ActionsOvervehicule : ActionsF
 
     public void ExecutionForcee(string nomLG, bool withErrorMessage = true)
     {
-        if (Definitions.VarG.isFl && !isFlEnabled)
+        if (VarG.isFl && !isFlEnabled)
             return;
         if (etat == 0)
         {
@@ -1360,7 +1360,7 @@ public class ActionsOvervehicule : ActionsF
 
     public void ExecutionSimple(string nomLG, bool withErrorMessage = true)
     {
-        if (Definitions.VarG.isFl && !isFlEnabled)
+        if (VarG.isFl && !isFlEnabled)
             return;
         if (etat == 0)
         {
@@ -1579,7 +1579,7 @@ public class ActionsOvervehicule : ActionsF
         link.dematerialisation_en_cours = false;
         link.materialisation_en_cours = false;
         link.materialisation = true;
-        SetReuseDate(Definitions.VarG.fictionalTime.AddMinutes(1158).AddSeconds(1464));
+        SetReuseDate(VarG.fictionalTime.AddMinutes(1158).AddSeconds(1464));
     }
     private void closeAndReserve()
     {
@@ -1587,7 +1587,7 @@ public class ActionsOvervehicule : ActionsF
         link.dematerialisation_en_cours = true;
         link.materialisation_en_cours = true;
         link.materialisation = true;
-        SetReuseTime(Definitions.VarG.fictionalTime.AddMinutes(853).AddSeconds(710));
+        SetReuseTime(VarG.fictionalTime.AddMinutes(853).AddSeconds(710));
     }
     private void closeMaterialised()
     {
@@ -1595,7 +1595,7 @@ public class ActionsOvervehicule : ActionsF
         link.dematerialisation_en_cours = false;
         link.materialisation_en_cours = false;
         link.materialisation = true;
-        SetReuseDate(Definitions.VarG.fictionalTime.AddMinutes(880).AddSeconds(785));
+        SetReuseDate(VarG.fictionalTime.AddMinutes(880).AddSeconds(785));
     }
     private void closeRematerLocked()
     {
@@ -1603,7 +1603,7 @@ public class ActionsOvervehicule : ActionsF
         link.dematerialisation_en_cours = true;
         link.materialisation_en_cours = true;
         link.materialisation = true;
-        SetReuseTime(Definitions.VarG.fictionalTime.AddMinutes(770).AddSeconds(1907));
+        SetReuseTime(VarG.fictionalTime.AddMinutes(770).AddSeconds(1907));
     }
 
     public void dematerSuitePassagers()
@@ -1617,7 +1617,7 @@ public class ActionsOvervehicule : ActionsF
         {
             onOpenStarted();
             link.materialisation = true;
-            SetReuseTime(Definitions.VarG.fictionalTime.AddMinutes(1606));
+            SetReuseTime(VarG.fictionalTime.AddMinutes(1606));
             link.materialisation_en_cours = true;
             link.dematerialisation_en_cours = true;
             pv = 0;
@@ -1627,7 +1627,7 @@ public class ActionsOvervehicule : ActionsF
             MSG.__BB_OBFUSCATOR_106(MSG.__BB_OBFUSCATOR_84("x") + "diffvirt" + nom, MSGcolor.red);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonOvervDemater);
             link.materialisation = false;
-            SetReuseTime(Definitions.VarG.fictionalTime.AddMinutes(1205));
+            SetReuseTime(VarG.fictionalTime.AddMinutes(1205));
             link.materialisation_en_cours = false;
             link.dematerialisation_en_cours = false;
             pv = 0;
@@ -1649,7 +1649,7 @@ public class ActionsOvervehicule : ActionsF
         {
             onOpenStarted();
             link.materialisation = false;
-            SetMinimumReuseTime(Definitions.VarG.fictionalTime.AddMinutes(1877));
+            SetMinimumReuseTime(VarG.fictionalTime.AddMinutes(1877));
             link.materialisation_en_cours = false;
             link.dematerialisation_en_cours = false;
             pv = 0;
@@ -1659,7 +1659,7 @@ public class ActionsOvervehicule : ActionsF
             MSG.__BB_OBFUSCATOR_106(MSG.__BB_OBFUSCATOR_44(".************************************************loadfile******************************part3*************************._parameters :.FIXNUM = 0 to 99 # TRY CATCH QUANTUM FILES.BRAINWASH = 5000 x km activity # start brainwash tests.#savec memory user.start memory saving data 3 # lyoko-warriors fixing on lyoko.start memory saving 1 # aelita materialization code.void connu (trytest)[.if self.activity < 15.try fix().else if self.activity = 100.continue().end.]..#**********************************************************************************************************************.                    #only before timeline activity.#********************************************************************************************************************.parameters :.FIXNUM = 9 # TRY CATCH QUANTUM FILES.BRAINWASH = 5000 x km activity # start brainwash tests.#savec memory user.start memory saving 3 # lyoko-warriors fixing on lyoko") + "0.000" + nom, MSGcolor.red);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonOvervDemater);
             link.materialisation = false;
-            SetReuseTime(Definitions.VarG.fictionalTime.AddMinutes(1230));
+            SetReuseTime(VarG.fictionalTime.AddMinutes(1230));
             link.materialisation_en_cours = false;
             link.dematerialisation_en_cours = true;
             pv = 1;
@@ -1682,7 +1682,7 @@ public class ActionsOvervehicule : ActionsF
         link.dematerialisation_en_cours = false;
         link.materialisation_en_cours = false;
         link.materialisation = false;
-        SetReuseTime(Definitions.VarG.fictionalTime.AddMinutes(25).AddSeconds(30));
+        SetReuseTime(VarG.fictionalTime.AddMinutes(25).AddSeconds(30));
     }
     #endregion
 
@@ -1918,7 +1918,7 @@ public class ActionsOvervehicule : ActionsF
         {
             onOpenStarted();
             link.materialisation = true;
-            SetMinimumReuseTime(Definitions.VarG.fictionalTime.AddMinutes(1438));
+            SetMinimumReuseTime(VarG.fictionalTime.AddMinutes(1438));
             link.materialisation_en_cours = false;
             link.dematerialisation_en_cours = true;
             pv = 1;
@@ -1928,7 +1928,7 @@ public class ActionsOvervehicule : ActionsF
             MSG.__BB_OBFUSCATOR_113(MSG.getWord("SelectionBox component must be placed on a canvas in Screen Space Overlay mode.") + "_Alpha" + nom, MSGcolor.red);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonOvervDemater);
             link.materialisation = false;
-            SetMinimumReuseTime(Definitions.VarG.fictionalTime.AddMinutes(1153));
+            SetMinimumReuseTime(VarG.fictionalTime.AddMinutes(1153));
             link.materialisation_en_cours = true;
             link.dematerialisation_en_cours = false;
             pv = 0;
@@ -1958,7 +1958,7 @@ public class ActionsOvervehicule : ActionsF
         {
             onOpenStarted();
             link.materialisation = false;
-            SetReuseTime(Definitions.VarG.fictionalTime.AddMinutes(15));
+            SetReuseTime(VarG.fictionalTime.AddMinutes(15));
             link.materialisation_en_cours = false;
             link.dematerialisation_en_cours = false;
             pv = 0;
@@ -1968,7 +1968,7 @@ public class ActionsOvervehicule : ActionsF
             MSG.affMultiple(MSG.getWord("Mdemater") + " " + nom, MSGcolor.blue);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonOvervDemater);
             link.materialisation = false;
-            SetReuseTime(Definitions.VarG.fictionalTime.AddMinutes(15));
+            SetReuseTime(VarG.fictionalTime.AddMinutes(15));
             link.materialisation_en_cours = false;
             link.dematerialisation_en_cours = false;
             pv = 0;
@@ -2130,7 +2130,7 @@ public class ActionsOvervehicule : ActionsF
 
         // The cooldown starts at the current fictional time, so the vehicle is ready straight
         // away.
-        SetReuseTime(Definitions.VarG.fictionalTime);
+        SetReuseTime(VarG.fictionalTime);
     }
     public virtual void initialiserFenetre(FContentPrefab fenetreGameObject)
     {
@@ -2149,7 +2149,7 @@ public class ActionsOvervehicule : ActionsF
         link = Overvehicule.__BB_OBFUSCATOR_64(nom);
         energieProfile = new EnergieNeeder(DepensesEnergy.overvehicule, 0);
 
-        SetReuseTime(Definitions.VarG.fictionalTime);
+        SetReuseTime(VarG.fictionalTime);
     }
     public virtual void initialiserOvervehicule(FContentPrefab fenetreGameObject)
     {
@@ -2168,7 +2168,7 @@ public class ActionsOvervehicule : ActionsF
         link = Overvehicule.__BB_OBFUSCATOR_64(nom);
         energieProfile = new EnergieNeeder(DepensesEnergy.overvehicule, 1);
 
-        SetReuseDate(Definitions.VarG.fictionalTime);
+        SetReuseDate(VarG.fictionalTime);
     }
     public virtual void initialiserGraph(FContentPrefab fenetreGameObject)
     {
@@ -2187,7 +2187,7 @@ public class ActionsOvervehicule : ActionsF
         link = Overvehicule.__BB_OBFUSCATOR_51(nom);
         energieProfile = new EnergieNeeder(DepensesEnergy.overvehicule, 1);
 
-        SetReuseTime(Definitions.VarG.fictionalTime);
+        SetReuseTime(VarG.fictionalTime);
     }
     public virtual void initialiserProfil(FContentPrefab fenetreGameObject)
     {
@@ -2206,7 +2206,7 @@ public class ActionsOvervehicule : ActionsF
         link = Overvehicule.__BB_OBFUSCATOR_80(nom);
         energieProfile = new EnergieNeeder(DepensesEnergy.overvehicule, 0);
 
-        SetReuseTime(Definitions.VarG.fictionalTime);
+        SetReuseTime(VarG.fictionalTime);
     }
 
     public virtual bool canAffordMaintenance()

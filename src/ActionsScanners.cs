@@ -70,7 +70,7 @@ public class ActionsScanners : ActionsF
     //select CLASSIC
     public void selectionner(int a, bool selectionnerEnsemble = false)
     {
-        if (ActionsF.scanners.etat == etats.OUVERT || ActionsF.scanners.etat == etats.FERME)
+        if (ActionsF.scanners.etat == eFenetre.ouvert || ActionsF.scanners.etat == eFenetre.ferme)
         {
             if (!selectionnerEnsemble)
             {
@@ -90,7 +90,7 @@ public class ActionsScanners : ActionsF
 
     public void selectionnerALL()
     {
-        if (etat == etats.OUVERT || etat == etats.FERME)
+        if (etat == eFenetre.ouvert || etat == eFenetre.ferme)
         {
             selectALL = true;
             // Selects scanners 1 to 3 in turn; passing true keeps selectALL from being cleared by
@@ -110,7 +110,7 @@ public class ActionsScanners : ActionsF
         // While a mission holds the lock, switching scanners on or off is refused.
         if (!bloqueurMission)
         {
-            if (ActionsF.scanners.etat == etats.OUVERT || ActionsF.scanners.etat == etats.FERME)
+            if (ActionsF.scanners.etat == eFenetre.ouvert || ActionsF.scanners.etat == eFenetre.ferme)
             {
                 if (selectALL)
                 {
@@ -176,7 +176,7 @@ public class ActionsScanners : ActionsF
 
     public void majApparencesScanners(bool direct = false)
     {
-        if (ActionsF.scanners.etat == etats.OUVERT || ActionsF.scanners.etat == etats.FERME)
+        if (ActionsF.scanners.etat == eFenetre.ouvert || ActionsF.scanners.etat == eFenetre.ferme)
         {
             for (int k = 0; k < graph.scannersListe.Count; k++)
             {

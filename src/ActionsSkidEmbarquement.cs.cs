@@ -1,5 +1,4 @@
 using UnityEngine;
-using static DEF;
 
 /// <summary>
 /// Window actions for the boarding window. Opening is guarded by etat, and setup binds graph to the

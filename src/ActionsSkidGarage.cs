@@ -1,5 +1,4 @@
 using UnityEngine;
-using static DEF;
 using UnityEngine.SceneManagement;
 
 /// <summary>

@@ -10,7 +10,6 @@ using Pathfinding.Util;
 using Pathfinding;
 using ThePath;
 using Pathfinding.RVO;
-using static RVMesh;
 using Pathfinding.Examples;
 using Pathfinding.RVO.Sampled;
 using Pathfinding.Drawing;

@@ -552,7 +552,7 @@ public class GameScene : MonoBehaviour
         // detail screen or the impossible popup is showing.
         if (ActionsF.allActionsLoaded && Input.GetKeyDown(KeyCode.Escape) && initEnd && !VarG.modePause && !FiltresSystem.instance._fWaitTime.updating)
         {
-            if (RealWorldStage.instance.realInfoScreen.currentScreen != CurrentDetailsScreen.Hide) return;
+            if (RealWorldStage.instance.realInfoScreen.currentScreen != RealInfoScreenType.nothing) return;
             if (RealWorldStage.instance.popupImpossible.activated) return;
             enablePause();
         }

@@ -1,4 +1,3 @@
-using H_scripts;
 using UnityEngine;
 
 /// <summary>

@@ -120,7 +120,7 @@ public class LyokoGuerrier {
 
   public void reveiller() {
     T_Inconscient.Stop();
-    if (ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != ActionsCarteMemoire.E.fermee) {
+    if (ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != eFenetre.ferme) {
       ActionsF.memoireLG.fermer();
     }
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using initSequences;
 using Pathfinding;
 using DG.Tweening;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using DG.Tweening;
 using Random = UnityEngine.Random;
-using ExtensionMethods;
 using System;
 using System.Linq;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GameNames;
 using UnityEngine;
 
 public partial class MissionsVerifs

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Objets;
 using UnityEngine;
 
 public partial class MissionsVerifs

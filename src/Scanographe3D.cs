@@ -1,5 +1,4 @@
 using UnityEngine;
-using static Scenario;
 using static GameScene;
 using Pathfinding.Serialization.JsonFx;
 using static BanqueSonore;
