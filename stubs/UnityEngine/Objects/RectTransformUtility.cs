@@ -5,7 +5,7 @@ namespace UnityEngine
     {
         /// <summary>
         /// With no camera (an overlay canvas) the screen point is a world point on the box's plane;
-        /// with a camera, the camera's ray through the point is met with that plane. False when the ray misses it.
+        /// with a camera, the camera's ray through the point is met with that plane. False when the ray runs beside or away from it.
         /// </summary>
         public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
         {
@@ -18,9 +18,14 @@ namespace UnityEngine
             else
             {
                 Ray ray = cam.ScreenPointToRay(screenPoint);
-                Plane plane = new Plane(rect.rotation * Vector3.back, rect.position);
-                float distance;
-                if (!plane.Raycast(ray, out distance))
+                Vector3 normal = rect.rotation * Vector3.back;
+                float facing = Vector3.Dot(ray.direction, normal);
+                if (Mathf.Abs(facing) < 1e-6f)
+                {
+                    return false;
+                }
+                float distance = Vector3.Dot(rect.position - ray.origin, normal) / facing;
+                if (distance < 0f)
                 {
                     return false;
                 }
