@@ -43,7 +43,7 @@ namespace UnityEngine
             foreach (JsonProperty property in element.EnumerateObject())
             {
                 FieldInfo field = type.GetField(property.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (field == null || field.IsNotSerialized || field.IsInitOnly
+                if (field == null || field.IsInitOnly || field.IsDefined(typeof(NonSerializedAttribute), false)
                     || (!field.IsPublic && !field.IsDefined(typeof(SerializeField), true)))
                 {
                     continue;
