@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UnityEngine.AI;
 using UnityEngine.Networking;
-using UnityEngine.Profiling;
 
 public class FVisuelUHDPrefab : FContentPrefab
 {

@@ -549,7 +549,7 @@ namespace UnityStub
 
         // A scene file holds its objects' references: each null serialized UnityEngine.Object field gets a child object or a blank asset.
         const int FillDepth = 3;
-        static void Fill(object target, Transform at, List<Component> sceneRoots, int depth)
+        internal static void Fill(object target, Transform at, List<Component> sceneRoots, int depth)
         {
             if (target.GetType().Assembly == typeof(Engine).Assembly) return;
             for (var t = target.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)

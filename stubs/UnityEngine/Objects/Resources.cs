@@ -74,7 +74,7 @@ namespace UnityEngine
             Type script = Script(name);
             if (script != null)
             {
-                Engine.AddComponent(prefab, script);
+                Engine.Fill(Engine.AddComponent(prefab, script), prefab.transform, new List<Component>(), 0);
             }
             prefab.active = true;
             return prefab;
