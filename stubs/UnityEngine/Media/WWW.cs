@@ -1,0 +1,45 @@
+// Stand-in for UnityEngine.WWW: a real HTTP GET of the address, run on a background task; yield it to wait for the answer.
+using System;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public class WWW : CustomYieldInstruction
+    {
+        static readonly HttpClient client = new HttpClient();
+
+        volatile bool done;
+        byte[] body = new byte[0];
+        string failure;
+
+        public WWW(string url)
+        {
+            Task.Run(async () =>
+            {
+                try
+                {
+                    using (var response = await client.GetAsync(url))
+                    {
+                        var bytes = await response.Content.ReadAsByteArrayAsync();
+                        if (response.IsSuccessStatusCode) body = bytes;
+                        else failure = (int)response.StatusCode + " " + response.ReasonPhrase;
+                    }
+                }
+                catch (Exception e)
+                {
+                    failure = e.GetBaseException().Message;
+                }
+                done = true;
+            });
+        }
+
+        public bool isDone { get { return done; } }
+        public override bool keepWaiting { get { return !done; } }
+
+        /// <summary>Null on success, else what went wrong; read it once isDone.</summary>
+        public string error { get { return done ? failure : null; } }
+        public string text { get { return done ? Encoding.UTF8.GetString(body) : ""; } }
+    }
+}
