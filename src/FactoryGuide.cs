@@ -9,7 +9,6 @@ using System.Runtime.CompilerServices;
 using Pathfinding.Util;
 using Pathfinding;
 using Pathfinding.RVO;
-using static RVMesh;
 using Pathfinding.Examples;
 using Pathfinding.RVO.Sampled;
 using Pathfinding.Drawing;
