@@ -138,6 +138,11 @@ namespace DG.Tweening
 
 		// ---- Material ----
 
+		public static int DOKill(this Material target, bool complete = false)
+		{
+			return TweenManager.Kill(target, complete);
+		}
+
 		public static TweenerCore<Color> DOColor(this Material target, Color endValue, float duration)
 		{
 			return new TweenerCore<Color>(target, () => target.color, x => target.color = x, endValue, duration, ColorPlugin.Instance);
