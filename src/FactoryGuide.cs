@@ -11,9 +11,6 @@ using Pathfinding;
 using ThePath;
 using Pathfinding.RVO;
 using static RVMesh;
-using Pathfinding.Examples;
-using Pathfinding.RVO.Sampled;
-using Pathfinding.Drawing;
 using EzySlice;
 
 public class FactoryGuide : MonoBehaviour

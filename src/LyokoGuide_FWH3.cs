@@ -7,7 +7,6 @@ using Pathfinding.RVO;
 using Pathfinding;
 using DG.Tweening;
 using UnityEngine.Analytics;
-using Pathfinding.WindowsStore;
 using Pathfinding.Util;
 
 public partial class LyokoGuide : LyokoElement

@@ -1,7 +1,6 @@
 using UnityEngine;
 using BB;
 using UnityEngine.AI;
-using Pathfinding.Examples;
 
 /// <summary>
 /// classe pour stocker simplement toutes les fonctions qui a la fois sont necessaires au bon fonctionnement d'une creature
