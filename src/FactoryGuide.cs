@@ -9,9 +9,6 @@ using System.Runtime.CompilerServices;
 using Pathfinding.Util;
 using Pathfinding;
 using Pathfinding.RVO;
-using Pathfinding.Examples;
-using Pathfinding.RVO.Sampled;
-using Pathfinding.Drawing;
 
 public class FactoryGuide : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.AI;
-using Pathfinding.Examples;
 
 /// <summary>
 /// classe pour stocker simplement toutes les fonctions qui a la fois sont necessaires au bon fonctionnement d'une creature
