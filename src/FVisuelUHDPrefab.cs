@@ -2,8 +2,6 @@ using System.Xml;	//Needed for the XmlNodes
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using UnityEngine.AI;
-using UnityEngine.Networking;
 
 public class FVisuelUHDPrefab : FContentPrefab
 {

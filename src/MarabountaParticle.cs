@@ -1,5 +1,4 @@
 using UnityEngine.UI;
-using UnityEngine.Networking;
 using UnityEngine;
 using DG.Tweening;
 using UnityEngine.Events;

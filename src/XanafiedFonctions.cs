@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.AI;
 
 /// <summary>
 /// classe pour stocker simplement toutes les fonctions qui a la fois sont necessaires au bon fonctionnement d'une creature
