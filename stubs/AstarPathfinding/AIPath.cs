@@ -49,10 +49,10 @@ public class AIPath : MonoBehaviour {
 		Vector3 pos = transform.position;
 		while (currentWaypoint < path.Count-1 && Vector3.Distance(pos, path[currentWaypoint]) <= step) currentWaypoint++;
 		Vector3 dir = path[currentWaypoint]-pos;
-		transform.position = Vector3.MoveTowards(pos, path[currentWaypoint], step);
+		transform.position = pos + Vector3.ClampMagnitude(dir, step);
 		dir.y = 0;
 		if (dir.sqrMagnitude > 0.000001f) {
-			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(dir), turningSpeed*Time.deltaTime);
+			transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.LookRotation(dir), turningSpeed*Time.deltaTime);
 		}
 		if (Vector3.Distance(transform.position, end) <= endReachedDistance) {
 			targetReached = true;

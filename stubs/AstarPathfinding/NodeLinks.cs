@@ -7,9 +7,8 @@ namespace Pathfinding {
 		/** End position of the link */
 		public Transform end;
 
-		/** Nodes the link joins; no graph is scanned in the stand-in, so the link joins none */
+		/** Node at the start of the link; no graph is scanned in the stand-in, so the link joins none */
 		public GraphNode StartNode { get; }
-		public GraphNode EndNode { get; }
 
 		public Transform StartTransform {
 			get { return transform; }

@@ -52,7 +52,6 @@ namespace Pathfinding {
 	/** Per-search data of a node: the cost so far (G) and the estimate to the target (H) */
 	public class PathNode {
 		public GraphNode node;
-		public PathNode parent;
 		public uint G;
 		public uint H;
 

@@ -30,7 +30,6 @@ namespace Pathfinding {
 		public Vector3 endPoint;
 		public Vector3 originalStartPoint;
 		public Vector3 originalEndPoint;
-		public GraphNode startNode;
 		public GraphNode endNode;
 
 		public static ABPath Construct (Vector3 start, Vector3 end, OnPathDelegate callback = null) {
@@ -39,10 +38,6 @@ namespace Pathfinding {
 			p.originalStartPoint = p.startPoint = start;
 			p.originalEndPoint = p.endPoint = end;
 			return p;
-		}
-
-		protected override void Recycle () {
-			PathPool<ABPath>.Recycle(this);
 		}
 
 		internal override void Calculate () {
@@ -112,59 +107,33 @@ namespace Pathfinding {
 			originalStartPoint = startPoint = aim = start;
 		}
 
-		protected override void Recycle () {
-			PathPool<RandomPath>.Recycle(this);
-		}
-
 		internal override void Calculate () {
 			vectorPath = new List<Vector3> { startPoint, aim };
 		}
 
 		// Hooks that FleePath overrides.
-		protected virtual void __BB_OBFUSCATOR_5 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_10 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_18 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_21 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_29 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_33 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_34 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_36 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_37 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_39 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_45 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_48 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_50 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_53 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_55 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_56 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_68 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_74 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_76 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_77 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_78 () {
-		}
-		protected virtual void __BB_OBFUSCATOR_80 () {
-		}
+		protected virtual void __BB_OBFUSCATOR_5 () { }
+		protected virtual void __BB_OBFUSCATOR_10 () { }
+		protected virtual void __BB_OBFUSCATOR_18 () { }
+		protected virtual void __BB_OBFUSCATOR_21 () { }
+		protected virtual void __BB_OBFUSCATOR_29 () { }
+		protected virtual void __BB_OBFUSCATOR_33 () { }
+		protected virtual void __BB_OBFUSCATOR_34 () { }
+		protected virtual void __BB_OBFUSCATOR_36 () { }
+		protected virtual void __BB_OBFUSCATOR_37 () { }
+		protected virtual void __BB_OBFUSCATOR_39 () { }
+		protected virtual void __BB_OBFUSCATOR_45 () { }
+		protected virtual void __BB_OBFUSCATOR_48 () { }
+		protected virtual void __BB_OBFUSCATOR_50 () { }
+		protected virtual void __BB_OBFUSCATOR_53 () { }
+		protected virtual void __BB_OBFUSCATOR_55 () { }
+		protected virtual void __BB_OBFUSCATOR_56 () { }
+		protected virtual void __BB_OBFUSCATOR_68 () { }
+		protected virtual void __BB_OBFUSCATOR_74 () { }
+		protected virtual void __BB_OBFUSCATOR_76 () { }
+		protected virtual void __BB_OBFUSCATOR_77 () { }
+		protected virtual void __BB_OBFUSCATOR_78 () { }
+		protected virtual void __BB_OBFUSCATOR_80 () { }
 	}
 
 	/** Pool of paths of type T, so that finished paths are reused */
