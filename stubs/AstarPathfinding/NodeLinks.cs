@@ -25,7 +25,7 @@ namespace Pathfinding {
 		public Transform __BB_OBFUSCATOR_17 () { return end; }
 	}
 
-	/** Connects the graph at this transform to the graph at #end through two NodeLink3Node */
+	/** Links two graphs through a pair of NodeLink3Node */
 	public class NodeLink3 : MonoBehaviour {
 	}
 
