@@ -7,9 +7,8 @@ namespace Pathfinding {
 		/** End position of the link */
 		public Transform end;
 
-		/** Nodes the link joins; no graph is scanned in the stand-in, so the link joins none */
+		/** Node at the start of the link; no graph is scanned in the stand-in, so the link joins none */
 		public GraphNode StartNode { get; }
-		public GraphNode EndNode { get; }
 
 		public Transform StartTransform {
 			get { return transform; }
@@ -26,7 +25,7 @@ namespace Pathfinding {
 		public Transform __BB_OBFUSCATOR_17 () { return end; }
 	}
 
-	/** Connects the graph at this transform to the graph at #end through two NodeLink3Node */
+	/** Links two graphs through a pair of NodeLink3Node */
 	public class NodeLink3 : MonoBehaviour {
 	}
 
