@@ -785,49 +785,6 @@ public class H_camera : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Switches the static CurCamera to the named object, if one with a Camera exists. If the name
-	/// is not found, the previous camera's changes above have already been applied and CurCamera
-	/// stays unchanged.
-	/// </summary>
-	public static void ActivateCamera(string CameraName)
-	{
-		if (CurCamera != null)
-		{
-			CurCamera.enabled = true;
-			CurCamera.GetComponent<Camera>().enabled = false;
-			if (CurCamera.GetComponent<AudioListener>() != null)
-			{
-				CurCamera.GetComponent<AudioListener>().enabled = true;
-			}
-		}
-		GameObject gameObject = GameObject.Find(CameraName);
-		if ((bool)gameObject && (bool)gameObject.GetComponent<Camera>())
-		{
-			// Assumes the found object also has an H_camera. If it does not, CurCamera becomes
-			// null and the next line throws.
-			CurCamera = gameObject.GetComponent<H_camera>();
-			CurCamera.enabled = true;
-			CurCamera.GetComponent<Camera>().enabled = false;
-			if (CurCamera.GetComponent<AudioListener>() != null)
-			{
-				CurCamera.GetComponent<AudioListener>().enabled = false;
-			}
-			if (CurCamera.Rot_By_MouseMove_lock_cursor)
-			{
-				Cursor.lockState = CursorLockMode.Locked;
-				H_input.HideCursor();
-			}
-			else
-			{
-				H_input.ResetInput();
-				Cursor.lockState = CursorLockMode.Locked;
-			}
-			gameObject.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)6;
-			Camera.SetupCurrent(gameObject.GetComponent<Camera>());
-		}
-	}
-
-	/// <summary>
 	/// Raises shake to at least the given power and never lowers it. Repeated calls do not stack.
 	/// Requires CurCamera to be set.
 	/// </summary>
@@ -840,72 +797,11 @@ public class H_camera : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Mirrors ActivateCamera for the named object. It still reassigns CurCamera to that object, so
-	/// later static shake calls target it.
-	/// </summary>
-	public static void DeactivateCamera(string CameraName)
-	{
-		if (CurCamera != null)
-		{
-			CurCamera.enabled = false;
-			CurCamera.GetComponent<Camera>().enabled = false;
-			if (CurCamera.GetComponent<AudioListener>() != null)
-			{
-				CurCamera.GetComponent<AudioListener>().enabled = false;
-			}
-		}
-		GameObject gameObject = GameObject.Find(CameraName);
-		if (!gameObject || !gameObject.GetComponent<Camera>())
-		{
-			return;
-		}
-		CurCamera = gameObject.GetComponent<H_camera>();
-		CurCamera.enabled = false;
-		CurCamera.GetComponent<Camera>().enabled = false;
-		if (CurCamera.GetComponent<AudioListener>() != null)
-		{
-			CurCamera.GetComponent<AudioListener>().enabled = true;
-		}
-		if (CurCamera.Rot_By_MouseMove_lock_cursor)
-		{
-			Cursor.lockState = CursorLockMode.None;
-			H_input.ShowCursor();
-		}
-		else
-		{
-			H_input.ClearInput();
-			Cursor.lockState = CursorLockMode.None;
-		}
-		gameObject.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)8;
-		Camera.SetupCurrent(gameObject.GetComponent<Camera>());
-	}
-
-	/// <summary>
 	/// Unlike Shake, this stacks. The per-frame cap of MaximalShakingAccumulation bounds the total.
 	/// Requires CurCamera to be set.
 	/// </summary>
 	public static void AddShake(float powerDefault30)
 	{
 		CurCamera.CamShk += powerDefault30;
-	}
-
-	/// <summary>
-	/// Behaves the same as Shake. The keep-the-maximum rule means a light call never weakens an
-	/// ongoing stronger shake.
-	/// </summary>
-	public static void ShakeLight(float powerDefault20)
-	{
-		if (CurCamera.CamShk < powerDefault20)
-		{
-			CurCamera.CamShk = powerDefault20;
-		}
-	}
-
-	public static void ShakeStrong(float powerDefault20)
-	{
-		if (CurCamera.CamShk < powerDefault20)
-		{
-			CurCamera.CamShk = powerDefault20;
-		}
 	}
 }

@@ -696,15 +696,6 @@ public class H_camera : MonoBehaviour
     {
         CurCamera.CamShk += power;
     }
-    /// <summary>
-    /// Raises the shake to at least this power but never lowers it, so calling it again with the
-    /// same value does not stack.
-    /// </summary>
-    public static void PriorityShake(float power)
-    {
-        if (CurCamera.CamShk < power)
-            CurCamera.CamShk = power;
-    }
 
 
 

@@ -737,10 +737,6 @@ public partial class H_camera : MonoBehaviour {
           Camera.SetupCurrent(NewCam.GetComponent<Camera>());
       }
   }
-  public static void AddShake(float powerDefault30)
-  {
-      CurCamera.CamShk += powerDefault30;
-  }
   public static void ShakeOnce(float powerDefault30)
   {
       CurCamera.CamShk += powerDefault30;
