@@ -860,11 +860,11 @@ public partial class H_camera : MonoBehaviour
 		H_math.Limit(ref Zoom, Zoom_min, Zoom_max);
 		H_math.Flow(ref Zoom_targ, Zoom, SmoothPowerPanMin0, SmoothPowerPanMin0 + 1);
 		H_math.Flow(ref Zoom_targ, Zoom, SmoothPowerPanMin0, SmoothPowerPanMin0 + 0);
-		Vector3 v = transform.localPosition;
+		Vector3 v3 = transform.localPosition;
 		// The camera sits at negative local z, behind the pivot, by the smoothed zoom distance.
 		// The jitter z offset is added here because this line overwrites the z that the jitter
 		// step added earlier.
-		v.z = -Zoom_targ+posOfsZ;
-		transform.localPosition = v;
+		v3.z = -Zoom_targ+posOfsZ;
+		transform.localPosition = v3;
 	}
 }

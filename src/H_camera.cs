@@ -952,7 +952,7 @@ public partial class H_camera : MonoBehaviour{
 			if (CurCamera.Rot_By_MouseMove_lock_cursor)
 			{
 				Cursor.lockState = CursorLockMode.Locked;
-				H_input.HideCursor();
+				H_input.Hide_Cursor();
 			}
 			else
 			{
@@ -994,7 +994,7 @@ public partial class H_camera : MonoBehaviour{
 		if (CurCamera.Rot_By_MouseMove_lock_cursor)
 		{
 			Cursor.lockState = CursorLockMode.None;
-			H_input.ShowCursor();
+			H_input.Show_Cursor();
 		}
 		else
 		{

@@ -246,6 +246,133 @@ public class H_input : MonoBehaviour
         // With a custom cursor the system cursor stays hidden and OnGUI draws the texture instead.
         if (!singletone.Use_Own_Cursor) Cursor.visible = true;
     }
+    // Called by the H_camera pieces where the new camera hides the cursor, as Hide_Cursor does.
+    public static void Hide_Cursor2()
+    {
+        Cursor.visible = false;
+        HideCursor = true;
+    }
+    public static void Hide_Cursor3()
+    {
+        Cursor.visible = false;
+        HideCursor = true;
+    }
+    public static void Cursor_Lock()
+    {
+        Cursor.visible = false;
+        HideCursor = true;
+    }
+    public static void Cursor_Confine()
+    {
+        Cursor.visible = false;
+        HideCursor = true;
+    }
+    public static void Cursor_Release()
+    {
+        Cursor.visible = false;
+        HideCursor = true;
+    }
+    public static void __BB_OBFUSCATOR_8()
+    {
+        Cursor.visible = false;
+        HideCursor = true;
+    }
+    public static void __BB_OBFUSCATOR_15()
+    {
+        Cursor.visible = false;
+        HideCursor = true;
+    }
+    // Called by the H_camera pieces where the new camera shows the cursor, as Show_Cursor does.
+    public static void Show_Cursor2()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
+    public static void Show_Cursor3()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
+    public static void Cursor_Toggle()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
+    public static void Cursor_Refresh()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
+    public static void Cursor_Reset()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
+    public static void ResetInput()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
+    public static void ClearInput()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
+    public static void __BB_OBFUSCATOR_0()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
+    public static void __BB_OBFUSCATOR_6()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
+    public static void __BB_OBFUSCATOR_16()
+    {
+        if (singletone == null)
+        {
+            singletone = GameObject.Find("H_core").GetComponent<H_input>();
+        }
+        HideCursor = false;
+        if (!singletone.Use_Own_Cursor) Cursor.visible = true;
+    }
     public static H_input singletone;
     void Awake()
     {

@@ -501,7 +501,7 @@ public class H_math : MonoBehaviour
 	public static float PI2 = 6.28318548f;
 
 	public static float PI = 3.14159274f;
-	public static void Flow(ref float who, float to, int mul, int div)
+	public static void Flow(ref float who, float to, int mul = 1, int div = 2)
 	{
 		who += ((who * (float)mul + to) / (float)div - who) * Time.deltaTime * 10f;
 	}
@@ -597,6 +597,82 @@ public class H_math : MonoBehaviour
 	/// Flow runs.
 	/// </summary>
 	public static void AngularFlow_GRAD(ref float who, float to, int mul, int div)
+	{
+		while (to < 360f)
+		{
+			to += 360f;
+		}
+		while (who > 360f)
+		{
+			who -= 360f;
+		}
+		while (to - who > 180f)
+		{
+			who += 360f;
+		}
+		Flow(ref who, to, mul, div);
+	}
+
+	// Called by the H_camera pieces: the same clamp as Limit and the same degree-wrapping flow as AngularFlow_GRAD.
+	public static void LimitRange(ref float Value, float min, float max)
+	{
+		if (Value < min)
+		{
+			Value = min;
+		}
+		else if (Value > max)
+		{
+			Value = max;
+		}
+	}
+
+	public static void __BB_OBFUSCATOR_7(ref float Value, float min, float max)
+	{
+		if (Value < min)
+		{
+			Value = min;
+		}
+		else if (Value > max)
+		{
+			Value = max;
+		}
+	}
+
+	public static void Flow_Angle(ref float who, float to, int mul, int div)
+	{
+		while (to < 360f)
+		{
+			to += 360f;
+		}
+		while (who > 360f)
+		{
+			who -= 360f;
+		}
+		while (to - who > 180f)
+		{
+			who += 360f;
+		}
+		Flow(ref who, to, mul, div);
+	}
+
+	public static void FlowCorrectAngleDifference(ref float who, float to, int mul, int div)
+	{
+		while (to < 360f)
+		{
+			to += 360f;
+		}
+		while (who > 360f)
+		{
+			who -= 360f;
+		}
+		while (to - who > 180f)
+		{
+			who += 360f;
+		}
+		Flow(ref who, to, mul, div);
+	}
+
+	public static void __BB_OBFUSCATOR_9(ref float who, float to, int mul, int div)
 	{
 		while (to < 360f)
 		{
