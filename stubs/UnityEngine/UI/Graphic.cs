@@ -32,9 +32,15 @@ namespace UnityEngine.UI
 			set { m_Material = value; }
 		}
 
+		// A UI object's transform is a RectTransform (RequireComponent): one added by hand gets it
+		// the first time it is asked for.
 		public RectTransform rectTransform
 		{
-			get { return GetComponent<RectTransform>(); }
+			get
+			{
+				RectTransform rt = GetComponent<RectTransform>();
+				return rt != null ? rt : gameObject.AddComponent<RectTransform>();
+			}
 		}
 
 		// Nothing is drawn, so the fade ends at once: only the resulting alpha is kept.
