@@ -1,8 +1,8 @@
 public enum MazeStatus
 {
+	closed,
 	opening,
 	opened,
 	closing,
-	closed,
 	resolved
 }
