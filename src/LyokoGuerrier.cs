@@ -189,7 +189,7 @@ public class LyokoGuerrier {
         if (world == WorldType.factory) { // usine
           if (objectifLastReached.sousGroupe == RoSousGroupes.scanners
               && !factoryGuide.isInsideElevator
-              && factoryGuide.transition == FactoryGuide.Transition.No) {
+              && factoryGuide.transition == TransitionFG.nothing) {
             return true;
           } else {
             if (objectif.sousGroupe == RoSousGroupes.scanners) {
