@@ -26,5 +26,7 @@ public static class FlashbackManager
 	{
 		VarG.isFl = true;
 		ActionsF.SetAllFlashBackFalse();
+		BanqueSonore.Instance.sourceMusic.clip = BanqueSonore.Instance.musicFlashback;
+		BanqueSonore.Instance.sourceMusic.Play();
 	}
 }
