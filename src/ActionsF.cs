@@ -643,6 +643,751 @@ public class ActionsF  {
     // remise à zéro de l'action, rien par défaut
     public virtual void raz() { ;}
 
+    // crochets surchargés par les actions, rien par défaut (les initialisations lient le prefab à l'action)
+    public virtual void __BB_OBFUSCATOR_0() { ;}
+
+    public virtual void __BB_OBFUSCATOR_0(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_0(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_1() { ;}
+
+    public virtual void __BB_OBFUSCATOR_1(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_1(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_2() { ;}
+
+    public virtual void __BB_OBFUSCATOR_2(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_3() { ;}
+
+    public virtual void __BB_OBFUSCATOR_3(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_4() { ;}
+
+    public virtual void __BB_OBFUSCATOR_4(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_5() { ;}
+
+    public virtual void __BB_OBFUSCATOR_5(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_6() { ;}
+
+    public virtual void __BB_OBFUSCATOR_6(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_7() { ;}
+
+    public virtual void __BB_OBFUSCATOR_7(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_7(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_8() { ;}
+
+    public virtual void __BB_OBFUSCATOR_8(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_9() { ;}
+
+    public virtual void __BB_OBFUSCATOR_9(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_10() { ;}
+
+    public virtual void __BB_OBFUSCATOR_10(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_11() { ;}
+
+    public virtual void __BB_OBFUSCATOR_11(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_12() { ;}
+
+    public virtual void __BB_OBFUSCATOR_12(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_12(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_13() { ;}
+
+    public virtual void __BB_OBFUSCATOR_13(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_13(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_14() { ;}
+
+    public virtual void __BB_OBFUSCATOR_14(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_15() { ;}
+
+    public virtual void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_16() { ;}
+
+    public virtual void __BB_OBFUSCATOR_16(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_17() { ;}
+
+    public virtual void __BB_OBFUSCATOR_17(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_18() { ;}
+
+    public virtual void __BB_OBFUSCATOR_18(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_18(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_19() { ;}
+
+    public virtual void __BB_OBFUSCATOR_19(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_19(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_20() { ;}
+
+    public virtual void __BB_OBFUSCATOR_20(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_21() { ;}
+
+    public virtual void __BB_OBFUSCATOR_21(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_21(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_22() { ;}
+
+    public virtual void __BB_OBFUSCATOR_22(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_23() { ;}
+
+    public virtual void __BB_OBFUSCATOR_23(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_24() { ;}
+
+    public virtual void __BB_OBFUSCATOR_24(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_25() { ;}
+
+    public virtual void __BB_OBFUSCATOR_25(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_26() { ;}
+
+    public virtual void __BB_OBFUSCATOR_26(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_27() { ;}
+
+    public virtual void __BB_OBFUSCATOR_27(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_28() { ;}
+
+    public virtual void __BB_OBFUSCATOR_28(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_29() { ;}
+
+    public virtual void __BB_OBFUSCATOR_29(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void __BB_OBFUSCATOR_30() { ;}
+
+    public virtual void __BB_OBFUSCATOR_30(bool withErrorMessage = true) { ;}
+
+    public virtual void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    // crochets des actions particulières, rien par défaut (les initialisations lient le prefab à l'action)
+    public virtual void action_utilisationProg_Basic_To_Nothing() { ;}
+
+    public virtual void action_utilisationProg_Blur() { ;}
+
+    public virtual void action_utilisationProg_GeneratingResult() { ;}
+
+    public virtual void action_utilisationProg_Inpaint() { ;}
+
+    public virtual void action_utilisationProg_Passage_Programme_Blocage() { ;}
+
+    public virtual void action_utilisationProg_RAZECL() { ;}
+
+    public virtual void action_utilisationProg_TakeScreenshot() { ;}
+
+    public virtual void action_utilisationProg_TERMINATE() { ;}
+
+    public virtual void activateBattleCameras() { ;}
+
+    public virtual void around_ready(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void awake(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void bindBattleTextures() { ;}
+
+    public virtual void Boost(bool withErrorMessage = true) { ;}
+
+    public virtual void Call(bool withErrorMessage = true) { ;}
+
+    public virtual void chargerFenetre(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void configurerFenetre(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void crashFinished() { ;}
+
+    public virtual void DblClick(bool withErrorMessage = true) { ;}
+
+    public virtual void detachCameraTargets() { ;}
+
+    public virtual void disableBattleCameras() { ;}
+
+    public virtual void displayHelp(bool withErrorMessage = true) { ;}
+
+    public virtual void Dragging(bool withErrorMessage = true) { ;}
+
+    public virtual void esc1() { ;}
+
+    public virtual void esc1Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void esc2() { ;}
+
+    public virtual void esc2Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void esc3() { ;}
+
+    public virtual void esc3Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void Escape() { ;}
+
+    public virtual void Extractable() { ;}
+
+    public virtual void ExtractableFinished() { ;}
+
+    public virtual void Extraction(bool withErrorMessage = true) { ;}
+
+    public virtual void game_server_start(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void hideBattleSign() { ;}
+
+    public virtual void hideSignAndInitiate() { ;}
+
+    public virtual void honestEnterCall() { ;}
+
+    public virtual void initialisation1(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initialisationIRENE(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initialisationLYOKOS(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initialisationRENDEZVOUS(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initialisationRVS_E(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initialiseAttached(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initialiseLinked(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initialiserFenetre(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initialiseSwapped(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initializeLeftTopPanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initializeTopBottomPanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initLeftBottomPanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initLeftMiddle2Panel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initLeftMiddlePanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initLeftTopPanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initMiddleLeftBottomPanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initMiddleLeftMiddlePanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initMiddleLeftTopPanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initMiddleRightTopPanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initRightBottomPanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void initRightTopPanel(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void Launch(bool withErrorMessage = true) { ;}
+
+    public virtual void middleClick(bool withErrorMessage = true) { ;}
+
+    public virtual void mimic_interactivity(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void mimic_interactivity_gui(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void mimic_scale(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void mimic_the_related_thing(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void Mission(bool withErrorMessage = true) { ;}
+
+    public virtual void MissionCall() { ;}
+
+    public virtual void network_disconnect_new(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void network_disconnect_old(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void on_visit(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void OnAdd(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void OnAdded() { ;}
+
+    public virtual void OnAddedDefault() { ;}
+
+    public virtual void onAssignInfos(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void OnAttach(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void OnBind(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void oneFingerTap(bool withErrorMessage = true) { ;}
+
+    public virtual void OnExtractable() { ;}
+
+    public virtual void OnExtracted() { ;}
+
+    public virtual void OnExtraction() { ;}
+
+    public virtual void OnInfosAssigned(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void OnInit(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void OnMouseDown() { ;}
+
+    public virtual void OnMouseDrag() { ;}
+
+    public virtual void OnMouseOver() { ;}
+
+    public virtual void OnOpen(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void OnRefresh() { ;}
+
+    public virtual void OnReleased() { ;}
+
+    public virtual void OnRemove() { ;}
+
+    public virtual void OnRemoveCall() { ;}
+
+    public virtual void OnRemoveDefault() { ;}
+
+    public virtual void OnRestored() { ;}
+
+    public virtual void OnSetup(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void open_create_lobby_screen(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void opendoc1() { ;}
+
+    public virtual void opendoc1Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void opendoc2() { ;}
+
+    public virtual void opendoc2Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void opendoc3() { ;}
+
+    public virtual void opendoc3Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void opendoc4() { ;}
+
+    public virtual void play_intro_transition_anim(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void player_scene_transition_anim(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void prepareContent(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void preparerFenetre(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void prepareWindow(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void quickSandFinished() { ;}
+
+    public virtual void rebindBattleTextures() { ;}
+
+    public virtual void received_network_disconnect(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void refresh_content(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void refreshDebugButtons() { ;}
+
+    public virtual void releaseCameraTargets() { ;}
+
+    public virtual void rendu1(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void rendupermanent() { ;}
+
+    public virtual void rendupermanent1(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void response_button_clicked(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void selectionFenetre_Papier() { ;}
+
+    public virtual void selectionFenetre_Scan() { ;}
+
+    public virtual void selectionFenetre_UOA() { ;}
+
+    public virtual void selectionFenetre_Validation() { ;}
+
+    public virtual void SetupDragDrop() { ;}
+
+    public virtual void showBattleSign() { ;}
+
+    public virtual void showSignAndReset() { ;}
+
+    public virtual void syncDebugButtons() { ;}
+
+    public virtual void twoFingerTap(bool withErrorMessage = true) { ;}
+
+    public virtual void Update() { ;}
+
+    public virtual void updateG() { ;}
+
+    public virtual void updateLesModosF() { ;}
+
+    public virtual void wbipClose() { ;}
+
+    public virtual void wbipOpen() { ;}
+
+    public virtual void xana() { ;}
+
+    public virtual void xanat1() { ;}
+
+    public virtual void xanat1Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void xanat2() { ;}
+
+    public virtual void xanat2Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void xanat3() { ;}
+
+    public virtual void xanat3Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void xanat4() { ;}
+
+    public virtual void xanat4Jonctions(FContentPrefab fenetreGameObject)
+    {
+        fenetreGameObject.logicAction = this;
+    }
+
+    public virtual void xanat5() { ;}
+
+    public virtual void xanat6() { ;}
+
+    public virtual void xanat7() { ;}
+
     public static void freezeVoices(bool onOFF)
     {
         foreach (ActionsF a in ActionsF.liste)
