@@ -2,9 +2,6 @@ using System.Xml;	//Needed for the XmlNodes
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using UnityEngine.AI;
-using UnityEngine.Networking;
-using UnityEngine.Profiling;
 
 public class FVisuelUHDPrefab : FContentPrefab
 {

@@ -7,7 +7,6 @@ using Pathfinding.RVO;
 using Pathfinding;
 using DG.Tweening;
 using UnityEngine.Analytics;
-using Pathfinding.WindowsStore;
 using Pathfinding.Util;
 
 public partial class LyokoGuide : LyokoElement
@@ -427,7 +426,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			if (this.nestedIN == null)
 			{
-				this.savedOrderType = Order.harcelement;
+				this.savedOrderType = Order.harass;
 				this.savedOrderStringValue = lg_a_harceler.nom;
 				if (!this.enChute)
 				{
