@@ -4,34 +4,8 @@ using UnityEngine;
 /// Static holder for game state shared across scenes; every field is set only by the static setup
 /// routines below, so each one stays null until the matching routine has run.
 /// </summary>
-public class VarG : MonoBehaviour
+public partial class VarG : MonoBehaviour
 {
-  public static Scanner scanner0;
-  public static Scanner scanner1;
-  public static Scanner scanner2;
-
-  public static MondeVirtuel MV_reseau;
-  public static MondeVirtuel MV_lyoko;
-  public static MondeVirtuel MV_replika_montagne;
-  public static MondeVirtuel MV_replika_desert;
-  public static MondeVirtuel MV_replika_foret;
-  public static MondeVirtuel MV_replika_banquise;
-  public static MondeVirtuel MV_replika_carthage;
-
-  public static Territoire montagne;
-  public static Territoire desert;
-  public static Territoire foret;
-  public static Territoire banquise;
-  public static Territoire carthage;
-
-  public static bool jeuRestart;
-
-  public static LyokoGuerrier aelita;
-  public static LyokoGuerrier odd;
-  public static LyokoGuerrier william;
-  public static LyokoGuerrier lorrizo;
-
-
   /// <summary>
   /// Rebuilds every virtual world and territory for survival mode; each call replaces the earlier
   /// objects in the static fields.
@@ -162,31 +136,5 @@ public class VarG : MonoBehaviour
     desert.Creer(true);
     foret.Creer(true);
     carthage.DefineZone(true);
-  }
-
-  /// <summary>
-  /// Mission-mode worlds and territories; call ScannersMission with it so jeuRestart is left false.
-  /// </summary>
-  public static void ModeMission()
-  {
-    MV_reseau = new MondeVirtuel(": ", Camps.neutre, false, string.Empty);
-    MV_lyoko = new MondeVirtuel("lyoko", Camps.lorrizo, true, "selection");
-    MV_replika_montagne = new MondeVirtuel("CG_carteOverv_", Camps.xana, true, "obj_bridge");
-    MV_replika_desert = new MondeVirtuel("'{0}' without SpriteRenderer, SpriteColorRampMask disabled.", Camps.xana, false, "unknown");
-    MV_replika_foret = new MondeVirtuel("_Distortion", Camps.xana, true, "-");
-    MV_replika_banquise = new MondeVirtuel("ADNstate_confus", Camps.xana, false, "\n");
-    MV_replika_carthage = new MondeVirtuel("infront", Camps.xana, false, "_HueSatCon");
-
-    montagne = GameObject.Find("-").GetComponent<Territoire>().initialisation("2D_doorClose", 0, MV_lyoko, TerritoireType.surface, false, false);
-    desert = GameObject.Find("_Distortion").GetComponent<Territoire>().reinitialisation("Voice file not found : ", 0, MV_lyoko, TerritoireType.surface, true, false);
-    foret = GameObject.Find("initConsoleCode********************************************CONSOLE CODE INITIALIZATION. Activating main protocols Alpha 9 - Beta 6 - Gamma 7 // access.************.main system online and ready*********all system enabled********.******************************").GetComponent<Territoire>().preinitialisation("KGenLut3D_AcesTonemap", 2, MV_lyoko, TerritoireType.carthage, true, true);
-    banquise = GameObject.Find("<color=#B93E41FF>").GetComponent<Territoire>().preinitialisation("PhoneHoverBipping", 4, MV_lyoko, TerritoireType.surface, false, true);
-    carthage = GameObject.Find("analysisBasic3D").GetComponent<Territoire>().initialisation("Light", 5, MV_lyoko, TerritoireType.carthage, true, true);
-
-    montagne.Creer(true);
-    banquise.DefineZone(false);
-    desert.DefineZone(false);
-    foret.Creer(false);
-    carthage.Creer(false);
   }
 }

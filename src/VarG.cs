@@ -22,6 +22,11 @@ public partial class VarG : MonoBehaviour{
 	public static Territoire montagne, desert, foret, banquise, carthage;
 	public static Territoire reseau;
 	public static Territoire replika_montagne,replika_desert,replika_foret,replika_banquise,replika_carthage;
+	public static int gameLevel;
+
+	void Awake() {
+		instance = this;
+	}
 
     /// <summary>
     /// Builds the virtual worlds before the sectors, because every sector initialiser below takes
