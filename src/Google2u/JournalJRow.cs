@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Collections.Generic;
+using UnityEngine;
 
 namespace Google2u
 {
@@ -129,5 +131,45 @@ namespace Google2u
 
 		// Token: 0x04001646 RID: 5702
 		public string _it;
+	}
+
+	/// <summary>
+	/// No file holds this sheet's rows, so the table is empty and every lookup logs the key and
+	/// returns null.
+	/// </summary>
+	public sealed class JournalJ : IGoogle2uDB
+	{
+		public static JournalJ Instance
+		{
+			get
+			{
+				return JournalJ.NestedJournalJ.instance;
+			}
+		}
+
+		public JournalJRow GetRow(string in_RowString)
+		{
+			JournalJRow result = null;
+			try
+			{
+				result = this.Rows[(int)((JournalJ.rowIds)Enum.Parse(typeof(JournalJ.rowIds), in_RowString))];
+			}
+			catch (ArgumentException)
+			{
+				Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+			}
+			return result;
+		}
+
+		public List<JournalJRow> Rows = new List<JournalJRow>();
+
+		private class NestedJournalJ
+		{
+			internal static readonly JournalJ instance = new JournalJ();
+		}
+
+		public enum rowIds
+		{
+		}
 	}
 }

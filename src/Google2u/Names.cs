@@ -1577,4 +1577,55 @@ namespace Google2u{
 			return res;
 		}
 	}
+
+	/// <summary>
+	/// One row of the Names sheet: the key and its text in fr, en, es, pl, pt and it.
+	/// </summary>
+	[Serializable]
+	public class NamesRow : IGoogle2uRow
+	{
+		public NamesRow(string __GOOGLEFU_ID, string __fr, string __en, string __es, string __pl, string __pt, string __it)
+		{
+			this._fr = __fr.Trim();
+			this._en = __en.Trim();
+			this._es = __es.Trim();
+			this._pl = __pl.Trim();
+			this._pt = __pt.Trim();
+			this._it = __it.Trim();
+		}
+
+		public string GetStringData(string colID)
+		{
+			string result = string.Empty;
+			switch (colID)
+			{
+			case "fr":
+				result = this._fr;
+				break;
+			case "en":
+				result = this._en;
+				break;
+			case "es":
+				result = this._es;
+				break;
+			case "pl":
+				result = this._pl;
+				break;
+			case "pt":
+				result = this._pt;
+				break;
+			case "it":
+				result = this._it;
+				break;
+			}
+			return result;
+		}
+
+		public string _fr;
+		public string _en;
+		public string _es;
+		public string _pl;
+		public string _pt;
+		public string _it;
+	}
 }

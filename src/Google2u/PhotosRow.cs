@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Collections.Generic;
 
 namespace Google2u{
 	/// <summary>
@@ -114,5 +115,45 @@ namespace Google2u{
 			return returnString;
 		}
 		
+	}
+
+	/// <summary>
+	/// No file holds this sheet's rows, so the table is empty and every lookup logs the key and
+	/// returns null.
+	/// </summary>
+	public sealed class Photos : IGoogle2uDB
+	{
+		public static Photos Instance
+		{
+			get
+			{
+				return Photos.NestedPhotos.instance;
+			}
+		}
+
+		public PhotosRow GetRow(string in_RowString)
+		{
+			PhotosRow result = null;
+			try
+			{
+				result = this.Rows[(int)((Photos.rowIds)Enum.Parse(typeof(Photos.rowIds), in_RowString))];
+			}
+			catch (ArgumentException)
+			{
+				Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+			}
+			return result;
+		}
+
+		public List<PhotosRow> Rows = new List<PhotosRow>();
+
+		private class NestedPhotos
+		{
+			internal static readonly Photos instance = new Photos();
+		}
+
+		public enum rowIds
+		{
+		}
 	}
 }

@@ -1,4 +1,6 @@
 using UnityEngine;
+using System;
+using System.Collections.Generic;
 
 namespace Google2u
 {
@@ -128,6 +130,44 @@ namespace Google2u
             return s;
         }
     }
-	
 
+	/// <summary>
+	/// No file holds this sheet's rows, so the table is empty and every lookup logs the key and
+	/// returns null.
+	/// </summary>
+	public sealed class Readme_Struct : IGoogle2uDB
+	{
+		public static Readme_Struct Instance
+		{
+			get
+			{
+				return Readme_Struct.NestedReadme_Struct.instance;
+			}
+		}
+
+		public Readme_StructRow GetRow(string in_RowString)
+		{
+			Readme_StructRow result = null;
+			try
+			{
+				result = this.Rows[(int)((Readme_Struct.rowIds)Enum.Parse(typeof(Readme_Struct.rowIds), in_RowString))];
+			}
+			catch (ArgumentException)
+			{
+				Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+			}
+			return result;
+		}
+
+		public List<Readme_StructRow> Rows = new List<Readme_StructRow>();
+
+		private class NestedReadme_Struct
+		{
+			internal static readonly Readme_Struct instance = new Readme_Struct();
+		}
+
+		public enum rowIds
+		{
+		}
+	}
 }

@@ -913,6 +913,12 @@ namespace Google2u
 		}
 
 		/// <summary>
+		/// No file holds this sheet's rows, so the list is empty and every lookup logs the key and
+		/// returns null.
+		/// </summary>
+		public List<WordsRow> Rows = new List<WordsRow>();
+
+		/// <summary>
 		/// The holder class defers construction of the shared table until Instance is first read.
 		/// </summary>
 		private class NestedWords
@@ -929,5 +935,56 @@ namespace Google2u
 				Words.NestedWords.instance = new Words();
 			}
 		}
+	}
+
+	/// <summary>
+	/// One row of the Words sheet: the key and its text in fr, en, es, pl, pt and it.
+	/// </summary>
+	[Serializable]
+	public class WordsRow : IGoogle2uRow
+	{
+		public WordsRow(string __GOOGLEFU_ID, string __fr, string __en, string __es, string __pl, string __pt, string __it)
+		{
+			this._fr = __fr.Trim();
+			this._en = __en.Trim();
+			this._es = __es.Trim();
+			this._pl = __pl.Trim();
+			this._pt = __pt.Trim();
+			this._it = __it.Trim();
+		}
+
+		public string GetStringData(string colID)
+		{
+			string result = string.Empty;
+			switch (colID)
+			{
+			case "fr":
+				result = this._fr;
+				break;
+			case "en":
+				result = this._en;
+				break;
+			case "es":
+				result = this._es;
+				break;
+			case "pl":
+				result = this._pl;
+				break;
+			case "pt":
+				result = this._pt;
+				break;
+			case "it":
+				result = this._it;
+				break;
+			}
+			return result;
+		}
+
+		public string _fr;
+		public string _en;
+		public string _es;
+		public string _pl;
+		public string _pt;
+		public string _it;
 	}
 }
