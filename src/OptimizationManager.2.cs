@@ -37,40 +37,7 @@ public partial class OptimizationManager : MonoBehaviour
         // after Start are not covered by this loop.
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            SetLgSpeedtrail(lg);
-        }
-    }
-
-    // Update is called once per frame
-    void Update()
-    {
-        // The preset switch waits until all four load flags are true, because the presets reach
-        // into ActionsF interface objects and cameras that exist only once loading is complete.
-        if (ActionsF.allActionsLoaded && ActionsF.firstLoadConfirmed && ActionsF.allCreated && GameScene.initEnd)
-        {
-            qualityLevel = QualitySettings.GetQualityLevel();
-            // A preset is applied only when the level changes, not every frame. lastQualityLevel
-            // therefore also acts as a flag: setting it to a value no level uses forces the next
-            // qualifying frame to reapply.
-            if (lastQualityLevel != qualityLevel)
-            {
-                // Level 0 runs two presets one after the other, and the second one wins wherever
-                // both set the same property. Levels with no matching branch here, such as 1 or 3,
-                // leave the current preset in place but still record the level and run cohesion.
-                if (qualityLevel == 0) GraphicLow();
-                if (qualityLevel == 0) UnityDefault();
-                if (qualityLevel == 2) GraphicStandard();
-                if (qualityLevel == 7) GraphicUltra();
-                // The level is recorded before cohesion runs, so if cohesion throws, this level is
-                // not retried on the next frame.
-                lastQualityLevel = qualityLevel;
-                cohesion();
-                Debug.Log("pasAssezEnergie" + qualityLevel);
-            }
-
-            // qualitySpecs runs every frame once loading is done, whether or not the level
-            // changed.
-            qualitySpecs();
+            LyokoGuideToOptim(lg);
         }
     }
 
@@ -408,10 +375,10 @@ public partial class OptimizationManager : MonoBehaviour
             vignette.enabled = false;
         }
 
-        // This loop calls ClearLgSpeedtrail for each guide in the list.
+        // This loop calls LyokoGuideToOptim for each guide in the list.
         foreach (LyokoGuide guide in LyokoGuide.liste)
         {
-            ClearLgSpeedtrail(guide);
+            LyokoGuideToOptim(guide);
         }
     }
 
@@ -422,14 +389,14 @@ public partial class OptimizationManager : MonoBehaviour
 
         qualityLevel = QualitySettings.GetQualityLevel();
         // This follows the same change-detection rule as Update, but with a different mapping from
-        // level to preset. Level 1 runs TurnNormal and then GraphicBalanced, so the later one wins
+        // level to preset. Level 1 runs TurnNormal and then TurnMedium, so the later one wins
         // where both set the same property.
         if (lastQualityLevel != qualityLevel)
         {
-            if (qualityLevel == 0) GraphicMinimal();
+            if (qualityLevel == 0) TurnVeryLow();
             if (qualityLevel == 1) TurnNormal();
             if (qualityLevel == 3) GraphicHigh();
-            if (qualityLevel == 1) GraphicBalanced();
+            if (qualityLevel == 1) TurnMedium();
             lastQualityLevel = qualityLevel;
             // The images are rewired after the preset runs, so they pick up the newly assigned
             // targetTextures.
@@ -437,6 +404,6 @@ public partial class OptimizationManager : MonoBehaviour
             Debug.Log("{0}.{1}.{2}" + qualityLevel);
         }
 
-        applyQualitySpecs();
+        testAddMotionBlur();
     }
 }

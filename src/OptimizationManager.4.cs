@@ -6,82 +6,6 @@ using UnityEngine.UI;
 
 public partial class OptimizationManager : MonoBehaviour
 {
-	public void TurnHigh()
-	{
-		((Behaviour)RTCamVmap.GetComponent<BloomOptimized>()).enabled = true;
-		// TurnLow and TurnVeryLow never touch this BloomOptimized, so it keeps its state from the
-		// last TurnHigh or TurnNormal.
-		RTCamVmap.GetComponent<Camera>().targetTexture = rTex_vmapHD;
-		((Behaviour)RTCamLocator.GetComponent<BloomOptimized>()).enabled = false;
-		((Behaviour)RTCamLocator.GetComponent<Antialiasing>()).enabled = true;
-		// This changes the filter mode of the texture the locator camera already has; none of
-		// these methods assigns it one. If the camera has no target texture, this line throws a
-		// NullReferenceException.
-		RTCamLocator.GetComponent<Camera>().targetTexture.filterMode = FilterMode.Bilinear;
-		((Behaviour)RTCamSuperscan.GetComponent<Bloom>()).enabled = true;
-		// Bloom quality is set only in TurnHigh and TurnNormal. The lower levels keep whichever
-		// quality was set last.
-		RTCamSuperscan.GetComponent<Bloom>().quality = Bloom.BloomQuality.High;
-		((Behaviour)RTCamSuperscan.GetComponent<BlurOptimized>()).enabled = false;
-		RTCamSuperscan.GetComponent<Camera>().targetTexture = rTex_superscanHigh;
-		((Behaviour)RTCam_LG_virt.GetComponent<Antialiasing>()).enabled = false;
-		RTCam_LG_virt.GetComponent<Camera>().targetTexture = rTex_lgHD;
-		// Both LG cameras render into the same texture.
-		RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture = rTex_lgHD;
-		RTCamLyokoMap.GetComponent<Camera>().targetTexture = rTex_lyokoMapHD;
-		((Behaviour)RTCamLyokoMap.GetComponent<Antialiasing>()).enabled = true;
-		RTCam_CityMap.GetComponent<Camera>().targetTexture = rTex_cmHD;
-		// The city map and the free city map share one texture.
-		RTCam_CityMapFree.GetComponent<Camera>().targetTexture = rTex_cmHD;
-		RTCam_GyroMap.GetComponent<Camera>().targetTexture = rTex_gyroHD;
-		((Behaviour)RTCam_GyroMap.GetComponent<Antialiasing>()).enabled = false;
-		RTCam_Fusion.GetComponent<Camera>().targetTexture = rTex_lgFusionHD;
-		((Behaviour)RTCam_Fusion.GetComponent<VignetteAndChromaticAberration>()).enabled = false;
-		RTCam_Confusion.GetComponent<Camera>().targetTexture = rTex_lgConfusionHD;
-		((Behaviour)RTCam_Confusion.GetComponent<BloomOptimized>()).enabled = false;
-		((Behaviour)RTCam_Confusion.GetComponent<VignetteAndChromaticAberration>()).enabled = true;
-		RTCam_Echange.GetComponent<Camera>().targetTexture = rTex_lgEchangeHD;
-		((Behaviour)RTCam_Echange.GetComponent<Bloom>()).enabled = false;
-		((Behaviour)((Component)CamVisual).GetComponent<VignetteAndChromaticAberration>()).enabled = true;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<BloomOptimized>()).enabled = true;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<Antialiasing>()).enabled = false;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<ScreenSpaceAmbientOcclusion>()).enabled = true;
-		((Behaviour)((Component)CamVisual).GetComponent<Antialiasing>()).enabled = true;
-	}
-
-	public void TurnLow()
-	{
-		// Unlike TurnHigh and TurnNormal, this keeps the locator's BloomOptimized on.
-		RTCamVmap.GetComponent<Camera>().targetTexture = rTex_vmapSD;
-		((Behaviour)RTCamLocator.GetComponent<BloomOptimized>()).enabled = true;
-		((Behaviour)RTCamLocator.GetComponent<Antialiasing>()).enabled = true;
-		RTCamLocator.GetComponent<Camera>().targetTexture.filterMode = FilterMode.Bilinear;
-		((Behaviour)RTCamSuperscan.GetComponent<Bloom>()).enabled = true;
-		((Behaviour)RTCamSuperscan.GetComponent<BlurOptimized>()).enabled = true;
-		RTCamSuperscan.GetComponent<Camera>().targetTexture = rTex_superscanLow;
-		((Behaviour)RTCam_LG_virt.GetComponent<Antialiasing>()).enabled = false;
-		RTCam_LG_virt.GetComponent<Camera>().targetTexture = rTex_lgSD;
-		RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture = rTex_lgSD;
-		RTCamLyokoMap.GetComponent<Camera>().targetTexture = rTex_lyokoMapSD;
-		((Behaviour)RTCamLyokoMap.GetComponent<Antialiasing>()).enabled = false;
-		RTCam_CityMap.GetComponent<Camera>().targetTexture = rTex_cmSD;
-		RTCam_CityMapFree.GetComponent<Camera>().targetTexture = rTex_cmSD;
-		((Behaviour)RTCam_GyroMap.GetComponent<Antialiasing>()).enabled = false;
-		RTCam_GyroMap.GetComponent<Camera>().targetTexture = rTex_gyroSD;
-		RTCam_Fusion.GetComponent<Camera>().targetTexture = rTex_lgFusionSD;
-		((Behaviour)RTCam_Fusion.GetComponent<VignetteAndChromaticAberration>()).enabled = true;
-		RTCam_Confusion.GetComponent<Camera>().targetTexture = rTex_lgConfusionSD;
-		((Behaviour)RTCam_Confusion.GetComponent<BloomOptimized>()).enabled = false;
-		((Behaviour)RTCam_Confusion.GetComponent<VignetteAndChromaticAberration>()).enabled = false;
-		RTCam_Echange.GetComponent<Camera>().targetTexture = rTex_lgEchangeSD;
-		((Behaviour)RTCam_Echange.GetComponent<Bloom>()).enabled = false;
-		((Behaviour)((Component)CamVisual).GetComponent<VignetteAndChromaticAberration>()).enabled = true;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<BloomOptimized>()).enabled = true;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<Antialiasing>()).enabled = true;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<ScreenSpaceAmbientOcclusion>()).enabled = false;
-		((Behaviour)((Component)CamVisual).GetComponent<Antialiasing>()).enabled = true;
-	}
-
 	private void AssignTexturesLevel1()
 	{
 		ActionsF.carteVirtuelle.graph.rawImageVmap.texture = RTCamVmap.GetComponent<Camera>().targetTexture;
@@ -107,7 +31,7 @@ public partial class OptimizationManager : MonoBehaviour
 		// Each guide in LyokoGuide.liste is updated; an empty list updates nothing.
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			UpdateGuideLevel1(item);
+			LyokoGuideToOptim(item);
 		}
 	}
 
@@ -133,7 +57,7 @@ public partial class OptimizationManager : MonoBehaviour
 		}
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			UpdateGuideLevel4(item);
+			LyokoGuideToOptim(item);
 		}
 	}
 
@@ -175,7 +99,7 @@ public partial class OptimizationManager : MonoBehaviour
 	{
 		// The camera effect settings below run after the texture switch, so they override any
 		// state it set for the same components.
-		TurnFastTextures();
+		TurnLow();
 		((Behaviour)colorCorrection).enabled = false;
 		((Behaviour)vignette).enabled = true;
 		((Behaviour)((Component)CamVisual).GetComponent<VignetteAndChromaticAberration>()).enabled = true;
@@ -195,9 +119,9 @@ public partial class OptimizationManager : MonoBehaviour
 
 	public void ApplyUltraQualityWithColor()
 	{
-		// The overrides run after ApplyUltraQuality, so colour correction, vignette and SSAO end
+		// The overrides run after TurnVeryHigh, so colour correction, vignette and SSAO end
 		// up enabled whatever it set.
-		ApplyUltraQuality();
+		TurnVeryHigh();
 		((Behaviour)colorCorrection).enabled = true;
 		((Behaviour)vignette).enabled = true;
 		((Behaviour)((Component)CamVisual).GetComponent<VignetteAndChromaticAberration>()).enabled = true;
@@ -268,15 +192,15 @@ public partial class OptimizationManager : MonoBehaviour
 				// it is still recorded as the last level, so it will not be retried.
 				if (qualityLevel == 0)
 				{
-					ApplyFastestQuality();
+					TurnVeryLow();
 				}
 				if (qualityLevel == 0)
 				{
-					ApplyFastestEffects();
+					TurnVeryLow();
 				}
 				if (qualityLevel == 5)
 				{
-					ApplyUltraQuality();
+					TurnVeryHigh();
 				}
 				if (qualityLevel == 1)
 				{
@@ -285,7 +209,7 @@ public partial class OptimizationManager : MonoBehaviour
 				// The level is recorded before RefreshRenderTargets runs. If that call throws, the
 				// level still counts as applied.
 				lastQualityLevel = qualityLevel;
-				RefreshRenderTargets();
+				cohesion();
 				Debug.Log("2DxFX/Standard/Waterfall" + qualityLevel);
 			}
 			// This sits outside the change check, so it runs on every pass through the gate. That

@@ -3,56 +3,6 @@ using UnityStandardAssets.ImageEffects;
 
 public partial class OptimizationManager : MonoBehaviour
 {
-    public void TurnLow()
-    {
-        // Every preset assigns all these cameras and effects explicitly, so no setting from a
-        // previous level carries over. Each camera must have every component named here, because
-        // GetComponent returns null for a missing one and the following property access throws.
-        RTCamVmap.GetComponent<Camera>().targetTexture = rTex_vmapSD;
-
-        RTCamLocator.GetComponent<BloomOptimized>().enabled = false;
-        RTCamLocator.GetComponent<Antialiasing>().enabled = false;
-        // This changes the filter mode of whichever texture the locator camera already renders
-        // into, without assigning a new one. That texture must already be set, or this line
-        // throws. The change persists until another preset sets it again.
-        RTCamLocator.GetComponent<Camera>().targetTexture.filterMode = FilterMode.Point;
-
-        RTCamSuperscan.GetComponent<Bloom>().enabled = false;
-        RTCamSuperscan.GetComponent<BlurOptimized>().enabled = false;
-        RTCamSuperscan.GetComponent<Camera>().targetTexture = rTex_superscanLow;
-
-        RTCam_LG_virt.GetComponent<Antialiasing>().enabled = false;
-        RTCam_LG_virt.GetComponent<Camera>().targetTexture = rTex_lgSD;
-        // Both LG cameras render into the same texture. Keep them paired whenever either one's
-        // target changes.
-        RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture = rTex_lgSD;
-
-        RTCamLyokoMap.GetComponent<Camera>().targetTexture = rTex_lyokoMapSD;
-        RTCamLyokoMap.GetComponent<Antialiasing>().enabled = false;
-
-        RTCam_CityMap.GetComponent<Camera>().targetTexture = rTex_cmSD;
-        // The city map and free city map cameras share one texture in every preset.
-        RTCam_CityMapFree.GetComponent<Camera>().targetTexture = rTex_cmSD;
-
-        RTCam_GyroMap.GetComponent<Antialiasing>().enabled = false;
-        RTCam_GyroMap.GetComponent<Camera>().targetTexture = rTex_gyroSD;
-
-        RTCam_Fusion.GetComponent<Camera>().targetTexture = rTex_lgFusionSD;
-        RTCam_Fusion.GetComponent<VignetteAndChromaticAberration>().enabled = false;
-
-        RTCam_Confusion.GetComponent<Camera>().targetTexture = rTex_lgConfusionSD;
-        RTCam_Confusion.GetComponent<BloomOptimized>().enabled = false;
-        RTCam_Confusion.GetComponent<VignetteAndChromaticAberration>().enabled = false;
-
-        RTCam_Echange.GetComponent<Camera>().targetTexture = rTex_lgEchangeSD;
-        RTCam_Echange.GetComponent<Bloom>().enabled = false;
-
-        CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
-        CamPlayerFactory.GetComponent<BloomOptimized>().enabled = false;
-        CamPlayerFactory.GetComponent<Antialiasing>().enabled = false;
-        CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = false;
-        CamVisual.GetComponent<Antialiasing>().enabled = false;
-    }
     /// <summary>
     /// This preset keeps the Low textures but turns several effects back on. It is not reached from
     /// Update, so it only applies when called from elsewhere.
@@ -302,23 +252,23 @@ public partial class OptimizationManager : MonoBehaviour
                         TurnLow();
                     // Only levels 0, 1, 4 and 8 map to a preset. Any other level applies none of
                     // them, but it is still recorded below and still triggers
-                    // ActivateGraphicsWhenChangeQuality.
+                    // cohesion.
                     if (qualityLevel == 1) /*Looking for the normal setting*/
                         TurnNormal();
                     if (qualityLevel == 4) /*Looking for the high setting*/
                         TurnHigh();
                     if (qualityLevel == 8) /*Looking for the ultra setting*/
-                        TurnUltra();
+                        TurnVeryHigh();
 
                     /*If quality is changed*/
                     lastQualityLevel = qualityLevel;
                     // This runs after the preset and after lastQualityLevel is stored, on every
                     // detected change.
-                    ActivateGraphicsWhenChangeQuality();
+                    cohesion();
                     Debug.Log("ask" + qualityLevel);
                 }
                 /*Motion blur manager*/
-                ActivateMotionBlurWhenActivated();
+                ActivateMotionBlur();
             }
         }
     }

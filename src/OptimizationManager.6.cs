@@ -3,40 +3,6 @@ using UnityStandardAssets.ImageEffects;
 
 public partial class OptimizationManager : MonoBehaviour
 {
-
-
-    public RenderTexture rTex_vmapHD;
-    public RenderTexture rTex_superscanNormal;
-    public RenderTexture rTex_superscanHigh;
-    public RenderTexture rTex_lgHD;
-    public RenderTexture rTex_lyokoMapHD;
-    public RenderTexture rTex_cmHD;
-    public RenderTexture rTex_gyroSD;
-    public RenderTexture rTex_gyroHD;
-
-
-    public RenderTexture rTex_lgFusionHD;
-    public RenderTexture rTex_lgConfusionHD;
-    public RenderTexture rTex_lgEchangeHD;
-
-
-    public GameObject RTCamVmap;
-    public GameObject RTCamSuperscan;
-    public GameObject RTCamLocator;
-    public GameObject RTCam_LG_virt;
-    public GameObject RTCam_LG_virtComplete;
-    public GameObject RTCamLyokoMap;
-    public GameObject RTCam_CityMap;
-    public GameObject RTCam_CityMapFree;
-    public GameObject RTCam_GyroMap;
-    public GameObject RTCam_Confusion;
-    public GameObject RTCam_Echange;
-    public GameObject RTCam_Fusion;
-    public Camera CamVisual;
-    public Camera CamPlayerFactory;
-    public ColorCorrectionCurves colorCorrection;
-    public VignetteAndChromaticAberration vignette;
-
     /// <summary>
     /// -99 means no preset has been recorded yet. setSecondPassShaderQuality treats any value other
     /// than 0, including -99, like a non-zero level.
@@ -219,7 +185,6 @@ public partial class OptimizationManager : MonoBehaviour
         CamVisual.GetComponent<Antialiasing>().enabled = false;
     }
 
-	public Texture2D noiseTexture;
 	/// <summary>
 	/// This adds a CameraMotionBlur to RTCamVmap at most once, configured with the Reconstruction
 	/// filter. Later calls only sync the enabled flag with SavedPreferences.motionBlur, where 1
@@ -487,11 +452,11 @@ public partial class OptimizationManager : MonoBehaviour
     }
     /// <summary>
     /// The base preset is applied first so the overrides below win. Moving them above the call
-    /// would let ApplyBasePreset overwrite them.
+    /// would let qualityDefault overwrite them.
     /// </summary>
     public void testex2()
     {
-        ApplyBasePreset();
+        qualityDefault();
         // colorCorrection and vignette are inspector references that must be assigned, or these
         // lines throw.
         colorCorrection.enabled = false;

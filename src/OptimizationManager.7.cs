@@ -110,7 +110,7 @@ public partial class OptimizationManager : MonoBehaviour
     {
         // Render targets are set first, and the effect toggles below then override whatever that
         // call enabled.
-        refreshRenderTargets();
+        TurnLow();
         colorCorrection.enabled = false;
         vignette.enabled = false;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;
@@ -163,7 +163,7 @@ public partial class OptimizationManager : MonoBehaviour
 
     public void perfectPC()
     {
-        applyPerfectTextures();
+        TurnVeryHigh();
         // Level 3 is the only level that keeps these two effects. The GUI refresh turns them off
         // for every other level.
         colorCorrection.enabled = true;
@@ -212,19 +212,19 @@ public partial class OptimizationManager : MonoBehaviour
             {
                 // Levels with no matching branch leave the current camera setup as it is but still
                 // update lastQualityLevel, so they are not retried.
-                if (qualityLevel == 0) { veryLowPC(); }
-                if (qualityLevel == 1) { normalPC(); }
-                if (qualityLevel == 4) { hightPC(); }
-                if (qualityLevel == 5) { ultraPC(); }
+                if (qualityLevel == 0) { TurnVeryLow(); }
+                if (qualityLevel == 1) { TurnNormal(); }
+                if (qualityLevel == 4) { TurnHigh(); }
+                if (qualityLevel == 5) { TurnVeryHigh(); }
 
 
                 // The level is recorded before the GUI refresh, which reads qualityLevel and not
                 // lastQualityLevel.
                 lastQualityLevel = qualityLevel;
-                refreshGUIRender();
+                fixGUIRender();
                 Debug.Log("tour_sector" + qualityLevel.ToString()); //Gestion du niveau de qualité.
             }
-            refreshMotionBlur();
+            updateMotionBlur();
         }
     }
 
@@ -237,17 +237,17 @@ public partial class OptimizationManager : MonoBehaviour
             {
                 // Both calls run for level 0, and the second one can override what the first one
                 // set.
-                if (qualityLevel == 0) { minimalPC(); }
-                if (qualityLevel == 0) { standardPC(); }
-                if (qualityLevel == 6) { advancedPC(); }
-                if (qualityLevel == 6) { maximalPC(); }
+                if (qualityLevel == 0) { TurnVeryLow(); }
+                if (qualityLevel == 0) { TurnNormal(); }
+                if (qualityLevel == 6) { TurnHigh(); }
+                if (qualityLevel == 6) { TurnVeryHigh(); }
 
 
                 lastQualityLevel = qualityLevel;
-                applyRenderTargets();
+                fixRendering();
                 Debug.Log(" " + qualityLevel.ToString());
             }
-            toggleMotionBlur();
+            updateMotionBlur();
         }
     }
 
@@ -272,19 +272,19 @@ public partial class OptimizationManager : MonoBehaviour
             qualityLevel = QualitySettings.GetQualityLevel();
             if (lastQualityLevel != qualityLevel)
             {
-                // Level 0 runs both basicPC and fallbackPC in this order, so fallbackPC wins
+                // Level 0 runs both TurnLow and TurnVeryLow in this order, so TurnVeryLow wins
                 // wherever they differ.
-                if (qualityLevel == 0) { basicPC(); }
-                if (qualityLevel == 1) { balancedPC(); }
-                if (qualityLevel == 0) { fallbackPC(); }
-                if (qualityLevel == 5) { enhancedPC(); }
+                if (qualityLevel == 0) { TurnLow(); }
+                if (qualityLevel == 1) { TurnMedium(); }
+                if (qualityLevel == 0) { TurnVeryLow(); }
+                if (qualityLevel == 5) { TurnHigh(); }
 
 
                 lastQualityLevel = qualityLevel;
                 syncRenderTextures();
                 Debug.Log("overwing" + qualityLevel.ToString()); //Gestion du niveau de qualité.
             }
-            changemotionblur();
+            upDatemotionblur();
         }
     }
 
@@ -292,7 +292,7 @@ public partial class OptimizationManager : MonoBehaviour
     {
         // The base setup runs first so the toggles below override it. Reversing the order would
         // lose the vignette setting.
-        hightPC();
+        TurnHigh();
         colorCorrection.enabled = true;
         vignette.enabled = false;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;
@@ -322,7 +322,7 @@ public partial class OptimizationManager : MonoBehaviour
 
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            matchGuideMaterial(lg);
+            LyokoGuideMaterial(lg);
         }
     }
 
@@ -377,9 +377,9 @@ public partial class OptimizationManager : MonoBehaviour
             {
                 // Levels 2 and 5 have no branch here, so the previous camera setup stays in place
                 // for them.
-                if (qualityLevel == 0) { entryPC(); }
-                if (qualityLevel == 1) { standardPC(); }
-                if (qualityLevel == 4) { strongPC(); }
+                if (qualityLevel == 0) { TurnLow(); }
+                if (qualityLevel == 1) { TurnNormal(); }
+                if (qualityLevel == 4) { TurnHigh(); }
                 // perfectPC sets the perfect-quality textures and effects for level 3.
                 if (qualityLevel == 3) { perfectPC(); }
 
@@ -387,7 +387,7 @@ public partial class OptimizationManager : MonoBehaviour
                 lastQualityLevel = qualityLevel;
                 // The RawImages are refreshed after the level method so they pick up the new
                 // camera targets.
-                syncGUIRender();
+                fixGUIRender();
                 Debug.Log("Sprites/Default" + qualityLevel.ToString());
             }
             // Runs on every ready call, not only on level changes.
@@ -418,7 +418,7 @@ public partial class OptimizationManager : MonoBehaviour
 
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            mapGuide(lg);
+            Mapping(lg);
         }
     }
 

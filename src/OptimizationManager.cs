@@ -104,4 +104,14 @@ public partial class OptimizationManager : MonoBehaviour
             lg.Mcarte._spriteRenderer.sharedMaterial = GameScene.additiveSpriteMaterial;
         }
     }
+
+    /// <summary>
+    /// The menus' motion blur line calls these after changing the preference; each brings the blur
+    /// in line with it.
+    /// </summary>
+    public void __BB_OBFUSCATOR_70() { testAddMotionBlur(); }
+    public void refreshEffectsImages() { testAddMotionBlur(); }
+    public void updateBlurStatus() { testAddMotionBlur(); }
+    public void check_MotionBlur_Optimisation() { testAddMotionBlur(); }
+    public void applySettings() { testAddMotionBlur(); }
 }

@@ -7,13 +7,13 @@ public partial class VarG : MonoBehaviour
 	/// </summary>
 	public static void InitialiserMondes()
 	{
-		MV_reseau = new MondeVirtuel("symbole_franz", Camps.neutre, EtatCamps: false, "");
-		MV_lyoko = new MondeVirtuel("Warning, using scrollbars with the Scroll Snap controls is not advised as it causes unpredictable results", Camps.lorrizo, EtatCamps: true, "decryptDejaStart");
-		MV_replika_montagne = new MondeVirtuel("Could not find data for graph ", Camps.xana, EtatCamps: true, "degats infligés: ");
-		MV_replika_desert = new MondeVirtuel("VICTORY SHOW", Camps.xana, EtatCamps: true, "CibleOver");
-		MV_replika_foret = new MondeVirtuel("aelita", Camps.xana, EtatCamps: true, "tarentule");
-		MV_replika_banquise = new MondeVirtuel("_MainTex", Camps.xana, EtatCamps: false, "teleportFloorTrigger");
-		MV_replika_carthage = new MondeVirtuel("Constant Path", Camps.xana, EtatCamps: false, "not found");
+		MV_reseau = new MondeVirtuel("symbole_franz", Camps.neutre, withMazeManager: false, "");
+		MV_lyoko = new MondeVirtuel("Warning, using scrollbars with the Scroll Snap controls is not advised as it causes unpredictable results", Camps.lorrizo, withMazeManager: true, "decryptDejaStart");
+		MV_replika_montagne = new MondeVirtuel("Could not find data for graph ", Camps.xana, withMazeManager: true, "degats infligés: ");
+		MV_replika_desert = new MondeVirtuel("VICTORY SHOW", Camps.xana, withMazeManager: true, "CibleOver");
+		MV_replika_foret = new MondeVirtuel("aelita", Camps.xana, withMazeManager: true, "tarentule");
+		MV_replika_banquise = new MondeVirtuel("_MainTex", Camps.xana, withMazeManager: false, "teleportFloorTrigger");
+		MV_replika_carthage = new MondeVirtuel("Constant Path", Camps.xana, withMazeManager: false, "not found");
 		// GameObject.Find returns null when no active object has this name, so GetComponent here
 		// would throw; each named object must exist and be active in the loaded scene.
 		montagne = GameObject.Find("Mouse Y").GetComponent<Territoire>().initialisation("green_1", 1, MV_lyoko, TerritoireType.carthage, initialise: true, detruit: true);
@@ -41,13 +41,13 @@ public partial class VarG : MonoBehaviour
 	/// </summary>
 	public static void InitialiserMondesVariante()
 	{
-		MV_reseau = new MondeVirtuel("fr", Camps.neutre, EtatCamps: false, "");
-		MV_lyoko = new MondeVirtuel("localisee", Camps.lorrizo, EtatCamps: true, "Path traverses no nodes");
-		MV_replika_montagne = new MondeVirtuel("{0:0000}", Camps.xana, EtatCamps: false, "territoireVmap");
-		MV_replika_desert = new MondeVirtuel("content", Camps.xana, EtatCamps: true, "]");
-		MV_replika_foret = new MondeVirtuel("Generating Tile ", Camps.xana, EtatCamps: false, "_RgbTex");
-		MV_replika_banquise = new MondeVirtuel(" ", Camps.xana, EtatCamps: false, "mazeOnStartup");
-		MV_replika_carthage = new MondeVirtuel("Sprites/Default", Camps.xana, EtatCamps: true, "_InOut");
+		MV_reseau = new MondeVirtuel("fr", Camps.neutre, withMazeManager: false, "");
+		MV_lyoko = new MondeVirtuel("localisee", Camps.lorrizo, withMazeManager: true, "Path traverses no nodes");
+		MV_replika_montagne = new MondeVirtuel("{0:0000}", Camps.xana, withMazeManager: false, "territoireVmap");
+		MV_replika_desert = new MondeVirtuel("content", Camps.xana, withMazeManager: true, "]");
+		MV_replika_foret = new MondeVirtuel("Generating Tile ", Camps.xana, withMazeManager: false, "_RgbTex");
+		MV_replika_banquise = new MondeVirtuel(" ", Camps.xana, withMazeManager: false, "mazeOnStartup");
+		MV_replika_carthage = new MondeVirtuel("Sprites/Default", Camps.xana, withMazeManager: true, "_InOut");
 		montagne = GameObject.Find("0.0").GetComponent<Territoire>().configurer("LOG : FRANZ\n<size=25>", 1, MV_lyoko, TerritoireType.carthage, initialise: true, detruit: false);
 		desert = GameObject.Find("stern").GetComponent<Territoire>().configurer("\n\t\t\tPoint: ", 0, MV_lyoko, TerritoireType.carthage, initialise: true, detruit: true);
 		foret = GameObject.Find("_centralspot2").GetComponent<Territoire>().configurer("camCity_base", 7, MV_lyoko, TerritoireType.surface, initialise: true, detruit: true);
