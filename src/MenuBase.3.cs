@@ -3,7 +3,6 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.Video;
 
 public enum MenuBaseModes
 {
@@ -21,7 +20,83 @@ public enum MenuBaseModes
     othergames,
     inventory,
     audio,
-    insideOther
+    insideOther,
+    GameSelect,
+    GameSelectPauseOption,
+    aidesPourmiLesMonstres,
+    autoscall,
+    bravery,
+    campagne_options,
+    changelog,
+    config_audio,
+    config_controle,
+    config_earthAttacks,
+    config_generale_not_pause,
+    config_generale_resolution,
+    config_visual,
+    confirmation,
+    credit,
+    creditsComplets,
+    credits_conquerants_matrixPlay,
+    credits_conquerants_networkConnection,
+    dialogueSubtitles,
+    dialogueSubtitlesmini,
+    equipement,
+    firstLaunch,
+    grpEntrainement,
+    help,
+    hopperTest,
+    hoveringMenu,
+    in_pauseTab,
+    lyokoconquerors,
+    lyokovn,
+    lyokovnEditor,
+    main_exit_confirmation,
+    menuArret,
+    newGame,
+    o3dsMode,
+    optionsExperimental,
+    optionsExperimental2,
+    optionsExperimental3,
+    optionsKeyReminder,
+    optionsMAPPING,
+    optionsMainMenuCampagneCARTHAGE,
+    optionsMainMenuInput,
+    optionsMainMenuParametresAlternatifs,
+    optionsPauseMenuColor,
+    optionsPauseMenuExperimental,
+    optionsPauseMenuInside,
+    optionsPauseMenuInsideColor,
+    options_in_game,
+    options_in_game_audio,
+    options_in_game_controle,
+    options_informations,
+    othergames_balancing,
+    othergames_config,
+    othergames_config_balancing,
+    othergames_config_refiller,
+    othergames_config_reglages_gameplay,
+    othergames_editeurVN,
+    othergames_insideDW,
+    othergames_insideLA,
+    overZero,
+    partieperso_pause,
+    partieperso_settings,
+    pausemenu,
+    play,
+    quitMenu,
+    savePreviewLVl2,
+    settingsSound,
+    site_officiel,
+    startupState,
+    subtitleChooseSpeed,
+    watching,
+    xana1IntroduceFromGarage,
+    xanaAttacks,
+    xanaPowers,
+    xanafie,
+    xanafie_compendium,
+    xanafie_continue
 };
 
 public enum OtherGames
@@ -36,27 +111,20 @@ public enum OtherGames
     xneir,
     lyokoman,
     tvmaster,
-    action_korben_abductor
+    action_korben_abductor,
+    balancing,
+    dnaplanche,
+    doctorwho,
+    lyokoEvolution,
+    lyokowanderers,
+    plongeur,
+    robotframe,
+    settingsPersistance,
+    userFolder
 };
 
 public partial class MenuBase : MonoBehaviour
 {
-    public static bool isPAUSEMENU;
-    public static MenuBaseModes currentMenuMode;
-    public static OtherGames insideOtherType;
-
-    // GENERAL
-    public RawImage RAWimg;
-    public Image DescrBG;
-    public GameObject inventoryBG;
-    public CanvasGroup inventoryDESCR_BG;
-    public static MenuCredits graphCredits;
-    public Popup popup;
-    public Menu_AudioLayout audioLayout;
-    public static MenuInsideOtherGame graphInsideOG;
-    public static Sprite[] cercleMiniaturesGames_sp;
-    public static Sprite[] cercleOtherGames_sp;
-
     public void CheckEscapeInput()
     {
         // Back-key handling is skipped while this component or its object is disabled, so a hidden
@@ -123,19 +191,6 @@ public partial class MenuBase : MonoBehaviour
         }
     }
 
-    public static MenuBase Instance;
-
-    // ITEMS
-    public GameObject flagSelection;
-
-    public static int selectedInventoryItem;
-    private static GameObject previewItemContainer;
-    private RectTransform layoutRectTransform;
-    private CanvasGroup layoutCanvasGroup;
-    public List<ButtonLine> listeButtonLines;
-    public List<ButtonBloc> listeButtonBlocs;
-    public List<ButtonItem> listeButtonItems;
-
     public static void RefreshItemDescription()
     {
         // The count check keeps selectedInventoryItem a valid index; with no items, or an index
@@ -157,8 +212,6 @@ public partial class MenuBase : MonoBehaviour
         }
         return false;
     }
-
-    private List<GameObject> previewItemLoaded;
 
     /// <summary>
     /// Reconciles previewItemLoaded with InventoryManager.possessedItems in two passes; the first
