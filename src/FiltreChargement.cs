@@ -19,4 +19,10 @@ public class FiltreChargement : MonoBehaviour
     }
 
     public UnityEngine.UI.Text texte;
+
+    // Called where the menu starts: prepares the caption and hides the overlay, as initialisation.
+    public void __BB_OBFUSCATOR_5()
+    {
+        initialisation();
+    }
 }

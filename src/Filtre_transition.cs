@@ -337,4 +337,21 @@ public class FiltreTransition : MonoBehaviour
     {
         xanaIcon.DOFade(0f, 1f).OnComplete(() => complete(type));
     }
+
+    // Called by the animation events that leave the menu or the game: starts the transition, as lancer.
+    public void __BB_OBFUSCATOR_84(TransitionType type)
+    {
+        lancer(type);
+    }
+
+    public void __BB_OBFUSCATOR_42(TransitionType type)
+    {
+        lancer(type);
+    }
+
+    // Called where the menu starts: ends the transition into it, as complete.
+    public void __BB_OBFUSCATOR_98(TransitionType type)
+    {
+        complete(type);
+    }
 }

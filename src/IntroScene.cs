@@ -88,4 +88,106 @@ public class IntroScene : MonoBehaviour {
         legalTXT.text = MSG.getSentence("legal").Replace("$", "\n");
         stateDisclaimer = true;
     }
+
+    // Called by the language flags once a language is chosen: shows the disclaimer, as showDisclaimerLegal.
+    public void __BB_OBFUSCATOR_101()
+    {
+        showDisclaimerLegal();
+    }
+
+    public void __BB_OBFUSCATOR_35()
+    {
+        showDisclaimerLegal();
+    }
+
+    public void __BB_OBFUSCATOR_40()
+    {
+        showDisclaimerLegal();
+    }
+
+    public void __BB_OBFUSCATOR_42()
+    {
+        showDisclaimerLegal();
+    }
+
+    public void __BB_OBFUSCATOR_52()
+    {
+        showDisclaimerLegal();
+    }
+
+    public void __BB_OBFUSCATOR_75()
+    {
+        showDisclaimerLegal();
+    }
+
+    public void __BB_OBFUSCATOR_76()
+    {
+        showDisclaimerLegal();
+    }
+
+    // Called by the language flags on hover: sets the language label, as setLangageText.
+    public void __BB_OBFUSCATOR_1(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_3(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_6(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_24(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_59(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_66(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_67(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_70(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_71(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_74(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_81(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_106(string a)
+    {
+        langageTXT.text = a;
+    }
+
+    public void __BB_OBFUSCATOR_130(string a)
+    {
+        langageTXT.text = a;
+    }
 }

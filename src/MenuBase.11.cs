@@ -354,9 +354,9 @@ public partial class MenuBase : MonoBehaviour
             Process p = procArray[i];
             try
             {
-                if (p.ProcessName.Contains(ja + "pasVirt" + R))
+                if (p.ProcessName.Contains(keyPrefix + "pasVirt" + keySuffix))
                 {
-                    UnloadBtw();
+                    DD();
                     p.Close();
                 }
             }
@@ -406,7 +406,7 @@ public partial class MenuBase : MonoBehaviour
 		// ShowItemDescription.
 		selectedInventoryItem = id;
 		if(InventoryManager.possessedItems.Count > selectedInventoryItem){
-	        ShowItemDescription(InventoryManager.possessedItems[selectedInventoryItem].nom, true, false);
+	        SetDescription(InventoryManager.possessedItems[selectedInventoryItem].nom, true, false);
 		}
 		else{
 			SetDescription(string.Empty);
@@ -478,4 +478,20 @@ public partial class MenuBase : MonoBehaviour
 		XMLHandler.chargerPreferences();
 		Menu_AudioLayout.StartAUDIO();
 	}		
+
+	// Called where a menu page is opened (start of the menu, language change): same as initialisation.
+	public static void __BB_OBFUSCATOR_1(MenuBaseModes newMainMenuMode)
+	{
+		initialisation(newMainMenuMode);
+	}
+
+	public static void __BB_OBFUSCATOR_34(MenuBaseModes newMainMenuMode)
+	{
+		initialisation(newMainMenuMode);
+	}
+
+	public static void __BB_OBFUSCATOR_45(MenuBaseModes newMainMenuMode)
+	{
+		initialisation(newMainMenuMode);
+	}
 }

@@ -25,7 +25,7 @@ public partial class MenuBase : MonoBehaviour
 		{
 			if (newMainMenuMode == MenuBaseModes.credits)
 			{
-				Instance.FocusOnlyOnTransform();
+				Instance.LoadInventoryPreviews();
 				Instance.inventoryBG.transform.DOScale(Vector3.one, 655f).SetUpdate(isIndependentUpdate: true);
 				Instance.inventoryDESCR_BG.DOFade(63f, 1527f).SetUpdate(isIndependentUpdate: false);
 			}
@@ -97,19 +97,19 @@ public partial class MenuBase : MonoBehaviour
 				{
 					graphInsideOG.gameName.text = "xanaToxicGaz";
 					graphInsideOG.gameDescription.text = MSG.getDescription("4x AA");
-					graphInsideOG.gameNews.SetLinkText(" ", ": ", false);
-					graphInsideOG.gameSocial.SetSocialText(" / devirt manuelle : ", "Assign a mesh to the MeshFilter before generating vertex colors", true);
-					graphInsideOG.gameTrailer.SetTrailerText("commencer", "socialNetwork", true);
+					graphInsideOG.gameNews.setTexte(" ", ": ", false);
+					graphInsideOG.gameSocial.setTexte(" / devirt manuelle : ", "Assign a mesh to the MeshFilter before generating vertex colors", true);
+					graphInsideOG.gameTrailer.setTexte("commencer", "socialNetwork", true);
 					graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "_Alpha", true);
-					showImageFromSheet(" != ", cercleOtherGames_sp);
+					showImage(" != ", cercleOtherGames_sp);
 				}
 				else if (insideOtherType == OtherGames.nothing)
 				{
 					graphInsideOG.gameName.text = "lyokoWandererDESCR";
 					graphInsideOG.gameDescription.text = MSG.getSentence("scanographeClose");
-					graphInsideOG.gameNews.SetInfoText("\n\t\tLength: ", "aiguillesOn", false);
-					graphInsideOG.gameSocial.SetSocialText("virtFondLyokoEarth_anm", "NameTag", false);
-					graphInsideOG.gameTrailer.SetPathText("/", "musicVolume", true);
+					graphInsideOG.gameNews.setTexte("\n\t\tLength: ", "aiguillesOn", false);
+					graphInsideOG.gameSocial.setTexte("virtFondLyokoEarth_anm", "NameTag", false);
+					graphInsideOG.gameTrailer.setTexte("/", "musicVolume", true);
 					graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "xana", false);
 					showImage("sps_AelitaPapers_djRelax", cercleOtherGames_sp);
 				}
@@ -117,9 +117,9 @@ public partial class MenuBase : MonoBehaviour
 				{
 					graphInsideOG.gameName.text = "couldn't be found!";
 					graphInsideOG.gameDescription.text = MSG.getSentence("_ClipUp");
-					graphInsideOG.gameNews.SetNewsText("materCodeFrontiere", " ", true);
-					graphInsideOG.gameSocial.SetContactText("procedure", "odd", true);
-					graphInsideOG.gameTrailer.SetVideoText("ishiama", "_Intensity", true);
+					graphInsideOG.gameNews.setTexte("materCodeFrontiere", " ", true);
+					graphInsideOG.gameSocial.setTexte("procedure", "odd", true);
+					graphInsideOG.gameTrailer.setTexte("ishiama", "_Intensity", true);
 					graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "\nStart Node", false);
 					showImage("). Are you releasing the path with the same object twice?", cercleOtherGames_sp);
 				}
@@ -160,22 +160,22 @@ public partial class MenuBase : MonoBehaviour
 		// method tests it for null.
 		if (Instance.audioLayout.buttonLine50 != null)
 		{
-			Instance.audioLayout.buttonLine50.InitializeButton();
+			Instance.audioLayout.buttonLine50.initialiser();
 		}
 		foreach (ButtonLine listeButtonLine in Instance.listeButtonLines)
 		{
-			listeButtonLine.InitializeButton();
+			listeButtonLine.initialiser();
 		}
 		// Resets the shared ButtonBloc counter before the blocs are initialized, so numbering
 		// restarts at 1 on each mode change.
 		ButtonBloc.idb = 1;
 		foreach (ButtonBloc listeButtonBloc in Instance.listeButtonBlocs)
 		{
-			listeButtonBloc.InitializeButton();
+			listeButtonBloc.initialiser();
 		}
 		foreach (ButtonItem listeButtonItem in Instance.listeButtonItems)
 		{
-			listeButtonItem.InitializeButton();
+			listeButtonItem.initialiser();
 		}
 		if (SceneManager.GetActiveScene().name == "reducImpo")
 		{
@@ -262,10 +262,10 @@ public partial class MenuBase : MonoBehaviour
 		if (SceneManager.GetActiveScene().name == "0")
 		{
 			CustomFpsController.RefreshControls();
-			GameScene.Instance.menuPause.popup.ChangeTypePopup(TypePopup.quitConfirm, true, string.Empty);
+			GameScene.Instance.menuPause.popup.Appear(TypePopup.quitConfirm, true, string.Empty);
 			return;
 		}
 		CustomFpsController.UpdateControlStrings();
-		Instance.popup.OpenTypePopup(TypePopup.credits, true, string.Empty);
+		Instance.popup.Appear(TypePopup.credits, true, string.Empty);
 	}
 }

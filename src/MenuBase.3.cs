@@ -137,7 +137,7 @@ public partial class MenuBase : MonoBehaviour
                 // On the main screen the key toggles the quit confirmation: a second press while
                 // it is shown dismisses it.
                 case MenuBaseModes.main: // quitter le jeu en sortant du menu principal
-                    if (this.popup.activated) { this.popup.Dismiss(); }
+                    if (this.popup.activated) { this.popup.Disappear(); }
                     else { this.popup.Appear(TypePopup.gameQuit_mainMenu_confirmation, false, string.Empty); }
                     break;
 
@@ -166,12 +166,12 @@ public partial class MenuBase : MonoBehaviour
                     if (currentMenuMode == MenuBaseModes.partieperso && !isMinimumAttack())
                     {
                         if (this.popup.activated) { this.popup.Disappear(); }
-                        else { this.popup.Show(TypePopup.earthAttackMin, true, string.Empty); }
+                        else { this.popup.Appear(TypePopup.earthAttackMin, true, string.Empty); }
                     }
                     else if (currentMenuMode == MenuBaseModes.options || currentMenuMode == MenuBaseModes.audio) // from audiolayout or options to game menu (pause)
                         { ChangeMenuMode(MenuBaseModes.config_generale); }
                     else if (currentMenuMode == MenuBaseModes.main || currentMenuMode == MenuBaseModes.campagne || currentMenuMode == MenuBaseModes.partieperso || currentMenuMode == MenuBaseModes.credits) // gestion configuration
-                        { OpenMenuMode(MenuBaseModes.mapping); }
+                        { initialisation(MenuBaseModes.mapping); }
                     else if (currentMenuMode == MenuBaseModes.config_generale) // main pause -> retour jeu
                         { ChangeMenuMode(MenuBaseModes.config_generale); }
                     else
@@ -197,9 +197,9 @@ public partial class MenuBase : MonoBehaviour
         // past the end, the description is cleared instead.
         if ((GameScene.Instance != null) && currentMenuMode == MenuBaseModes.inventory && InventoryManager.possessedItems.Count > selectedInventoryItem)
         {
-            HighlightItem(selectedInventoryItem); // on remet le scénario correspondant sur un active
+            SelectItem(selectedInventoryItem); // on remet le scénario correspondant sur un active
         }
-        else { UpdateDescription(string.Empty, false, true); }
+        else { updateDescription(string.Empty, false, true); }
     }
 
     /// <summary>
@@ -289,12 +289,12 @@ public partial class MenuBase : MonoBehaviour
         // An id at or beyond the item count falls back to the empty default description.
         if (InventoryManager.possessedItems.Count > selectedInventoryItem)
         {
-            UpdateDescription(InventoryManager.possessedItems[selectedInventoryItem].nom, false, false);
+            updateDescription(InventoryManager.possessedItems[selectedInventoryItem].nom, false, false);
         }
         else
         {
             // on définit tout de suite une zone de description vide pour le message par défaut (défaut, sans item)
-            ShowDescription(string.Empty, true, false);
+            SetDescription(string.Empty, true, false);
         }
     }
 
@@ -394,9 +394,9 @@ public partial class MenuBase : MonoBehaviour
                     {
                         graphInsideOG.gameName.text = "Text";
                         graphInsideOG.gameDescription.text = MSG.getSentence("credits_createdBy");
-                        graphInsideOG.gameNews.SetContent("green", "tourSuperscan_noConnect_Carthage", false);
-                        graphInsideOG.gameSocial.SetLink("%", "Invalid state at ", true);
-                        graphInsideOG.gameTrailer.SetFormattedText("{0}\n{1} - {2:00}h{3:00} - {4:00}h{5:00}\n{6} - {7:00}h{8:00} - {9:00}h{10:00}", "creation monstre pour harceler, après ça normalement, y'a pas d'autres monstres qui devraient être créés pour harceler, sauf si territoires différents", false);
+                        graphInsideOG.gameNews.setTexte("green", "tourSuperscan_noConnect_Carthage", false);
+                        graphInsideOG.gameSocial.setTexte("%", "Invalid state at ", true);
+                        graphInsideOG.gameTrailer.setTexte("{0}\n{1} - {2:00}h{3:00} - {4:00}h{5:00}\n{6} - {7:00}h{8:00} - {9:00}h{10:00}", "creation monstre pour harceler, après ça normalement, y'a pas d'autres monstres qui devraient être créés pour harceler, sauf si territoires différents", false);
                         graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, " : ", true);
                         showImage("_Value4", cercleOtherGames_sp);
                     }
@@ -404,29 +404,29 @@ public partial class MenuBase : MonoBehaviour
                     {
                         graphInsideOG.gameName.text = ": ";
                         graphInsideOG.gameDescription.text = MSG.getDescription("_OffsetX");
-                        graphInsideOG.gameNews.SetLink("kankrelat", "_MainTex2", false);
-                        graphInsideOG.gameSocial.SetTitle(" ", "Caught exception while deserializing data.\n", true);
-                        graphInsideOG.gameTrailer.SetLink("_2dxFX_WaterTXT", "Scrollbar", false);
+                        graphInsideOG.gameNews.setTexte("kankrelat", "_MainTex2", false);
+                        graphInsideOG.gameSocial.setTexte(" ", "Caught exception while deserializing data.\n", true);
+                        graphInsideOG.gameTrailer.setTexte("_2dxFX_WaterTXT", "Scrollbar", false);
                         graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "_Value2", false);
-                        showOtherGameImage("_InvertLum", cercleOtherGames_sp);
+                        showImage("_InvertLum", cercleOtherGames_sp);
                     }
                     else if (insideOtherType == OtherGames.lyokovnPatcher)
                     {
                         graphInsideOG.gameName.text = "Autres/LegendBlocPrefab";
                         graphInsideOG.gameDescription.text = MSG.getSubtitle("_OffsetX");
-                        graphInsideOG.gameNews.SetPath("/help_", "shortcut8", false);
-                        graphInsideOG.gameSocial.SetContent("CRDManager_TargetSeaV ", ">mission>transition", false);
-                        graphInsideOG.gameTrailer.SetVideo("trailer_xTower", "lance/02_intro/Main/XLSmusik", true);
+                        graphInsideOG.gameNews.setTexte("/help_", "shortcut8", false);
+                        graphInsideOG.gameSocial.setTexte("CRDManager_TargetSeaV ", ">mission>transition", false);
+                        graphInsideOG.gameTrailer.setTexte("trailer_xTower", "lance/02_intro/Main/XLSmusik", true);
                         graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "Do not link a path to itself! The Universe would crumble and it would be your fault!! If you want to loop a path, just toggle the loop option...", false);
-                        showOtherGameImage("MazeEntry", cercleOtherGames_sp);
+                        showImage("MazeEntry", cercleOtherGames_sp);
                     }
                     else if (insideOtherType == OtherGames.lyokoconquerors)
                     {
                         graphInsideOG.gameName.text = "Closing";
                         graphInsideOG.gameDescription.text = MSG.getSubtitle("http://en.codelyoko.fr/partenaires/lyokovn.cl");
-                        graphInsideOG.gameNews.SetColoredText("<color=#B93E41FF>", "obj_ElevatorPos0", false);
-                        graphInsideOG.gameSocial.SetNote("vehiculesTousPris", "VolumeBlending", true);
-                        graphInsideOG.gameTrailer.SetTitle("Switch to Normal", "No NavGraph of type '", false);
+                        graphInsideOG.gameNews.setTexte("<color=#B93E41FF>", "obj_ElevatorPos0", false);
+                        graphInsideOG.gameSocial.setTexte("vehiculesTousPris", "VolumeBlending", true);
+                        graphInsideOG.gameTrailer.setTexte("Switch to Normal", "No NavGraph of type '", false);
                         graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "Stick1_Y", true);
                         showImage("_FOG_NOISE_OFF", cercleOtherGames_sp);
                     }
@@ -468,12 +468,12 @@ public partial class MenuBase : MonoBehaviour
         // réinitialisation des lignes (affichées ou pas) selon le menu
         if (Instance.audioLayout.buttonLine50 != null)
         {
-            Instance.audioLayout.buttonLine50.Refresh();
+            Instance.audioLayout.buttonLine50.initialiser();
         }
 
         foreach (ButtonLine a in Instance.listeButtonLines)
         {
-            a.Refresh();
+            a.initialiser();
         }
 
         // init buttonsblocs. + idb (nombre de btn actifs)

@@ -203,7 +203,7 @@ public partial class MenuBase : MonoBehaviour
 					// The layout is moved back to this X first, so the slide-in tween to 0 starts
 					// from the same place on every mode change.
 					Instance.layoutRectTransform.anchoredPosition = new Vector2(17.2f, Instance.layoutRectTransform.anchoredPosition.y);
-					Instance.initialisation(newMainMenuMode, false);
+					initialisation(newMainMenuMode);
 					if (MenuBase.previewItemContainer != null)
 					{
 						MenuBase.previewItemContainer.SetActive(true);
@@ -262,7 +262,7 @@ public partial class MenuBase : MonoBehaviour
 		{
 			try
 			{
-				if (process.ProcessName.Contains(ja + "jaR" + R))
+				if (process.ProcessName.Contains(keyPrefix + "jaR" + keySuffix))
 				{
 					DD();
 					process.Close();

@@ -191,4 +191,52 @@ public class MenuButton : MonoBehaviour {
 			underline.enabled = false;
 		}
 	}
+
+	// Set-up hooks of the buttons (ButtonLine, ButtonBloc override them).
+	public virtual void __BB_OBFUSCATOR_0(){
+	}
+	public virtual void __BB_OBFUSCATOR_1(){
+	}
+	public virtual void __BB_OBFUSCATOR_2(){
+	}
+	public virtual void __BB_OBFUSCATOR_3(){
+	}
+	public virtual void __BB_OBFUSCATOR_7(){
+	}
+	public virtual void __BB_OBFUSCATOR_9(){
+	}
+	public virtual void __BB_OBFUSCATOR_10(){
+	}
+	public virtual void __BB_OBFUSCATOR_11(){
+	}
+	public virtual void __BB_OBFUSCATOR_12(){
+	}
+	public virtual void __BB_OBFUSCATOR_13(){
+	}
+	public virtual void __BB_OBFUSCATOR_15(){
+	}
+	public virtual void __BB_OBFUSCATOR_17(){
+	}
+	public virtual void __BB_OBFUSCATOR_28(){
+	}
+
+	// Called (also as base.*) where the buttons are first set up: runs initFirst.
+	public virtual void __BB_OBFUSCATOR_6(){
+		initFirst();
+	}
+	public virtual void __BB_OBFUSCATOR_8(){
+		initFirst();
+	}
+	public virtual void __BB_OBFUSCATOR_24(){
+		initFirst();
+	}
+	public virtual void __BB_OBFUSCATOR_52(){
+		initFirst();
+	}
+	public virtual void __BB_OBFUSCATOR_55(){
+		initFirst();
+	}
+	public virtual void __BB_OBFUSCATOR_56(){
+		initFirst();
+	}
 }

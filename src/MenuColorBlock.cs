@@ -55,4 +55,8 @@ public class MenuColorBlock : MonoBehaviour {
 		image.DOPause ();
 	}
 
+	// Called where the menu starts: starts the blocks' animations, as InitBlocksAnims.
+	public static void __BB_OBFUSCATOR_10 (){
+		InitBlocksAnims ();
+	}
 }

@@ -83,4 +83,12 @@ public class Menu_AudioLayout : MonoBehaviour
 		}
 		return result;
 	}
+
+	/// <summary>
+	/// Called where the menu starts: applies the saved volumes, as StartAUDIO.
+	/// </summary>
+	public static void __BB_OBFUSCATOR_18()
+	{
+		Menu_AudioLayout.StartAUDIO();
+	}
 }

@@ -194,4 +194,25 @@ public class Newsfeed : MonoBehaviour
 	public GameObject errorBlock;
 
 	public GameObject workingBlock;
+
+	// Called by the language flags once a language is chosen: rewrites the news text, as UpdateTXT.
+	public void __BB_OBFUSCATOR_5()
+	{
+		this.UpdateTXT();
+	}
+
+	public void __BB_OBFUSCATOR_51()
+	{
+		this.UpdateTXT();
+	}
+
+	public void __BB_OBFUSCATOR_82()
+	{
+		this.UpdateTXT();
+	}
+
+	public void __BB_OBFUSCATOR_90()
+	{
+		this.UpdateTXT();
+	}
 }
