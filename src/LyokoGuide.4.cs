@@ -637,44 +637,4 @@ public partial class LyokoGuide : LyokoElement {
 		}
 	}
 
-	public IEnumerator CoroutineAnimDisparition() {
-
-		gameObject.GetComponent<Collider>().enabled = false;
-		// This pulse loops forever. Only the DOKill further down stops it.
-		transform.DOScale(1.4f, 0.16f).SetLoops(-1);
-		if(LyokoGuerrier.isLyokoGuerrier(nom)) {
-			Material mat;
-			mat = GetComponentInChildren<MeshRenderer>().materials[0];
-			mat.SetTexture("_BumpMapLoop", new Texture2D(1, 1));
-			mat.SetTexture("_EmissionMap", new Texture2D(1, 1));
-			mat.SetTexture("_EmissionLoopMap", new Texture2D(1, 1));
-			yield return new WaitForSeconds(3f);
-		}
-		else if(nom == "franese") {
-			Destroy(transform.FindChild("magic_shield3D").gameObject);
-			yield return new WaitForSeconds(0.1f);
-		}
-
-		Debug.Log(nom + " disapeared !");
-
-		transform.DOKill();
-		
-		// A zero duration snaps the scale to zero so the object is invisible while it waits in the
-		// pool.
-		transform.DOScale(0f, 0f);
-		
-		gameObject.transform.localPosition = new Vector3(0, 0, 0);
-		// Resetting lastPosition keeps RVO from treating the jump to the origin as movement when
-		// the object is reused.
-		rvoController.lastPosition = new Vector3(0, 0, 0);
-		rvoController.gravity = false; //end
-		gameObject.SetActive(false);
-		
-		// The collider comes back on after deactivation so a reused guide can be hit again.
-		gameObject.GetComponent<Collider>().enabled = true;
-		gameObject.transform.localPosition = new Vector3(0, 0, 0);
-
-		AI.target = null;
-		AI.canMove = false;
-	}
 }

@@ -585,15 +585,6 @@ public partial class LyokoGuide : LyokoElement
         return false;
     }
 
-    public bool hasPassager()
-    {
-        if (this._currentVehiculeAction.utilisateurListe.Count > 1)
-        {
-            return false;// Dans les faits c'est impossible qu'il y ai un passager, c'est pour ça qu'il parle que du conducteur dans les messages de refusTransmidage
-        }
-        return false;
-    }
-
     public void setModeToError()
     {
         // The tower action is cancelled and the interface released before stopping, so neither is
@@ -763,28 +754,6 @@ public partial class LyokoGuide : LyokoElement
         { // Bugfix for some kids deciding to walk towards coreDown ignoring target
             this.setObjectif(LyokoElement.unique_core);
         }
-    }
-
-    public void enterCore(bool direct = false)
-    {
-        // Bugfix for some kids deciding to set target to be core despite never entering coreDown trigger
-        if (!this.hasCarthageElementProximity(LyokoElement.unique_coreDown))
-        {
-            this.setObjectif(LyokoElement.unique_coreDown);
-            return;
-        }
-        lgTransition = LgTransitions.toDomeBridge;
-        triggerCollider.enabled = false;
-        AI.enabled = true;
-        rvoController.gravity = false;
-        rvoController.resetLastPosAfterTransition = false;
-        devirtualising_carPanique(false);
-        // SetSpeedBased makes 1728 a speed, not a duration.
-        this.transform.DOMove(
-            LyokoElement.unique_southPole.transform.position,
-            1728.00f
-        ).SetSpeedBased(
-        ).OnComplete(enterCore_End);
     }
 
     public void polymorpher(string nomPolymorphat = "", BattleGuide polymorphBattleBG = null)

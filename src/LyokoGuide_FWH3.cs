@@ -410,32 +410,6 @@ public partial class LyokoGuide : LyokoElement
 		this.determiner(REF_string, CRD_Extract, NBcopies, autoLocateForLg);
 	}
 
-	public void stopHarcelement()
-	{
-		this.harcelerWhichLG = string.Empty;
-	}
-
-	/// <summary>
-	/// Not applied while the meduse or gardien is busy, or while this unit sits inside a group. The
-	/// order is stored by the target's name, and the current battle is paused only if the unit is
-	/// not falling.
-	/// </summary>
-	public void GiveHarassOrder(LyokoGuide lg_a_harceler)
-	{
-		if (!isMeduseGardienOccuper())
-		{
-			if (this.nestedIN == null)
-			{
-				this.savedOrderType = Order.harass;
-				this.savedOrderStringValue = lg_a_harceler.nom;
-				if (!this.enChute)
-				{
-					Battle_Pause();
-				}
-			}
-		}
-	}
-
 	public void removeOrder()
 	{
 		terminer_combat(idUnique);
@@ -541,134 +515,9 @@ public partial class LyokoGuide : LyokoElement
 		SetDomeBridge_IfConfirmed();
 	}
 
-	public void debugLyokoGuide(object[] rest)
-	{
-		if (LyokoGuide.debugLyokoGuideV)
-		{
-			string text = string.Empty;
-			foreach (object obj in rest)
-			{
-				// Every argument, the last one included, is followed by the same suffix.
-				text = text + obj.ToString() + " sur le territoire ";
-			}
-			Debug.Log("!!!! SET RTTP COLOR TO " +
-			this.nom + "       " +
-			"{0:00}:{1:00}:{2:00}:{3:00}" + "      " +
-			text + " : ");
-		}
-	}
-
 	public void shutdown()
 	{
 		terminer_combat(idUnique);
-	}
-
-	/// <summary>
-	/// A null objective, or a guide that is already recycled, clears the objective instead of
-	/// targeting it. A unit nested in a group ignores non-null objectives entirely.
-	/// </summary>
-	public void setObjectif(LyokoElement a = null, bool alternatif = false)
-	{
-		if (a != null)
-		{
-			object[] array = new object[]
-			{
-				this.nom + "Switch to Normal" + a.nom
-			};
-			this.debugLyokoGuide(array);
-		}
-		else
-		{
-			object[] array = new object[]
-			{
-				this.nom + "inventory"
-			};
-			this.debugLyokoGuide(array);
-		}
-
-		if (a != null)
-		{
-			if (this.nestedIN == null)
-			{
-				// The implicit bool conversion of the component tells whether the target is itself
-				// a guide.
-				bool flag = a.GetComponent<LyokoGuide>();
-				if (!flag || (flag && !a.GetComponent<LyokoGuide>().recyclable))
-				{
-					this.debugLyokoGuide(new object[]
-					{
-						a.nom + "Sprites/Default" + a.nom + "AZERTY" + " is en chute ? -> " + alternatif
-					});
-					
-					// An alternative objective always redirects pathing. A tower is targeted
-					// through its zoneVirt instead of its own transform.
-					if (alternatif)
-					{
-						this.objectifAlternatif = a;
-						if (a != null)
-						{
-							if (a.elementType == ElementTypes.Tour)
-							{
-								Tour tour = a as Tour;
-								((AIPath)this.AI).target = tour.zoneVirt.transform;
-							}
-							else
-							{
-								((AIPath)this.AI).target = a.gameObject.transform;
-							}
-						}
-						else
-						{
-							((AIPath)this.AI).target = null;
-						}
-					}
-					else
-					{
-						this.objectif = a;
-						// A main objective steers pathing only when no alternative objective is
-						// set; otherwise it is just stored for later.
-						if (this.objectifAlternatif == null)
-						{
-							if (a != null)
-							{
-								if (a.elementType == ElementTypes.BattleZone)
-								{
-									Tour tour2 = a as Tour;
-									((AIPath)this.AI).target = tour2.zoneVirt.transform;
-								}
-								else
-								{
-									((AIPath)this.AI).target = a.gameObject.transform;
-								}
-							}
-							else
-							{
-								((AIPath)this.AI).target = null;
-							}
-						}
-					}
-					this.autoSet_EndReachDistance();
-					this.startMove();
-					return;
-				}
-				if (alternatif)
-				{
-					this.objectifAlternatif = null;
-					return;
-				}
-				this.deleteObjectif();
-				return;
-			}
-		}
-		else
-		{
-			if (alternatif)
-			{
-				this.objectifAlternatif = null;
-				return;
-			}
-			this.deleteObjectif();
-		}
 	}
 
 	public bool isVehicule()
@@ -700,24 +549,6 @@ public partial class LyokoGuide : LyokoElement
 		if (this.isAtClef())
 		{
 		}
-	}
-
-	private void descendre_tour(bool direct = false)
-	{
-		this.lgTransition = LgTransitions.groupe;
-		if (direct)
-		{
-			this.transform.DOLocalMove(Tour.getByID(this.id_UNIV_tourEntrable).transform.localPosition, 1689f, false).OnComplete(delegate
-			{
-				this.descendre_tourEnd();
-			});
-			return;
-		}
-		this.transform.DOLocalMove(Tour.getByID(this.id_UNIV_tourEntrable).transform.localPosition, 1751f, true).OnComplete(delegate
-		{
-			this.descendre_tourEnd();
-		});
-		ActionsF.superscan.graph.suppr_PtRepere_toActionMenus(LyokoGuerrier.getByName(this.nom), false);
 	}
 
 	public void emptyAction()

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 
-namespace Pathfinding
-{
     public partial class LyokoGuide : LyokoElement
     {
         public void UpdateTimer()
@@ -887,4 +885,3 @@ namespace Pathfinding
 
         #endregion
     }
-}
