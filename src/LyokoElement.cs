@@ -215,6 +215,34 @@ public class LyokoElement : MonoBehaviour
         return territoire;
     }
 
+    public virtual Territoire GetTerritoireC() {
+        return territoire;
+    }
+
+    public virtual Territoire GetTerritoireD() {
+        return territoire;
+    }
+
+    public virtual Territoire GetTerritoireE() {
+        return territoire;
+    }
+
+    public virtual Territoire GetTerritoireF() {
+        return territoire;
+    }
+
+    public virtual Territoire getZone() {
+        return territoire;
+    }
+
+    public virtual Territoire __BB_OBFUSCATOR_1() {
+        return territoire;
+    }
+
+    public virtual Territoire __BB_OBFUSCATOR_11() {
+        return territoire;
+    }
+
     /// <summary>
     /// Sets the sector on this object and on the LyokoGuide list nestedLG of this GameObject.
     /// Nested guides get the field written directly, so their own nested guides are not updated.
@@ -699,6 +727,27 @@ public class LyokoElement : MonoBehaviour
     public virtual void OnMouseDownRaycastH(bool isDoubleClick = false) {
     }
 
+    public virtual void __BB_OBFUSCATOR_14(bool isDoubleClick = false) {
+    }
+
+    public virtual void __BB_OBFUSCATOR_19(bool isDoubleClick = false) {
+    }
+
+    public virtual void Oeil_horsLigne_DOWN(bool isDoubleClick = false) {
+    }
+
+    public virtual void Oeil_horsLigne_UP(bool isDoubleClick = false) {
+    }
+
+    public virtual void __BB_OBFUSCATOR_8() {
+    }
+
+    public virtual void __BB_OBFUSCATOR_20() {
+    }
+
+    public virtual void __BB_OBFUSCATOR_25() {
+    }
+
     /// <summary>
     /// Empty release hook for subclasses.
     /// </summary>
@@ -878,5 +927,13 @@ public class LyokoElement : MonoBehaviour
 		Debug.Log(string.Concat(parts));
 		return new Vector3(x, 504f, z);
 	} 
+
+	public virtual UnityEngine.Vector3 carteGraph_distribute() {
+		return GetCrdToVirt();
+	}
+
+	public virtual UnityEngine.Vector3 __BB_OBFUSCATOR_52() {
+		return GetCrdToVirt();
+	}
     #endregion
 }

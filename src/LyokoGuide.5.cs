@@ -350,7 +350,7 @@ public partial class LyokoGuide : LyokoElement
                                     {
                                         this.devirtualising_carPanique(true);
                                         this.transform.DOKill(true);
-                                        this.transform.DOMove(this.mazeTarget.GetComponent<LyokoElement>().transform.position, 405f, true).SetEase(Ease.Linear).OnComplete(this.arriverMazeTarget);
+                                        this.transform.DOMove(this.mazeTarget.GetComponent<LyokoElement>().transform.position, 405f, true).SetEase(Ease.Linear).OnComplete(this.EndMoveMazeTweenReplacer);
                                     }
                                     return;
                                 }

@@ -384,7 +384,7 @@ public partial class LyokoGuide : LyokoElement
     public bool isBackInMaze()
     {
         // True outside Carthage, or in Carthage once the position is marked back in the maze.
-        return getTerritoire() != VarG.carthage || (getTerritoire() == VarG.carthage && carthagePos == CarthagePos.backInMaze);
+        return GetTerritoire() != VarG.carthage || (GetTerritoire() == VarG.carthage && carthagePos == CarthagePos.backInMaze);
     }
 
     public void reculer_interfaceEnd()
@@ -891,7 +891,7 @@ public partial class LyokoGuide : LyokoElement
         AI.enabled = false;
         rvoController.vol = false;
         EnableRvoController(false);
-        transform.DOMove(ascenseur.objectiveTarget.position, 2).OnComplete(() => EntreeAscenseurEnd(direct, ascenseur));
+        transform.DOMove(ascenseur.objectiveTarget.position, 2).OnComplete(() => EnterCarthageElevator_END(direct, ascenseur));
     }
 
     public void DropDive()

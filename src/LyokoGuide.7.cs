@@ -9,7 +9,7 @@ public partial class LyokoGuide : LyokoElement
 {
 	public void approcher_interface()
 	{
-		if (((LyokoElement)this).isVehicule())
+		if (isVehicule())
 		{
 			// On a vehicle, the driver looked up by name is the one who dismounts and moves on; if
 			// no guide has that name, nothing happens.
@@ -85,7 +85,7 @@ public partial class LyokoGuide : LyokoElement
 				PV = 0;
 				// A vehicle keeps PV at 0 without devirtualizing; type 0 goes through devirtR and
 				// every other type through devirtualiser.
-				if (!((LyokoElement)this).isVehicule())
+				if (!isVehicule())
 				{
 					if ((int)lgType == 0)
 					{
@@ -97,7 +97,7 @@ public partial class LyokoGuide : LyokoElement
 					}
 				}
 			}
-			if (((LyokoElement)this).hasComCarte())
+			if (hasComCarte())
 			{
 				ActionsComCarte.getByID(numero_Ca).AnimpertePV();
 			}
@@ -111,7 +111,7 @@ public partial class LyokoGuide : LyokoElement
 	{
 		// Does nothing unless the guide is inside and up the tower and not already in a
 		// transition.
-		if (inTour && upTour && !((LyokoElement)this).isInTransition())
+		if (inTour && upTour && !isInTransition())
 		{
 			cancelTowerAction();
 			TowerInterior3D.desaffInterface(false);

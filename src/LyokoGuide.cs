@@ -297,7 +297,7 @@ public partial class LyokoGuide : LyokoElement
                     Debug.DrawLine((tileCenterPos + (mazeDirection * (tileDistance * 0.66f))), (tileCenterPos + (mazeDirection * (tileDistance * 0.66f))) + Vector3.down * 15, Color.magenta, 5);
                     Debug.Log("newMazeTarget" + nomTraduit + " pos: " + mazeTarget.transform.position + mazeDirection * tileDistance);
                     // The tween starts only when a new maze target could be set. On arrival it
-                    // calls onCenterMazeTileEndReached, which keeps the unit stepping tile by tile
+                    // calls EndMoveMazeTweenReplacer, which keeps the unit stepping tile by tile
                     // while the action stays the same.
                     if (SetmazeTarget(mazeTarget.transform.position + mazeDirection * tileDistance))
                     {
@@ -306,7 +306,7 @@ public partial class LyokoGuide : LyokoElement
                         // DOMove drives it to.
                         EnableRvoController(false);
                         transform.DOKill();
-                        transform.DOMove(mazeTarget.GetComponent<LyokoElement>().transform.position, 3, false).OnComplete(onCenterMazeTileEndReached).SetEase(Ease.Linear);
+                        transform.DOMove(mazeTarget.GetComponent<LyokoElement>().transform.position, 3, false).OnComplete(EndMoveMazeTweenReplacer).SetEase(Ease.Linear);
                     }
                 }
                 else
@@ -755,4 +755,84 @@ public partial class LyokoGuide : LyokoElement
     {
         latestPosition = transform.position;
     }
+
+    #region Forms the tree calls
+    public static LyokoGuide GetFromID(int a) { return getByID(a); }
+    public static LyokoGuide findByID(int a) { return getByID(a); }
+    public static LyokoGuide getByIDUniv(int a) { return getByID(a); }
+    public static LyokoGuide getFirstGTByLGID(int a) { return getByID(a); }
+    public static LyokoGuide __BB_OBFUSCATOR_76(int a) { return getByID(a); }
+
+    public Territoire GetTerritoireActuel() { return GetTerritoire(); }
+    public Territoire GetTerritoireCible() { return GetTerritoire(); }
+    public Territoire getSafeTerritoire() { return GetTerritoire(); }
+    public Territoire getSecteur() { return GetTerritoire(); }
+    public Territoire getRegion() { return GetTerritoire(); }
+    public Territoire getTunnel() { return GetTerritoire(); }
+    public Territoire getObj() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_0() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_62() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_64() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_77() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_83() { return GetTerritoire(); }
+    private Tour getTour() { return Tour.getByID(id_UNIV_tourEntrable); }
+
+    public CombatScene getActiveBattle() { return getCurrentBattle(); }
+    /// <summary>
+    /// The super-speed gauge under the name the battle scene writes it.
+    /// </summary>
+    public float superVitesse { get { return superVitesseJauge; } set { set_superVitesse(value); } }
+
+    public void __BB_OBFUSCATOR_6() { shutdown(); }
+    public void __BB_OBFUSCATOR_27(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    public void setObjectifAlternatif(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    private void setObjectifSecondaire(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    private void forceObjectif(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    private void resetObjectif(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    private void stopComTirs(bool getBackOriginalObjectif) { deleteObjectifAlternatif(getBackOriginalObjectif); }
+    public void __BB_OBFUSCATOR_34(bool direct) { descendre_vehicule(direct); }
+    private void destroy_Overvehicule(bool direct) { descendre_vehicule(direct); }
+    public void __BB_OBFUSCATOR_71() { monter_vehicule(); }
+    public void __BB_OBFUSCATOR_38() { StartRebootFreeze(); }
+    public void DropDiveToGround() { DropDive(); }
+    private void DestroyGuide(bool confirmForLyokoGuerrier) { devirtualiser(confirmForLyokoGuerrier); }
+    private void exiting_territory_end() { changerTerritoireEnd(); }
+    private void exitCarthageRoom_End() { transitionCarthageRoom_End(); }
+    private void stopHarcelementSecteur() { stopHarcelement(); }
+    private void stopHarcelementTour() { stopHarcelement(); }
+    private void stopHarcelementCoeur() { stopHarcelement(); }
+    private void stopMazeAction() { stopHarcelement(); }
+    private void deleteDecomptes() { stopHarcelement(); }
+    private void CharacterControllerBehaviour(bool onOff) { EnableRvoController(onOff); }
+    private void devirtualising_carPanique(bool onOff) { EnableRvoController(!onOff); }
+    private void debugCarthageTransition(params object[] rest) { debugLyokoGuide(rest); }
+    private void traceLyokoGuide(params object[] rest) { debugLyokoGuide(rest); }
+    private void setNumeroCAudio_3DAudio(string message) { debugLyokoGuide(message); }
+    private void setRvoVol(bool vol) { rvoController.vol = vol; }
+
+    /// <summary>
+    /// Sets flight on this guide and on the guides nested in it.
+    /// </summary>
+    private void setVolUnVolAll(bool vol)
+    {
+        rvoController.vol = vol;
+        foreach (LyokoGuide lg in nestedLG)
+        {
+            lg.rvoController.vol = vol;
+        }
+    }
+
+    /// <summary>
+    /// Sets the guide on the ground below pos (map or hover ground) and records its Carthage position.
+    /// </summary>
+    private void posRaycast(Vector3 pos, CarthagePos newPos)
+    {
+        RaycastHit hit;
+        if (Physics.Raycast(pos + Vector3.up * 15f, Vector3.down, out hit, 60f, LayerMask.GetMask("territoireVmap", "terrainSurvol")))
+        {
+            transform.position = hit.point;
+        }
+        carthagePos = newPos;
+    }
+    #endregion
 }
