@@ -1903,4 +1903,61 @@ public class Tour : LyokoElement
 	{
 		return indispo;
 	}
+
+	public static Tour __BB_OBFUSCATOR_2(int idUniv) { return getByID(idUniv); }
+	public static Tour __BB_OBFUSCATOR_45(int idUniv) { return getByID(idUniv); }
+	public static Tour GetFromID(int idUniv) { return getByID(idUniv); }
+	public static Tour GetTourByID(int idUniv) { return getByID(idUniv); }
+	public static Tour findByID(int idUniv) { return getByID(idUniv); }
+	public static Tour getByIDUniv(int idUniv) { return getByID(idUniv); }
+	public static Tour getByIdentifiant(int idUniv) { return getByID(idUniv); }
+	public static Tour getByIndex(int idUniv) { return getByID(idUniv); }
+	public static Tour getByNumero(int idUniv) { return getByID(idUniv); }
+	public static Tour getByUnivID(int idUniv) { return getByID(idUniv); }
+	public static Tour getTour(int idUniv) { return getByID(idUniv); }
+	public static Tour getTourByUniv(int idUniv) { return getByID(idUniv); }
+	public static Tour idToTour(int idUniv) { return getByID(idUniv); }
+
+	public static bool __BB_OBFUSCATOR_30(string camp_particulier = "") { return isThereActive(camp_particulier); }
+	public static bool isActive(string camp_particulier = "") { return isThereActive(camp_particulier); }
+	public static bool isActiveByName(string camp_particulier = "") { return isThereActive(camp_particulier); }
+	public static bool isActivePar(string camp_particulier = "") { return isThereActive(camp_particulier); }
+	public static bool isTypeActive(string camp_particulier = "") { return isThereActive(camp_particulier); }
+
+	public static int __BB_OBFUSCATOR_32(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int __BB_OBFUSCATOR_47(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int GetIDByName(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int GetUnivIDFromName(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int findActiveID(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int getID(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int getIDByName(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int getIDByNom(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int getIDBySecteur(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int getIDOfName(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int getIDUnivByNom(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int getUnivID(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int lastActiveID(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int returnByName(string camp_particulier = "") { return returnActive(camp_particulier); }
+	public static int returnIndex(string camp_particulier = "") { return returnActive(camp_particulier); }
+
+	public Territoire data() { return GetTerritoire(); }
+	public Territoire dataTour() { return GetTerritoire(); }
+	public Territoire getNBT() { return GetTerritoire(); }
+	public Territoire getNiveau() { return GetTerritoire(); }
+
+	public Tour __BB_OBFUSCATOR_7() { return getPassage(); }
+	public Tour getSecteur() { return getPassage(); }
+	public Tour getRoute() { return getPassage(); }
+	public Tour getSecteurS() { return getPassage(); }
+
+	public void __BB_OBFUSCATOR_42(string acteur = "lyoko") { desactiver(acteur); }
+	public void notifier(string acteur = "lyoko") { desactiver(acteur); }
+	public void sendCommand(string acteur = "lyoko") { desactiver(acteur); }
+	public void desactiverPar(string acteur = "lyoko") { desactiver(acteur); }
+	public void SetFloat(string acteur = "lyoko") { desactiver(acteur); }
+
+	public void __BB_OBFUSCATOR_17() { desactiverInhibiteurs(); }
+	public void __BB_OBFUSCATOR_27() { testPriseDeControle(); }
+	public void __BB_OBFUSCATOR_37() { raz(); }
+	public void __BB_OBFUSCATOR_86() { raz(); }
 }
