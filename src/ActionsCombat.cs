@@ -382,6 +382,11 @@ public class ActionsCombat : ActionsF
 	/// Chooses a free pooled window for a new battle between the two fighters, and passes along the
 	/// nearby maze special tile when there is one.
 	/// </summary>
+	public void launchWindow(bool withErrorMessage = true)
+	{
+		Execution(withErrorMessage);
+	}
+
 	public static void createNewBattle(LyokoGuide executant, LyokoGuide opposant)
 	{
 		MazeSpecialTile mazeSpecialTile = null;

@@ -352,4 +352,12 @@ public class AttaqueTour
         // etat must stay in 0 to 2.
         return etatNames[etat];
     }
+
+    public static AttaqueTour __BB_OBFUSCATOR_19(Tour tour, TypeAttaque type) { return create(tour, type); }
+    public static AttaqueTour __BB_OBFUSCATOR_120(Tour tour, TypeAttaque type) { return create(tour, type); }
+    public void __BB_OBFUSCATOR_5(Camps campORIGINE = null) { renforcer(campORIGINE); }
+    public void __BB_OBFUSCATOR_52(Camps campORIGINE = null) { renforcer(campORIGINE); }
+    public void __BB_OBFUSCATOR_14() { raz(); }
+    public void __BB_OBFUSCATOR_26() { raz(); }
+    public void __BB_OBFUSCATOR_33() { raz(); }
 }

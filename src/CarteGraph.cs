@@ -163,6 +163,8 @@ public class CarteGraph : MonoBehaviour
         
 
     }
+    public void __BB_OBFUSCATOR_3() { raz(); }
+    public void __BB_OBFUSCATOR_6() { raz(); }
     private void setFond(string colorName)
     {
         this.GetComponent<Image>().sprite = SpriteSheet.getByName(GameScene.carteJeuFond_sp, "CarteJeuFond_" + colorName);
@@ -196,6 +198,7 @@ public class CarteGraph : MonoBehaviour
             }
         }
     }
+    public void __BB_OBFUSCATOR_5(int PVV = 100, int APP = 8, bool ModeDef = false) { maj(PVV, APP, ModeDef); }
     public void battleMaj(int toursSupp)
     {
         if (compteurToursSupp != null)
@@ -357,6 +360,8 @@ public class CarteGraph : MonoBehaviour
     {
         setVisuel();
     }
+    public void __BB_OBFUSCATOR_19() { polymorphAnmCall(); }
+    public void __BB_OBFUSCATOR_26() { polymorphAnmCall(); }
     /// <summary>
     /// value is on a 0–100 scale. For example, 73.9 fills 0.739 of the gauge and shows "73".
     /// </summary>

@@ -222,6 +222,8 @@ public class CombatScene : MonoBehaviour
         generalTxt.aff(BattletxtType.combat);
     }
 
+    public void setupNewBattle(LyokoGuide executant, LyokoGuide opposant, MazeSpecialTile mazeTile = null) { initNewBattle(executant, opposant, mazeTile); }
+
     public void STEP2_UpdatePresenceGuides()
     {
         waitForEndAnm.Clear();
@@ -710,6 +712,7 @@ public class CombatScene : MonoBehaviour
         if (XanaGuides_rajout.Contains(lg)) XanaGuides_rajout.Remove(lg);
         if (OverVGuides_rajout.Contains(lg)) OverVGuides_rajout.Remove(lg);
     }
+    public void removeParticipant(LyokoGuide lg) { fixRemove(lg); }
 
     //TOUR DE JEU
 
@@ -978,6 +981,8 @@ public class CombatScene : MonoBehaviour
         }
     }
 
+
+    public void insertBattleGuide(LyokoGuide a = null, bool meneur = true) { addBattleGuide(a, meneur); }
 
     /// <summary>
     /// identifie qui va attaquer puis décide de s'il va recommencer à attaquer

@@ -63,5 +63,9 @@ public class FCombatPrefab  : FContentPrefab
 
 		combatScene.init(AC, gameObject_pivot.GetComponent<PivotCam>());
 	}
+
+	public void linkWindow(ActionsCombat AC, int nID) { initialisation(AC, nID); }
+	public void bindWindow(ActionsCombat AC, int nID) { initialisation(AC, nID); }
+	public void attachWindow(ActionsCombat AC, int nID) { initialisation(AC, nID); }
 	
 }

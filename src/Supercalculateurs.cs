@@ -36,6 +36,8 @@ public class Supercalculateurs
     public static Supercalculateurs getSC (int id)
     {return liste[id];}
 
+    public static Supercalculateurs __BB_OBFUSCATOR_41 (int id) => getSC(id);
+
     /// <summary>
     /// Resets every registered machine; on an empty list it does nothing.
     /// </summary>

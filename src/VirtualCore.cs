@@ -87,6 +87,8 @@ public class VirtualCore : MonoBehaviour
 		SetShield_1_HP(shield_HpMAX);
 		SetCore_HP(core_HpMAX);
 	}
+	public void razB() { raz(); }
+	public void razC() { raz(); }
 
 	/// <summary>
 	/// The world is destroyed only once all three values reach 0; for the main world this ends the
@@ -127,6 +129,10 @@ public class VirtualCore : MonoBehaviour
 			}
 		}
 	}
+
+	public void UpdateTimerB() { UpdateTimer(); }
+	public void UpdateTimerC() { UpdateTimer(); }
+	public void UpdateTimerD() { UpdateTimer(); }
 
 	private void DoRegen(bool withFX = false)
 	{
