@@ -95,6 +95,7 @@ public class ActionsComCarte : ActionsF
     {
         guideCible.SetMazeMove(mazeAction);
     }
+    public void ApplyMazeAction(MazeMoveAction mazeAction) { MazeAction(mazeAction); }
     //-------------------BLOCS-----------------------
 
     public void verifAffichage_blocs()
@@ -525,7 +526,7 @@ public class ActionsComCarte : ActionsF
             }
         }
     }
-    public static void openFor(string nomLG, bool withErrorMessage = true)
+    public static void openFor(string nomLG, bool toOpen = true)
     {
         if (nomLG != string.Empty && LyokoGuerrier.isLyokoGuerrier(nomLG) && LyokoGuerrier.getByName(nomLG).isVirt())
         {
@@ -544,7 +545,7 @@ public class ActionsComCarte : ActionsF
                     if (nomLG == getByID(i).nom)
                     {
                         getByID(i).changerID(nomLG);
-                        getByID(i).Execution(withErrorMessage);
+                        getByID(i).Execution(toOpen);
                         break;
                     }//Permet de changer le LG sur laquelle ouvrir la comCard, mais uniquement s'il n'est pas encore affecté a une comcard
                     else if (i == liste.Count - 1)
@@ -554,7 +555,7 @@ public class ActionsComCarte : ActionsF
                             if (ComCard.nom == string.Empty)
                             {
                                 ComCard.changerID(nomLG);
-                                ComCard.Execution(withErrorMessage);
+                                ComCard.Execution(toOpen);
                                 break;
                             }
                         }
@@ -563,6 +564,8 @@ public class ActionsComCarte : ActionsF
             }
         }
     }
+    public static void openForName(string nomLG, bool toOpen = true) { openFor(nomLG, toOpen); }
+    public void __BB_OBFUSCATOR_13(TypeMenu typeM, int index, TypeButtonAction buttonAction, bool isCritical) { BTN(typeM, index, buttonAction, isCritical); }
     public void BTN(TypeMenu typeM, int index, TypeButtonAction buttonAction, bool isCritical)
     {
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonComCardConfirm);
@@ -974,6 +977,7 @@ public class ActionsComCarte : ActionsF
         }
         return 999;
     }
+    public static int getIDLGadmin(string a) { return identifier(a); }
     public static ActionsComCarte getByID(int a){
         return liste[a];
     }

@@ -134,6 +134,9 @@ public class MenuCom : MonoBehaviour
 		}
 	}
 
+	public void afterDescendreTour(bool withAnim = true) { desaffichage(withAnim); }
+	public void afterDescendreSkidbladnir(bool withAnim = true) { affichage(withAnim); }
+
 	private void setInteractable()
 	{
 		cg.interactable = true;

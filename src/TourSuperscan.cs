@@ -101,6 +101,10 @@ public class TourSuperscan : MonoBehaviour {
 		FxCurrent.GetComponent<MeshRenderer>().material.DOColor( blipColor, "_TintColor", 0.05f*3).SetEase(Ease.InOutBounce);
 		FxNew.GetComponent<MeshRenderer>().material.DOColor( blipColor, "_TintColor", 0.05f*3).SetEase(Ease.InOutBounce).OnComplete(endBlip);
 	}
+
+	public void blipVariant(){
+		blipRegulier();
+	}
 	
 	/// <summary>
 	/// Without a displayed tower (-1), the endblipColor already in the field is kept.
