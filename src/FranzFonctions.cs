@@ -203,6 +203,11 @@ public class FranzFonctions : MonoBehaviour
 		}
 	}
 
+	public void RaiseOne_onDestroy_VSaufLGeffa()
+	{
+		Unload();
+	}
+
 	/// <summary>
 	/// This only records the guide and raises isUp. It does not move anything, and the next filter
 	/// or unload call acts on this guide.
