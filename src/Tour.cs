@@ -476,6 +476,11 @@ public class Tour : LyokoElement
 		return Vector3.zero;
 	}
 
+	public override Vector3 carteGraph_distribute()
+	{
+		return GetCrdToVirt();
+	}
+
 	private void verifierPriseDeControle()
 	{
 		if (energieProfile.__BB_OBFUSCATOR_89() != activation && energieProfile.__BB_OBFUSCATOR_83() >= energieProfile.__BB_OBFUSCATOR_28())
