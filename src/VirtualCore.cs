@@ -89,6 +89,13 @@ public class VirtualCore : MonoBehaviour
 	}
 	public void razB() { raz(); }
 	public void razC() { raz(); }
+	public void reinit() { raz(); }
+	public void deactiveRenduMV() { raz(); }
+	public void LeaveAllTowers() { raz(); }
+	public void ResetAllTowers() { raz(); }
+	public void __BB_OBFUSCATOR_1() { raz(); }
+	public void __BB_OBFUSCATOR_3() { raz(); }
+	public void __BB_OBFUSCATOR_26() { raz(); }
 
 	/// <summary>
 	/// The world is destroyed only once all three values reach 0; for the main world this ends the
