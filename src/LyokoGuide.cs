@@ -680,7 +680,7 @@ public partial class LyokoGuide : LyokoElement
             else
             {
                 polymorphBattleBG.cg.polymorpher(currentCombatScene);
-                polymorphBattleBG.polymorphisme();
+                polymorphBattleBG.UpdatePolymorphAttacks();
             }
         }
         UpdateMiniCarte_Symbole();
