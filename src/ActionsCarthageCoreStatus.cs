@@ -99,7 +99,7 @@ public class ActionsCarthageCoreStatus : ActionsF
 
     public void StartRegenFX()
     {
-        if (graph.fxRegen != null && !graph.fxRegen.activeSelf) graph.fxRegen.SetActive(true);
+        if (graph != null && graph.fxRegen != null && !graph.fxRegen.activeSelf) graph.fxRegen.SetActive(true);
     }
 
     public void StopRegenFX()
