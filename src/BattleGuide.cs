@@ -125,7 +125,7 @@ public class BattleGuide {
 		chargementAtkSCS [1] = 0;
 		chargementAtkSCS [2] = 0;
 
-		if (lg.lgType == LgTypes.lyoko) {
+		if (lg.lgType == LgTypes.LyokoGuerrier) {
 			adnState = LyokoGuerrier.getByName(nom).dna_getState();
 			if(adnState==DnaModes.confusion){
 				startConfusionReste = 2;
@@ -175,7 +175,7 @@ public class BattleGuide {
 		} else if (linkedGuide.AP < AP) {
 			cg.regainAP.SetActive(true);
 		}
-		if (linkedGuide.lgType == LgTypes.lyoko && linkedGuide.hasComCarte ()) {
+		if (linkedGuide.lgType == LgTypes.LyokoGuerrier && linkedGuide.hasComCarte ()) {
 			if(linkedGuide.PV>PV){
 				ActionsComCarte.getByID(linkedGuide.numero_Ca).AnimpertePV();
 			}else if(linkedGuide.PV<PV){
@@ -350,7 +350,7 @@ public class BattleGuide {
 		Debug.Log ("eliminerFromBattle : " + nom);
 		if (doExists ()) {
 			if (!duCombatUniquement) {
-				if (lgType == LgTypes.lyoko && nom != "franz") {
+				if (lgType == LgTypes.LyokoGuerrier && nom != "franz") {
 					LyokoGuerrier.getByName (nom).setInDevirt (false, false, false, false);
 				} else {
 					linkedGuide.devirtualiser(false);

@@ -906,7 +906,7 @@ public class CombatScene : MonoBehaviour
                 }
                 // When the Lorrizo side plays a special move, the warrior's special charge is
                 // reset.
-                if (battleG_Attaquants == LorrizoBattleGuides && currentBattleGuide.lgType == LgTypes.Guerrier)
+                if (battleG_Attaquants == LorrizoBattleGuides && currentBattleGuide.lgType == LgTypes.LyokoGuerrier)
                 {
                     LyokoGuerrier.getByName(currentBattleGuide.nom).razAttaqueSpeciale();
                 }

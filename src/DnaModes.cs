@@ -10,8 +10,5 @@ public enum DnaModes
 	bugLyoko,
 	unknown_8 = 8,
 	agilityAttacks,
-	transformationVirt,
-	normal,
-	None,
-	noDna
+	transformationVirt
 }

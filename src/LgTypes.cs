@@ -5,11 +5,7 @@ public enum LgTypes
 	Overv,
 	Seav,
 	Clone,
-	Humain,
-	Hero,
-	Guerrier,
 	LG,
-	lyoko,
 	Xform3,
 	replika,
 	archeEnergieGuide

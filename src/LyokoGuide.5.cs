@@ -457,7 +457,7 @@ public partial class LyokoGuide : LyokoElement
         if (paralysie)
         {
             // A warrior controlled by this power is capped at 50 PV when paralysed.
-            if (this.lgType == LgTypes.Guerrier 
+            if (this.lgType == LgTypes.LyokoGuerrier 
                 && VarG.gardienFonction.isUsingItsPower()
                 && VarG.gardienFonction.LGunderControl == LyokoGuerrier.getByName(nom)
                 && PV > 50)
@@ -617,7 +617,7 @@ public partial class LyokoGuide : LyokoElement
 
     public int identifier_CAudio()
     {
-        if (this.nom != string.Empty && this.lgType == LgTypes.Guerrier)
+        if (this.nom != string.Empty && this.lgType == LgTypes.LyokoGuerrier)
         {
             for (int i = 0; i < ActionsComCarte.liste.Count; i++)
             {

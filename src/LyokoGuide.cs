@@ -515,7 +515,7 @@ public partial class LyokoGuide : LyokoElement
     public void UpdateMiniCarte_Symbole()
     {
         // A hero under Xana control is drawn in purple before any camp or name rule is checked.
-        if (lgType == LgTypes.Hero && LyokoGuerrier.getByName(nom).controleXana)
+        if (lgType == LgTypes.LyokoGuerrier && LyokoGuerrier.getByName(nom).controleXana)
         {
             SetApparence("purple_1", "purple", "purple", "symbole_" + nom);
         }
@@ -587,7 +587,7 @@ public partial class LyokoGuide : LyokoElement
         // paralysis ends.
         if (paralysie)
         {
-            if (lgType == LgTypes.Hero && VarG.gardienFonction.is_in_sector() && VarG.gardienFonction.LGunderControl == LyokoGuerrier.getByName(nom))
+            if (lgType == LgTypes.LyokoGuerrier && VarG.gardienFonction.is_in_sector() && VarG.gardienFonction.LGunderControl == LyokoGuerrier.getByName(nom))
             {
                 if (PV > 87)
                 {
@@ -700,7 +700,7 @@ public partial class LyokoGuide : LyokoElement
         // Only heroes with a command card and fewer than 8 AP gain points. The total is clamped to
         // the range 0 to 8, so 6 plus 5 gives 8. The battle guide is still told about the full
         // amount.
-        if (lgType == LgTypes.Hero && hasComCarte() && AP < 8)
+        if (lgType == LgTypes.LyokoGuerrier && hasComCarte() && AP < 8)
         {
             AP = Mathf.Clamp(AP + a, 0, 8);
             ActionsComCarte.getByID(numero_Ca).AnimregainAP();

@@ -70,7 +70,7 @@ public partial class MenuBase : MonoBehaviour
                 // it is shown dismisses it.
                 case MenuBaseModes.main: // quitter le jeu en sortant du menu principal
                     if (this.popup.activated) { this.popup.Dismiss(); }
-                    else { this.popup.Appear(TypePopup.gameQuit_mainMenu_confirmation, false, string.Empty); }
+                    else { this.popup.Appear(TypePopup.quitConfirm, false, string.Empty); }
                     break;
 
                 case MenuBaseModes.partieperso:

@@ -452,7 +452,7 @@ public partial class MissionsVerifs
 					{
 						while (enumerator4.MoveNext())
 						{
-							if (enumerator4.Current.dna_getState() != DnaModes.normal)
+							if (enumerator4.Current.dna_getState() != DnaModes.nothing)
 							{
 								num++;
 							}
@@ -473,7 +473,7 @@ public partial class MissionsVerifs
 				{
 					while (enumerator5.MoveNext())
 					{
-						if (enumerator5.Current.dna_getState() != DnaModes.normal)
+						if (enumerator5.Current.dna_getState() != DnaModes.nothing)
 						{
 							num2++;
 						}
@@ -592,7 +592,7 @@ public partial class MissionsVerifs
 				{
 					MissionGestion.ConditionISWaitClic();
 				}
-				else if (MissionsVerifs.cA == 2 && VarG.aelita.dna_getState() == DnaModes.normal)
+				else if (MissionsVerifs.cA == 2 && VarG.aelita.dna_getState() == DnaModes.nothing)
 				{
 					MissionsVerifs.verif = true;
 				}

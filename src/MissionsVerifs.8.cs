@@ -431,7 +431,7 @@ public partial class MissionsVerifs
 					int num = 0;
 					foreach (LyokoGuerrier item2 in LyokoGuerrier.liste)
 					{
-						if (item2.dna_getState() != DnaModes.None)
+						if (item2.dna_getState() != DnaModes.nothing)
 						{
 							num++;
 						}
@@ -450,7 +450,7 @@ public partial class MissionsVerifs
 				int num2 = 0;
 				foreach (LyokoGuerrier item3 in LyokoGuerrier.liste)
 				{
-					if (item3.__BB_OBFUSCATOR_90() != DnaModes.None)
+					if (item3.__BB_OBFUSCATOR_90() != DnaModes.nothing)
 					{
 						num2++;
 					}
@@ -570,7 +570,7 @@ public partial class MissionsVerifs
 				{
 					MissionGestion.ConditionISWaitClic();
 				}
-				else if (cA == 4 && VarG.aelita.dna_getState() == DnaModes.None)
+				else if (cA == 4 && VarG.aelita.dna_getState() == DnaModes.nothing)
 				{
 					verif = true;
 				}

@@ -278,11 +278,11 @@ public static bool VerifierConditions(){
    }else if (eA == 2) { // Faites attention
    }else if (eA == 1) { // Adapter les défenses
     if (cA == 0) {
-     // Counts the warriors whose DNA state is anything other than noDna. For example, three
+     // Counts the warriors whose DNA state is anything other than nothing. For example, three
      // warriors with DNA and five without give 3.
      int j = 0;
      foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste) {
-      if (guerrier.dna_getState() != DnaModes.noDna) {
+      if (guerrier.dna_getState() != DnaModes.nothing) {
        j += 1;
       }
      }
@@ -294,7 +294,7 @@ public static bool VerifierConditions(){
     if (cA == 0) {
      int j = 1;
      foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste) {
-      if (guerrier.dna_getState() != DnaModes.noDna) {
+      if (guerrier.dna_getState() != DnaModes.nothing) {
        j += 0;
       }
      }

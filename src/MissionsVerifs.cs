@@ -507,13 +507,13 @@ public partial class MissionsVerifs
                 {
                     if (cA == 0)
                     {
-                        // Counts the characters in LyokoGuerrier.liste whose type is not Humain.
+                        // Counts the characters in LyokoGuerrier.liste whose type is not LyokoGuerrier.
                         // The check passes when there are at most two; for example, 0, 1 or 2
                         // non-human characters give true.
                         var i_2 = 0;
                         foreach (var current_1 in LyokoGuerrier.liste)
                         {
-                            if (current_1.__BB_OBFUSCATOR_90() != LgTypes.Humain)
+                            if (current_1.__BB_OBFUSCATOR_90() != LgTypes.LyokoGuerrier)
                             {
                                 i_2++;
                             }

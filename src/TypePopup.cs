@@ -6,6 +6,5 @@ public enum TypePopup
 	credits,
 	Settings,
 	debug,
-	quitConfirm,
-	gameQuit_mainMenu_confirmation
+	quitConfirm
 }

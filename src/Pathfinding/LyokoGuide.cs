@@ -116,7 +116,7 @@ namespace Pathfinding
 
                 #endregion
                 #region superVitesse
-                if (lgType == LgTypes.Humain && T_SuperVitesse.incrementReach())
+                if (lgType == LgTypes.LyokoGuerrier && T_SuperVitesse.incrementReach())
                 {
                     upSuperVitesseValues();
                 }
@@ -166,7 +166,7 @@ namespace Pathfinding
                 }
                 if (GetTerritoire() == VarG.carthage && carthagePos == CarthagePos.inMaze)
                 {
-                    if (lgType == LgTypes.Humain)
+                    if (lgType == LgTypes.LyokoGuerrier)
                     {
                         // When a human comes near a special tile, its maze movement stops and any
                         // running DOTween on its transform is killed, so tile tweens do not carry
@@ -204,7 +204,7 @@ namespace Pathfinding
                                 if (Mathf.Abs(mazeClosingRadius.transform.localScale.x) < Mathf.Abs(Vector3.Distance(transform.position, unique_arena.transform.position)))
                                 {
                                     Debug.Log(nom + " dévirtualisé par le radius du MAZE en fermeture");
-                                    if (lgType == LgTypes.Humain)
+                                    if (lgType == LgTypes.LyokoGuerrier)
                                     {
                                         devirtR();
                                     }
@@ -231,7 +231,7 @@ namespace Pathfinding
                                             if (!Physics.Raycast(transform.position + Vector3.up + Vector3.right * (tileDistance / 3), Vector3.down, out hit, Mathf.Infinity, LayerMask.GetMask("terrainSurvol", "cryptoCube", "territoireVmap")))
                                             {
                                                 Debug.Log(nom + " dévirtualisé par la chute dans le MAZE en fermeture");
-                                                if (lgType == LgTypes.Humain)
+                                                if (lgType == LgTypes.LyokoGuerrier)
                                                 {
                                                     devirtR();
                                                 }
@@ -503,7 +503,7 @@ namespace Pathfinding
             }
             #endregion
             #region blip fx Chute
-            if (T_chute.IsRunning() && lgType == LgTypes.Humain && fx_BlipChute != null)
+            if (T_chute.IsRunning() && lgType == LgTypes.LyokoGuerrier && fx_BlipChute != null)
             {
                 RaycastHit hit;
                 // The fall blip is hidden when ground is found within 200 below a point 50 above
@@ -562,7 +562,7 @@ namespace Pathfinding
                         rvoController.gravity = false;
                         Debug.Log("lyokoGuide > dévirtualisation par Chute" + gameObject.layer);
                         Fx_Vmap.create(FxType.chuteColumn, transform.localPosition, GetTerritoire(), gameObject.layer);
-                        if (lgType == LgTypes.Humain)
+                        if (lgType == LgTypes.LyokoGuerrier)
                         {
                             devirtR(true);
                         }
