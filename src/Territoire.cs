@@ -76,7 +76,8 @@ public class Territoire : MonoBehaviour
         listeJumps.Clear();
         foreach (LyokoElement element in GetComponentsInChildren<LyokoElement>(true))
         {
-            if (element is LyokoGuide) continue;
+            // les guides se déplacent et les zones de non-virtualisation suivent leur tour : ce ne sont pas des lieux
+            if (element is LyokoGuide || element.elementType == ElementTypes.NoVirtZone) continue;
             element.SetTerritoire(this);
             if (element.elementType == ElementTypes.JumpPoint) listeJumps.Add(element);
             else listeEmplacements.Add(element);
@@ -361,6 +362,11 @@ public class Territoire : MonoBehaviour
     }
 
     public string getLabel()
+    {
+        return getNomTraduit();
+    }
+
+    public string getTitle()
     {
         return getNomTraduit();
     }
