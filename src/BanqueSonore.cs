@@ -860,4 +860,10 @@ public class BanqueSonore : MonoBehaviour
 		// without destroying the first.
 		Instance = this;
 	}
+
+	// Called by the menu under another name; plays the clip as Play does.
+	public static void __BB_OBFUSCATOR_9(AudioSource asource, AudioClip aclip, bool fadeIn = false)
+	{
+		Play(asource, aclip, fadeIn);
+	}
 }

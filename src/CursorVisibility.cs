@@ -631,4 +631,8 @@ public class CursorVisibility : MonoBehaviour
 		Cursor.visible = false;
 		RealWorldStage.instance.canvasPointer.SetActive(true);
 	}
+
+	// Called by the menus under other names; each applies the cursor state as Check does.
+	public static void Normal() { Check(); }
+	public static void Show() { Check(); }
 }

@@ -1628,4 +1628,36 @@ public class EnergieNeeder
 		}
 		return listeTAUX[retour];
 	}
+
+	// Called elsewhere under other names; each does what its call sites use it for.
+	public enum Types { climsc }
+
+	public void __BB_OBFUSCATOR_15(bool pourCampMineurs = true, bool pourCampMajeur = true) { rendreEnergie(pourCampMineurs, pourCampMajeur); }
+	public void __BB_OBFUSCATOR_27(bool pourCampMineurs = true, bool pourCampMajeur = true) { rendreEnergie(pourCampMineurs, pourCampMajeur); }
+	public void __BB_OBFUSCATOR_46(bool pourCampMineurs = true, bool pourCampMajeur = true) { rendreEnergie(pourCampMineurs, pourCampMajeur); }
+	public void __BB_OBFUSCATOR_52(bool pourCampMineurs = true, bool pourCampMajeur = true) { rendreEnergie(pourCampMineurs, pourCampMajeur); }
+	public void __BB_OBFUSCATOR_53(bool pourCampMineurs = true, bool pourCampMajeur = true) { rendreEnergie(pourCampMineurs, pourCampMajeur); }
+	public void __BB_OBFUSCATOR_71(bool pourCampMineurs = true, bool pourCampMajeur = true) { rendreEnergie(pourCampMineurs, pourCampMajeur); }
+	public void __BB_OBFUSCATOR_84(bool pourCampMineurs = true, bool pourCampMajeur = true) { rendreEnergie(pourCampMineurs, pourCampMajeur); }
+	public void __BB_OBFUSCATOR_96(bool pourCampMineurs = true, bool pourCampMajeur = true) { rendreEnergie(pourCampMineurs, pourCampMajeur); }
+	public void __BB_OBFUSCATOR_68(bool tourAct = true, bool tourDesact = true) { rendreEnergie(tourAct, tourDesact); }
+	public int __BB_OBFUSCATOR_4() { return getCampDominant_energie(); }
+	public int __BB_OBFUSCATOR_41() { return getCampDominant_energie(); }
+	public int __BB_OBFUSCATOR_79() { return getCampDominant_energie(); }
+	public int __BB_OBFUSCATOR_83() { return getCampDominant_energie(); }
+	public int __BB_OBFUSCATOR_28() { return getCampMineur_energie(); }
+	public int __BB_OBFUSCATOR_69() { return getCampMineur_energie(); }
+	public int __BB_OBFUSCATOR_19() { return getEnergieTotale(); }
+	public int __BB_OBFUSCATOR_25() { return getEnergieTotale(); }
+	public int __BB_OBFUSCATOR_26() { return getEnergieTotale(); }
+	public int __BB_OBFUSCATOR_45() { return getEnergieTotale(); }
+	public int __BB_OBFUSCATOR_56() { return getEnergieTotale(); }
+	public int __BB_OBFUSCATOR_93() { return getEnergieTotale(); }
+	public string __BB_OBFUSCATOR_30() { return getCampDominant_name(); }
+	public string __BB_OBFUSCATOR_37() { return getCampDominant_name(); }
+	public string __BB_OBFUSCATOR_48() { return getCampDominant_name(); }
+	public string __BB_OBFUSCATOR_50() { return getCampDominant_name(); }
+	public string __BB_OBFUSCATOR_89() { return getCampDominant_name(); }
+	public string __BB_OBFUSCATOR_61() { return getCampMineur_name(); }
+	public string __BB_OBFUSCATOR_98() { return getCampMineur_name(); }
 }

@@ -672,4 +672,42 @@ public class MainTimer
             Running = true;
         }
     }
+
+    // Called elsewhere under other names; each does what the call sites use it for: start, stop,
+    // ask whether it runs, or count towards speed.
+    public void __BB_OBFUSCATOR_37() { Start(); }
+    public void __BB_OBFUSCATOR_41() { Start(); }
+    public void __BB_OBFUSCATOR_71() { Start(); }
+    public void __BB_OBFUSCATOR_73() { Start(); }
+    public void __BB_OBFUSCATOR_74() { Start(); }
+    public void __BB_OBFUSCATOR_77() { Start(); }
+    public void Begin() { Start(); }
+    public void start() { Start(); }
+    public void Relancer() { Start(); }
+    public void Reprendre() { Start(); }
+    public void Reinitialiser() { Start(); }
+    public void __BB_OBFUSCATOR_8() { Stop(); }
+    public void __BB_OBFUSCATOR_24() { Stop(); }
+    public void __BB_OBFUSCATOR_27() { Stop(); }
+    public void __BB_OBFUSCATOR_45() { Stop(); }
+    public void __BB_OBFUSCATOR_57() { Stop(); }
+    public void __BB_OBFUSCATOR_70() { Stop(); }
+    public void destroy() { Stop(); }
+    public void halt() { Stop(); }
+    public void stopAll() { Stop(); }
+    public bool __BB_OBFUSCATOR_15() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_31() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_49() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_52() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_55() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_56() { return IsRunning(); }
+    public bool RunningCountdown() { return IsRunning(); }
+    public bool HonestEntered() { return IsRunning(); }
+    public bool AllowToEnter() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_36() { return incrementReach(); }
+    public bool __BB_OBFUSCATOR_47() { return incrementReach(); }
+    public bool __BB_OBFUSCATOR_48() { return incrementReach(); }
+    public bool __BB_OBFUSCATOR_69() { return incrementReach(); }
+    public bool hasReachedIncrement() { return incrementReach(); }
+    public bool IsOver() { return Stopped; }
 }

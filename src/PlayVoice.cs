@@ -78,4 +78,9 @@ public class PlayVoice : MonoBehaviour
 	{
 		SubtitleManager.display(_subtitleFileName);
 	}
+
+	// Called elsewhere under other names; each stops the voice as stopVoice does.
+	public void __BB_OBFUSCATOR_0() { stopVoice(); }
+	public void __BB_OBFUSCATOR_3() { stopVoice(); }
+	public void __BB_OBFUSCATOR_7() { stopVoice(); }
 }

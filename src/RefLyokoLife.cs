@@ -208,4 +208,7 @@ public class RefLyokoLife : ScriptableObject {
 
 		return null;
 	}
+
+	// Called under another name; looks the entry up as Get does.
+	public static RefLyokoLife getByName(string NOM) { return Get(NOM); }
 }

@@ -138,4 +138,22 @@ public class SubtitleBanner : MonoBehaviour
     public SubtitleBanner()
     {
     }
+
+    // Called by SubtitleManager under other names: the ones taking a line show it as setTextAndAppear
+    // does, the others fade the banner out as recycleAfterFade does.
+    public void __BB_OBFUSCATOR_15(string subtitleTxt, string subtitleName) { setTextAndAppear(subtitleTxt, subtitleName); }
+    public void __BB_OBFUSCATOR_18(string subtitleTxt, string subtitleName) { setTextAndAppear(subtitleTxt, subtitleName); }
+    public void __BB_OBFUSCATOR_24(string subtitleTxt, string subtitleName) { setTextAndAppear(subtitleTxt, subtitleName); }
+    public void __BB_OBFUSCATOR_62(string subtitleTxt, string subtitleName) { setTextAndAppear(subtitleTxt, subtitleName); }
+    public void __BB_OBFUSCATOR_69(string subtitleTxt, string subtitleName) { setTextAndAppear(subtitleTxt, subtitleName); }
+    public void __BB_OBFUSCATOR_107(string subtitleTxt, string subtitleName) { setTextAndAppear(subtitleTxt, subtitleName); }
+    public void __BB_OBFUSCATOR_130(string subtitleTxt, string subtitleName) { setTextAndAppear(subtitleTxt, subtitleName); }
+    public void __BB_OBFUSCATOR_9() { recycleAfterFade(); }
+    public void __BB_OBFUSCATOR_67() { recycleAfterFade(); }
+    public void __BB_OBFUSCATOR_68() { recycleAfterFade(); }
+    public void __BB_OBFUSCATOR_89() { recycleAfterFade(); }
+    public void __BB_OBFUSCATOR_91() { recycleAfterFade(); }
+    public void __BB_OBFUSCATOR_108() { recycleAfterFade(); }
+    public void __BB_OBFUSCATOR_124() { recycleAfterFade(); }
+    public void __BB_OBFUSCATOR_133() { recycleAfterFade(); }
 }

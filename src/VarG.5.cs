@@ -35,6 +35,11 @@ public partial class VarG : MonoBehaviour
 		Application.Quit();
 	}
 
+	public static void quitterJeu()
+	{
+		QuitterJeu();
+	}
+
 	/// <summary>
 	/// Assigns the same fields as InitialiserMondes, so whichever of the two runs last decides the
 	/// state.

@@ -53,5 +53,34 @@ public class GestionnaireProcedures
         MSG.affMultiple(stringPasDispo(), MSGcolor.blue);
     }
 
+    // Called elsewhere under other names: each shows the unavailable message as msg_pas_init_sansNom does.
+    public void __BB_OBFUSCATOR_10() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_16() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_17() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_28() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_31() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_42() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_47() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_49() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_51() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_52() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_59() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_62() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_63() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_75() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_77() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_78() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_82() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_84() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_85() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_86() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_90() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_93() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_95() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_96() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_99() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_115() { msg_pas_init_sansNom(); }
+    public void __BB_OBFUSCATOR_123() { msg_pas_init_sansNom(); }
+
     #endregion
 }

@@ -291,6 +291,11 @@ namespace Google2u{
 		/// so inserting or removing an entry shifts every later row onto a different enum value.
 		/// </summary>
 		public List<NamesRow> Rows = new List<NamesRow>();
+
+		// Labels the clock window reads from here: no file holds their text, so each holds its own name.
+		public const string superCompCPUBiggest = nameof(superCompCPUBiggest);
+		public const string spellElectric = nameof(spellElectric);
+		public const string program8th_eyes = nameof(program8th_eyes);
 		
 		
 		/// <summary>
