@@ -33,7 +33,7 @@ public class ActionsVirtualBuilder : ActionsF
         }
         else
         {
-            this.MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
+            MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
         }
     }
 }
