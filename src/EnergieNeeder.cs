@@ -1650,6 +1650,7 @@ public class EnergieNeeder
 	public int __BB_OBFUSCATOR_19() { return getEnergieTotale(); }
 	public int __BB_OBFUSCATOR_25() { return getEnergieTotale(); }
 	public int __BB_OBFUSCATOR_26() { return getEnergieTotale(); }
+	public int __BB_OBFUSCATOR_29() { return getEnergieTotale(); }
 	public int __BB_OBFUSCATOR_45() { return getEnergieTotale(); }
 	public int __BB_OBFUSCATOR_56() { return getEnergieTotale(); }
 	public int __BB_OBFUSCATOR_93() { return getEnergieTotale(); }

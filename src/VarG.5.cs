@@ -25,7 +25,7 @@ public partial class VarG : MonoBehaviour
 		// has its world and type set.
 		montagne.activer(etat: true);
 		banquise.activer(etat: true);
-		desert.Creer(initialise: true);
+		desert.Creer(immediat: true);
 		foret.activer(etat: true);
 		carthage.activer(etat: true);
 	}
@@ -63,8 +63,8 @@ public partial class VarG : MonoBehaviour
 		montagne.activer(etat: false);
 		banquise.activer(etat: true);
 		desert.activer(etat: false);
-		foret.Creer(initialise: false);
-		carthage.Creer(initialise: false);
+		foret.Creer(immediat: false);
+		carthage.Creer(immediat: false);
 	}
 
 	public static void QuitterApplication()
