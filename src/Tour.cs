@@ -791,7 +791,7 @@ public class Tour : LyokoElement
 			{
 				noVirtZone.gameObject.SetActive(value: false);
 			}
-			energieProfile.rendreEnergie(tourAct: true, tourDesact: true);
+			energieProfile.rendreEnergie(pourCampMineurs: true, pourCampMajeur: true);
 			activation = acteur;
 			ActionsF.superscan.alertedesactivation(ID_universel);
 			blipPriseDeControle = false;
@@ -1745,7 +1745,7 @@ public class Tour : LyokoElement
 			activation = acteur;
 			Debug.Log("tour " + ID_universel + " activée par " + acteur);
 			blipPriseDeControle = false;
-			energieProfile.rendreEnergie(tourAct: true);
+			energieProfile.rendreEnergie(pourCampMineurs: true);
 			majGraph(withAnim: true);
 			if (ActionsF.superscan.autoSuperscann)
 			{
