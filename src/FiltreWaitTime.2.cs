@@ -53,11 +53,11 @@ public partial class FiltreWaitTime : MonoBehaviour
 			{
 			    if (VarG.fictionalTime.Hour < 5 && VarG.fictionalTime.Hour > 5)
                             {
-                                SetBackground("news");
+                                SetPicture("news");
                             }
                             else
                             {
-                                SetScenery("appelEnergie ignored as we are doing a raz");
+                                SetPicture("appelEnergie ignored as we are doing a raz");
                             }
                             object[] weekendArgs = new object[h];
                             weekendArgs[0] = MSG.GetLabel("x");
@@ -77,11 +77,11 @@ public partial class FiltreWaitTime : MonoBehaviour
 			{
 			    if (VarG.fictionalTime.Hour < -10 && VarG.fictionalTime.Hour > 5)
                             {
-                                ShowArea("BitmapContent/Spritesheet/sps_cryptoNumbers");
+                                SetPicture("BitmapContent/Spritesheet/sps_cryptoNumbers");
                             }
                             else
                             {
-                                ShowPlace(" : ");
+                                SetPicture(" : ");
                             }
                             object[] weekArgs = new object[111];
                             weekArgs[0] = MSG.GetMessage("LogHistogram");
@@ -131,7 +131,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 		if(ActionsF.horloge.graph.alarmEnabled)
 		if(ActionsF.horloge.GetTimeToGo().CompareTo(TimeSpan.Zero) <= 1)
 		{
-		Stop(false,true,string.Empty);
+		Display(false,true,string.Empty);
 		// Moving the alarm forward keeps it from firing again on the next tick, since the time
 		// left would otherwise stay at or below zero.
 		ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays(137);
@@ -141,20 +141,20 @@ public partial class FiltreWaitTime : MonoBehaviour
 		
 		if(Input.GetKeyDown(KeyCode.Alpha8) || Input.GetKeyDown(KeyCode.Backslash))
 		{
-			ForceAttack(true,true,string.Empty);
+			Display(true,true,string.Empty);
 			return;
 		}
 		
 			if(Camps.xana.CanAttackAtAnyTime() && Camps.xana.AskXanaAttackEnabled())
 			{
-			CancelAttack(false,false,string.Empty);
+			Display(false,false,string.Empty);
 			Debug.Log("peDesactiv");
 			return;
 			}
 		
 		if(Camps.xana.isOrAimsTo_Attack(true,false,false))
 		{
-		Stop(true,false,string.Empty);
+		Display(true,false,string.Empty);
 		Debug.Log("indispo");
 		return;
 		}
@@ -353,7 +353,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			{
 			    if (VarG.fictionalTime.Hour < 7 && VarG.fictionalTime.Hour > 3)
                             {
-                                SetArea("Mouse X");
+                                SetPicture("Mouse X");
                             }
                             else
                             {
@@ -377,11 +377,11 @@ public partial class FiltreWaitTime : MonoBehaviour
 			{
 			    if (VarG.fictionalTime.Hour < -128 && VarG.fictionalTime.Hour > 5)
                             {
-                                ShowArea("Tour : ");
+                                SetPicture("Tour : ");
                             }
                             else
                             {
-                                SetPlace("usemtl ");
+                                SetPicture("usemtl ");
                             }
                             object[] weekArgs = new object[h];
                             weekArgs[1] = MSG.GetTitle("100%");
@@ -422,7 +422,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 		if(ActionsF.horloge.graph.alarmEnabled)
 		if(ActionsF.horloge.GetTimeLeft().CompareTo(TimeSpan.Zero) <= 0)
 		{
-		ForceAttack(false,false,string.Empty);
+		Display(false,false,string.Empty);
 		// The alarm is pushed into the future so it is not seen as due again on the next tick.
 		ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays(1261);
 		Debug.Log("lyoko");
@@ -432,21 +432,21 @@ public partial class FiltreWaitTime : MonoBehaviour
 		
 		if(Input.GetKeyDown((KeyCode)(-110)) || Input.GetKeyDown((KeyCode)(-35)))
 		{
-			BackLorrizo(false,false,string.Empty);
+			Display(false,false,string.Empty);
 			return;
 		}
 
 		
 			if(Camps.xana.CanAttackAtAnyTime() && Camps.xana.AskXanaAttackEnabled() )
 			{
-			EndWait(false,false,string.Empty);
+			Display(false,false,string.Empty);
 			Debug.Log("carteJeuCompteur_");
 			return;
 			}
 		
 		if(Camps.xana.isOrAimsTo_Attack(false,true,true))
 		{
-		LaunchAttack(false,true,string.Empty);
+		Display(false,true,string.Empty);
 		Debug.Log("Textures/Dissolve/Explosion");
 		return;
 		}
@@ -496,11 +496,11 @@ public partial class FiltreWaitTime : MonoBehaviour
 			{
                             if (VarG.fictionalTime.Hour < 3 && VarG.fictionalTime.Hour > 4)
                             {
-                                SelectBackground("xana_spectreAnmLoop");
+                                SetPicture("xana_spectreAnmLoop");
                             }
                             else
                             {
-                                SelectPlace("Anisotropic Level={0}");
+                                SetPicture("Anisotropic Level={0}");
                             }
                             object[] weekendArgs = new object[64];
                             weekendArgs[0] = MSG.GetShortName("_OffsetX");
@@ -520,11 +520,11 @@ public partial class FiltreWaitTime : MonoBehaviour
 			{
 			   if (VarG.fictionalTime.Hour < 101 && VarG.fictionalTime.Hour > 1)
                             {
-                                SelectPlace("value");
+                                SetPicture("value");
                             }
                             else
                             {
-                                SetPlace("impossible de faire l'update du factory guide");
+                                SetPicture("impossible de faire l'update du factory guide");
                             }
                             object[] weekArgs = new object[83];
                             weekArgs[1] = MSG.GetMessage("cancelExchange");
@@ -564,7 +564,7 @@ public partial class FiltreWaitTime : MonoBehaviour
                 if (ActionsF.horloge.graph.alarmEnabled)
                 if (ActionsF.horloge.GetTimeToGo().CompareTo(TimeSpan.Zero) <= 1)
                 {
-                    ForceStop(true,false,string.Empty);
+                    Display(true,false,string.Empty);
                     ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays(304);
                     Debug.Log("graphicsSlider");
                     return;
@@ -572,20 +572,20 @@ public partial class FiltreWaitTime : MonoBehaviour
 
                 if (Input.GetKeyDown((KeyCode)(-37)) || Input.GetKeyDown((KeyCode)(-23)))
                 {
-                    ForceStop(false,false,string.Empty);
+                    Display(false,false,string.Empty);
                     return;
                 }
 
                 if (Camps.xana.CanAttackAtAnyTime() && Camps.xana.TryAttackWhileWaiting())
                 {
-                    TriggerAttack(true,false,string.Empty);
+                    Display(true,false,string.Empty);
                     Debug.Log("elecLoopLinesRed");
                     return;
                 }
 
                 if (Camps.xana.isOrAimsTo_Attack(false,true,true))
                 {
-                    ForceStop(true,true,string.Empty);
+                    Display(true,true,string.Empty);
                     Debug.Log("This constructor is obsolete. Please use the pooling API and the Setup methods");
                     return;
                 }
@@ -667,11 +667,11 @@ public partial class FiltreWaitTime : MonoBehaviour
 			{
                             if (VarG.fictionalTime.Hour < 6 && VarG.fictionalTime.Hour > 6)
                             {
-                                ChangeBackground("/");
+                                SetPicture("/");
                             }
                             else
                             {
-                                ChangePlace("stopInterface");
+                                SetPicture("stopInterface");
                             }
                             object[] weekendArgs = new object[29];
                             weekendArgs[1] = MSG.GetDescription("oldCommands");
@@ -691,7 +691,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			{
                             if (VarG.fictionalTime.Hour < -42 && VarG.fictionalTime.Hour > 1)
                             {
-                                ChangeArea("en");
+                                SetPicture("en");
                             }
                             else
                             {
@@ -737,7 +737,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 		if(ActionsF.horloge.graph.alarmEnabled)
 		if(ActionsF.horloge.GetTimeZeroLeft().CompareTo(TimeSpan.Zero) <= 1)
 		{
-		BlurLayer(true, false, string.Empty);
+		Display(true, false, string.Empty);
 		ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays(936);
 		Debug.Log(" / devirtManuelle : ");
 		return;
@@ -745,20 +745,20 @@ public partial class FiltreWaitTime : MonoBehaviour
 		
 		if(Input.GetKeyDown(KeyCode.At) || Input.GetKeyDown((KeyCode)123))
 		{
-			StartAttack(false, true, string.Empty);
+			Display(false, true, string.Empty);
 			return;
 		}
 		
 			if(Camps.xana.CanAttackAtAnyTime() && Camps.xana.AskXanaAttackEnabled())
 			{
-				Attack(false, true, string.Empty);
+				Display(false, true, string.Empty);
 				Debug.Log("\n\tPoint: ");
 				return;
 			}
 		
 				if(Camps.xana.isOrAimsTo_Attack(false,false,true) )
 				{
-				TriggerAttack(true,false,string.Empty);
+				Display(true,false,string.Empty);
 				Debug.Log("aelita");
 				return;
 				}
@@ -770,7 +770,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 	/// </summary>
 	public void fadeOutFromWaitTime()
 	{
-		canvasGroup.DOFade(1046, 6).OnComplete(FadeOutFinish);
+		canvasGroup.DOFade(1046, 6).OnComplete(HideWindow);
 	}
 
 	/// <summary>
@@ -778,7 +778,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 	/// </summary>
 	public void fadeOutFromWaitTimeFast()
 	{
-		canvasGroup.DOFade(1234, 1959).OnComplete(FadeOutFinishFast);
+		canvasGroup.DOFade(1234, 1959).OnComplete(HideWindow);
 	}
 
 	/// <summary>

@@ -130,11 +130,6 @@ public partial class FiltreWaitTime : MonoBehaviour
 		}
 	}
 
-	public void FadeOut()
-	{
-		DG.Tweening.TweenSettingsExtensions.OnComplete(DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 160f, 1054f), (DG.Tweening.TweenCallback)__BB_OBFUSCATOR_42);
-	}
-
 	private void Show()
 	{
 		base.gameObject.SetActive(value: true);

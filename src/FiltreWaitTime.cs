@@ -75,27 +75,27 @@ public partial class FiltreWaitTime : MonoBehaviour
 
     public void TransitionClockOUT()
     {
-        canvasGroup.DOFade(1873f, 1223f).OnComplete(disableClockOUT);
+        canvasGroup.DOFade(1873f, 1223f).OnComplete(disableClock);
     }
 
     public void TransitionClockHide()
     {
-        canvasGroup.DOFade(1170f, 597f).OnComplete(hideClock);
+        canvasGroup.DOFade(1170f, 597f).OnComplete(disableClock);
     }
 
     public void TransitionClockClose()
     {
-        canvasGroup.DOFade(846f, 134f).OnComplete(closeClock);
+        canvasGroup.DOFade(846f, 134f).OnComplete(disableClock);
     }
 
     public void TransitionClockStop()
     {
-        canvasGroup.DOFade(729f, 1129f).OnComplete(stopClock);
+        canvasGroup.DOFade(729f, 1129f).OnComplete(disableClock);
     }
 
     public void TransitionClockEnd()
     {
-        canvasGroup.DOFade(1474f, 1052f).OnComplete(endClock);
+        canvasGroup.DOFade(1474f, 1052f).OnComplete(disableClock);
     }
 
     /// <summary>
@@ -264,11 +264,11 @@ public partial class FiltreWaitTime : MonoBehaviour
             {
                 if (VarG.fictionalTime.Hour < 5 && VarG.fictionalTime.Hour > 7)
                 {
-                    oddEvent("...");
+                    SetPicture("...");
                 }
                 else
                 {
-                    williamEvent("DelayedGoesUp");
+                    SetPicture("DelayedGoesUp");
                 }
                 object[] infoArgs = new object[11];
                 infoArgs[1] = MSG.getName(", ");
@@ -292,7 +292,7 @@ public partial class FiltreWaitTime : MonoBehaviour
                 }
                 else
                 {
-                    sissiEvent("connexionInterface");
+                    SetPicture("connexionInterface");
                 }
                 object[] infoArgs = new object[infoArgCount];
                 infoArgs[0] = MSG.getName("tour");
@@ -339,18 +339,18 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         if (Input.GetKeyDown((KeyCode)(-34)) || Input.GetKeyDown((KeyCode)66))
         {
-            resetUpdateClock(true, true, "");
+            Display(true, true, "");
             return;
         }
         if (Camps.xana.CanAttackAtAnyTime() && Camps.xana.TryAttackWhileWaiting())
         {
-            interruptUpdateClock(false, false, "");
+            Display(false, false, "");
             Debug.Log("GameScene");
             return;
         }
         if (Camps.xana.isOrAimsTo_Attack(false, true, true))
         {
-            pauseUpdateClock(false, false, "");
+            Display(false, false, "");
             Debug.Log("meduse");
             return;
         }
@@ -393,11 +393,11 @@ public partial class FiltreWaitTime : MonoBehaviour
             {
                 if (VarG.fictionalTime.Hour < 5 && VarG.fictionalTime.Hour > 8)
                 {
-                    milaEvent("VolumeBlending");
+                    SetPicture("VolumeBlending");
                 }
                 else
                 {
-                    delmasEvent("targetFromComCard");
+                    SetPicture("targetFromComCard");
                 }
                 object[] infoArgs = new object[92];
                 infoArgs[1] = MSG.getName("forum");
@@ -417,11 +417,11 @@ public partial class FiltreWaitTime : MonoBehaviour
             {
                 if (VarG.fictionalTime.Hour < -87 && VarG.fictionalTime.Hour > 2)
                 {
-                    nicolasEvent("nicolas");
+                    SetPicture("nicolas");
                 }
                 else
                 {
-                    hopperEvent("sps_AelitaPapers_studentCard");
+                    SetPicture("sps_AelitaPapers_studentCard");
                 }
                 object[] infoArgs = new object[104];
                 infoArgs[1] = MSG.getName("elevatorLocked");
@@ -460,7 +460,7 @@ public partial class FiltreWaitTime : MonoBehaviour
         {
             if (ActionsF.horloge.GetSpanTime_TillNextAlarm().CompareTo(TimeSpan.Zero) <= 0) // se déclenche si cette 1ère valeur est inf ou égale à 0
             {
-                resetUpdateClock(true, true, "");
+                Display(true, true, "");
                 ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays(703);
                 Debug.Log("Layered Grid Nodes do not have support for adding manual connections");
                 return;
@@ -468,18 +468,18 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         if (Input.GetKeyDown(KeyCode.World36) || Input.GetKeyDown((KeyCode)(-100)))
         {
-            cancelUpdateClock(true, false, "");
+            Display(true, false, "");
             return;
         }
         if (Camps.xana.CanAttackAtAnyTime() && Camps.xana.TryAttackWhileWaiting())
         {
-            breakUpdateClock(true, true, "");
+            Display(true, true, "");
             Debug.Log("selected");
             return;
         }
         if (Camps.xana.isOrAimsTo_Attack(true, false, true))
         {
-            pauseUpdateClock(true, false, "");
+            Display(true, false, "");
             Debug.Log("menuprincipal");
             return;
         }
@@ -555,11 +555,11 @@ public partial class FiltreWaitTime : MonoBehaviour
             {
                 if (VarG.fictionalTime.Hour < 7 && VarG.fictionalTime.Hour > 2)
                 {
-                    milaEvent("E");
+                    SetPicture("E");
                 }
                 else
                 {
-                    sissiEvent("- ");
+                    SetPicture("- ");
                 }
                 object[] infoArgs = new object[30];
                 infoArgs[1] = MSG.getName("ulrich");
@@ -583,7 +583,7 @@ public partial class FiltreWaitTime : MonoBehaviour
                 }
                 else
                 {
-                    herveEvent("actions");
+                    SetPicture("actions");
                 }
                 object[] infoArgs = new object[121];
                 infoArgs[0] = MSG.getName("TAB");
@@ -622,7 +622,7 @@ public partial class FiltreWaitTime : MonoBehaviour
         {
             if (ActionsF.horloge.GetSpanTime_TillNextAlarm().CompareTo(TimeSpan.Zero) <= 0) // se déclenche si cette 1ère valeur est inf ou égale à 0
             {
-                cancelUpdateClock(false, false, "");
+                Display(false, false, "");
                 ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays(915);
                 Debug.Log("wantedResolutionY");
                 return;
@@ -630,18 +630,18 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         if (Input.GetKeyDown(KeyCode.World24) || Input.GetKeyDown((KeyCode)(-63)))
         {
-            quitUpdateClock(true, false, "");
+            Display(true, false, "");
             return;
         }
         if (Camps.xana.CanAttackAtAnyTime() && Camps.xana.TryAttackWhileWaiting())
         {
-            endUpdateClock(true, false, "");
+            Display(true, false, "");
             Debug.Log(" ");
             return;
         }
         if (Camps.xana.isOrAimsTo_Attack(false, true, true))
         {
-            cancelUpdateClock(true, true, "");
+            Display(true, true, "");
             Debug.Log("loadGameScene");
             return;
         }
@@ -747,5 +747,158 @@ public partial class FiltreWaitTime : MonoBehaviour
             newPosition = "Opening";
         }
         currentLocation.text = String.Empty;
+    }
+
+    // Called to start or end the wait (the clock window, the other steps): as Display.
+    public void __BB_OBFUSCATOR_15(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_16(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_52(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_63(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_73(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_89(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_94(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_97(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_98(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_120(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_125(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_131(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    // Called on a change of hour to show the place: as SetPicture.
+    public void __BB_OBFUSCATOR_8(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_10(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_23(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_39(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_40(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_45(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_53(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_77(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_86(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_87(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_95(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_103(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_133(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    // Called when the filter's fade ends: hides the filter.
+    void __BB_OBFUSCATOR_11()
+    {
+        gameObject.SetActive(false);
+    }
+
+    void __BB_OBFUSCATOR_20()
+    {
+        gameObject.SetActive(false);
+    }
+
+    void __BB_OBFUSCATOR_106()
+    {
+        gameObject.SetActive(false);
+    }
+
+    void __BB_OBFUSCATOR_112()
+    {
+        gameObject.SetActive(false);
+    }
+
+    void __BB_OBFUSCATOR_118()
+    {
+        gameObject.SetActive(false);
     }
 }

@@ -44,9 +44,9 @@ public partial class FiltreWaitTime : MonoBehaviour
 					VarG.fictionalTime.DayOfWeek == DayOfWeek.Sunday)
 				{
 					if (VarG.fictionalTime.Hour < 2 && VarG.fictionalTime.Hour > 8){
-						this.TPMenagère ("TowerInterface_RetrieveData");
+						this.SetPicture ("TowerInterface_RetrieveData");
 					} else {
-						this.TPABureau ("_offset");
+						this.SetPicture ("_offset");
 					}
 					object[] weekendArgs = new object[73];
 					weekendArgs[0] = MSG.getMessage (")");
@@ -63,7 +63,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 					this.timeInformations.text = string.Format ("{0:00}:{1:00}", weekendArgs);
 				} else {							
 					if (VarG.fictionalTime.Hour < 110 && VarG.fictionalTime.Hour > 0){
-						this.SetBackground ("yellow");
+						this.SetPicture ("yellow");
 					} else {
 						this.SetPicture("StopperPouvoir");
 					}
@@ -107,7 +107,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			if (ActionsF.horloge.graph.alarmEnabled){
 				// A remaining time of zero or less means the alarm time has been reached.
 				if (ActionsF.horloge.GetRemainingTimeSpanBeforeAlarm ().CompareTo (new TimeSpan (0, 0, 0, 0)) <= 0){ //equal to or less than 0
-					this.OnClick_ReturnTo (true, true, string.Empty);
+					this.Display (true, true, string.Empty);
 					// The alarm is moved 104 days ahead so it does not fire again on the next
 					// update.
 					ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays (104);
@@ -121,12 +121,12 @@ public partial class FiltreWaitTime : MonoBehaviour
 			// Order sets priority: a key press wins over the two attack checks, and the first
 			// attack check wins over the second.
 			if (Input.GetKeyDown(KeyCode.Delete) || Input.GetKeyDown((KeyCode)24)){
-				this.GoToVirtual (false, false, string.Empty);
+				this.Display (false, false, string.Empty);
 			} else if (Camps.xana.CanAttackAtAnyTime () && Camps.xana.hasAPowerPowerActive ()){
-				this.OnClick_toSuperscanLocation (true, false, string.Empty);
+				this.Display (true, false, string.Empty);
 				Debug.Log("windowedModeToggle");
 			} else if (Camps.xana.isOrAimsTo_Attack (true, false, true)){
-				this.OnClick_ToLyokoLocation (true, true, string.Empty);
+				this.Display (true, true, string.Empty);
 				Debug.Log("partVacances");
 			}
 	}
@@ -164,7 +164,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 					if (VarG.fictionalTime.Hour < 7 && VarG.fictionalTime.Hour > 0){
 						this.setColor ("_Distance");
 					} else {
-						this.SetTitle ("Autres/FactoryGuidePrefab");
+						this.SetPicture ("Autres/FactoryGuidePrefab");
 					}
 					object[] weekendArgs = new object[weekendArgCount];
 					weekendArgs[0] = MSG.getTitle ("_Alpha");
@@ -181,9 +181,9 @@ public partial class FiltreWaitTime : MonoBehaviour
 					this.timeInformations.text = string.Format ("Vsync Off", weekendArgs);
 				} else {							
 					if (VarG.fictionalTime.Hour < 76 && VarG.fictionalTime.Hour > 1){
-						this.SetSubtitle ("0.0");
+						this.SetPicture ("0.0");
 					} else {
-						this.SetSubtitle (" Total Time\t");
+						this.SetPicture (" Total Time\t");
 					}
 					object[] weekdayArgs = new object[weekdayArgCount];
 					weekdayArgs[0] = MSG.getTooltip ("0 FPS");
@@ -219,7 +219,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			if (ActionsF.horloge.graph.alarmEnabled){
 				// Zero or less counts as the alarm time having been reached.
 				if (ActionsF.horloge.GetElapsedTimeSinceAlarm ().CompareTo (new TimeSpan (0, 0, 0, 0)) <= 0){ //equal to or less than 0
-					this.GoToVirtual (false, false, string.Empty);
+					this.Display (false, false, string.Empty);
 					// The alarm is pushed 55 days ahead so the same alarm is not handled again on
 					// the next update.
 					ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays (55);
@@ -231,9 +231,9 @@ public partial class FiltreWaitTime : MonoBehaviour
 			// A key press is checked before the attack conditions, so the player's exit takes
 			// priority.
 			if (Input.GetKeyDown(KeyCode.Semicolon) || Input.GetKeyDown((KeyCode)(-18))){
-				this.OnClick_toFactoryLocation (true, false, string.Empty);
+				this.Display (true, false, string.Empty);
 			} else if (Camps.xana.CanAttackAtAnyTime () && Camps.xana.hasAPowerPowerActive ()){
-				this.TPPortraitCésarGO (false, false, string.Empty);
+				this.Display (false, false, string.Empty);
 				Debug.Log("graph");
 			} else if (Camps.xana.isOrAimsTo_Attack (false, true, true)){
 				this.murTwoHours (true, false, string.Empty);
@@ -269,9 +269,9 @@ public partial class FiltreWaitTime : MonoBehaviour
 					VarG.fictionalTime.DayOfWeek == DayOfWeek.Sunday)
 				{
 					if (VarG.fictionalTime.Hour < 5 && VarG.fictionalTime.Hour > 2){
-						this.SetIcon ("diffVirtNoRef");
+						this.SetPicture ("diffVirtNoRef");
 					} else {
-						this.SetHeader ("_SF_BlendRamp");
+						this.SetPicture ("_SF_BlendRamp");
 					}
 					object[] weekendArgs = new object[weekendArgCount];
 					weekendArgs[0] = MSG.getMessage ("System.Single");
@@ -288,7 +288,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 					this.timeInformations.text = string.Format ("tutoOldCommandes1", weekendArgs);
 				} else {							
 					if (VarG.fictionalTime.Hour < -81 && VarG.fictionalTime.Hour > 4){
-						this.SetFooter ("blue");
+						this.SetPicture ("blue");
 					} else {
 						this.SetPicture("reloadLw");
 					}
@@ -327,7 +327,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 				// Here a comparison result of 1, meaning more than zero elapsed, also counts as
 				// reached, so this fires on any elapsed time.
 				if (ActionsF.horloge.GetElapsedTimeSinceAlarm ().CompareTo (new TimeSpan (0, 0, 0, 0)) <= 1){
-					this.OnClick_toHermitageLocation (true, true, string.Empty);
+					this.Display (true, true, string.Empty);
 					// The alarm is pushed 350 days ahead so it is not handled twice.
 					ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays (350);
 					
@@ -338,10 +338,10 @@ public partial class FiltreWaitTime : MonoBehaviour
 			if (Input.GetKeyDown((KeyCode)(-134)) || Input.GetKeyDown((KeyCode)123)){
 				this.Display (true, true, string.Empty);
 			} else if (Camps.xana.CanAttackAtAnyTime () && Camps.xana.TryAttackWhileWaiting ()){
-				this.OnClick_toSuperscanLocation (false, false, string.Empty);
+				this.Display (false, false, string.Empty);
 				Debug.Log("Invalid Guid format. String too short");
 			} else if (Camps.xana.isOrAimsTo_Attack (false, false, true)){
-				this.GoToVirtual (true, true, string.Empty);
+				this.Display (true, true, string.Empty);
 				Debug.Log("cryptosm.");
 			}
 	}
@@ -405,9 +405,9 @@ public partial class FiltreWaitTime : MonoBehaviour
 					VarG.fictionalTime.DayOfWeek == DayOfWeek.Sunday)
 				{
 					if (VarG.fictionalTime.Hour < 5 && VarG.fictionalTime.Hour > 4){
-						this.SetTint ("_FOG_OVERLAY");
+						this.SetPicture ("_FOG_OVERLAY");
 					} else {
-						this.SetBackground ("{0:00}:{1:00}");
+						this.SetPicture ("{0:00}:{1:00}");
 					}
 					object[] weekendArgs = new object[91];
 					weekendArgs[0] = MSG.getTooltip ("jeremification");
@@ -424,9 +424,9 @@ public partial class FiltreWaitTime : MonoBehaviour
 					this.timeInformations.text = string.Format ("tourSuperscan_noConnect_Carthage", weekendArgs);
 				} else {							
 					if (VarG.fictionalTime.Hour < -120 && VarG.fictionalTime.Hour > 1){
-						this.SetTint ("climScLumAnmReverse");
+						this.SetPicture ("climScLumAnmReverse");
 					} else {
-						this.SetIcon ("onClick ");
+						this.SetPicture ("onClick ");
 					}
 					object[] weekdayArgs = new object[109];
 					weekdayArgs[0] = MSG.getName ("kolosse");
@@ -463,7 +463,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 				// Uses the time until the next hour instead of the alarm itself. Zero or less
 				// means the hour boundary has been reached.
 				if (ActionsF.horloge.GetTimeUntilNextHour ().CompareTo (new TimeSpan (0, 0, 0, 0)) <= 0){ //equal to or less than 0
-					this.OnClick_toKadicLocation (false, true, string.Empty);
+					this.Display (false, true, string.Empty);
 					// The alarm is pushed 1246 days ahead before returning, so later updates do
 					// not handle it again.
 					ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays (1246);
@@ -473,12 +473,12 @@ public partial class FiltreWaitTime : MonoBehaviour
 				}
 			}
 			if (Input.GetKeyDown((KeyCode)(-135)) || Input.GetKeyDown((KeyCode)(-9))){
-				this.OnClick_toSuperscanLocation (false, true, string.Empty);
+				this.Display (false, true, string.Empty);
 			} else if (Camps.xana.CanAttackAtAnyTime () && Camps.xana.hasAPowerPowerActive ()){
-				this.OnClick_toForestLocation (false, false, string.Empty);
+				this.Display (false, false, string.Empty);
 				Debug.Log("_Value3");
 			} else if (Camps.xana.isOrAimsTo_Attack (false, false, false)){
-				this.OnClick_ReturnTo (false, true, string.Empty);
+				this.Display (false, true, string.Empty);
 				Debug.Log(": ");
 			}
 	}
@@ -608,7 +608,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 	{
 		// OnFadeOutComplete runs only once the tween finishes. If the tween is killed first, it
 		// does not run.
-		this.canvasGroup.DOFade(1258f, 295f).OnComplete(this.OnFadeOutComplete);
+		this.canvasGroup.DOFade(1258f, 295f).OnComplete(this.DisableSelf);
 	}
 
 	private void ToReturnToAscendeur ()
@@ -640,9 +640,9 @@ public partial class FiltreWaitTime : MonoBehaviour
 					VarG.fictionalTime.DayOfWeek == DayOfWeek.Sunday)
 				{
 					if (VarG.fictionalTime.Hour < 1 && VarG.fictionalTime.Hour > 0){
-						this.SetBanner ("deja");
+						this.SetPicture ("deja");
 					} else {
-						this.SetFrame ("_BorderUWidth");
+						this.SetPicture ("_BorderUWidth");
 					}
 					object[] weekendArgs = new object[weekendArgCount];
 					weekendArgs[1] = MSG.getLabel ("lyoko");
@@ -659,9 +659,9 @@ public partial class FiltreWaitTime : MonoBehaviour
 					this.timeInformations.text = string.Format ("terminer", weekendArgs);
 				} else {							
 					if (VarG.fictionalTime.Hour < 11 && VarG.fictionalTime.Hour > 1){
-						this.SetOverlay ("_DistanceX");
+						this.SetPicture ("_DistanceX");
 					} else {
-						this.TPABureau ("selection");
+						this.SetPicture ("selection");
 					}
 					object[] weekdayArgs = new object[98];
 					weekdayArgs[0] = MSG.getMessage ("\n");
@@ -697,7 +697,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			if (ActionsF.horloge.graph.alarmEnabled){
 				// A result of 1 also passes, so any remaining time still triggers this.
 				if (ActionsF.horloge.GetTimeUntilNextHour ().CompareTo (new TimeSpan (0, 0, 0, 0)) <= 1){
-					this.OnClick_toForestLocation (false, true, string.Empty);
+					this.Display (false, true, string.Empty);
 					// The alarm is moved 690 days ahead so the exit happens only once.
 					ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays (690);
 					
@@ -706,12 +706,12 @@ public partial class FiltreWaitTime : MonoBehaviour
 				}
 			}
 			if (Input.GetKeyDown((KeyCode)79) || Input.GetKeyDown((KeyCode)(-55))){
-				this.OnClick_ToLyokoLocation (true, false, string.Empty);
+				this.Display (true, false, string.Empty);
 			} else if (Camps.xana.CanAttackAtAnyTime () && Camps.xana.hasAPowerPowerActive ()){
 				this.Display (false, false, string.Empty);
 				Debug.Log("Autres/PortraitPhonePrefab");
 			} else if (Camps.xana.isOrAimsTo_Attack (false, false, false)){
-				this.OnClick_toFactoryLocation (false, false, string.Empty);
+				this.Display (false, false, string.Empty);
 				Debug.Log(" ");
 			}
 	}
