@@ -268,4 +268,19 @@ public partial class MenuBase : MonoBehaviour
 		CustomFpsController.UpdateControlStrings();
 		Instance.popup.Appear(TypePopup.credits, true, string.Empty);
 	}
+
+	/// <summary>
+	/// Opens the official site the way its menu line (id 21) does when clicked.
+	/// </summary>
+	public static void AfficherSiteOfficiel()
+	{
+		foreach (ButtonLine bl in Instance.listeButtonLines)
+		{
+			if (bl.id == 21)
+			{
+				MenuButtonAction(bl, BtnLineAction.Click);
+				return;
+			}
+		}
+	}
 }
