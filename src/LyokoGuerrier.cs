@@ -1485,4 +1485,68 @@ public class LyokoGuerrier {
     return false;
   }
   #endregion
+
+  #region Forms the tree calls
+  public static LyokoGuerrier findByName(string nomLG) { return getByName(nomLG); }
+  public static LyokoGuerrier __BB_OBFUSCATOR_9(string nomLG) { return getByName(nomLG); }
+  public static void __BB_OBFUSCATOR_14(int id) { allCostumesTo(id); }
+
+  public LyokoGuide GetGuideActuel() { return GetGuide(); }
+  public LyokoGuide GetGuideB() { return GetGuide(); }
+  public LyokoGuide GetGuideC() { return GetGuide(); }
+  public LyokoGuide GetGuideVariantA() { return GetGuide(); }
+  public LyokoGuide GetGuideVariantB() { return GetGuide(); }
+  public LyokoGuide GetLyokoGuide() { return GetGuide(); }
+  public LyokoGuide getLyokoGuide() { return GetGuide(); }
+  public LyokoGuide getGuide() { return GetGuide(); }
+  public LyokoGuide getAvatar() { return GetGuide(); }
+  public LyokoGuide __BB_OBFUSCATOR_6() { return GetGuide(); }
+  public LyokoGuide __BB_OBFUSCATOR_97() { return GetGuide(); }
+
+  public int GetGuideIDConnecte() { return GetGuideID(); }
+  public int GetLyokoGuideID() { return GetGuideID(); }
+  public int boss_lg_GetIDUniv() { return GetGuideID(); }
+  public int getGuideID() { return GetGuideID(); }
+  public int getGuideIndex() { return GetGuideID(); }
+  public int getGuideRef() { return GetGuideID(); }
+  public int getID() { return GetGuideID(); }
+  public int getLGID() { return GetGuideID(); }
+  public int getObjID() { return GetGuideID(); }
+  public int __BB_OBFUSCATOR_2() { return GetGuideID(); }
+  public int __BB_OBFUSCATOR_59() { return GetGuideID(); }
+  public int __BB_OBFUSCATOR_96() { return GetGuideID(); }
+
+  public bool isVirtB() { return isVirt(); }
+  public bool isVirtState() { return isVirt(); }
+  public bool isVirtualise() { return isVirt(); }
+  public bool isConnected() { return isVirt(); }
+  public bool isOnLyoko() { return isVirt(); }
+  public bool isPresent() { return isVirt(); }
+  public bool hasGuide() { return isVirt(); }
+  public bool hasLyokoGuide() { return isVirt(); }
+  public bool __BB_OBFUSCATOR_100() { return isVirt(); }
+  public bool isFrontState() { return isFront(); }
+  public bool isFrontZone() { return isFront(); }
+  public bool __BB_OBFUSCATOR_89() { return isFront(); }
+  public bool isOccupe() { return isReadyForTransporteur(); }
+  public bool __BB_OBFUSCATOR_26() { return isReadyForTransporteur(); }
+  public bool isJouable() { return isOnTerritoireDeSurface(); }
+  public bool canUseTransporteur() { return isOnTerritoireDeSurface(); }
+  public bool __BB_OBFUSCATOR_24() { return isOnTerritoireDeSurface(); }
+  public bool __BB_OBFUSCATOR_108() { return isOnTerritoireDeSurface(); }
+  public bool __BB_OBFUSCATOR_69() { return IsUnconscious(); }
+  public bool __BB_OBFUSCATOR_0() { return isInTransporteur(); }
+
+  public DnaModes dna_getCurrentState() { return dna_getState(); }
+  public DnaModes dna_getMode() { return dna_getState(); }
+  public DnaModes dna_getNextState() { return dna_getState(); }
+  public DnaModes dna_getTargetState() { return dna_getState(); }
+  public DnaModes getDnaState() { return dna_getState(); }
+  public DnaModes __BB_OBFUSCATOR_90() { return dna_getState(); }
+
+  public string getCostumeNameVariant() { return getCostumeName(); }
+  public void rendreInconscientB(int minutes, float secondes) { rendreInconscient(minutes, secondes); }
+  public void destroy_LyokoGuerrier(LyokoGuide guide = null) { setGuide(guide); }
+  public void destroy_outView(bool withMessage = true) { dna_cancelOperations(withMessage); }
+  #endregion
 }

@@ -767,6 +767,7 @@ public partial class LyokoGuide : LyokoElement
     public Territoire GetTerritoireCible() { return GetTerritoire(); }
     public Territoire getSafeTerritoire() { return GetTerritoire(); }
     public Territoire getSecteur() { return GetTerritoire(); }
+    public Territoire GetSecteur() { return GetTerritoire(); }
     public Territoire getRegion() { return GetTerritoire(); }
     public Territoire getTunnel() { return GetTerritoire(); }
     public Territoire getObj() { return GetTerritoire(); }

@@ -70,6 +70,7 @@ public class SeaVehicle
         return false;
     }
     public virtual void Init() { }
+    public virtual void _INIT() { }
 
 
     /// <summary>
