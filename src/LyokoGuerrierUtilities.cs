@@ -289,4 +289,78 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
             lg.justTransported = false;
         }
     }
+
+    #region Forms the tree calls
+    public static void setDnaModes(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void setDnaModesForce(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void setDnaModesGroupe(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void setDnaStates(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void synchroniserDna(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void transfererDna(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void dnaLink(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void dnaSwap(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void dna_echanger(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void DNAAnimExitAll(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void DNAAnimResetAll(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void __BB_OBFUSCATOR_0(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void __BB_OBFUSCATOR_1(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void __BB_OBFUSCATOR_29(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void __BB_OBFUSCATOR_65(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void __BB_OBFUSCATOR_110(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void __BB_OBFUSCATOR_113(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+    public static void __BB_OBFUSCATOR_116(DnaModes type = DnaModes.nothing, LyokoGuerrier lgEnvoyeur = null, LyokoGuerrier lgReceveur = null) { dna_setStateMultiple(type, lgEnvoyeur, lgReceveur); }
+
+    public static bool IsCityView() { return isThereInFront(); }
+    public static bool allDevirtualised() { return isThereInFront(); }
+    public static bool allDevirtualized() { return isThereInFront(); }
+    public static bool checkMultipleParties() { return isThereInFront(); }
+    public static bool isGroupeComplet() { return isThereInFront(); }
+    public static bool missionAllDevirt() { return isThereInFront(); }
+    public static bool verifToutesParties() { return isThereInFront(); }
+    public static new bool __BB_OBFUSCATOR_24() { return isThereInFront(); }
+    public static bool __BB_OBFUSCATOR_51() { return isThereInFront(); }
+    public static bool __BB_OBFUSCATOR_81() { return isThereInFront(); }
+    public static bool __BB_OBFUSCATOR_92() { return isThereInFront(); }
+    public static bool __BB_OBFUSCATOR_126() { return isThereInFront(); }
+
+    public static void ResetEverybodyPos() { AutoSetEverybodyPos(); }
+    public static void GoToVirtualLocation() { AutoSetEverybodyPos(); }
+    public static void GoToGuardian() { AutoSetEverybodyPos(); }
+    public static void GoToLyokoLocationHeIsIn() { AutoSetEverybodyPos(); }
+    public static void GoToMultiverseMap() { AutoSetEverybodyPos(); }
+    public static void UpdateDeadTile() { AutoSetEverybodyPos(); }
+    public static void __BB_OBFUSCATOR_9() { AutoSetEverybodyPos(); }
+    public static void __BB_OBFUSCATOR_63() { AutoSetEverybodyPos(); }
+    public static void __BB_OBFUSCATOR_77() { AutoSetEverybodyPos(); }
+    public static void __BB_OBFUSCATOR_103() { AutoSetEverybodyPos(); }
+    public static void __BB_OBFUSCATOR_111() { AutoSetEverybodyPos(); }
+    public static void __BB_OBFUSCATOR_124() { AutoSetEverybodyPos(); }
+    public static void __BB_OBFUSCATOR_125() { AutoSetEverybodyPos(); }
+    public static void __BB_OBFUSCATOR_130() { AutoSetEverybodyPos(); }
+
+    public static void getActiveEverybodyPos() { FinishMovements(); }
+    public static void RemoveLorrizoFromWaittime() { FinishMovements(); }
+    public static void MoveToNextLocation() { FinishMovements(); }
+    public static void GotoLocation() { FinishMovements(); }
+    public static void __BB_OBFUSCATOR_14() { FinishMovements(); }
+    public static void __BB_OBFUSCATOR_31() { FinishMovements(); }
+    public static void __BB_OBFUSCATOR_43() { FinishMovements(); }
+    public static new void __BB_OBFUSCATOR_89() { FinishMovements(); }
+    public static void __BB_OBFUSCATOR_102() { FinishMovements(); }
+    public static void __BB_OBFUSCATOR_128() { FinishMovements(); }
+
+    public static void RemoveBackFromWaitTime() { GetAllOutOfUnconsciousness(); }
+    public static void HideInWT() { GetAllOutOfUnconsciousness(); }
+    public static void StopMovements() { GetAllOutOfUnconsciousness(); }
+    public static void GotoMultiverseForTimer() { GetAllOutOfUnconsciousness(); }
+    public static void GoToServer() { GetAllOutOfUnconsciousness(); }
+    public static void GoToAwakened() { GetAllOutOfUnconsciousness(); }
+    public static void GoToAntarctica() { GetAllOutOfUnconsciousness(); }
+    public static void __BB_OBFUSCATOR_3() { GetAllOutOfUnconsciousness(); }
+    public static void __BB_OBFUSCATOR_15() { GetAllOutOfUnconsciousness(); }
+    public static void __BB_OBFUSCATOR_27() { GetAllOutOfUnconsciousness(); }
+    public static void __BB_OBFUSCATOR_41() { GetAllOutOfUnconsciousness(); }
+    public static void __BB_OBFUSCATOR_50() { GetAllOutOfUnconsciousness(); }
+    public static void __BB_OBFUSCATOR_78() { GetAllOutOfUnconsciousness(); }
+    #endregion
 }

@@ -496,4 +496,27 @@ public class LyokoGuideUtilities
 			}
 		}
 	}
+
+	#region Forms the tree calls
+	public static List<LyokoGuide> findByType(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> getGuidesProches(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> getNearby(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> getNearbyElements(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> getNearbyOfType(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> getProches(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> __BB_OBFUSCATOR_21(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> __BB_OBFUSCATOR_23(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> __BB_OBFUSCATOR_43(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> __BB_OBFUSCATOR_46(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+	public static List<LyokoGuide> __BB_OBFUSCATOR_48(LyokoGuide LG, LgTypes ofType) { return GetAllLgProx(LG, ofType); }
+
+	public static void ClearAllMonsters() { KillAllMonsters(); }
+	public static void CloseComDevice() { KillAllMonsters(); }
+	public static void RemoveAllGuides() { KillAllMonsters(); }
+	public static void __BB_OBFUSCATOR_10() { KillAllMonsters(); }
+	public static void __BB_OBFUSCATOR_24() { KillAllMonsters(); }
+	public static void __BB_OBFUSCATOR_34() { KillAllMonsters(); }
+	public static void __BB_OBFUSCATOR_51() { KillAllMonsters(); }
+	public static void __BB_OBFUSCATOR_67() { KillAllMonsters(); }
+	#endregion
 }
