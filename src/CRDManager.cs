@@ -399,4 +399,13 @@ public class CRDManager
 	{
 		return this.tour;
 	}
+
+	public static CRDManager __BB_OBFUSCATOR_15(Territoire t, UnityEngine.Vector3 v3) { return c(t, v3); }
+	public static CRDManager __BB_OBFUSCATOR_16(Territoire t, UnityEngine.Vector3 v3) { return c(t, v3); }
+	public static CRDManager __BB_OBFUSCATOR_24(Territoire t, UnityEngine.Vector3 v3) { return c(t, v3); }
+	public static CRDManager __BB_OBFUSCATOR_62(Territoire t, UnityEngine.Vector3 v3) { return c(t, v3); }
+	public static CRDManager __BB_OBFUSCATOR_28(LyokoGuide lyokoguide) { return c(lyokoguide); }
+	public static CRDManager __BB_OBFUSCATOR_75(LyokoGuide lyokoguide) { return c(lyokoguide); }
+	public static CRDManager _(string s) { return c(s); }
+	public static CRDManager n(string s) { return c(s); }
 }

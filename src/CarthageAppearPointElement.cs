@@ -100,4 +100,11 @@ public class CarthageAppearPointElement : CarthageElement
         vehicleAppearPoints_South.Clear();
         vehicleAppearPoints.Clear();
     }
+
+    public static CarthageAppearPointElement __BB_OBFUSCATOR_22(bool onSouthPole = false) { return Get_VehicleAppearPoint(onSouthPole); }
+    public static CarthageAppearPointElement __BB_OBFUSCATOR_29(bool onSouthPole = false) { return Get_VehicleAppearPoint(onSouthPole); }
+    public static CarthageAppearPointElement __BB_OBFUSCATOR_62(bool onSouthPole = false) { return Get_VehicleAppearPoint(onSouthPole); }
+    public static CarthageAppearPointElement __BB_OBFUSCATOR_98(bool onSouthPole = false) { return Get_VehicleAppearPoint(onSouthPole); }
+    public static CarthageAppearPointElement __BB_OBFUSCATOR_107(bool onSouthPole = false) { return Get_VehicleAppearPoint(onSouthPole); }
+    public static CarthageAppearPointElement __BB_OBFUSCATOR_110(bool onSouthPole = false) { return Get_VehicleAppearPoint(onSouthPole); }
 }

@@ -98,4 +98,12 @@ public class CarthageTunnelElement : CarthageElement
         }
     }
 
+    /// <summary>
+    /// The tunnel is numbered after the sector it leads to.
+    /// </summary>
+    public int Id { get { return relatedSector.Id; } }
+    public Transform plane { get { return exitEnd; } }
+
+    public void __BB_OBFUSCATOR_84() { Open(); }
+    public void __BB_OBFUSCATOR_3() { Close(); }
 }

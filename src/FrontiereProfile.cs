@@ -139,4 +139,6 @@ public class FrontiereProfile
         progressionEffacement = 0.0f;
         ActionsF.transition.updateFrontCharge();
     }
+
+    public void __BB_OBFUSCATOR_39() { raz(); }
 }

@@ -79,6 +79,10 @@ public class Grouping : MonoBehaviour {
     {
         lg.lgTransition = LgTransitions.nothing;
     }
+
+    public static void grouperInCorpsLyokoEvoluer(LyokoGuide lgParent, LyokoGuide lg) { grouper(lgParent, lg); }
+    public static void addToGrouping(LyokoGuide lg) { degrouper(lg); }
+    public static void removeFromMemory(LyokoGuide lg) { degrouper(lg); }
     #endregion
 
 
@@ -131,7 +135,9 @@ public class Grouping : MonoBehaviour {
 
 
 
+
+    public static void grouperInCorpsLyokoEvoluer(LyokoGuide lgParent, LyokoGuide lg) { grouper(lgParent, lg); }
+    public static void addToGrouping(LyokoGuide lg) { degrouper(lg); }
+    public static void removeFromMemory(LyokoGuide lg) { degrouper(lg); }
     #endregion
-
-
 }

@@ -532,10 +532,10 @@ public partial class LyokoGuide : LyokoElement
     private void arriveeCarthageRoom()
     {
         FadeInAll();
-        // CarthageBridge is set up only on the first arrival, when the position was still unset.
+        // The key room visibility is checked only on the first arrival, when the position was still unset.
         if (carthagePos == CarthagePos.nothing)
         {
-            CarthageBridge.Init();
+            CarthageBridge.CheckKeyRoomVisibility();
         }
         carthagePos = CarthagePos.inMaze;
         // The first switch places the unit at the exit of the bridge it came from, using the move
