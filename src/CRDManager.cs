@@ -408,4 +408,6 @@ public class CRDManager
 	public static CRDManager __BB_OBFUSCATOR_75(LyokoGuide lyokoguide) { return c(lyokoguide); }
 	public static CRDManager _(string s) { return c(s); }
 	public static CRDManager n(string s) { return c(s); }
+	public static CRDManager create(string territoireName, string nomEmplacement) { return c(territoireName, nomEmplacement); }
+	public static CRDManager create(LyokoGuide lyokoguide) { return c(lyokoguide); }
 }

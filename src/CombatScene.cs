@@ -1302,7 +1302,7 @@ public class CombatScene : MonoBehaviour
             {
                 // A speed of 100 keeps the next turn from starting while the guide is still
                 // falling.
-                currentBattleGuide.linkedGuide.superVitesse = 100f; //plus vite pour éviter que le tour démarre pendant qu'il tombe (ne pas mettre super vitesse, juste au max)
+                currentBattleGuide.linkedGuide.set_superVitesse(100f); //plus vite pour éviter que le tour démarre pendant qu'il tombe (ne pas mettre super vitesse, juste au max)
             }
             prepareNewTurn();
         }

@@ -79,10 +79,6 @@ public class Grouping : MonoBehaviour {
     {
         lg.lgTransition = LgTransitions.nothing;
     }
-
-    public static void grouperInCorpsLyokoEvoluer(LyokoGuide lgParent, LyokoGuide lg) { grouper(lgParent, lg); }
-    public static void addToGrouping(LyokoGuide lg) { degrouper(lg); }
-    public static void removeFromMemory(LyokoGuide lg) { degrouper(lg); }
     #endregion
 
 

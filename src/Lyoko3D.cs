@@ -337,4 +337,13 @@ public class Lyoko3D : MonoBehaviour
     {
         rebootSphere.SetActive((false));
     }
+
+    public void rebootSphere_PlayPart1B() { rebootSphere_PlayPart1(); }
+    public void rebootSphere_PlayPart1C() { rebootSphere_PlayPart1(); }
+    public void rebootSphere_PlayPart1D() { rebootSphere_PlayPart1(); }
+    public void rebootSphere_PlayPart1E() { rebootSphere_PlayPart1(); }
+    public void rebootSphere_PlayPart1F() { rebootSphere_PlayPart1(); }
+    public void rebootSphere_PlayPart2B() { rebootSphere_PlayPart2(); }
+    public void rebootSphere_PlayPart2C() { rebootSphere_PlayPart2(); }
+    public void rebootSphere_PlayPart2D() { rebootSphere_PlayPart2(); }
 }

@@ -215,6 +215,10 @@ public class LyokoElement : MonoBehaviour
         return territoire;
     }
 
+    public virtual Territoire GetTerritoireB() {
+        return territoire;
+    }
+
     public virtual Territoire GetTerritoireC() {
         return territoire;
     }

@@ -779,10 +779,6 @@ public partial class LyokoGuide : LyokoElement
     private Tour getTour() { return Tour.getByID(id_UNIV_tourEntrable); }
 
     public CombatScene getActiveBattle() { return getCurrentBattle(); }
-    /// <summary>
-    /// The super-speed gauge under the name the battle scene writes it.
-    /// </summary>
-    public float superVitesse { get { return superVitesseJauge; } set { set_superVitesse(value); } }
 
     public void __BB_OBFUSCATOR_6() { shutdown(); }
     public void __BB_OBFUSCATOR_27(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }

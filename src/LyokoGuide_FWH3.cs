@@ -845,9 +845,9 @@ public partial class LyokoGuide : LyokoElement
 					}
 				}
 			}
-			if (this.diffVirtInfo_lastVirt.Contains(this))
+			if (diffVirtInfo_lastVirt.Contains(this))
 			{
-				this.diffVirtInfo_lastVirt.Remove(this);
+				diffVirtInfo_lastVirt.Remove(this);
 			}
 			if (this.isSelected())
 			{

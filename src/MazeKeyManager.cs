@@ -259,4 +259,9 @@ public class MazeKeyManager
         LyokoGuideUtilities.ManageLyokoGuides_OnMazeResolved();
         ActionsF.carthageCountdown.graph.StartCoroutine(ActionsF.carthageCountdown.graph.StartCloseDelay());
     }
+
+    public void UpdateTimerB() { UpdateTimer(); }
+    public void razB() { raz(); }
+    public void razC() { raz(); }
+    public MazeSpecialTile getSpecialTileNear(Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
 }

@@ -34,9 +34,9 @@ public class NoVirtZone : LyokoElement
 		return cloneFleche;
 	}
 
-	public void AnmDisplay(bool onOff = true)
+	public void AnmDisplay(bool value = true)
 	{
-		if (onOff)
+		if (value)
 		{
 			if (!fxAff)
 			{
@@ -78,4 +78,9 @@ public class NoVirtZone : LyokoElement
 		}
 		return false;
 	}
+
+	public void __BB_OBFUSCATOR_2(bool value = true) { AnmDisplay(value); }
+	public void __BB_OBFUSCATOR_15(bool disappearWithAnim = true) { AnmDisplay(disappearWithAnim); }
+	public void __BB_OBFUSCATOR_105(bool disappearWithAnim = true) { AnmDisplay(disappearWithAnim); }
+	public override void __BB_OBFUSCATOR_14(bool withAnim = false) { AnmDisplay(withAnim); }
 }

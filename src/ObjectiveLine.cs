@@ -80,4 +80,6 @@ public class ObjectiveLine : MonoBehaviour
 			base.gameObject.SetActive(value: false);
 		}
 	}
+	public void Hide() { SetNull(); }
+	public void hideRender() { SetNull(); }
 }

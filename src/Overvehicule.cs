@@ -58,7 +58,7 @@ public class Overvehicule {
 		// disappear.
 		return !UHDanimator.GetCurrentAnimatorStateInfo(0).IsName("Base." + nom + "UHDidle");
 	}
-	public void dematerialiser(bool rvlp){
+	public void dematerialiser(bool rvlp = false){
 		ActionsOvervehicule.getByName(nom).dematerialiser(rvlp);
 	}
 	public bool isMater(){

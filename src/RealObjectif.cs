@@ -107,4 +107,14 @@ public class RealObjectif : MonoBehaviour
 		Debug.LogWarning("cette fonction n'aurait pas du être appellée");
 		return string.Empty;
 	}
+
+	public void UpdateDisplayMission() { UpdateNom(); }
+	public void UpdateAlertState() { UpdateNom(); }
+	public void UpdatenumberPair() { UpdateNom(); }
+	public void UpdateDefauts() { UpdateNom(); }
+	public void UpdateForgetClicks() { UpdateNom(); }
+	public void overwriteOuvertureFin() { UpdateNom(); }
+	public void overwriteFermetureFin() { UpdateNom(); }
+	public static RealObjectif __BB_OBFUSCATOR_1(string a) { return getByName(a); }
+	public static RealObjectif __BB_OBFUSCATOR_20(string a) { return getByName(a); }
 }

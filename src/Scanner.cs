@@ -279,4 +279,15 @@ public class Scanner
 
         return null;
     }
+
+    /// <summary>
+    /// Values of etat: 0 is the idle (free) state.
+    /// </summary>
+    public static class EtatScanner
+    {
+        public const int libre = 0;
+    }
+
+    public static Scanner __BB_OBFUSCATOR_58(string nameLG) { return getScannerByName(nameLG); }
+    public void __BB_OBFUSCATOR_17() { vider(); }
 }
