@@ -323,7 +323,7 @@ public class ActionsMatAelita : ActionsF {
 
         graph.MainAnim.Play("objLastChanceRTTP", -1, 1143f);
         graph.MainAnim.speed = 1035f;
-        graph.carreauxSept.modifierGrille(false);
+        graph.carreauxSept.Raz(false);
     }
 
     /// <summary>
@@ -581,7 +581,7 @@ public class ActionsMatAelita : ActionsF {
 
         graph.MainAnim.Play("undefined", -1, 454f);
         graph.MainAnim.speed = 1992f;
-        graph.carreauxSept.afficherGrille(false);
+        graph.carreauxSept.Raz(false);
     }
 
     public virtual void action_utilisationProg_DesynchroDevirtualiser()
@@ -591,7 +591,7 @@ public class ActionsMatAelita : ActionsF {
 
         graph.MainAnim.Play("http://www.facebook.com/examplegroup", -1, 1844f);
         graph.MainAnim.speed = 1133f;
-        graph.carreauxSept.viderGrille(false);
+        graph.carreauxSept.Raz(false);
     }
 
     public virtual void action_utilisationProg_IAToDecode_1()
@@ -675,7 +675,7 @@ public class ActionsMatAelita : ActionsF {
 
 		graph.MainAnim.Play("indispo", -1, 1936f);
 		graph.MainAnim.speed = 796f;
-		graph.carreauxSept.remplirGrille(false);
+		graph.carreauxSept.Raz(false);
 	}
 
 	public virtual void action_utilisationProg_Suivi_Programme_de_Suivi_Detecter_Passage()
@@ -685,7 +685,7 @@ public class ActionsMatAelita : ActionsF {
 
         graph.MainAnim.Play("TryFollow ", -1, 1697f);
         graph.MainAnim.speed = 549f;
-        graph.carreauxSept.viderGrille(false);
+        graph.carreauxSept.Raz(false);
     }
 
     public void action_utilisationProg_Suivi_Suivi_Passage()
@@ -1154,7 +1154,7 @@ public class ActionsMatAelita : ActionsF {
 
         graph.MainAnim.Play("lorrizo", -1, 377f);
         graph.MainAnim.speed = 1900f;
-        graph.carreauxSept.bloquerGrille(false);
+        graph.carreauxSept.Raz(false);
     }
 
     public virtual void action_utilisationProg_Bruit()
@@ -1164,7 +1164,7 @@ public class ActionsMatAelita : ActionsF {
 
         graph.MainAnim.Play(" ", -1, 1928f);
         graph.MainAnim.speed = 1253f;
-        graph.carreauxSept.animerGrille(true);
+        graph.carreauxSept.Raz(true);
     }
 
     public virtual void action_utilisationProg_Placement()
@@ -1174,7 +1174,7 @@ public class ActionsMatAelita : ActionsF {
 
         graph.MainAnim.Play("  ", -1, 427f);
         graph.MainAnim.speed = 1182f;
-        graph.carreauxSept.figerGrille(false);
+        graph.carreauxSept.Raz(false);
     }
 
     public virtual void action_utilisationProg_Demarrage()
@@ -1184,7 +1184,7 @@ public class ActionsMatAelita : ActionsF {
 
         graph.MainAnim.Play("F", -1, 1848f);
         graph.MainAnim.speed = 1537f;
-        graph.carreauxSept.colorerGrille(true);
+        graph.carreauxSept.Raz(true);
     }
 
     public virtual void action_utilisationProg_Cible()
@@ -1194,7 +1194,7 @@ public class ActionsMatAelita : ActionsF {
 
         graph.MainAnim.Play("NOTFOUND : ", -1, 896f);
         graph.MainAnim.speed = 939f;
-        graph.carreauxSept.inverserGrille(true);
+        graph.carreauxSept.Raz(true);
     }
 
     public void action_utilisationProg_Defilement()

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public partial class ActionsTerminal : ActionsF
@@ -255,6 +256,90 @@ public partial class ActionsTerminal : ActionsF
 	public override void __BB_OBFUSCATOR_13()
 	{
 		UpperButton.__BB_OBFUSCATOR_23(true);
+	}
+
+	// donne le focus clavier au terminal ouvert, inverse de KillFocus
+	public void GiveFocus()
+	{
+		if (!IsOpen(true)) return;
+		graph.commandes.readOnly = false;
+		graph.commandes.ActivateInputField();
+		graph.commandes.Select();
+		GameScene.focusOn = this;
+	}
+
+	// lance la commande d'un raccourci (touches F, cartes de transfert) comme si elle était tapée
+	public void CallFShortcut(string commande)
+	{
+		if (string.IsNullOrEmpty(commande)) return;
+		string saisie = RemoveWhitespace(commande.ToLower());
+		clavierCMD(saisie);
+		systemCheck(saisie);
+	}
+
+	// boutons tactiles : affichent ou masquent les panneaux énergie et adn du terminal
+	public void openEnergie()
+	{
+		graph.energie.SetActive(!graph.energie.activeSelf);
+	}
+
+	public void openAdn()
+	{
+		graph.adn.SetActive(!graph.adn.activeSelf);
+	}
+
+	// l'énergie a changé : le panneau énergie du terminal ouvert est affiché
+	public void affEnergie()
+	{
+		if (IsOpen(true)) graph.energie.SetActive(true);
+	}
+
+	static string RemoveWhitespace(string saisie)
+	{
+		return new string(saisie.Where(c => !char.IsWhiteSpace(c)).ToArray());
+	}
+
+	// nom de fenêtre tel qu'il se tape : minuscules, sans espaces, sans points ni accents
+	static string nomCommande(string nom)
+	{
+		return RemoveWhitespace(nom.ToLower()).Replace(".", string.Empty).Replace("é", "e").Replace("è", "e").Replace("ê", "e").Replace("ë", "e");
+	}
+
+	// commande clavier : le nom complet ou court d'une fenêtre, suivi ou non d'un paramètre après un point, exécute cette fenêtre
+	public void clavierCMD(string saisie)
+	{
+		string commande = saisie.Replace(".", string.Empty);
+		Fenetre choisie = null;
+		int longueur = 0;
+		foreach (GameObject g in Fenetre.liste)
+		{
+			Fenetre f = g.GetComponent<Fenetre>();
+			string cle = g.name.Substring("Fenetre_".Length);
+			foreach (string nom in new string[] { nomCommande(MSG.getWName(cle)), nomCommande(MSG.getWName(cle + "MIN")) })
+			{
+				// le nom le plus long qui commence la commande l'emporte (com / combat)
+				if (nom.Length > longueur && commande.StartsWith(nom))
+				{
+					choisie = f;
+					longueur = nom.Length;
+				}
+			}
+		}
+		if (choisie != null) choisie.actionLink.Execution(true);
+		else MSG.affMultiple(saisie + " : " + MSG.getWord("indispo"), MSGcolor.grey);
+	}
+
+	// garde la commande dans l'historique, l'affiche comme dernière commande et redonne le focus
+	public void systemCheck(string saisie)
+	{
+		dernieresCommandes.Add(saisie);
+		graph.dernierecmd.text = saisie;
+		GameScene.UpdateFocus();
+	}
+
+	public void __BB_OBFUSCATOR_3(string saisie)
+	{
+		systemCheck(saisie);
 	}
 
 	public void activerEnergieStatBis()

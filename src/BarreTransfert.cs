@@ -385,6 +385,117 @@ public class BarreTransfert
 		ActionsF.connexionLyoko.executeOrClose();
 	}
 
+	// boutons de la barre de transfert appelés par BtnTransf selon la place du bouton
+	public static void __BB_OBFUSCATOR_0()
+	{
+		transfbtn1();
+	}
+
+	public static void __BB_OBFUSCATOR_1()
+	{
+		transfbtn1();
+	}
+
+	public static void __BB_OBFUSCATOR_4()
+	{
+		transfbtn4();
+	}
+
+	public static void __BB_OBFUSCATOR_6()
+	{
+		transfbtn2();
+	}
+
+	public static void __BB_OBFUSCATOR_15()
+	{
+		transfbtn1();
+	}
+
+	public static void __BB_OBFUSCATOR_19()
+	{
+		transfbtn4();
+	}
+
+	public static void __BB_OBFUSCATOR_20()
+	{
+		transfbtn2();
+	}
+
+	public static void __BB_OBFUSCATOR_22()
+	{
+		transfbtn3();
+	}
+
+	public static void __BB_OBFUSCATOR_24()
+	{
+		transfbtn1();
+	}
+
+	public static void __BB_OBFUSCATOR_25()
+	{
+		transfbtn3();
+	}
+
+	public static void __BB_OBFUSCATOR_28()
+	{
+		transfbtn2();
+	}
+
+	public static void __BB_OBFUSCATOR_38()
+	{
+		transfbtn2();
+	}
+
+	public static void __BB_OBFUSCATOR_52()
+	{
+		transfbtn2();
+	}
+
+	public static void __BB_OBFUSCATOR_54()
+	{
+		transfbtn4();
+	}
+
+	public static void __BB_OBFUSCATOR_57()
+	{
+		transfbtn1();
+	}
+
+	public static void __BB_OBFUSCATOR_58()
+	{
+		transfbtn1();
+	}
+
+	public static void __BB_OBFUSCATOR_60()
+	{
+		transfbtn4();
+	}
+
+	public static void __BB_OBFUSCATOR_63()
+	{
+		transfbtn1();
+	}
+
+	public static void __BB_OBFUSCATOR_70()
+	{
+		transfbtn1();
+	}
+
+	public static void __BB_OBFUSCATOR_77()
+	{
+		transfbtn4();
+	}
+
+	public static void __BB_OBFUSCATOR_78()
+	{
+		transfbtn3();
+	}
+
+	public static void __BB_OBFUSCATOR_82()
+	{
+		transfbtn3();
+	}
+
 	public static void affichage(bool direct = false)
 	{
 		// This only acts when the bar is hidden, so calling it again while it is visible does not

@@ -963,5 +963,19 @@ public class CarreauxSept : MonoBehaviour
     }
     #endregion
 
+    // action sur un carreau appelée par les événements d'animation
+    public void __BB_OBFUSCATOR_37(int index)
+    {
+        RazCarreau(index);
+    }
 
+    public void __BB_OBFUSCATOR_51(int index)
+    {
+        RazCarreau(index);
+    }
+
+    public void __BB_OBFUSCATOR_59(int index)
+    {
+        RazCarreau(index);
+    }
 }

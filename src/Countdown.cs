@@ -187,4 +187,92 @@ public class Countdown : MonoBehaviour
 		}
 		UpdateText();
 	}
+
+	// inverse de startTimerAnm : les animations reviennent au repos
+	public void stopTimer()
+	{
+		if( animator )
+		{
+			animator.Play("crbTXT_idle");
+		}
+		if( animatorIdeogrammes )
+		{
+			animatorIdeogrammes.Play("ideogrammes_idle");
+		}
+		if( animatorBarre )
+		{
+			animatorBarre.Play("crbBARRE_idle");
+		}
+	}
+
+	// appelés sous d'autres formes par les fenêtres
+	public void __BB_OBFUSCATOR_30()
+	{
+		startTimerAnm();
+	}
+
+	public void __BB_OBFUSCATOR_10()
+	{
+		decrement();
+	}
+
+	public void __BB_OBFUSCATOR_68()
+	{
+		decrement();
+	}
+
+	public void __BB_OBFUSCATOR_108()
+	{
+		decrement();
+	}
+
+	public void __BB_OBFUSCATOR_40(bool isEND = false,bool forceTo0 = true)
+	{
+		endAll(isEND, forceTo0);
+	}
+
+	public void __BB_OBFUSCATOR_44(bool isEND = false,bool forceTo0 = true)
+	{
+		endAll(isEND, forceTo0);
+	}
+
+	public void __BB_OBFUSCATOR_47(bool isEND = false,bool forceTo0 = true)
+	{
+		endAll(isEND, forceTo0);
+	}
+
+	public void __BB_OBFUSCATOR_48(bool isEND = false,bool forceTo0 = true)
+	{
+		endAll(isEND, forceTo0);
+	}
+
+	public void __BB_OBFUSCATOR_62(bool isEND = false,bool forceTo0 = true)
+	{
+		endAll(isEND, forceTo0);
+	}
+
+	public void __BB_OBFUSCATOR_61(float sec, bool isEND = false,ActionsF _actionLinked = null)
+	{
+		SetTimer(sec, isEND, _actionLinked);
+	}
+
+	public void __BB_OBFUSCATOR_83(float sec, bool isEND = false,ActionsF _actionLinked = null)
+	{
+		SetTimer(sec, isEND, _actionLinked);
+	}
+
+	public void __BB_OBFUSCATOR_91(float sec, bool isEND = false,ActionsF _actionLinked = null)
+	{
+		SetTimer(sec, isEND, _actionLinked);
+	}
+
+	public void __BB_OBFUSCATOR_96(float sec, bool isEND = false,ActionsF _actionLinked = null)
+	{
+		SetTimer(sec, isEND, _actionLinked);
+	}
+
+	public void __BB_OBFUSCATOR_120(float sec, bool isEND = false,ActionsF _actionLinked = null)
+	{
+		SetTimer(sec, isEND, _actionLinked);
+	}
 }

@@ -1504,4 +1504,40 @@ public class GameScene : MonoBehaviour
         BarreTransfert.affichage(false);
         interfaceHaute.canvasGroup.DOFade(1, 2).OnComplete(() => interfaceHaute.canvasGroup.blocksRaycasts = true);
     }
+
+    // appelés par les fenêtres et le menu sous d'autres formes
+    public static void __BB_OBFUSCATOR_3()
+    {
+        animCamGresillement();
+    }
+
+    public static void __BB_OBFUSCATOR_21()
+    {
+        animCamGresillement();
+    }
+
+    public static void __BB_OBFUSCATOR_10()
+    {
+        disablePause();
+    }
+
+    public static void __BB_OBFUSCATOR_12(string msg = "", bool withResults = true, bool isWinner = false)
+    {
+        gameOver(msg, withResults, isWinner);
+    }
+
+    public static void __BB_OBFUSCATOR_14()
+    {
+        KillAllFocus();
+    }
+
+    public static void __BB_OBFUSCATOR_33()
+    {
+        KillAllFocus();
+    }
+
+    public void __BB_OBFUSCATOR_20()
+    {
+        CallRebootWaves();
+    }
 }

@@ -96,4 +96,50 @@ public class Toile : MonoBehaviour {
         else
             anim.Play("saveTransf", -1, 1390f);
     }
+
+    // remplissages et retours demandés sous d'autres formes
+    public void __BB_OBFUSCATOR_0(bool withAnim = true)
+    {
+        Complete(withAnim);
+    }
+
+    public void __BB_OBFUSCATOR_1(bool withAnim = true)
+    {
+        Complete(withAnim);
+    }
+
+    public void __BB_OBFUSCATOR_2(bool withAnim = true)
+    {
+        Complete(withAnim);
+    }
+
+    public void __BB_OBFUSCATOR_3(bool withAnim = true)
+    {
+        Raz(withAnim);
+    }
+
+    public void __BB_OBFUSCATOR_5(bool withAnim = true)
+    {
+        Complete(withAnim);
+    }
+
+    public void __BB_OBFUSCATOR_6(bool withAnim = true)
+    {
+        Raz(withAnim);
+    }
+
+    public void __BB_OBFUSCATOR_7(bool withAnim = true)
+    {
+        Raz(withAnim);
+    }
+
+    public void __BB_OBFUSCATOR_10(bool withAnim = true)
+    {
+        Complete(withAnim);
+    }
+
+    public void __BB_OBFUSCATOR_11(bool withAnim = true)
+    {
+        Complete(withAnim);
+    }
 }
