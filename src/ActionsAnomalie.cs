@@ -949,4 +949,25 @@ public class ActionsAnomalie : ActionsF {
 	private void eventDrag(BaseEventData eventData) {
 		graph.__BB_OBFUSCATOR_5 ();
 	}
+
+	//------------------- rapports appelés sous d'autres formes
+	public static void __BB_OBFUSCATOR_10(string rapportAutoTranslate) {
+		executionMultiple (rapportAutoTranslate);
+	}
+
+	public static void __BB_OBFUSCATOR_25(string rapportAutoTranslate) {
+		executionMultiple (rapportAutoTranslate);
+	}
+
+	public static void __BB_OBFUSCATOR_32(string rapportAutoTranslate) {
+		executionMultiple (rapportAutoTranslate);
+	}
+
+	public static void __BB_OBFUSCATOR_40(string rapportAutoTranslate) {
+		executionMultiple (rapportAutoTranslate);
+	}
+
+	public static void __BB_OBFUSCATOR_61(string rapportAutoTranslate) {
+		executionMultiple (rapportAutoTranslate);
+	}
 }

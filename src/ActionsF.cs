@@ -228,8 +228,8 @@ public class ActionsF  {
     }
 
     /// <summary>
-    /// Same sequence as reboot_reOpenUpdate, but the timer ends with stopAll and the reboot window
-    /// is pushed with pushFront(true). With that argument the base pushFront does nothing.
+    /// Same sequence as reboot_reOpenUpdate, but the reboot window is pushed with pushFront(true).
+    /// With that argument the base pushFront does nothing.
     /// </summary>
     public static void reboot_reOpenUpdateFast(){
 
@@ -253,7 +253,7 @@ public class ActionsF  {
                 // fin
                 else{
                     reopenOnReboot_comCards.Clear(); // on remet la liste à 0 à cause des effets de bord de open
-                    T_reOpenAll.stopAll(); // il n'y a plus rien a faire, on ferme le timer de relance
+                    T_reOpenAll.Stop(); // il n'y a plus rien a faire, on ferme le timer de relance
                 }
 
             }
@@ -265,12 +265,12 @@ public class ActionsF  {
     }
 
     /// <summary>
-    /// Same sequence, driven by hasReachedIncrement, with com windows reopened through openForName
-    /// and the reboot window raised through pushFrontFast.
+    /// Same sequence, with com windows reopened through openForName and the reboot window raised
+    /// through pushFrontFast.
     /// </summary>
     public static void reboot_reOpenUpdateBis(){
 
-        if (T_reOpenAll.hasReachedIncrement()){
+        if (T_reOpenAll.incrementReach()){
 
             // on ouvre d'abord les apps ordinaires
             if (reopenOnReboot.Count >= 1){
@@ -290,7 +290,7 @@ public class ActionsF  {
                 // fin
                 else{
                     reopenOnReboot_comCards.Clear();
-                    T_reOpenAll.halt();
+                    T_reOpenAll.Stop();
                 }
 
             }
@@ -598,7 +598,7 @@ public class ActionsF  {
     // passe la fenetre au premier plan, sauf si l'appel vient de la fenetre elle-meme
     public virtual void pushFrontFast(bool callFromWindow = false)
     {
-        if (!callFromWindow) this.fenetre.bringToFront();
+        if (!callFromWindow) this.fenetre.pushFront();
     }
 
     // initialisation des valeurs privées du prefab et agit de manière différente pour les actions

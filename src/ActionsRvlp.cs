@@ -470,4 +470,34 @@ public class ActionsRvlp : ActionsF
         return true;
     }
 
+    // appelés sous d'autres formes par la console de code
+    public void __BB_OBFUSCATOR_12(bool desactiver, float newSec)
+    {
+        gestionRetour(desactiver, newSec);
+    }
+
+    public void __BB_OBFUSCATOR_30(bool desactiver, float newSec)
+    {
+        gestionRetour(desactiver, newSec);
+    }
+
+    public void __BB_OBFUSCATOR_39(bool desactiver, float newSec)
+    {
+        gestionRetour(desactiver, newSec);
+    }
+
+    public new TimeSpan __BB_OBFUSCATOR_4()
+    {
+        return GetSpanTime_TillNextReuse();
+    }
+
+    public new TimeSpan __BB_OBFUSCATOR_20()
+    {
+        return GetSpanTime_TillNextReuse();
+    }
+
+    public new TimeSpan __BB_OBFUSCATOR_27()
+    {
+        return GetSpanTime_TillNextReuse();
+    }
 }

@@ -56,4 +56,14 @@ public class ClockDanger : MonoBehaviour
 		doAttack.SetActive(false); 
 		canAttack.SetActive(false);
 	}
+
+	public void __BB_OBFUSCATOR_1(string _nom, int _id)
+	{
+		SetTile(_nom, _id);
+	}
+
+	public void __BB_OBFUSCATOR_9(string _nom, int _id)
+	{
+		SetTile(_nom, _id);
+	}
 }

@@ -70,4 +70,14 @@ public class ClockPortrait : MonoBehaviour
         // Hidden until SetLinkedLG supplies a member and shows it again.
         this.gameObject.SetActive(false);
     }
+
+    public void __BB_OBFUSCATOR_11(LyokoGuerrier _linkedLG)
+    {
+        SetLinkedLG(_linkedLG);
+    }
+
+    public void __BB_OBFUSCATOR_32(LyokoGuerrier _linkedLG)
+    {
+        SetLinkedLG(_linkedLG);
+    }
 }

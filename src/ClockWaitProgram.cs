@@ -70,4 +70,36 @@ public class ClockWaitProgram : MonoBehaviour {
 		}
 		idProgram = _id;
 	}
+
+	public void __BB_OBFUSCATOR_23 (string _nom, int _id) {
+		SetTile (_nom, _id);
+	}
+
+	public void __BB_OBFUSCATOR_73 (string _nom, int _id) {
+		SetTile (_nom, _id);
+	}
+
+	public void __BB_OBFUSCATOR_75 (string _nom, int _id) {
+		SetTile (_nom, _id);
+	}
+
+	public void __BB_OBFUSCATOR_79 (string _nom, int _id) {
+		SetTile (_nom, _id);
+	}
+
+	public void __BB_OBFUSCATOR_86 (string _nom, int _id) {
+		SetTile (_nom, _id);
+	}
+
+	public void __BB_OBFUSCATOR_91 (string _nom, int _id) {
+		SetTile (_nom, _id);
+	}
+
+	public void __BB_OBFUSCATOR_94 (string _nom, int _id) {
+		SetTile (_nom, _id);
+	}
+
+	public void __BB_OBFUSCATOR_122 (string _nom, int _id) {
+		SetTile (_nom, _id);
+	}
 }

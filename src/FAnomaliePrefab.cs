@@ -274,4 +274,35 @@ public class FAnomaliePrefab : FContentPrefab
     }
    
     #endregion
+
+    // appelés par ActionsAnomalie
+    public void __BB_OBFUSCATOR_4()
+    {
+        razTimer();
+    }
+
+    public void __BB_OBFUSCATOR_5()
+    {
+        OnWindowClick();
+    }
+
+    public void __BB_OBFUSCATOR_9()
+    {
+        DoClose();
+    }
+
+    public void __BB_OBFUSCATOR_16()
+    {
+        OnWindowClick();
+    }
+
+    public void __BB_OBFUSCATOR_25()
+    {
+        DisplayInfo();
+    }
+
+    public void __BB_OBFUSCATOR_28()
+    {
+        razTimer();
+    }
 }

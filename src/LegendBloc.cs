@@ -54,4 +54,20 @@ public class LegendBloc : MonoBehaviour {
 	}
 	
 	
+
+	public void __BB_OBFUSCATOR_25(string colorName, string nom){
+		setValues(colorName, nom);
+	}
+
+	public void __BB_OBFUSCATOR_30(string colorName, string nom){
+		setValues(colorName, nom);
+	}
+
+	public void __BB_OBFUSCATOR_31(string colorName, string nom){
+		setValues(colorName, nom);
+	}
+
+	public void __BB_OBFUSCATOR_36(string colorName, string nom){
+		setValues(colorName, nom);
+	}
 }

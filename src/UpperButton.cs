@@ -12,6 +12,50 @@ public class UpperButton : MonoBehaviour
 		GameScene.Instance.UIHighlight.SetActive(onOff);
 	}
 
+	public static void __BB_OBFUSCATOR_23(bool onOff)
+	{
+		SetHighlight(onOff);
+	}
+
+	// ouverture et fermeture du bouton dans la barre haute
+	public void OpenButton()
+	{
+		base.gameObject.SetActive(true);
+	}
+
+	public void CloseButton()
+	{
+		base.gameObject.SetActive(false);
+	}
+
+	// déplace le bouton de sa hauteur vers le haut ou vers le bas
+	public void MoveUp()
+	{
+		RectTransform rt = GetComponent<RectTransform>();
+		rt.anchoredPosition += new Vector2(0f, rt.sizeDelta.y);
+	}
+
+	public void MoveDown()
+	{
+		RectTransform rt = GetComponent<RectTransform>();
+		rt.anchoredPosition -= new Vector2(0f, rt.sizeDelta.y);
+	}
+
+	public void EnableButton()
+	{
+		GetComponent<Button>().interactable = true;
+	}
+
+	public void DisableButton()
+	{
+		GetComponent<Button>().interactable = false;
+	}
+
+	public void SelectColorBtn()
+	{
+		GetComponent<Button>().Select();
+	}
+
 	/// <summary>
 	/// Label depends only on the GameObject name; a name not listed leaves the text unchanged.
 	/// </summary>
