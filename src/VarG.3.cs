@@ -37,7 +37,7 @@ public partial class VarG : MonoBehaviour
     public static string gameType_Untranslated = "customgame";
 
     // Liste des langages
-    public static List<string> langagesListe = new();
+    public static List<string> langagesListe = new() { "en", "fr", "es", "pl", "pt", "it" };
 
     public static bool initDebugMer = false;
 

@@ -8,8 +8,8 @@ using Pathfinding.Serialization.JsonFx;
 public partial class VarG : MonoBehaviour{
 	public static VarG instance;
 	public static string savePath;
-	public static string screenshotPath;
-	public static string xmlPath;
+	public static string screenshotPath = Application.persistentDataPath;
+	public static string xmlPath = Application.persistentDataPath;
 	public static List<bool> lockedFileStatus;
 	public static GardienFonctions gardienFonction;
 	public static MeduseFonctions meduseFonction;
