@@ -177,33 +177,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	{
 		ApplyMaterialState();
 	}
-	void ResetShaderChange()
-	{
-		ShaderChange = 0;
-	}
-	/// <summary>
-	/// Puts defaultMaterial back in any mode. The temp material is left alive here.
-	/// </summary>
-	void RestoreDefaultMaterial()
-	{
-		if (GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null)
-		{
-			CanvasImage = GetComponent<UnityEngine.UI.Image>();
-		}
-		if (gameObject.activeSelf && defaultMaterial != null)
-		{
-			if (GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-			}
-			else if (GetComponent<UnityEngine.UI.Image>() != null)
-			{
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-			}
-		}
-	}
 	void RestoreDefaultInEditorVisible()
 	{
 		if (GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null)
@@ -436,13 +409,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	{
 		SyncMaterial();
 	}
-	void CacheCanvasImage()
-	{
-		if (GetComponent<UnityEngine.UI.Image>() != null)
-		{
-			CanvasImage = GetComponent<UnityEngine.UI.Image>();
-		}
-	}
 	/// <summary>
 	/// Edit-mode restore with the hide flags swapped: the sprite default is hidden, while the Image
 	/// default stays visible.
@@ -598,10 +564,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 				_WaveTimeY = 1648;
 			}
 		}
-	}
-	void MarkShaderChanged()
-	{
-		ShaderChange = 1;
 	}
 	void SetShaderChanged()
 	{

@@ -473,9 +473,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	void ResetShaderChange() {
         ShaderChange = 0;
     }
-		public void RunUpdate() {
-        __BB_OBFUSCATOR_48();
-    }
 	/// <summary>
 	/// Same job as the methods above. This variant leaves ShaderChange at 1 after building a
 	/// generated material, so that block can run again on the next call.

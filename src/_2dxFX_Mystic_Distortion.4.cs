@@ -302,14 +302,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		}
 	}
 
-	void FindCanvasImage()
-	{
-		if (gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-		{
-			CanvasImage = gameObject.GetComponent<UnityEngine.UI.Image>();
-		}
-	}
-
 	/// <summary>
 	/// Editor-only. In play mode or in a built player, this does nothing at all.
 	/// </summary>
@@ -618,11 +610,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// for 1.
 	/// </summary>
 	void MarkShaderChanged()
-	{
-		ShaderChange = 1;
-	}
-
-	void FlagShaderChange()
 	{
 		ShaderChange = 1;
 	}

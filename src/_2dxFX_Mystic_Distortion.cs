@@ -46,4 +46,31 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	private Material tempMaterial;
 	private Material defaultMaterial;
 	Image CanvasImage;
+
+	// The steps that the public entry points of the pieces run: the per-frame pass, the material
+	// set-up and the restore of the plain material.
+	void Update()
+	{
+		RefreshAndAnimate();
+	}
+	void SyncMaterial()
+	{
+		Update();
+	}
+	void RefreshShader()
+	{
+		Update();
+	}
+	void ApplyMaterialState()
+	{
+		InitializeMaterials();
+	}
+	void ApplyShader()
+	{
+		ApplyShaderMaterial();
+	}
+	void ReleaseMaterials()
+	{
+		RestoreDefaultInEditor();
+	}
 }

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 [System.Serializable]
 [ExecuteInEditMode]
 [AddComponentMenu("2DxFX/Standard/PatternAdditive")]
-public class _2dxFX_PatternAdditive : MonoBehaviour
+public partial class _2dxFX_PatternAdditive : MonoBehaviour
 {
 	[HideInInspector]public Material ForceMaterial;
 	[HideInInspector]public Texture2D __MainTex2;
@@ -252,4 +252,35 @@ public class _2dxFX_PatternAdditive : MonoBehaviour
 			}
 		}
 	} 
+
+	// The steps that the public entry points of the pieces run: the material set-up of Awake, the
+	// per-frame pass of Update and the restore of the default material.
+	void InitializeShader()
+	{
+		Awake();
+	}
+	void ApplyMaterial()
+	{
+		Awake();
+	}
+	void RefreshShader()
+	{
+		Update();
+	}
+	void ApplyEffect()
+	{
+		Update();
+	}
+	void ApplyPattern()
+	{
+		Update();
+	}
+	void ApplyScroll()
+	{
+		Update();
+	}
+	void ResetShader()
+	{
+		RenderNow();
+	}
 }

@@ -366,55 +366,6 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
         ApplyPattern();
     }
 
-    /// <summary>
-    /// Same setup as InitializeMaterials, differing only in the default shader name and the texture
-    /// property name.
-    /// </summary>
-    private void SetupMaterials()
-    {
-        //Image
-        if ((gameObject.GetComponent<Image>() != null && CanvasImage == null))
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-        defaultMaterial = new Material(Shader.Find("kankrelat"));
-
-        //ForceMaterial 
-        if (ForceMaterial == null)
-        {
-            ActiveChange = false;
-            tempMaterial = new Material(Shader.Find(shader));
-            tempMaterial.hideFlags = HideFlags.None;
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = tempMaterial;
-            }
-            else if (gameObject.GetComponent<Image>() != null)
-            {
-                CanvasImage.material = tempMaterial;
-            }
-        }
-        else
-        {
-            ForceMaterial.shader = Shader.Find(shader);
-            ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = ForceMaterial;
-            }
-            else if (gameObject.GetComponent<Image>() != null)
-            {
-                CanvasImage.material = ForceMaterial;
-            }
-        }
-
-        if (__MainTex2)
-        {
-            __MainTex2.wrapMode = TextureWrapMode.Repeat;
-            GetComponent<Renderer>().sharedMaterial.SetTexture("carteGraph_distributeEnd", __MainTex2);
-        }
-    }
-
     public void RedrawEffect()
     {
         ApplyEffect();
@@ -471,15 +422,6 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
         }
     }
 
-    private void FindCanvasImage()
-    {
-        if (gameObject.GetComponent<Image>() != null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-    }
-
-    /// <summary>
     /// Resetting this lets the next refresh in UpdateShaderProperties switch materials again.
     /// </summary>
     private void ClearShaderChange()
@@ -669,15 +611,6 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
         }
     }
 
-    private void CacheCanvasImage()
-    {
-        if (gameObject.GetComponent<Image>() != null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-    }
-
-    /// <summary>
     /// Repeats the Image lookup every time, unlike the refresh methods, which only fill CanvasImage
     /// while it is null.
     /// </summary>
