@@ -350,7 +350,7 @@ public partial class LyokoGuide : LyokoElement
                                     {
                                         this.devirtualising_carPanique(true);
                                         this.transform.DOKill(true);
-                                        this.transform.DOMove(this.mazeTarget.GetComponent<LyokoElement>().transform.position, 405f, true).SetEase(Ease.Linear).OnComplete(this.arriverMazeTarget);
+                                        this.transform.DOMove(this.mazeTarget.GetComponent<LyokoElement>().transform.position, 405f, true).SetEase(Ease.Linear).OnComplete(this.EndMoveMazeTweenReplacer);
                                     }
                                     return;
                                 }
@@ -457,7 +457,7 @@ public partial class LyokoGuide : LyokoElement
         if (paralysie)
         {
             // A warrior controlled by this power is capped at 50 PV when paralysed.
-            if (this.lgType == LgTypes.Guerrier 
+            if (this.lgType == LgTypes.LyokoGuerrier 
                 && VarG.gardienFonction.isUsingItsPower()
                 && VarG.gardienFonction.LGunderControl == LyokoGuerrier.getByName(nom)
                 && PV > 50)
@@ -585,15 +585,6 @@ public partial class LyokoGuide : LyokoElement
         return false;
     }
 
-    public bool hasPassager()
-    {
-        if (this._currentVehiculeAction.utilisateurListe.Count > 1)
-        {
-            return false;// Dans les faits c'est impossible qu'il y ai un passager, c'est pour ça qu'il parle que du conducteur dans les messages de refusTransmidage
-        }
-        return false;
-    }
-
     public void setModeToError()
     {
         // The tower action is cancelled and the interface released before stopping, so neither is
@@ -617,7 +608,7 @@ public partial class LyokoGuide : LyokoElement
 
     public int identifier_CAudio()
     {
-        if (this.nom != string.Empty && this.lgType == LgTypes.Guerrier)
+        if (this.nom != string.Empty && this.lgType == LgTypes.LyokoGuerrier)
         {
             for (int i = 0; i < ActionsComCarte.liste.Count; i++)
             {
@@ -763,28 +754,6 @@ public partial class LyokoGuide : LyokoElement
         { // Bugfix for some kids deciding to walk towards coreDown ignoring target
             this.setObjectif(LyokoElement.unique_core);
         }
-    }
-
-    public void enterCore(bool direct = false)
-    {
-        // Bugfix for some kids deciding to set target to be core despite never entering coreDown trigger
-        if (!this.hasCarthageElementProximity(LyokoElement.unique_coreDown))
-        {
-            this.setObjectif(LyokoElement.unique_coreDown);
-            return;
-        }
-        lgTransition = LgTransitions.toDomeBridge;
-        triggerCollider.enabled = false;
-        AI.enabled = true;
-        rvoController.gravity = false;
-        rvoController.resetLastPosAfterTransition = false;
-        devirtualising_carPanique(false);
-        // SetSpeedBased makes 1728 a speed, not a duration.
-        this.transform.DOMove(
-            LyokoElement.unique_southPole.transform.position,
-            1728.00f
-        ).SetSpeedBased(
-        ).OnComplete(enterCore_End);
     }
 
     public void polymorpher(string nomPolymorphat = "", BattleGuide polymorphBattleBG = null)
