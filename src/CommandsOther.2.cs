@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-public class CommandsOther : MonoBehaviour {
+public partial class CommandsOther : MonoBehaviour {
 	/// <summary>
 	/// Returns true only when cmd exactly matches one of the phrases below and is acted on. Null,
 	/// any text that matches no case, and the first phrase while VarG.ModeMission is set all return
