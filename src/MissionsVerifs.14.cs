@@ -852,9 +852,4 @@ public partial class MissionsVerifs
 	{
 		return false;
 	}
-
-	private static bool isFenetreActive(int numF)
-	{
-		return true;
-	}
 }
