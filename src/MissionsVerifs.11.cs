@@ -832,4 +832,36 @@ public partial class MissionsVerifs
     {
         return false;
     }
+
+    /// <summary>
+    /// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+    /// </summary>
+    public static bool transporteurX()
+    {
+        return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+    }
+
+    /// <summary>
+    /// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+    /// </summary>
+    public static bool transporteurY()
+    {
+        return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+    }
+
+    // Like the other numF checks, these ignore numF and give a fixed result.
+    private static bool abandonOAnalyserTour(int numF) { return false; }
+    private static bool ableCacherCD(int numF) { return false; }
+    private static bool ambigue1(int numF) { return false; }
+    private static bool condTest2(int numF) { return false; }
+    private static bool faireAnim(int numF) { return false; }
+    private static bool isExplor(int numF) { return false; }
+    private static bool isFichiersOuvertsSel(int numF) { return false; }
+    private static bool isGarage(int numF) { return false; }
+    private static bool supertest(int numF) { return false; }
+    private static bool supertest2(int numF) { return false; }
+    private static bool t0_2(int numF) { return false; }
+    private static bool testFermeture(int numF) { return false; }
+    private static bool testTour2(int numF) { return false; }
+    private static bool testTour3(int numF) { return false; }
 }

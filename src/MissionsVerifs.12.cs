@@ -766,4 +766,37 @@ public partial class MissionsVerifs {
         // Result for this poll only. What a true result does is up to the caller.
         return verif;
     }
+
+    /// <summary>
+    /// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+    /// </summary>
+    public static bool ArriveeCarthage()
+    {
+        return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+    }
+
+    /// <summary>
+    /// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+    /// </summary>
+    public static bool DepartCarthage()
+    {
+        return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+    }
+
+    // Like the other numF checks, these ignore numF and give a fixed result.
+    private static bool CapaciteUtilisee(int numF) { return false; }
+    private static bool CheckNotAppointed(int numF) { return false; }
+    private static bool ConfigurationChoisie(int numF) { return false; }
+    private static bool ConnexionPrete(int numF) { return false; }
+    private static bool DevirtTerminee(int numF) { return false; }
+    private static bool EstVirtualise(int numF) { return false; }
+    private static bool EtiquetteAffichee(int numF) { return false; }
+    private static bool EvenementDeclenche(int numF) { return false; }
+    private static bool IsOnConnexion(int numF) { return false; }
+    private static bool MessagesTermines(int numF) { return false; }
+    private static bool ScanTermine(int numF) { return false; }
+    private static bool ToucheAppuyee(int numF) { return false; }
+    private static bool TourEtat(int numF) { return false; }
+    private static bool TransfertTermine(int numF) { return false; }
+    private static bool TransportArrive(int numF) { return false; }
 }

@@ -412,16 +412,8 @@ public partial class MissionsVerifs
 				// each time the branch is reached with that result.
 				if (MissionsVerifs.cA == 0 && !Tour.getByID(29).IsActivatedBy("xana"))
 				{
-					LyokoGuerrierUtilities.dna_setStateMultiple(DnaModes.confusion, new LyokoGuerrier[]
-					{
-						VarG.ulrich,
-						VarG.aelita
-					});
-					LyokoGuerrierUtilities.dna_setStateMultiple(DnaModes.melange, new LyokoGuerrier[]
-					{
-						VarG.odd,
-						VarG.yumi
-					});
+					LyokoGuerrierUtilities.dna_setStateMultiple(DnaModes.confusion, VarG.ulrich, VarG.aelita);
+					LyokoGuerrierUtilities.dna_setStateMultiple(DnaModes.melange, VarG.odd, VarG.yumi);
 					MissionsVerifs.verif = true;
 				}
 			}

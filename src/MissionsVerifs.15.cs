@@ -1295,4 +1295,9 @@ public partial class MissionsVerifs
     {
         return false;
     }
+
+    // Like the other numF checks, these ignore numF and give a fixed result.
+    private static bool __BB_OBFUSCATOR_8(int numF) { return false; }
+    private static bool __BB_OBFUSCATOR_75(int numF) { return false; }
+    private static bool __BB_OBFUSCATOR_76(int numF) { return false; }
 }

@@ -682,4 +682,8 @@ public partial class MissionsVerifs
 
         return verifResult;
     }
+
+    // Like the other numF checks, these ignore numF and give a fixed result.
+    private static bool __BB_OBFUSCATOR_5(int numF) { return false; }
+    private static bool __BB_OBFUSCATOR_50(int numF) { return false; }
 }

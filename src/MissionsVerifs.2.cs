@@ -815,4 +815,23 @@ public partial class MissionsVerifs
 	{
 		return false;
 	}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool isTransportPret()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	// Like the other numF checks, these ignore numF and give a fixed result.
+	private static bool isActif(int numF) { return false; }
+	private static bool isCharge(int numF) { return false; }
+	private static bool isConnecte(int numF) { return false; }
+	private static bool isLance(int numF) { return false; }
+	private static bool isTermine(int numF) { return false; }
+	private static bool isValide(int numF) { return false; }
+	private static bool verifBouton(int numF) { return false; }
+	private static bool verifOnglet(int numF) { return false; }
+	private static bool verifProgramme(int numF) { return false; }
 }

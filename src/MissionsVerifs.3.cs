@@ -531,4 +531,62 @@ public partial class MissionsVerifs
 
     /// <summary>Déclaré pour correspondre avec le nom du .xml, mais non utilisé.</summary>
     private static bool __BB_OBFUSCATOR_83(int numF) {return false;}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool __BB_OBFUSCATOR_51()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool __BB_OBFUSCATOR_55()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool __BB_OBFUSCATOR_88()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool __BB_OBFUSCATOR_116()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool __BB_OBFUSCATOR_119()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	// Like the other numF checks, these ignore numF and give a fixed result.
+	private static bool __BB_OBFUSCATOR_0(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_19(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_20(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_27(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_28(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_38(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_43(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_48(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_49(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_69(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_94(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_101(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_109(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_112(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_114(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_117(int numF) { return false; }
 }

@@ -369,4 +369,7 @@ public partial class MissionsVerifs
 	return verif;
 		
 	}
+
+    // Like the other numF checks, these ignore numF and give a fixed result.
+    private static bool AttenteActionEtat(int numF) { return false; }
 }

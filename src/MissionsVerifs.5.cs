@@ -781,4 +781,36 @@ public partial class MissionsVerifs
 		// Also left in the static verif field, so it can be read after the call.
 		return MissionsVerifs.verif;
 	}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool ActionControleJeu()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	/// <summary>
+	/// True when Aelita is virtualised and her guide is inside a tower.
+	/// </summary>
+	public static bool hasAelitaUnivGuideTour()
+	{
+		return VarG.aelita.isVirt() && VarG.aelita.GetGuide().inTour;
+	}
+
+	// Like the other numF checks, these ignore numF and give a fixed result.
+	private static bool containsMainTour(int numF) { return false; }
+	private static bool containsMainTourOf(int numF) { return false; }
+	private static bool containsMissionTour(int numF) { return false; }
+	private static bool containsTour(int numF) { return false; }
+	private static bool containsTourMission(int numF) { return false; }
+	private static bool containsTourOf(int numF) { return false; }
+	private static bool isAelitaDevirt(int numF) { return false; }
+	private static bool isAelitaHaveObj(int numF) { return false; }
+	private static bool isAelitaHaveObjSGroupe(int numF) { return false; }
+	private static bool isDevirt(int numF) { return false; }
+	private static bool isMissionActive(int numF) { return false; }
+	private static bool isTourActif(int numF) { return false; }
+	private static bool IsTourActive(int numF) { return false; }
+	private static bool isTourOuvert(int numF) { return false; }
 }

@@ -853,4 +853,38 @@ public partial class MissionsVerifs
 	{
 		return false;
 	}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool VerifCarthage()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool VerifTransporteur()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	// Like the other numF checks, these ignore numF and give a fixed result.
+	private static bool VerifAccueil(int numF) { return false; }
+	private static bool VerifActivation(int numF) { return false; }
+	private static bool VerifDecryptage(int numF) { return false; }
+	private static bool VerifDelai(int numF) { return false; }
+	private static bool VerifDevirt(int numF) { return false; }
+	private static bool VerifDialogue(int numF) { return false; }
+	private static bool VerifIntro(int numF) { return false; }
+	private static bool VerifMateriel(int numF) { return false; }
+	private static bool VerifMenuDroit(int numF) { return false; }
+	private static bool VerifProgression(int numF) { return false; }
+	private static bool VerifSatellite(int numF) { return false; }
+	private static bool VerifScan(int numF) { return false; }
+	private static bool VerifSelection(int numF) { return false; }
+	private static bool VerifSuperscan(int numF) { return false; }
+	private static bool VerifTour(int numF) { return false; }
+	private static bool VerifTransfert(int numF) { return false; }
 }

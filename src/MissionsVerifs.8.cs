@@ -859,4 +859,9 @@ public partial class MissionsVerifs
 		}
 		return result;
 	}
+
+	// Like the other numF checks, these ignore numF and give a fixed result.
+	private static bool __BB_OBFUSCATOR_18(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_111(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_120(int numF) { return false; }
 }

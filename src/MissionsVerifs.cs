@@ -853,4 +853,9 @@ public partial class MissionsVerifs
     {
         return(false);
     }
+
+    // Like the other numF checks, these ignore numF and give a fixed result.
+    private static bool __BB_OBFUSCATOR_16(int numF) { return false; }
+    private static bool __BB_OBFUSCATOR_31(int numF) { return false; }
+    private static bool __BB_OBFUSCATOR_126(int numF) { return false; }
 }

@@ -544,4 +544,10 @@ public partial class MissionsVerifs
 	{
 		return false;
 	}
+
+	// Like the other numF checks, these ignore numF and give a fixed result.
+	private static bool __BB_OBFUSCATOR_65(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_77(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_95(int numF) { return false; }
+	private static bool __BB_OBFUSCATOR_102(int numF) { return false; }
 }

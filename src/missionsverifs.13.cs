@@ -815,4 +815,30 @@ public partial class MissionsVerifs
 	{
 		return false;
 	}
+
+	/// <summary>
+	/// True when every virtualised warrior is ready for the transporter; true when none is virtualised.
+	/// </summary>
+	public static bool VerifEtapeTransfert()
+	{
+		return !LyokoGuerrier.liste.Exists(lg => lg.isVirt() && !lg.isReadyForTransporteur());
+	}
+
+	// Like the other numF checks, these ignore numF and give a fixed result.
+	private static bool IsFenetreActive(int numF) { return false; }
+	private static bool IsFenetreAgrandie(int numF) { return false; }
+	private static bool IsFenetreAuPremierPlan(int numF) { return false; }
+	private static bool IsFenetreDeplacee(int numF) { return false; }
+	private static bool IsFenetreFermee(int numF) { return false; }
+	private static bool IsFenetreInitialisee(int numF) { return false; }
+	private static bool IsFenetreOuverte(int numF) { return false; }
+	private static bool IsFenetreReduite(int numF) { return false; }
+	private static bool IsFenetreSelectionnee(int numF) { return false; }
+	private static bool IsFenetreVerrouillee(int numF) { return false; }
+	private static bool IsFenetreVisible(int numF) { return false; }
+	private static bool IsMenuOuvert(int numF) { return false; }
+	private static bool IsOngletActif(int numF) { return false; }
+	private static bool IsOngletOuvert(int numF) { return false; }
+	private static bool IsProgrammeFerme(int numF) { return false; }
+	private static bool IsProgrammeOuvert(int numF) { return false; }
 }
