@@ -117,7 +117,7 @@ public class DebugTerritoire_OptimGenerator : MonoBehaviour
                     position = raycastHit.point + (Vector3.down * 0.5f);
                     Debug.Log("replacement " + current.name + " " + position);
                     current.transform.position = position;
-                    break;
+                    continue;
                 }
 
                 // Towers whose ray hits nothing are marked by a red line and keep their position.
