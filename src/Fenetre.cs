@@ -170,7 +170,7 @@ public class Fenetre : MonoBehaviour
 		fixCS_tailleAndReduc();
 		if (actionLink is ActionsTransition)
 		{
-			ActionsF.carteScannTrans.agrandirTaille(hideClose: false);
+			ActionsF.carteScannTrans.agrandirTaille(manual: false);
 		}
 	}
 
@@ -672,7 +672,7 @@ public class Fenetre : MonoBehaviour
 		fixCS_tailleAndReduc();
 		if (actionLink is ActionsTransition)
 		{
-			ActionsF.carteScannTrans.reduireTaille(hideClose: false);
+			ActionsF.carteScannTrans.reduireTaille(manual: false);
 		}
 	}
 
@@ -1151,7 +1151,7 @@ public class Fenetre : MonoBehaviour
 		else if (actionLink is ActionsTransition)
 		{
 			ActionsF.carteScannTrans.unhideComplete();
-			ActionsF.transition.casevirt(ActionsF.transition.caseAffichee, suppr: false);
+			ActionsF.transition.casevirt(ActionsF.transition.caseAffichee, boutonouauto: false);
 		}
 		else if (actionLink is ActionsOvervehicule)
 		{

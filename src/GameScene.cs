@@ -515,7 +515,7 @@ public class GameScene : MonoBehaviour
         }
     }
 
-    public List<Camera> alwaysActiveCams = new List<Camera>();
+    public Camera[] alwaysActiveCams = new Camera[0];
 
     /// <summary>
     /// Instance and stage3D are set in Awake because startGame reads Instance.menuPause and
