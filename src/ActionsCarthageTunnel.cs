@@ -298,7 +298,7 @@ public class ActionsCarthageTunnel : ActionsF
     {
         return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_24(DepensesEnergy.activationTunnelLyoko.maintien);
     }
-    public override bool __BB_OBFUSCATOR_7()
+    public virtual bool __BB_OBFUSCATOR_7()
     {
         return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_24(DepensesEnergy.activationTunnelLyoko.maintien);
     }

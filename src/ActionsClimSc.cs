@@ -118,7 +118,7 @@ public class ActionsClimSc : ActionsF
 		}
 	}
 
-	public override bool __BB_OBFUSCATOR_4()
+	public virtual bool __BB_OBFUSCATOR_4()
 	{
 		return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_34(DepensesEnergy.climsc.maintien);
 	}
@@ -135,7 +135,7 @@ public class ActionsClimSc : ActionsF
 		((Behaviour)graph.lumiere.GetComponent<Image>()).enabled = false;
 	}
 
-	public override bool __BB_OBFUSCATOR_26()
+	public virtual bool __BB_OBFUSCATOR_26()
 	{
 		return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_34(DepensesEnergy.climsc.maintien);
 	}
@@ -602,7 +602,7 @@ public class ActionsClimSc : ActionsF
 		}
 	}
 
-	public override bool __BB_OBFUSCATOR_0()
+	public virtual bool __BB_OBFUSCATOR_0()
 	{
 		return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_21(DepensesEnergy.climsc.maintien);
 	}
@@ -709,7 +709,7 @@ public class ActionsClimSc : ActionsF
 		}
 	}
 
-	public override bool __BB_OBFUSCATOR_5()
+	public virtual bool __BB_OBFUSCATOR_5()
 	{
 		return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_88(DepensesEnergy.climsc.maintien);
 	}

@@ -53,10 +53,10 @@ public class ActionsSkidArrimage : ActionsF
         }
 
         /// <summary>
-        /// This override replaces the base answer with a query on the same cost entry. If the cost
-        /// entry changes, change it here too.
+        /// Answers with a query on the same cost entry. If the cost entry changes, change it here
+        /// too.
         /// </summary>
-        public override bool __BB_OBFUSCATOR_0()
+        public virtual bool __BB_OBFUSCATOR_0()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_24(DepensesEnergy.overvehicule.maintien);
         }
@@ -100,7 +100,7 @@ public class ActionsSkidArrimage : ActionsF
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_75(DepensesEnergy.overvehicule.maintien);
         }
 
-        public override bool __BB_OBFUSCATOR_6()
+        public virtual bool __BB_OBFUSCATOR_6()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_25(DepensesEnergy.overvehicule.maintien);
         }
@@ -117,17 +117,17 @@ public class ActionsSkidArrimage : ActionsF
             this.graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
         }
 
-        public override bool __BB_OBFUSCATOR_14()
+        public virtual bool __BB_OBFUSCATOR_14()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_118(DepensesEnergy.overvehicule.maintien);
         }
 
-        public override bool __BB_OBFUSCATOR_12()
+        public virtual bool __BB_OBFUSCATOR_12()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_54(DepensesEnergy.overvehicule.maintien);
         }
 
-        public override bool __BB_OBFUSCATOR_4()
+        public virtual bool __BB_OBFUSCATOR_4()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_43(DepensesEnergy.overvehicule.maintien);
         }
@@ -162,7 +162,7 @@ public class ActionsSkidArrimage : ActionsF
             this.graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
         }
 
-        public override bool __BB_OBFUSCATOR_5()
+        public virtual bool __BB_OBFUSCATOR_5()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_46(DepensesEnergy.overvehicule.maintien);
         }
@@ -184,7 +184,7 @@ public class ActionsSkidArrimage : ActionsF
             this.graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
         }
 
-        public override bool __BB_OBFUSCATOR_7()
+        public virtual bool __BB_OBFUSCATOR_7()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_134(DepensesEnergy.overvehicule.maintien);
         }
@@ -285,7 +285,7 @@ public class ActionsSkidArrimage : ActionsF
             this.graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
         }
 
-        public override bool __BB_OBFUSCATOR_10()
+        public virtual bool __BB_OBFUSCATOR_10()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_34(DepensesEnergy.overvehicule.maintien);
         }
@@ -349,7 +349,7 @@ public class ActionsSkidArrimage : ActionsF
             this.graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
         }
 
-        public override bool __BB_OBFUSCATOR_28()
+        public virtual bool __BB_OBFUSCATOR_28()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_25(DepensesEnergy.overvehicule.maintien);
         }
@@ -366,7 +366,7 @@ public class ActionsSkidArrimage : ActionsF
             this.graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
         }
 
-        public override bool __BB_OBFUSCATOR_1()
+        public virtual bool __BB_OBFUSCATOR_1()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_25(DepensesEnergy.overvehicule.maintien);
         }
@@ -438,12 +438,12 @@ public class ActionsSkidArrimage : ActionsF
             this.graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
         }
 
-        public override bool __BB_OBFUSCATOR_15()
+        public virtual bool __BB_OBFUSCATOR_15()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_21(DepensesEnergy.overvehicule.maintien);
         }
 
-        public override bool __BB_OBFUSCATOR_22()
+        public virtual bool __BB_OBFUSCATOR_22()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_34(DepensesEnergy.overvehicule.maintien);
         }
@@ -453,7 +453,7 @@ public class ActionsSkidArrimage : ActionsF
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_75(DepensesEnergy.overvehicule.maintien);
         }
 
-        public override bool __BB_OBFUSCATOR_24()
+        public virtual bool __BB_OBFUSCATOR_24()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_118(DepensesEnergy.overvehicule.maintien);
         }
@@ -464,7 +464,7 @@ public class ActionsSkidArrimage : ActionsF
             this.graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
         }
 
-        public override bool __BB_OBFUSCATOR_29()
+        public virtual bool __BB_OBFUSCATOR_29()
         {
             return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_77(DepensesEnergy.overvehicule.maintien);
         }

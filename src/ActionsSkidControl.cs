@@ -333,32 +333,32 @@ public class ActionsSkidControl : ActionsF
 	public virtual bool __BB_OBFUSCATOR_75() => Camps.lorrizo.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 
 	/// <summary>
-	/// The overrides below replace ActionsF queries; code holding an ActionsF reference to this
-	/// window gets these answers, each tied to the craft's upkeep cost.
+	/// The queries below answer through this type, each tied to the craft's upkeep cost; ActionsF's
+	/// hooks of the same names return nothing, so they are declared virtual here.
 	/// </summary>
-	public override bool __BB_OBFUSCATOR_0() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_118(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_0() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_118(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_2() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_142(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_2() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_142(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_4() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_43(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_4() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_43(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_5() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_134(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_5() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_134(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_8() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_24(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_8() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_24(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_9() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_113(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_9() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_113(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_13() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_63(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_13() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_63(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_14() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_43(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_14() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_43(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_19() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_71(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_19() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_71(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_22() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_25(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_22() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_25(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_27() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_46(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_27() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_46(DepensesEnergy.overvehicule.maintien);
 
-	public override bool __BB_OBFUSCATOR_28() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_34(DepensesEnergy.overvehicule.maintien);
+	public virtual bool __BB_OBFUSCATOR_28() => Camps.lorrizo.energyManager.__BB_OBFUSCATOR_34(DepensesEnergy.overvehicule.maintien);
 
 	/// <summary>
 	/// The check that asks the player's energy store whether there is enough energy to keep the

@@ -541,10 +541,10 @@ public class ActionsSkidCreation : ActionsF
 	}
     
     /// <summary>
-    /// Override returning the energy manager's answer for the upkeep cost. Like AskForEnergy, it
-    /// reads energy without spending any.
+    /// Returns the energy manager's answer for the upkeep cost. Like AskForEnergy, it reads energy
+    /// without spending any.
     /// </summary>
-    public override bool __BB_OBFUSCATOR_14()
+    public virtual bool __BB_OBFUSCATOR_14()
 	{
 		return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_54(DepensesEnergy.overvehicule.maintien);
 	}

@@ -59,7 +59,7 @@ public class ActionsSkidGarage : ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_7()
+    public virtual bool __BB_OBFUSCATOR_7()
     {
         return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_46(DepensesEnergy.overvehicule.maintien);
     }
@@ -86,12 +86,12 @@ public class ActionsSkidGarage : ActionsF
     /// Same call and same argument as AskForEnergy, so both return the same answer for a given
     /// energy state.
     /// </summary>
-    public override bool __BB_OBFUSCATOR_14()
+    public virtual bool __BB_OBFUSCATOR_14()
     {
         return Camps.lorrizo.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
 
-    public override bool __BB_OBFUSCATOR_15()
+    public virtual bool __BB_OBFUSCATOR_15()
     {
         return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_63(DepensesEnergy.overvehicule.maintien);
     }
@@ -142,17 +142,17 @@ public class ActionsSkidGarage : ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_26()
+    public virtual bool __BB_OBFUSCATOR_26()
     {
         return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_114(DepensesEnergy.overvehicule.maintien);
     }
 
-    public override bool __BB_OBFUSCATOR_29()
+    public virtual bool __BB_OBFUSCATOR_29()
     {
         return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_71(DepensesEnergy.overvehicule.maintien);
     }
 
-    public override bool __BB_OBFUSCATOR_30()
+    public virtual bool __BB_OBFUSCATOR_30()
     {
         return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_21(DepensesEnergy.overvehicule.maintien);
     }

@@ -374,7 +374,7 @@ public class ActionsCarthageKey : ActionsF
 		}
 	}
 
-	public override bool __BB_OBFUSCATOR_8()
+	public virtual bool __BB_OBFUSCATOR_8()
 	{
 		return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_142(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
@@ -440,7 +440,7 @@ public class ActionsCarthageKey : ActionsF
 		return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_63(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
 
-	public override bool __BB_OBFUSCATOR_22()
+	public virtual bool __BB_OBFUSCATOR_22()
 	{
 		return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_5(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
