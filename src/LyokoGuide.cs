@@ -297,7 +297,7 @@ public partial class LyokoGuide : LyokoElement
                     Debug.DrawLine((tileCenterPos + (mazeDirection * (tileDistance * 0.66f))), (tileCenterPos + (mazeDirection * (tileDistance * 0.66f))) + Vector3.down * 15, Color.magenta, 5);
                     Debug.Log("newMazeTarget" + nomTraduit + " pos: " + mazeTarget.transform.position + mazeDirection * tileDistance);
                     // The tween starts only when a new maze target could be set. On arrival it
-                    // calls onCenterMazeTileEndReached, which keeps the unit stepping tile by tile
+                    // calls EndMoveMazeTweenReplacer, which keeps the unit stepping tile by tile
                     // while the action stays the same.
                     if (SetmazeTarget(mazeTarget.transform.position + mazeDirection * tileDistance))
                     {
@@ -306,7 +306,7 @@ public partial class LyokoGuide : LyokoElement
                         // DOMove drives it to.
                         EnableRvoController(false);
                         transform.DOKill();
-                        transform.DOMove(mazeTarget.GetComponent<LyokoElement>().transform.position, 3, false).OnComplete(onCenterMazeTileEndReached).SetEase(Ease.Linear);
+                        transform.DOMove(mazeTarget.GetComponent<LyokoElement>().transform.position, 3, false).OnComplete(EndMoveMazeTweenReplacer).SetEase(Ease.Linear);
                     }
                 }
                 else
@@ -515,7 +515,7 @@ public partial class LyokoGuide : LyokoElement
     public void UpdateMiniCarte_Symbole()
     {
         // A hero under Xana control is drawn in purple before any camp or name rule is checked.
-        if (lgType == LgTypes.Hero && LyokoGuerrier.getByName(nom).controleXana)
+        if (lgType == LgTypes.LyokoGuerrier && LyokoGuerrier.getByName(nom).controleXana)
         {
             SetApparence("purple_1", "purple", "purple", "symbole_" + nom);
         }
@@ -587,7 +587,7 @@ public partial class LyokoGuide : LyokoElement
         // paralysis ends.
         if (paralysie)
         {
-            if (lgType == LgTypes.Hero && VarG.gardienFonction.is_in_sector() && VarG.gardienFonction.LGunderControl == LyokoGuerrier.getByName(nom))
+            if (lgType == LgTypes.LyokoGuerrier && VarG.gardienFonction.is_in_sector() && VarG.gardienFonction.LGunderControl == LyokoGuerrier.getByName(nom))
             {
                 if (PV > 87)
                 {
@@ -680,7 +680,7 @@ public partial class LyokoGuide : LyokoElement
             else
             {
                 polymorphBattleBG.cg.polymorpher(currentCombatScene);
-                polymorphBattleBG.polymorphisme();
+                polymorphBattleBG.UpdatePolymorphAttacks();
             }
         }
         UpdateMiniCarte_Symbole();
@@ -700,7 +700,7 @@ public partial class LyokoGuide : LyokoElement
         // Only heroes with a command card and fewer than 8 AP gain points. The total is clamped to
         // the range 0 to 8, so 6 plus 5 gives 8. The battle guide is still told about the full
         // amount.
-        if (lgType == LgTypes.Hero && hasComCarte() && AP < 8)
+        if (lgType == LgTypes.LyokoGuerrier && hasComCarte() && AP < 8)
         {
             AP = Mathf.Clamp(AP + a, 0, 8);
             ActionsComCarte.getByID(numero_Ca).AnimregainAP();
@@ -755,4 +755,81 @@ public partial class LyokoGuide : LyokoElement
     {
         latestPosition = transform.position;
     }
+
+    #region Forms the tree calls
+    public static LyokoGuide GetFromID(int a) { return getByID(a); }
+    public static LyokoGuide findByID(int a) { return getByID(a); }
+    public static LyokoGuide getByIDUniv(int a) { return getByID(a); }
+    public static LyokoGuide getFirstGTByLGID(int a) { return getByID(a); }
+    public static LyokoGuide __BB_OBFUSCATOR_76(int a) { return getByID(a); }
+
+    public Territoire GetTerritoireActuel() { return GetTerritoire(); }
+    public Territoire GetTerritoireCible() { return GetTerritoire(); }
+    public Territoire getSafeTerritoire() { return GetTerritoire(); }
+    public Territoire getSecteur() { return GetTerritoire(); }
+    public Territoire GetSecteur() { return GetTerritoire(); }
+    public Territoire getRegion() { return GetTerritoire(); }
+    public Territoire getTunnel() { return GetTerritoire(); }
+    public Territoire getObj() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_0() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_62() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_64() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_77() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_83() { return GetTerritoire(); }
+    private Tour getTour() { return Tour.getByID(id_UNIV_tourEntrable); }
+
+    public CombatScene getActiveBattle() { return getCurrentBattle(); }
+
+    public void __BB_OBFUSCATOR_6() { shutdown(); }
+    public void __BB_OBFUSCATOR_27(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    public void setObjectifAlternatif(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    private void setObjectifSecondaire(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    private void forceObjectif(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    private void resetObjectif(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
+    private void stopComTirs(bool getBackOriginalObjectif) { deleteObjectifAlternatif(getBackOriginalObjectif); }
+    public void __BB_OBFUSCATOR_34(bool direct) { descendre_vehicule(direct); }
+    private void destroy_Overvehicule(bool direct) { descendre_vehicule(direct); }
+    public void __BB_OBFUSCATOR_71() { monter_vehicule(); }
+    public void __BB_OBFUSCATOR_38() { StartRebootFreeze(); }
+    public void DropDiveToGround() { DropDive(); }
+    private void DestroyGuide(bool confirmForLyokoGuerrier) { devirtualiser(confirmForLyokoGuerrier); }
+    private void exiting_territory_end() { changerTerritoireEnd(); }
+    private void exitCarthageRoom_End() { transitionCarthageRoom_End(); }
+    private void stopHarcelementSecteur() { stopHarcelement(); }
+    private void stopHarcelementTour() { stopHarcelement(); }
+    private void stopHarcelementCoeur() { stopHarcelement(); }
+    private void stopMazeAction() { stopHarcelement(); }
+    private void deleteDecomptes() { stopHarcelement(); }
+    private void CharacterControllerBehaviour(bool onOff) { EnableRvoController(onOff); }
+    private void devirtualising_carPanique(bool onOff) { EnableRvoController(!onOff); }
+    private void debugCarthageTransition(params object[] rest) { debugLyokoGuide(rest); }
+    private void traceLyokoGuide(params object[] rest) { debugLyokoGuide(rest); }
+    private void setNumeroCAudio_3DAudio(string message) { debugLyokoGuide(message); }
+    private void setRvoVol(bool vol) { rvoController.vol = vol; }
+
+    /// <summary>
+    /// Sets flight on this guide and on the guides nested in it.
+    /// </summary>
+    private void setVolUnVolAll(bool vol)
+    {
+        rvoController.vol = vol;
+        foreach (LyokoGuide lg in nestedLG)
+        {
+            lg.rvoController.vol = vol;
+        }
+    }
+
+    /// <summary>
+    /// Sets the guide on the ground below pos (map or hover ground) and records its Carthage position.
+    /// </summary>
+    private void posRaycast(Vector3 pos, CarthagePos newPos)
+    {
+        RaycastHit hit;
+        if (Physics.Raycast(pos + Vector3.up * 15f, Vector3.down, out hit, 60f, LayerMask.GetMask("territoireVmap", "terrainSurvol")))
+        {
+            transform.position = hit.point;
+        }
+        carthagePos = newPos;
+    }
+    #endregion
 }

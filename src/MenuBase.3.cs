@@ -20,7 +20,83 @@ public enum MenuBaseModes
     othergames,
     inventory,
     audio,
-    insideOther
+    insideOther,
+    GameSelect,
+    GameSelectPauseOption,
+    aidesPourmiLesMonstres,
+    autoscall,
+    bravery,
+    campagne_options,
+    changelog,
+    config_audio,
+    config_controle,
+    config_earthAttacks,
+    config_generale_not_pause,
+    config_generale_resolution,
+    config_visual,
+    confirmation,
+    credit,
+    creditsComplets,
+    credits_conquerants_matrixPlay,
+    credits_conquerants_networkConnection,
+    dialogueSubtitles,
+    dialogueSubtitlesmini,
+    equipement,
+    firstLaunch,
+    grpEntrainement,
+    help,
+    hopperTest,
+    hoveringMenu,
+    in_pauseTab,
+    lyokoconquerors,
+    lyokovn,
+    lyokovnEditor,
+    main_exit_confirmation,
+    menuArret,
+    newGame,
+    o3dsMode,
+    optionsExperimental,
+    optionsExperimental2,
+    optionsExperimental3,
+    optionsKeyReminder,
+    optionsMAPPING,
+    optionsMainMenuCampagneCARTHAGE,
+    optionsMainMenuInput,
+    optionsMainMenuParametresAlternatifs,
+    optionsPauseMenuColor,
+    optionsPauseMenuExperimental,
+    optionsPauseMenuInside,
+    optionsPauseMenuInsideColor,
+    options_in_game,
+    options_in_game_audio,
+    options_in_game_controle,
+    options_informations,
+    othergames_balancing,
+    othergames_config,
+    othergames_config_balancing,
+    othergames_config_refiller,
+    othergames_config_reglages_gameplay,
+    othergames_editeurVN,
+    othergames_insideDW,
+    othergames_insideLA,
+    overZero,
+    partieperso_pause,
+    partieperso_settings,
+    pausemenu,
+    play,
+    quitMenu,
+    savePreviewLVl2,
+    settingsSound,
+    site_officiel,
+    startupState,
+    subtitleChooseSpeed,
+    watching,
+    xana1IntroduceFromGarage,
+    xanaAttacks,
+    xanaPowers,
+    xanafie,
+    xanafie_compendium,
+    xanafie_continue
 };
 
 public enum OtherGames
@@ -35,27 +111,20 @@ public enum OtherGames
     xneir,
     lyokoman,
     tvmaster,
-    action_korben_abductor
+    action_korben_abductor,
+    balancing,
+    dnaplanche,
+    doctorwho,
+    lyokoEvolution,
+    lyokowanderers,
+    plongeur,
+    robotframe,
+    settingsPersistance,
+    userFolder
 };
 
 public partial class MenuBase : MonoBehaviour
 {
-    public static bool isPAUSEMENU;
-    public static MenuBaseModes currentMenuMode;
-    public static OtherGames insideOtherType;
-
-    // GENERAL
-    public RawImage RAWimg;
-    public Image DescrBG;
-    public GameObject inventoryBG;
-    public CanvasGroup inventoryDESCR_BG;
-    public static MenuCredits graphCredits;
-    public Popup popup;
-    public Menu_AudioLayout audioLayout;
-    public static MenuInsideOtherGame graphInsideOG;
-    public static Sprite[] cercleMiniaturesGames_sp;
-    public static Sprite[] cercleOtherGames_sp;
-
     public void CheckEscapeInput()
     {
         // Back-key handling is skipped while this component or its object is disabled, so a hidden
@@ -68,8 +137,8 @@ public partial class MenuBase : MonoBehaviour
                 // On the main screen the key toggles the quit confirmation: a second press while
                 // it is shown dismisses it.
                 case MenuBaseModes.main: // quitter le jeu en sortant du menu principal
-                    if (this.popup.activated) { this.popup.Dismiss(); }
-                    else { this.popup.Appear(TypePopup.gameQuit_mainMenu_confirmation, false, string.Empty); }
+                    if (this.popup.activated) { this.popup.Disappear(); }
+                    else { this.popup.Appear(TypePopup.quitConfirm, false, string.Empty); }
                     break;
 
                 case MenuBaseModes.partieperso:
@@ -97,12 +166,12 @@ public partial class MenuBase : MonoBehaviour
                     if (currentMenuMode == MenuBaseModes.partieperso && !isMinimumAttack())
                     {
                         if (this.popup.activated) { this.popup.Disappear(); }
-                        else { this.popup.Show(TypePopup.earthAttackMin, true, string.Empty); }
+                        else { this.popup.Appear(TypePopup.earthAttackMin, true, string.Empty); }
                     }
                     else if (currentMenuMode == MenuBaseModes.options || currentMenuMode == MenuBaseModes.audio) // from audiolayout or options to game menu (pause)
                         { ChangeMenuMode(MenuBaseModes.config_generale); }
                     else if (currentMenuMode == MenuBaseModes.main || currentMenuMode == MenuBaseModes.campagne || currentMenuMode == MenuBaseModes.partieperso || currentMenuMode == MenuBaseModes.credits) // gestion configuration
-                        { OpenMenuMode(MenuBaseModes.mapping); }
+                        { initialisation(MenuBaseModes.mapping); }
                     else if (currentMenuMode == MenuBaseModes.config_generale) // main pause -> retour jeu
                         { ChangeMenuMode(MenuBaseModes.config_generale); }
                     else
@@ -122,28 +191,15 @@ public partial class MenuBase : MonoBehaviour
         }
     }
 
-    public static MenuBase Instance;
-
-    // ITEMS
-    public GameObject flagSelection;
-
-    public static int selectedInventoryItem;
-    private static GameObject previewItemContainer;
-    private RectTransform layoutRectTransform;
-    private CanvasGroup layoutCanvasGroup;
-    public List<ButtonLine> listeButtonLines;
-    public List<ButtonBloc> listeButtonBlocs;
-    public List<ButtonItem> listeButtonItems;
-
     public static void RefreshItemDescription()
     {
         // The count check keeps selectedInventoryItem a valid index; with no items, or an index
         // past the end, the description is cleared instead.
         if ((GameScene.Instance != null) && currentMenuMode == MenuBaseModes.inventory && InventoryManager.possessedItems.Count > selectedInventoryItem)
         {
-            HighlightItem(selectedInventoryItem); // on remet le scénario correspondant sur un active
+            SelectItem(selectedInventoryItem); // on remet le scénario correspondant sur un active
         }
-        else { UpdateDescription(string.Empty, false, true); }
+        else { updateDescription(string.Empty, false, true); }
     }
 
     /// <summary>
@@ -156,8 +212,6 @@ public partial class MenuBase : MonoBehaviour
         }
         return false;
     }
-
-    private List<GameObject> previewItemLoaded;
 
     /// <summary>
     /// Reconciles previewItemLoaded with InventoryManager.possessedItems in two passes; the first
@@ -235,12 +289,12 @@ public partial class MenuBase : MonoBehaviour
         // An id at or beyond the item count falls back to the empty default description.
         if (InventoryManager.possessedItems.Count > selectedInventoryItem)
         {
-            UpdateDescription(InventoryManager.possessedItems[selectedInventoryItem].nom, false, false);
+            updateDescription(InventoryManager.possessedItems[selectedInventoryItem].nom, false, false);
         }
         else
         {
             // on définit tout de suite une zone de description vide pour le message par défaut (défaut, sans item)
-            ShowDescription(string.Empty, true, false);
+            SetDescription(string.Empty, true, false);
         }
     }
 
@@ -340,9 +394,9 @@ public partial class MenuBase : MonoBehaviour
                     {
                         graphInsideOG.gameName.text = "Text";
                         graphInsideOG.gameDescription.text = MSG.getSentence("credits_createdBy");
-                        graphInsideOG.gameNews.SetContent("green", "tourSuperscan_noConnect_Carthage", false);
-                        graphInsideOG.gameSocial.SetLink("%", "Invalid state at ", true);
-                        graphInsideOG.gameTrailer.SetFormattedText("{0}\n{1} - {2:00}h{3:00} - {4:00}h{5:00}\n{6} - {7:00}h{8:00} - {9:00}h{10:00}", "creation monstre pour harceler, après ça normalement, y'a pas d'autres monstres qui devraient être créés pour harceler, sauf si territoires différents", false);
+                        graphInsideOG.gameNews.setTexte("green", "tourSuperscan_noConnect_Carthage", false);
+                        graphInsideOG.gameSocial.setTexte("%", "Invalid state at ", true);
+                        graphInsideOG.gameTrailer.setTexte("{0}\n{1} - {2:00}h{3:00} - {4:00}h{5:00}\n{6} - {7:00}h{8:00} - {9:00}h{10:00}", "creation monstre pour harceler, après ça normalement, y'a pas d'autres monstres qui devraient être créés pour harceler, sauf si territoires différents", false);
                         graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, " : ", true);
                         showImage("_Value4", cercleOtherGames_sp);
                     }
@@ -350,29 +404,29 @@ public partial class MenuBase : MonoBehaviour
                     {
                         graphInsideOG.gameName.text = ": ";
                         graphInsideOG.gameDescription.text = MSG.getDescription("_OffsetX");
-                        graphInsideOG.gameNews.SetLink("kankrelat", "_MainTex2", false);
-                        graphInsideOG.gameSocial.SetTitle(" ", "Caught exception while deserializing data.\n", true);
-                        graphInsideOG.gameTrailer.SetLink("_2dxFX_WaterTXT", "Scrollbar", false);
+                        graphInsideOG.gameNews.setTexte("kankrelat", "_MainTex2", false);
+                        graphInsideOG.gameSocial.setTexte(" ", "Caught exception while deserializing data.\n", true);
+                        graphInsideOG.gameTrailer.setTexte("_2dxFX_WaterTXT", "Scrollbar", false);
                         graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "_Value2", false);
-                        showOtherGameImage("_InvertLum", cercleOtherGames_sp);
+                        showImage("_InvertLum", cercleOtherGames_sp);
                     }
                     else if (insideOtherType == OtherGames.lyokovnPatcher)
                     {
                         graphInsideOG.gameName.text = "Autres/LegendBlocPrefab";
                         graphInsideOG.gameDescription.text = MSG.getSubtitle("_OffsetX");
-                        graphInsideOG.gameNews.SetPath("/help_", "shortcut8", false);
-                        graphInsideOG.gameSocial.SetContent("CRDManager_TargetSeaV ", ">mission>transition", false);
-                        graphInsideOG.gameTrailer.SetVideo("trailer_xTower", "lance/02_intro/Main/XLSmusik", true);
+                        graphInsideOG.gameNews.setTexte("/help_", "shortcut8", false);
+                        graphInsideOG.gameSocial.setTexte("CRDManager_TargetSeaV ", ">mission>transition", false);
+                        graphInsideOG.gameTrailer.setTexte("trailer_xTower", "lance/02_intro/Main/XLSmusik", true);
                         graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "Do not link a path to itself! The Universe would crumble and it would be your fault!! If you want to loop a path, just toggle the loop option...", false);
-                        showOtherGameImage("MazeEntry", cercleOtherGames_sp);
+                        showImage("MazeEntry", cercleOtherGames_sp);
                     }
                     else if (insideOtherType == OtherGames.lyokoconquerors)
                     {
                         graphInsideOG.gameName.text = "Closing";
                         graphInsideOG.gameDescription.text = MSG.getSubtitle("http://en.codelyoko.fr/partenaires/lyokovn.cl");
-                        graphInsideOG.gameNews.SetColoredText("<color=#B93E41FF>", "obj_ElevatorPos0", false);
-                        graphInsideOG.gameSocial.SetNote("vehiculesTousPris", "VolumeBlending", true);
-                        graphInsideOG.gameTrailer.SetTitle("Switch to Normal", "No NavGraph of type '", false);
+                        graphInsideOG.gameNews.setTexte("<color=#B93E41FF>", "obj_ElevatorPos0", false);
+                        graphInsideOG.gameSocial.setTexte("vehiculesTousPris", "VolumeBlending", true);
+                        graphInsideOG.gameTrailer.setTexte("Switch to Normal", "No NavGraph of type '", false);
                         graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "Stick1_Y", true);
                         showImage("_FOG_NOISE_OFF", cercleOtherGames_sp);
                     }
@@ -414,12 +468,12 @@ public partial class MenuBase : MonoBehaviour
         // réinitialisation des lignes (affichées ou pas) selon le menu
         if (Instance.audioLayout.buttonLine50 != null)
         {
-            Instance.audioLayout.buttonLine50.Refresh();
+            Instance.audioLayout.buttonLine50.initialiser();
         }
 
         foreach (ButtonLine a in Instance.listeButtonLines)
         {
-            a.Refresh();
+            a.initialiser();
         }
 
         // init buttonsblocs. + idb (nombre de btn actifs)

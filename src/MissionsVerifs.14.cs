@@ -412,16 +412,8 @@ public partial class MissionsVerifs
 				// each time the branch is reached with that result.
 				if (MissionsVerifs.cA == 0 && !Tour.getByID(29).IsActivatedBy("xana"))
 				{
-					LyokoGuerrierUtilities.dna_setStateMultiple(DnaModes.confusion, new LyokoGuerrier[]
-					{
-						VarG.ulrich,
-						VarG.aelita
-					});
-					LyokoGuerrierUtilities.dna_setStateMultiple(DnaModes.melange, new LyokoGuerrier[]
-					{
-						VarG.odd,
-						VarG.yumi
-					});
+					LyokoGuerrierUtilities.dna_setStateMultiple(DnaModes.confusion, VarG.ulrich, VarG.aelita);
+					LyokoGuerrierUtilities.dna_setStateMultiple(DnaModes.melange, VarG.odd, VarG.yumi);
 					MissionsVerifs.verif = true;
 				}
 			}
@@ -452,7 +444,7 @@ public partial class MissionsVerifs
 					{
 						while (enumerator4.MoveNext())
 						{
-							if (enumerator4.Current.dna_getState() != DnaModes.normal)
+							if (enumerator4.Current.dna_getState() != DnaModes.nothing)
 							{
 								num++;
 							}
@@ -473,7 +465,7 @@ public partial class MissionsVerifs
 				{
 					while (enumerator5.MoveNext())
 					{
-						if (enumerator5.Current.dna_getState() != DnaModes.normal)
+						if (enumerator5.Current.dna_getState() != DnaModes.nothing)
 						{
 							num2++;
 						}
@@ -592,7 +584,7 @@ public partial class MissionsVerifs
 				{
 					MissionGestion.ConditionISWaitClic();
 				}
-				else if (MissionsVerifs.cA == 2 && VarG.aelita.dna_getState() == DnaModes.normal)
+				else if (MissionsVerifs.cA == 2 && VarG.aelita.dna_getState() == DnaModes.nothing)
 				{
 					MissionsVerifs.verif = true;
 				}
@@ -851,10 +843,5 @@ public partial class MissionsVerifs
 	private static bool isAgrandit(int numF)
 	{
 		return false;
-	}
-
-	private static bool isFenetreActive(int numF)
-	{
-		return true;
 	}
 }

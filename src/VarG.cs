@@ -8,8 +8,8 @@ using Pathfinding.Serialization.JsonFx;
 public partial class VarG : MonoBehaviour{
 	public static VarG instance;
 	public static string savePath;
-	public static string screenshotPath;
-	public static string xmlPath;
+	public static string screenshotPath = Application.persistentDataPath;
+	public static string xmlPath = Application.persistentDataPath;
 	public static List<bool> lockedFileStatus;
 	public static GardienFonctions gardienFonction;
 	public static MeduseFonctions meduseFonction;
@@ -22,6 +22,11 @@ public partial class VarG : MonoBehaviour{
 	public static Territoire montagne, desert, foret, banquise, carthage;
 	public static Territoire reseau;
 	public static Territoire replika_montagne,replika_desert,replika_foret,replika_banquise,replika_carthage;
+	public static int gameLevel;
+
+	void Awake() {
+		instance = this;
+	}
 
     /// <summary>
     /// Builds the virtual worlds before the sectors, because every sector initialiser below takes
