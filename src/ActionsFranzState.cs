@@ -182,7 +182,7 @@ public class ActionsFranzState : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_57()
 	{
-		if (IsOpen(vide: false))
+		if (IsOpen(false))
 		{
 			if (!VarG.franz.isVirt() || graph.hpBar.fillAmount <= 1856f)
 			{
@@ -255,7 +255,7 @@ public class ActionsFranzState : ActionsF
 	/// </summary>
 	public override void updateTimers()
 	{
-		if (IsOpen(vide: false))
+		if (IsOpen(false))
 		{
 			// Leaving virtualization or reaching an empty gauge both end in the same disappearing
 			// animation. fillAmount never goes below 0 here, so the <= 0 test also covers a gauge
@@ -324,7 +324,7 @@ public class ActionsFranzState : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_72()
 	{
-		if (IsOpen(vide: false))
+		if (IsOpen(false))
 		{
 			if (!VarG.franz.__BB_OBFUSCATOR_100() || graph.hpBar.fillAmount <= 1052f)
 			{
@@ -552,7 +552,7 @@ public class ActionsFranzState : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_49()
 	{
-		if (IsOpen(vide: false))
+		if (IsOpen(false))
 		{
 			if (!VarG.franz.isVirt() || graph.hpBar.fillAmount <= 55f)
 			{
@@ -732,7 +732,7 @@ public class ActionsFranzState : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_59()
 	{
-		if (IsOpen(vide: false))
+		if (IsOpen(false))
 		{
 			if (!VarG.franz.__BB_OBFUSCATOR_100() || graph.hpBar.fillAmount <= 457f)
 			{
@@ -766,7 +766,7 @@ public class ActionsFranzState : ActionsF
 
 	public override void __BB_OBFUSCATOR_2()
 	{
-		if (IsOpen(vide: false))
+		if (IsOpen(false))
 		{
 			if (!VarG.franz.isVirt() || graph.hpBar.fillAmount <= 107f)
 			{
@@ -862,7 +862,7 @@ public class ActionsFranzState : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_31()
 	{
-		if (IsOpen(vide: false))
+		if (IsOpen(false))
 		{
 			if (!VarG.franz.__BB_OBFUSCATOR_100() || graph.hpBar.fillAmount <= 178f)
 			{

@@ -657,6 +657,28 @@ public class ActionsHorloge : ActionsF
         return timeTillAlarm;
     }
 
+    // Called by the wait filter under other names; each gives the span till the alarm as
+    // GetSpanTime_TillNextAlarm does (zero or less once the alarm is reached). The obfuscated ones
+    // hide the window hooks of the same names for calls made through this class.
+    public System.TimeSpan GetTimeLeft() { return GetSpanTime_TillNextAlarm(); }
+    public System.TimeSpan GetTimeToGo() { return GetSpanTime_TillNextAlarm(); }
+    public System.TimeSpan GetTimeZeroLeft() { return GetSpanTime_TillNextAlarm(); }
+    public System.TimeSpan GetRemainingTimeSpanBeforeAlarm() { return GetSpanTime_TillNextAlarm(); }
+    public System.TimeSpan GetElapsedTimeSinceAlarm() { return GetSpanTime_TillNextAlarm(); }
+    public new System.TimeSpan __BB_OBFUSCATOR_9() { return GetSpanTime_TillNextAlarm(); }
+    public new System.TimeSpan __BB_OBFUSCATOR_23() { return GetSpanTime_TillNextAlarm(); }
+    public new System.TimeSpan __BB_OBFUSCATOR_26() { return GetSpanTime_TillNextAlarm(); }
+    public System.TimeSpan __BB_OBFUSCATOR_36() { return GetSpanTime_TillNextAlarm(); }
+
+    /// <summary>
+    /// Span from the current fictional time to the next full hour.
+    /// </summary>
+    public System.TimeSpan GetTimeUntilNextHour()
+    {
+        System.DateTime nextHour = VarG.fictionalTime.Date.AddHours(VarG.fictionalTime.Hour + 1);
+        return nextHour - VarG.fictionalTime;
+    }
+
     /// <summary>
     /// Opens the wait screen only when the real-world stage accepts the request. If
     /// AskToWaitRealTime returns false, nothing is shown.

@@ -162,4 +162,49 @@ public class ActionsJournalVideoFranz : ActionsF {
 		// currentVideo must be at least two characters long or Substring throws.
 		callVideo(currentVideo.Substring(0, currentVideo.Length-2) + "_p2" + currentVideo.Substring(currentVideo.Length-2, 2), true);
 	}
+
+    // The view's buttons. Play and pause work as the confirm button does: pausing stops the video
+    // back at its base position, playing starts it from there.
+    public void playPause() { clicConfirmButton(); }
+    public void playVideo()
+    {
+        if (!videoPlaying)
+        {
+            clicConfirmButton();
+        }
+    }
+    public void pauseVideo()
+    {
+        if (videoPlaying)
+        {
+            cancelVideo();
+        }
+    }
+    public void pauseVideoDebut() { cancelVideo(); }
+    public void redemarreVideo()
+    {
+        cancelVideo();
+        clicConfirmButton();
+    }
+    /// <summary>
+    /// Back to the base position; a playing video starts again from there.
+    /// </summary>
+    public void fastBackward()
+    {
+        if (videoPlaying)
+        {
+            redemarreVideo();
+        }
+        else
+        {
+            cancelVideo();
+        }
+    }
+    public void muteVideo() { playVoice.audioSource.mute = true; }
+    public void restoreAudio() { playVoice.audioSource.mute = false; }
+    public void suiteFTButton() { callNextPart(); }
+    /// <summary>
+    /// Leaves the video for the journal it was opened from.
+    /// </summary>
+    public void ongletPrecedent() { fermer(); }
 }

@@ -408,4 +408,45 @@ public class ActionsJournalVideoLorrizo : ActionsF
             GameScene.afterJournalCloses();
         }
     }
+    // The view's buttons: ask before quitting, hide the 3D video, show the current step again, save
+    // the sound settings.
+    public void afficheFenetreQuit()
+    {
+        graph.panelQuit.gameObject.SetActive(true);
+    }
+
+    public void hideVideo()
+    {
+        graph.rawImage.SetActive(false);
+        graph.lorrizo3D.gameObject.SetActive(false);
+    }
+
+    public void redemarreVideo()
+    {
+        callSuite();
+    }
+
+    public void sauvePercentModifSon(bool onOff)
+    {
+        XMLHandler.sauvegarderPreferences();
+    }
+
+    // Cues of the view and of the 3D model's animations; nothing in the tree tells what they change,
+    // so, as the window hooks these animations also call, they do nothing.
+    public void lorrizoStartTalk(bool onOff) { ;}
+    public void lorrizoStopTalk(bool onOff) { ;}
+    public void lorrizoAffirmatifHoch(bool onOff) { ;}
+    public void lorrizoResizeAnimNormal(bool onOff) { ;}
+    public void lorrizoResizeAnimReduce(bool onOff) { ;}
+    public void djeelingSaxoPlay(bool onOff) { ;}
+    public void djeelingSaxoPop(bool onOff) { ;}
+    public void __BB_OBFUSCATOR_43(bool onOff) { ;}
+    public void __BB_OBFUSCATOR_68(bool onOff) { ;}
+    public void __BB_OBFUSCATOR_69(bool onOff) { ;}
+    public void __BB_OBFUSCATOR_71(bool onOff) { ;}
+
+    // Called elsewhere under other names: the terminal starts a tutorial as executerTuto does, the
+    // missions add a condition as affCondition does.
+    public void __BB_OBFUSCATOR_47(string pfintutoStr) { executerTuto(pfintutoStr); }
+    public void __BB_OBFUSCATOR_50(string a, string b, string c) { affCondition(a, b, c); }
 }

@@ -174,4 +174,31 @@ public class ActionsLecteurCD : ActionsF
         graph.cdOnde.SetActive(false);
         graph.cdText.text = ".............................................................. DESACTIVATING PROGRAM...............................................................\n" + graph.cdText.text;
     }
+
+    // Called elsewhere under other names; each selects the program as switchprogramme does.
+    public void toggleProgramme(ProgramsTypes pt) { switchprogramme(pt); }
+    public void selectProgramme(ProgramsTypes pt) { switchprogramme(pt); }
+    public void injectionProgram(ProgramsTypes pt) { switchprogramme(pt); }
+    public void stopProgramme(ProgramsTypes pt) { switchprogramme(pt); }
+    public void retourProgramme(ProgramsTypes pt) { switchprogramme(pt); }
+    public void buttonPushed(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendADECODER(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendB2Y(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendCD(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendCLEF(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendDEVIRT(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendMOVE(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendRAZ(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendSCAN(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendSECTOR(ProgramsTypes pt) { switchprogramme(pt); }
+    public void sendUOFA(ProgramsTypes pt) { switchprogramme(pt); }
+    public void __BB_OBFUSCATOR_21(ProgramsTypes pt) { switchprogramme(pt); }
+    public void __BB_OBFUSCATOR_53(ProgramsTypes pt) { switchprogramme(pt); }
+    public void __BB_OBFUSCATOR_81(ProgramsTypes pt) { switchprogramme(pt); }
+    public void __BB_OBFUSCATOR_85(ProgramsTypes pt) { switchprogramme(pt); }
+    public void __BB_OBFUSCATOR_88(ProgramsTypes pt) { switchprogramme(pt); }
+
+    // Called by the firewall under other names, where its own close deactivates the drive.
+    public void writeAll() { desactivation(); }
+    public void OpenAcessAgenda() { desactivation(); }
 }

@@ -1270,4 +1270,29 @@ public class ActionsPictureViewer : ActionsF
 		
 		liste.Add(this);
 	}
+	
+	/// <summary>
+	/// Closes every open viewer, whatever it shows.
+	/// </summary>
+	public static void closeAllPictures()
+	{
+		foreach (ActionsPictureViewer a in liste)
+		{
+			if (a.IsOpen(false))
+			{
+				a.fermer();
+			}
+		}
+	}
+	
+	// Called by the Lorrizo files window under other names; each closes that window's pictures as
+	// CloseLorrizosPictures does.
+	public static void closeViewer() { CloseLorrizosPictures(); }
+	public static void fenetreCloseF() { CloseLorrizosPictures(); }
+	
+	// Called by Franz's journal under other names; each closes the journal's pictures as
+	// CloseHoppersPictures does. The first hides the window hook of the same name for calls made
+	// through this class.
+	public static new void __BB_OBFUSCATOR_13() { CloseHoppersPictures(); }
+	public static void __BB_OBFUSCATOR_50() { CloseHoppersPictures(); }
 }

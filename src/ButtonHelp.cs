@@ -30,6 +30,17 @@ public class ButtonHelp : MonoBehaviour {
 		}
 	}
 	
+	// Called by the help window under other names; each sets up the buttons as initialisation does.
+	public static void __BB_OBFUSCATOR_2(){ initialisation(); }
+	public static void __BB_OBFUSCATOR_4(){ initialisation(); }
+	public static void __BB_OBFUSCATOR_16(){ initialisation(); }
+	public static void __BB_OBFUSCATOR_26(){ initialisation(); }
+	public static void __BB_OBFUSCATOR_28(){ initialisation(); }
+	public static void __BB_OBFUSCATOR_30(){ initialisation(); }
+	public static void __BB_OBFUSCATOR_44(){ initialisation(); }
+	public static void __BB_OBFUSCATOR_54(){ initialisation(); }
+	public static void __BB_OBFUSCATOR_55(){ initialisation(); }
+	
 	/// <summary>
 	/// A name matching no case leaves lien and the label text unchanged.
 	/// </summary>

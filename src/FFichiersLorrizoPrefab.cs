@@ -54,4 +54,12 @@ public class FFichiersLorrizoPrefab : FContentPrefab
             if (indexAppear >= listeFilesButtons.Count) { CancelInvoke("AppearFile"); }
         }
     }
+
+    // Called by the window under other names: showing the files again runs displayFiles, hiding
+    // them stops the appearing sequence, the close button closes as the content's close button does.
+    public void revenir() { displayFiles(); }
+    public void shareFiles() { displayFiles(); }
+    public void refreshFiles() { displayFiles(); }
+    public void hideFiles() { CancelInvoke("AppearFile"); }
+    public void closeButton() { bhd_btn02(); }
 }

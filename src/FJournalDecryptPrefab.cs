@@ -111,4 +111,27 @@ public class FJournalDecryptPrefab : FContentPrefab
 			item.Play ("decryptCase_Init");
 		}
 	}
+
+	// Called by the decryption window under other names; each shows the tiles as appearCall does,
+	// or gives the tiles' appearance as startAppear does (for StopCoroutine).
+	public void __BB_OBFUSCATOR_3() { appearCall(); }
+	public void __BB_OBFUSCATOR_8() { appearCall(); }
+	public void __BB_OBFUSCATOR_14() { appearCall(); }
+	public void __BB_OBFUSCATOR_27() { appearCall(); }
+	public void __BB_OBFUSCATOR_57() { appearCall(); }
+	public void __BB_OBFUSCATOR_72() { appearCall(); }
+	public void __BB_OBFUSCATOR_83() { appearCall(); }
+	public void __BB_OBFUSCATOR_118() { appearCall(); }
+	public IEnumerator __BB_OBFUSCATOR_9() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_20() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_32() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_38() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_41() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_59() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_61() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_88() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_92() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_101() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_113() { return startAppear(); }
+	public IEnumerator __BB_OBFUSCATOR_116() { return startAppear(); }
 }

@@ -112,4 +112,20 @@ public class FPictureViewerPrefab : FContentPrefab
 			}
 		}
 	}
+
+	// Called elsewhere under other names; each records the picture to show as setFile does, or
+	// starts its loading as loadFile does.
+	public void __BB_OBFUSCATOR_0(Sprite[] spritesheet, string spriteFileName) { setFile(spritesheet, spriteFileName); }
+	public void __BB_OBFUSCATOR_2(Sprite[] spritesheet, string spriteFileName) { setFile(spritesheet, spriteFileName); }
+	public void __BB_OBFUSCATOR_13(Sprite[] spritesheet, string spriteFileName) { setFile(spritesheet, spriteFileName); }
+	public void __BB_OBFUSCATOR_14(Sprite[] spritesheet, string spriteFileName) { setFile(spritesheet, spriteFileName); }
+	public void __BB_OBFUSCATOR_16(Sprite[] spritesheet, string spriteFileName) { setFile(spritesheet, spriteFileName); }
+	public void __BB_OBFUSCATOR_41(Sprite[] spritesheet, string spriteFileName) { setFile(spritesheet, spriteFileName); }
+	public void __BB_OBFUSCATOR_6(string photoHopperID) { setFile(photoHopperID); }
+	public void __BB_OBFUSCATOR_15(string photoHopperID) { setFile(photoHopperID); }
+	public void __BB_OBFUSCATOR_21(string photoHopperID) { setFile(photoHopperID); }
+	public void __BB_OBFUSCATOR_31(string photoHopperID) { setFile(photoHopperID); }
+	public void __BB_OBFUSCATOR_40() { loadFile(); }
+	public void __BB_OBFUSCATOR_44() { loadFile(); }
+	public void __BB_OBFUSCATOR_49() { loadFile(); }
 }
