@@ -767,6 +767,7 @@ public partial class LyokoGuide : LyokoElement
     public Territoire GetTerritoireCible() { return GetTerritoire(); }
     public Territoire getSafeTerritoire() { return GetTerritoire(); }
     public Territoire getSecteur() { return GetTerritoire(); }
+    public Territoire GetSecteur() { return GetTerritoire(); }
     public Territoire getRegion() { return GetTerritoire(); }
     public Territoire getTunnel() { return GetTerritoire(); }
     public Territoire getObj() { return GetTerritoire(); }
@@ -778,10 +779,6 @@ public partial class LyokoGuide : LyokoElement
     private Tour getTour() { return Tour.getByID(id_UNIV_tourEntrable); }
 
     public CombatScene getActiveBattle() { return getCurrentBattle(); }
-    /// <summary>
-    /// The super-speed gauge under the name the battle scene writes it.
-    /// </summary>
-    public float superVitesse { get { return superVitesseJauge; } set { set_superVitesse(value); } }
 
     public void __BB_OBFUSCATOR_6() { shutdown(); }
     public void __BB_OBFUSCATOR_27(LyokoElement a, bool alternatif) { setObjectif(a, alternatif); }
