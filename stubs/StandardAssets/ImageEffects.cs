@@ -23,6 +23,8 @@ namespace UnityStandardAssets.ImageEffects {
 	public class CameraMotionBlur : MonoBehaviour {
 		public enum MotionBlurFilter {
 			CameraMotion = 0,
+			CameraMotion_mod2 = 1,
+			Reconstruction = 2,
 			ReconstructionDX11 = 3,
 			ReconstructionDisc = 4,
 		}
