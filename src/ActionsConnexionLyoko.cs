@@ -214,4 +214,9 @@ public class ActionsConnexionLyoko : ActionsF
         MSG.affMultiple(MSG.getWord("connexionLyoko") + " " + MSG.getWord("terminer"), MSGcolor.blue);
         RealWorldStage.instance.holoManager.ActiverHolomap(true);
     }
+
+    // Forms ActionsReboot calls: each drops or restores the connection as connexionFromReboot does.
+    public void __BB_OBFUSCATOR_71(bool onOFF = false) { connexionFromReboot(onOFF); }
+    public void __BB_OBFUSCATOR_80(bool onOFF = false) { connexionFromReboot(onOFF); }
+    public void __BB_OBFUSCATOR_88(bool onOFF = false) { connexionFromReboot(onOFF); }
 }

@@ -35,8 +35,8 @@ public class ActionsMatAelita : ActionsF {
 		
 		if (!VarG.aelita.isVirt () 
 			|| VarG.aelita.dna_getState () == DnaModes.fusion 
-			|| (VarG.aelita.onTour () && !VarG.aelita.getVirtuGuide ().inTour) 
-			|| (VarG.aelita.onTour () && (VarG.aelita.getVirtuGuide ()._currentVehicule != null) && !VarG.aelita.getVirtuGuide ()._currentVehicule.inTour))
+			|| (VarG.aelita.isVirt () && !VarG.aelita.GetGuide ().inTour) 
+			|| (VarG.aelita.isVirt () && (VarG.aelita.GetGuide ()._currentVehicule != null) && !VarG.aelita.GetGuide ()._currentVehicule.inTour))
 		{
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -58,7 +58,7 @@ public class ActionsMatAelita : ActionsF {
             }
 			else
 			{
-				if (!VarG.aelita.getTourGuide ().upTour)
+				if (!VarG.aelita.GetGuide ().upTour)
 				{
                     graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -107,7 +107,7 @@ public class ActionsMatAelita : ActionsF {
 		
 		if (!VarG.aelita.isVirt() 
 			|| VarG.aelita.dna_getMode() == DnaModes.nothing 
-			|| (VarG.aelita.onTour () && !VarG.aelita.getVirtuGuide ().inTour) 
+			|| (VarG.aelita.isVirt () && !VarG.aelita.GetGuide ().inTour) 
 			|| (VarG.aelita.isVirt () && (VarG.aelita.GetGuide()._currentVehicule != null) && !VarG.aelita.GetGuide()._currentVehicule.inTour))
 		{
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -117,7 +117,7 @@ public class ActionsMatAelita : ActionsF {
         }
 		else
 		{
-			Tour t = Tour.getByID (VarG.aelita.getTourGuide().id_UNIV_tourEntrable);
+			Tour t = Tour.getByID (VarG.aelita.GetGuide().id_UNIV_tourEntrable);
 			//Vérifier si la tour est détectée
             if (!t.passage)
             {
@@ -153,7 +153,7 @@ public class ActionsMatAelita : ActionsF {
                     graph.IconResult.sprite = GameScene.bigIconGreenPlus; audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
 
                     ActionsF.transition.commencer_devirt();
-                    VarG.aelita.setDevirtState(true, true, false, true);
+                    VarG.aelita.setInDevirt(true, true, false, true);
 				}
 			}
 		}
@@ -169,7 +169,7 @@ public class ActionsMatAelita : ActionsF {
 		//Vérifier si aelita devirtualisé, si c'ets le cas avec man ou type ça passe, sinon ça marche plus
 		
 		
-		if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState () == DnaModes.exchange || (VarG.aelita.onTour () && !VarG.aelita.getVirtuGuide ().inTour) || (VarG.aelita.isVirt () && (VarG.aelita.getVirtuGuide()._currentVehicule != null) && !VarG.aelita.getTourGuide()._currentVehicule.inTour))
+		if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState () == DnaModes.exchange || (VarG.aelita.isVirt () && !VarG.aelita.GetGuide ().inTour) || (VarG.aelita.isVirt () && (VarG.aelita.GetGuide()._currentVehicule != null) && !VarG.aelita.GetGuide()._currentVehicule.inTour))
 		{
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -178,7 +178,7 @@ public class ActionsMatAelita : ActionsF {
         }
 		else
 		{
-			Tour t = Tour.findByID (VarG.aelita.getTourGuide().id_UNIV_tourEntrable);
+			Tour t = Tour.findByID (VarG.aelita.GetGuide().id_UNIV_tourEntrable);
 
 			//Vérifier si la tour est détectée
 			if (!t.passage)
@@ -294,7 +294,7 @@ public class ActionsMatAelita : ActionsF {
                 renvoieVrai = true;
             }
         }
-        TowerInterior3D.animation_participation_decalageAnomalie(renvoieVrai);
+        TowerInterior3D.action_codeTerre(renvoieVrai);
     }
 
     public virtual void action_utilisationProg_RESHASHNULL()
@@ -353,7 +353,7 @@ public class ActionsMatAelita : ActionsF {
                 renvoieVrai = false;
             }
         }
-        TowerInterior3D.animation_participation_decalageAnomalie(renvoieVrai);
+        TowerInterior3D.action_codeTerre(renvoieVrai);
     }
 
     public void action_utilisationProg_AlwaysOn()
@@ -713,7 +713,7 @@ public class ActionsMatAelita : ActionsF {
 
 		//Vérifier si aelita devirtualisé, si c'ets le cas avec man ou type ça passe, sinon ça marche plus
 		
-        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getMode () == DnaModes.exchange || (VarG.aelita.onTour () && !VarG.aelita.getTourGuide ().inTour) || (VarG.aelita.isVirt () && (VarG.aelita.getVirtuGuide ()._currentVehicule != null) && !VarG.aelita.GetGuide ()._currentVehicule.inTour))
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getMode () == DnaModes.exchange || (VarG.aelita.isVirt () && !VarG.aelita.GetGuide ().inTour) || (VarG.aelita.isVirt () && (VarG.aelita.GetGuide ()._currentVehicule != null) && !VarG.aelita.GetGuide ()._currentVehicule.inTour))
 		{
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -721,7 +721,7 @@ public class ActionsMatAelita : ActionsF {
         }
 		else
 		{
-			Tour t = Tour.findByID (VarG.aelita.getTourGuide ().id_UNIV_tourEntrable);
+			Tour t = Tour.findByID (VarG.aelita.GetGuide ().id_UNIV_tourEntrable);
 			//Vérifier si la tour est détectée
             if (!t.passage)
             {
@@ -732,7 +732,7 @@ public class ActionsMatAelita : ActionsF {
             }
 			else
 			{
-				if (!VarG.aelita.getVirtuGuide ().upTour)
+				if (!VarG.aelita.GetGuide ().upTour)
 				{
                     graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -757,7 +757,7 @@ public class ActionsMatAelita : ActionsF {
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
 
                     ActionsF.transition.commencer_devirt();
-                    VarG.aelita.setDevirtState(true, false, false, false);
+                    VarG.aelita.setInDevirt(true, false, false, false);
 				}
 			}
 		}
@@ -775,7 +775,7 @@ public class ActionsMatAelita : ActionsF {
 
 		//Vérifier si aelita devirtualisé, si c'ets le cas avec man ou type ça passe, sinon ça marche plus
 		
-        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getMode() == DnaModes.fusion || (VarG.aelita.isVirt () && !VarG.aelita.GetGuide ().inTour) || (VarG.aelita.onTour () && (VarG.aelita.getVirtuGuide()._currentVehicule != null) && !VarG.aelita.getTourGuide()._currentVehicule.inTour))
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getMode() == DnaModes.fusion || (VarG.aelita.isVirt () && !VarG.aelita.GetGuide ().inTour) || (VarG.aelita.isVirt () && (VarG.aelita.GetGuide()._currentVehicule != null) && !VarG.aelita.GetGuide()._currentVehicule.inTour))
 		{
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -920,7 +920,7 @@ public class ActionsMatAelita : ActionsF {
     {
         terminerCheckMission = true;
 
-        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.exchange || (VarG.aelita.onTour() && !VarG.aelita.getTourGuide().inTour) || (VarG.aelita.isVirt() && (VarG.aelita.GetGuide()._currentVehicule != null) && !VarG.aelita.getTourGuide()._currentVehicule.inTour))
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.exchange || (VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour) || (VarG.aelita.isVirt() && (VarG.aelita.GetGuide()._currentVehicule != null) && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -930,7 +930,7 @@ public class ActionsMatAelita : ActionsF {
         else
         {
 
-            Tour t = Tour.getByIdentifiant(VarG.aelita.getTourGuide().id_UNIV_tourEntrable);
+            Tour t = Tour.getByIdentifiant(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
 
             //Vérifier si la tour est détectée
             if (!t.passage)
@@ -942,7 +942,7 @@ public class ActionsMatAelita : ActionsF {
             }
             else
             {
-                if (!VarG.aelita.getTourGuide().upTour)
+                if (!VarG.aelita.GetGuide().upTour)
                 {
                     graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -967,7 +967,7 @@ public class ActionsMatAelita : ActionsF {
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
 
                     ActionsF.transition.commencer_devirt();
-                    VarG.aelita.setDevirtState(false, true, true, true);
+                    VarG.aelita.setInDevirt(false, true, true, true);
                 }
             }
         }
@@ -981,7 +981,7 @@ public class ActionsMatAelita : ActionsF {
     {
         terminerCheckMission = true;
 
-        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.bugLyoko || (VarG.aelita.onTour() && !VarG.aelita.getTourGuide().inTour) || (VarG.aelita.isVirt() && (VarG.aelita.GetGuide()._currentVehicule != null) && !VarG.aelita.getVirtuGuide()._currentVehicule.inTour))
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.bugLyoko || (VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour) || (VarG.aelita.isVirt() && (VarG.aelita.GetGuide()._currentVehicule != null) && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -989,7 +989,7 @@ public class ActionsMatAelita : ActionsF {
         }
         else
         {
-            Tour t = Tour.getByIdentifiant(VarG.aelita.getTourGuide().id_UNIV_tourEntrable);
+            Tour t = Tour.getByIdentifiant(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
 
             if (!t.passage)
             {
@@ -999,7 +999,7 @@ public class ActionsMatAelita : ActionsF {
             }
             else
             {
-                if (!VarG.aelita.getVirtuGuide().upTour)
+                if (!VarG.aelita.GetGuide().upTour)
                 {
                     graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -1037,7 +1037,7 @@ public class ActionsMatAelita : ActionsF {
     {
         terminerCheckMission = false;
 
-        if (!VarG.aelita.onTour() || VarG.aelita.dna_getState() == DnaModes.fusion || (VarG.aelita.isVirt() && !VarG.aelita.getTourGuide().inTour) || (VarG.aelita.isVirt() && (VarG.aelita.GetGuide()._currentVehicule != null) && !VarG.aelita.getTourGuide()._currentVehicule.inTour))
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.fusion || (VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour) || (VarG.aelita.isVirt() && (VarG.aelita.GetGuide()._currentVehicule != null) && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -1045,7 +1045,7 @@ public class ActionsMatAelita : ActionsF {
         }
         else
         {
-            Tour t = Tour.findByID(VarG.aelita.getVirtuGuide().id_UNIV_tourEntrable);
+            Tour t = Tour.findByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
 
             if (!t.passage)
             {
@@ -1113,7 +1113,7 @@ public class ActionsMatAelita : ActionsF {
                 renvoieVrai = false;
             }
         }
-        TowerInterior3D.animation_verifierTour(renvoieVrai);
+        TowerInterior3D.action_codeTerre(renvoieVrai);
     }
 
     /// <summary>
@@ -1144,7 +1144,7 @@ public class ActionsMatAelita : ActionsF {
                 renvoieVrai = false;
             }
         }
-        TowerInterior3D.animation_lancerScan(renvoieVrai);
+        TowerInterior3D.action_codeTerre(renvoieVrai);
     }
 
     public virtual void action_utilisationProg_Retour()
@@ -1266,4 +1266,13 @@ public class ActionsMatAelita : ActionsF {
     public void playSonSuivi()
     {
     }
+
+    // hooks of the window's relay events (FMatAelitaPrefab relayA, relayB, relayD, relayE)
+    public virtual void __BB_OBFUSCATOR_34() { ;}
+
+    public virtual void __BB_OBFUSCATOR_70() { ;}
+
+    public virtual void __BB_OBFUSCATOR_74() { ;}
+
+    public virtual void __BB_OBFUSCATOR_79() { ;}
 }

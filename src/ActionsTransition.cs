@@ -2332,4 +2332,40 @@ public class ActionsTransition : ActionsF
         }
     }
     #endregion
+
+    #region forms called elsewhere
+    // hooks of the window's animation events (transitionAction2, transitionAction3)
+    public virtual void __BB_OBFUSCATOR_31() { ;}
+
+    public virtual void __BB_OBFUSCATOR_45() { ;}
+
+    // the case names are written again once a devirt leaves its line (FCarteScannPrefab)
+    public void __BB_OBFUSCATOR_43()
+    {
+        updateCasesNoms();
+    }
+
+    // the choice moves to case r, as a click on it does
+    public void switch_choice(int r = 0, bool boutonouauto = false)
+    {
+        casevirt(r, boutonouauto);
+    }
+
+    // a locked case takes no click until it is made active again
+    public void caseActive(int r, bool actif)
+    {
+        Button bouton = graph.transfcases[r].GetComponent<Button>();
+        if (bouton != null)
+        {
+            bouton.interactable = actif;
+        }
+    }
+
+    // the case is chosen and the virtualisation is started
+    public void caseVirtualize(int r, bool boutonouauto = false)
+    {
+        casevirt(r, boutonouauto);
+        virtualiser();
+    }
+    #endregion
 }

@@ -338,6 +338,11 @@ public class ActionsVisuelUHD : ActionsF {
 		}
 	}
 	
+	// the view fades out when its guide is destroyed (LyokoGuide.destroy_LyokoGuide)
+	public void destroy_LyokoGuide(bool direct = false, bool isRemoving = false, bool isWhite = false) {
+		this.colorFadeTransition(direct, isRemoving, isWhite);
+	}
+	
 	private void colorFadeTransition(bool direct = false, bool isRemoving = false, bool isWhite = false) {
 		// isFading is static and blocks any new fade request until completerFade runs. A request
 		// made during a fade is dropped, not queued.

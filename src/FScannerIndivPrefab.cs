@@ -46,4 +46,26 @@ public class FScannerIndivPrefab : FContentPrefab
 	{
 		linkedAction = f;
 	}
+
+	// Called by ActionsScannerIndiv under other names: the forms with a flag start the loading
+	// clip as StartAnim does, the others set the bars back to idle as StopAnim does.
+	public void __BB_OBFUSCATOR_21(bool direct = false) { StartAnim(direct); }
+	public void __BB_OBFUSCATOR_41(bool direct = false) { StartAnim(direct); }
+	public void __BB_OBFUSCATOR_92(bool direct = false) { StartAnim(direct); }
+	public void __BB_OBFUSCATOR_136(bool direct = false) { StartAnim(direct); }
+	public void __BB_OBFUSCATOR_139(bool direct = false) { StartAnim(direct); }
+	public void __BB_OBFUSCATOR_14() { StopAnim(); }
+	public void __BB_OBFUSCATOR_48() { StopAnim(); }
+	public void __BB_OBFUSCATOR_50() { StopAnim(); }
+	public void __BB_OBFUSCATOR_51() { StopAnim(); }
+	public void __BB_OBFUSCATOR_73() { StopAnim(); }
+	public void __BB_OBFUSCATOR_77() { StopAnim(); }
+	public void __BB_OBFUSCATOR_90() { StopAnim(); }
+	public void __BB_OBFUSCATOR_96() { StopAnim(); }
+	public void __BB_OBFUSCATOR_99() { StopAnim(); }
+	public void __BB_OBFUSCATOR_102() { StopAnim(); }
+	public void __BB_OBFUSCATOR_106() { StopAnim(); }
+	public void __BB_OBFUSCATOR_107() { StopAnim(); }
+	public void __BB_OBFUSCATOR_120() { StopAnim(); }
+	public void __BB_OBFUSCATOR_127() { StopAnim(); }
 }

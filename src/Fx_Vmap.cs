@@ -154,4 +154,15 @@ public class Fx_Vmap : MonoBehaviour
                 fxVmap.EndAnim();
         }
     }
+
+    // Forms the tree calls: each creates or reuses an effect as create does.
+    public static Fx_Vmap createAt(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID) { return create(_fxType, _localCRD, _territoire, _layerID); }
+    public static Fx_Vmap createLocal(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID) { return create(_fxType, _localCRD, _territoire, _layerID); }
+    public static Fx_Vmap spawn(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID) { return create(_fxType, _localCRD, _territoire, _layerID); }
+    public static Fx_Vmap __BB_OBFUSCATOR_18(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID) { return create(_fxType, _localCRD, _territoire, _layerID); }
+    public static Fx_Vmap __BB_OBFUSCATOR_37(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID) { return create(_fxType, _localCRD, _territoire, _layerID); }
+
+    public void __BB_OBFUSCATOR_9(Quaternion _rotation) { SetRotation(_rotation); }
+
+    public void __BB_OBFUSCATOR_64(Color32 _color) { SetColor(_color); }
 }

@@ -525,4 +525,11 @@ public class MiniCarte : MonoBehaviour
 	private bool isFadingIn;
 
 	private bool isFadingOut;
+
+	// Forms LyokoGuide calls: each moves the card back to its rest position over t, as setBackOriginalPos does.
+	public void __BB_OBFUSCATOR_1(float t = 0f) { setBackOriginalPos(t); }
+	public void __BB_OBFUSCATOR_4(float t = 0f) { setBackOriginalPos(t); }
+	public void __BB_OBFUSCATOR_6(float t = 0f) { setBackOriginalPos(t); }
+	public void __BB_OBFUSCATOR_9(float t = 0f) { setBackOriginalPos(t); }
+	public void __BB_OBFUSCATOR_27(float t = 0f) { setBackOriginalPos(t); }
 }

@@ -675,4 +675,10 @@ public class MiniCarteTour : MiniCarte {
 			line.endColor = sameWithAlpha;
 		}
 	}//-- ---------------------------------
+
+	// Forms Tour calls once its state has changed: each refreshes the look, as updateArt does.
+	public void __BB_OBFUSCATOR_1() { updateArt(); }
+	public void __BB_OBFUSCATOR_3() { updateArt(); }
+	public void __BB_OBFUSCATOR_13() { updateArt(); }
+	public void __BB_OBFUSCATOR_20() { updateArt(); }
 }//------------------------------------------

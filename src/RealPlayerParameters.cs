@@ -140,7 +140,7 @@ public class RealPlayerParameters : MonoBehaviour
 	public void Initialiser()
 	{
 		LyokoGuerrier lyokoGuerrier = LyokoGuerrier.getByName(skinnedName);
-		animator = model3d_Container.SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, allWeapon: true, null, activateCapsuleCollider: false).GetComponentInChildren<Animator>();
+		animator = model3d_Container.SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, isEarth: true, null, isWireframe: false).GetComponentInChildren<Animator>();
 		model3d_Container.SetShadowMode(UnityEngine.Rendering.ShadowCastingMode.ShadowsOnly);
 		playerControl.UpdateAnimator();
 	}
