@@ -89,4 +89,44 @@ public class Overvehicule {
 		}
 		return null;
 	}
+
+	public static Overvehicule __BB_OBFUSCATOR_51(string nomLG) { return getByName(nomLG); }
+	public static Overvehicule __BB_OBFUSCATOR_64(string nomLG) { return getByName(nomLG); }
+	public static Overvehicule __BB_OBFUSCATOR_80(string nomLG) { return getByName(nomLG); }
+	public LyokoGuide __BB_OBFUSCATOR_46() { return GetGuide(); }
+	public LyokoGuide __BB_OBFUSCATOR_63() { return GetGuide(); }
+	public LyokoGuide __BB_OBFUSCATOR_72() { return GetGuide(); }
+	public LyokoGuide __BB_OBFUSCATOR_73() { return GetGuide(); }
+	public LyokoGuide __BB_OBFUSCATOR_88() { return GetGuide(); }
+	public LyokoGuide __BB_OBFUSCATOR_108() { return GetGuide(); }
+	public bool isInUse() { return isUsed(); }
+	public bool __BB_OBFUSCATOR_13() { return isUsed(); }
+	public bool __BB_OBFUSCATOR_14() { return isUsed(); }
+	public bool __BB_OBFUSCATOR_36() { return isUsed(); }
+	public bool __BB_OBFUSCATOR_66() { return isUsed(); }
+	public bool __BB_OBFUSCATOR_67() { return isUsed(); }
+	public bool __BB_OBFUSCATOR_68() { return isUsed(); }
+	public bool __BB_OBFUSCATOR_83() { return isUsed(); }
+	public bool isDeployed() { return isMater(); }
+	public bool isEnVol() { return isMater(); }
+	public bool isFlying() { return isMater(); }
+	public bool isIntact() { return isMater(); }
+	public bool isMaterialised() { return isMater(); }
+	public bool isMonte() { return isMater(); }
+	public bool isOverbikeMater() { return isMater(); }
+	public bool isOverwingMater() { return isMater(); }
+	public bool isPilote() { return isMater(); }
+	public bool isRidden() { return isMater(); }
+	public bool isSurfing() { return isMater(); }
+	public bool isThereMoveable() { return isMater(); }
+	public bool __BB_OBFUSCATOR_0() { return isMater(); }
+	public bool __BB_OBFUSCATOR_16() { return isMater(); }
+	public bool __BB_OBFUSCATOR_25() { return isMater(); }
+	public bool __BB_OBFUSCATOR_32() { return isMater(); }
+	public bool __BB_OBFUSCATOR_33() { return isMater(); }
+	public bool __BB_OBFUSCATOR_35() { return isMater(); }
+	public bool __BB_OBFUSCATOR_40() { return isMater(); }
+	public bool __BB_OBFUSCATOR_59() { return isMater(); }
+	public bool __BB_OBFUSCATOR_69() { return isMater(); }
+	public bool __BB_OBFUSCATOR_86() { return isMater(); }
 }
