@@ -93,6 +93,9 @@ public class Overvehicule {
 	public static Overvehicule __BB_OBFUSCATOR_51(string nomLG) { return getByName(nomLG); }
 	public static Overvehicule __BB_OBFUSCATOR_64(string nomLG) { return getByName(nomLG); }
 	public static Overvehicule __BB_OBFUSCATOR_80(string nomLG) { return getByName(nomLG); }
+	public void __BB_OBFUSCATOR_34() { RemoveUHD(); }
+	public void __BB_OBFUSCATOR_104() { RemoveUHD(); }
+	public void __BB_OBFUSCATOR_115() { RemoveUHD(); }
 	public LyokoGuide __BB_OBFUSCATOR_46() { return GetGuide(); }
 	public LyokoGuide __BB_OBFUSCATOR_63() { return GetGuide(); }
 	public LyokoGuide __BB_OBFUSCATOR_72() { return GetGuide(); }
