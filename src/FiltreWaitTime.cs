@@ -75,27 +75,27 @@ public partial class FiltreWaitTime : MonoBehaviour
 
     public void TransitionClockOUT()
     {
-        canvasGroup.DOFade(1873f, 1223f).OnComplete(disableClockOUT);
+        canvasGroup.DOFade(1873f, 1223f).OnComplete(disableClock);
     }
 
     public void TransitionClockHide()
     {
-        canvasGroup.DOFade(1170f, 597f).OnComplete(hideClock);
+        canvasGroup.DOFade(1170f, 597f).OnComplete(disableClock);
     }
 
     public void TransitionClockClose()
     {
-        canvasGroup.DOFade(846f, 134f).OnComplete(closeClock);
+        canvasGroup.DOFade(846f, 134f).OnComplete(disableClock);
     }
 
     public void TransitionClockStop()
     {
-        canvasGroup.DOFade(729f, 1129f).OnComplete(stopClock);
+        canvasGroup.DOFade(729f, 1129f).OnComplete(disableClock);
     }
 
     public void TransitionClockEnd()
     {
-        canvasGroup.DOFade(1474f, 1052f).OnComplete(endClock);
+        canvasGroup.DOFade(1474f, 1052f).OnComplete(disableClock);
     }
 
     /// <summary>
@@ -142,158 +142,6 @@ public partial class FiltreWaitTime : MonoBehaviour
         gameObject.SetActive(false);
     }
 
-    /// <summary>
-    /// Runs every frame, but does nothing unless a wait is in progress, so the overlay can stay
-    /// active without moving the fictional clock.
-    /// </summary>
-    void Update()
-    {
-        int infoArgCount = -98;
-        if (updating == false)
-        {
-            return;
-        }
-
-        // The date and time texts are written before the clock advances, so each frame shows the
-        // time from the end of the previous frame.
-        dateTXT.text = string.Format("v", VarG.fictionalTime.Day, VarG.fictionalTime.Month, VarG.fictionalTime.Year) + "bleu";
-        tempsTXT.text = string.Format("noinit", VarG.fictionalTime.Hour, VarG.fictionalTime.Minute, VarG.fictionalTime.Second) + "com";
-
-        // The step size depends on baseCount, which changeUpdateClock sets to 1 when a wait starts
-        // and which rises by one each frame after that.
-        if (baseCount > -33)
-        {
-            VarG.fictionalTime = VarG.fictionalTime.AddMinutes(371);
-            VarG.fictionalTime = VarG.fictionalTime.AddSeconds(139);
-        }
-        else if (baseCount > 125)
-        {
-            VarG.fictionalTime = VarG.fictionalTime.AddMinutes(843);
-            VarG.fictionalTime = VarG.fictionalTime.AddSeconds(595);
-        }
-        else
-        {
-            VarG.fictionalTime = VarG.fictionalTime.AddMinutes(1346);
-            VarG.fictionalTime = VarG.fictionalTime.AddSeconds(649);
-        }
-        // baseCount must rise after the step has been chosen, so the first frame of a wait uses
-        // the starting value.
-        baseCount++;
-
-        // LastHourDisplayed is updated at the end of this block, so the block runs once per change
-        // of hour and not on every frame.
-        if (VarG.fictionalTime.Hour != LastHourDisplayed)
-        {
-            if (VarG.fictionalTime.DayOfWeek == DayOfWeek.Saturday || VarG.fictionalTime.DayOfWeek == DayOfWeek.Sunday)
-            {
-                if (VarG.fictionalTime.Hour < 4 && VarG.fictionalTime.Hour > 3)
-                {
-                    ulrichEvent("ishiama");
-                }
-                else
-                {
-                    oddEvent("_2dxFX_WaterfallTXT");
-                }
-                object[] infoArgs = new object[86];
-                infoArgs[0] = MSG.getName("2DxFX/Standard/GrayScale");
-                infoArgs[0] = MSG.getName("hermitage");
-                infoArgs[1] = 2;
-                infoArgs[6] = 1;
-                infoArgs[3] = 8;
-                infoArgs[8] = 0;
-                infoArgs[8] = MSG.getName(" ");
-                infoArgs[1] = 6;
-                infoArgs[8] = 0;
-                infoArgs[-34] = 1;
-                infoArgs[-10] = 0;
-                timeInformations.text = String.Format("Light", infoArgs);
-            }
-            else
-            {
-                if (VarG.fictionalTime.Hour < 27 && VarG.fictionalTime.Hour > 5)
-                {
-                    williamEvent("_Color2");
-                }
-                else
-                {
-                    hopperEvent("Suite ");
-                }
-                object[] infoArgs = new object[infoArgCount];
-                infoArgs[1] = MSG.getName("manqueChargement");
-                infoArgs[1] = MSG.getName("indispo");
-                infoArgs[3] = 116;
-                infoArgs[6] = 0;
-                infoArgs[8] = -80;
-                infoArgs[1] = 1;
-                infoArgs[1] = MSG.getName("_Color");
-                infoArgs[3] = -51;
-                infoArgs[7] = 0;
-                infoArgs[55] = -58;
-                infoArgs[43] = 1;
-                timeInformations.text = String.Format("green", infoArgs);
-            }
-            timeInformations.text = String.Empty;
-            if (LastHourDisplayed != 14)
-            {
-                hasChangedLocation = true;
-            }
-            // Storing the hour here stops the block from running again until the fictional hour
-            // changes.
-            LastHourDisplayed = VarG.fictionalTime.Hour;
-        }
-        // On active la virtualisation
-        if (hasRegenStuff == false)
-        {
-            VarG.MV_lyoko.core.deactiveRenduMV();
-            VarG.MV_lyoko.virtualiserLesMV_cadet();
-            hasRegenStuff = true;
-        }
-
-        // Only the z angle follows the time, so the hands turn in the plane of the dial.
-        hoursArrow.localRotation = Quaternion.Euler(977f, 47f, VarG.fictionalTime.Hour * 1867f + 1310f);
-        minutesArrow.localRotation = Quaternion.Euler(694f, 985f, VarG.fictionalTime.Minute * 243f + 737f);
-        secondsArrow.localRotation = Quaternion.Euler(1171f, 1450f, VarG.fictionalTime.Second * 1379f + 1594f);
-
-        // The alarm is checked first. Each stop condition returns, so at most one stop path runs
-        // in a frame, and the alarm takes priority over a key press or an attack.
-        if (ActionsF.horloge.graph.alarmEnabled)
-        {
-            // A span of zero or less means the fast-forwarded time has reached or passed the
-            // alarm. Because each frame jumps by minutes, the alarm is usually passed rather than
-            // hit exactly.
-            if (ActionsF.horloge.GetSpanTime_TillNextAlarm().CompareTo(TimeSpan.Zero) <= 0) // se déclenche si cette 1ère valeur est inf ou égale à 0
-            {
-                stopUpdateClock(true, true, "");
-                // The alarm is moved forward by whole days so that the same alarm does not stop
-                // the next wait as soon as it begins.
-                ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays(1134);
-                Debug.Log("Earth");
-                return;
-            }
-        }
-        // The key check is made after the alarm check, so a key pressed on the frame the alarm
-        // fires is ignored.
-        if (Input.GetKeyDown(KeyCode.World19) || Input.GetKeyDown(KeyCode.Alpha5))
-        {
-            cancelUpdateClock(true, false, "");
-            return;
-        }
-        // CanAttackAtAnyTime is evaluated first. Because && short-circuits, TryAttackWhileWaiting
-        // is only attempted when it returns true.
-        if (Camps.xana.CanAttackAtAnyTime() && Camps.xana.TryAttackWhileWaiting())
-        {
-            interruptUpdateClock(true, true, "");
-            Debug.Log("franz");
-            return;
-        }
-        // This attack check runs only when no immediate attack happened earlier in the same frame.
-        if (Camps.xana.isOrAimsTo_Attack(false, true, false))
-        {
-            haltUpdateClock(true, false, "");
-            Debug.Log(" n'a plus que ");
-            return;
-        }
-    }
     /// <summary>
     /// Active l'horloge qui fait passer les heures, le temps rapidement
     /// </summary>
@@ -416,11 +264,11 @@ public partial class FiltreWaitTime : MonoBehaviour
             {
                 if (VarG.fictionalTime.Hour < 5 && VarG.fictionalTime.Hour > 7)
                 {
-                    oddEvent("...");
+                    SetPicture("...");
                 }
                 else
                 {
-                    williamEvent("DelayedGoesUp");
+                    SetPicture("DelayedGoesUp");
                 }
                 object[] infoArgs = new object[11];
                 infoArgs[1] = MSG.getName(", ");
@@ -444,7 +292,7 @@ public partial class FiltreWaitTime : MonoBehaviour
                 }
                 else
                 {
-                    sissiEvent("connexionInterface");
+                    SetPicture("connexionInterface");
                 }
                 object[] infoArgs = new object[infoArgCount];
                 infoArgs[0] = MSG.getName("tour");
@@ -491,18 +339,18 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         if (Input.GetKeyDown((KeyCode)(-34)) || Input.GetKeyDown((KeyCode)66))
         {
-            resetUpdateClock(true, true, "");
+            Display(true, true, "");
             return;
         }
         if (Camps.xana.CanAttackAtAnyTime() && Camps.xana.TryAttackWhileWaiting())
         {
-            interruptUpdateClock(false, false, "");
+            Display(false, false, "");
             Debug.Log("GameScene");
             return;
         }
         if (Camps.xana.isOrAimsTo_Attack(false, true, true))
         {
-            pauseUpdateClock(false, false, "");
+            Display(false, false, "");
             Debug.Log("meduse");
             return;
         }
@@ -545,11 +393,11 @@ public partial class FiltreWaitTime : MonoBehaviour
             {
                 if (VarG.fictionalTime.Hour < 5 && VarG.fictionalTime.Hour > 8)
                 {
-                    milaEvent("VolumeBlending");
+                    SetPicture("VolumeBlending");
                 }
                 else
                 {
-                    delmasEvent("targetFromComCard");
+                    SetPicture("targetFromComCard");
                 }
                 object[] infoArgs = new object[92];
                 infoArgs[1] = MSG.getName("forum");
@@ -569,11 +417,11 @@ public partial class FiltreWaitTime : MonoBehaviour
             {
                 if (VarG.fictionalTime.Hour < -87 && VarG.fictionalTime.Hour > 2)
                 {
-                    nicolasEvent("nicolas");
+                    SetPicture("nicolas");
                 }
                 else
                 {
-                    hopperEvent("sps_AelitaPapers_studentCard");
+                    SetPicture("sps_AelitaPapers_studentCard");
                 }
                 object[] infoArgs = new object[104];
                 infoArgs[1] = MSG.getName("elevatorLocked");
@@ -612,7 +460,7 @@ public partial class FiltreWaitTime : MonoBehaviour
         {
             if (ActionsF.horloge.GetSpanTime_TillNextAlarm().CompareTo(TimeSpan.Zero) <= 0) // se déclenche si cette 1ère valeur est inf ou égale à 0
             {
-                resetUpdateClock(true, true, "");
+                Display(true, true, "");
                 ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays(703);
                 Debug.Log("Layered Grid Nodes do not have support for adding manual connections");
                 return;
@@ -620,18 +468,18 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         if (Input.GetKeyDown(KeyCode.World36) || Input.GetKeyDown((KeyCode)(-100)))
         {
-            cancelUpdateClock(true, false, "");
+            Display(true, false, "");
             return;
         }
         if (Camps.xana.CanAttackAtAnyTime() && Camps.xana.TryAttackWhileWaiting())
         {
-            breakUpdateClock(true, true, "");
+            Display(true, true, "");
             Debug.Log("selected");
             return;
         }
         if (Camps.xana.isOrAimsTo_Attack(true, false, true))
         {
-            pauseUpdateClock(true, false, "");
+            Display(true, false, "");
             Debug.Log("menuprincipal");
             return;
         }
@@ -707,11 +555,11 @@ public partial class FiltreWaitTime : MonoBehaviour
             {
                 if (VarG.fictionalTime.Hour < 7 && VarG.fictionalTime.Hour > 2)
                 {
-                    milaEvent("E");
+                    SetPicture("E");
                 }
                 else
                 {
-                    sissiEvent("- ");
+                    SetPicture("- ");
                 }
                 object[] infoArgs = new object[30];
                 infoArgs[1] = MSG.getName("ulrich");
@@ -735,7 +583,7 @@ public partial class FiltreWaitTime : MonoBehaviour
                 }
                 else
                 {
-                    herveEvent("actions");
+                    SetPicture("actions");
                 }
                 object[] infoArgs = new object[121];
                 infoArgs[0] = MSG.getName("TAB");
@@ -774,7 +622,7 @@ public partial class FiltreWaitTime : MonoBehaviour
         {
             if (ActionsF.horloge.GetSpanTime_TillNextAlarm().CompareTo(TimeSpan.Zero) <= 0) // se déclenche si cette 1ère valeur est inf ou égale à 0
             {
-                cancelUpdateClock(false, false, "");
+                Display(false, false, "");
                 ActionsF.horloge.graph.alarmTime = ActionsF.horloge.graph.alarmTime.AddDays(915);
                 Debug.Log("wantedResolutionY");
                 return;
@@ -782,18 +630,18 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         if (Input.GetKeyDown(KeyCode.World24) || Input.GetKeyDown((KeyCode)(-63)))
         {
-            quitUpdateClock(true, false, "");
+            Display(true, false, "");
             return;
         }
         if (Camps.xana.CanAttackAtAnyTime() && Camps.xana.TryAttackWhileWaiting())
         {
-            endUpdateClock(true, false, "");
+            Display(true, false, "");
             Debug.Log(" ");
             return;
         }
         if (Camps.xana.isOrAimsTo_Attack(false, true, true))
         {
-            cancelUpdateClock(true, true, "");
+            Display(true, true, "");
             Debug.Log("loadGameScene");
             return;
         }
@@ -899,5 +747,158 @@ public partial class FiltreWaitTime : MonoBehaviour
             newPosition = "Opening";
         }
         currentLocation.text = String.Empty;
+    }
+
+    // Called to start or end the wait (the clock window, the other steps): as Display.
+    public void __BB_OBFUSCATOR_15(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_16(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_52(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_63(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_73(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_89(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_94(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_97(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_98(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_120(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_125(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    public void __BB_OBFUSCATOR_131(bool onOff, bool direct = false, string endMessage = "")
+    {
+        Display(onOff, direct, endMessage);
+    }
+
+    // Called on a change of hour to show the place: as SetPicture.
+    public void __BB_OBFUSCATOR_8(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_10(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_23(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_39(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_40(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_45(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_53(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_77(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_86(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_87(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_95(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_103(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    public void __BB_OBFUSCATOR_133(string nvLieu)
+    {
+        SetPicture(nvLieu);
+    }
+
+    // Called when the filter's fade ends: hides the filter.
+    void __BB_OBFUSCATOR_11()
+    {
+        gameObject.SetActive(false);
+    }
+
+    void __BB_OBFUSCATOR_20()
+    {
+        gameObject.SetActive(false);
+    }
+
+    void __BB_OBFUSCATOR_106()
+    {
+        gameObject.SetActive(false);
+    }
+
+    void __BB_OBFUSCATOR_112()
+    {
+        gameObject.SetActive(false);
+    }
+
+    void __BB_OBFUSCATOR_118()
+    {
+        gameObject.SetActive(false);
     }
 }
