@@ -1502,6 +1502,14 @@ public class LyokoGuerrier {
   public LyokoGuide getAvatar() { return GetGuide(); }
   public LyokoGuide __BB_OBFUSCATOR_6() { return GetGuide(); }
   public LyokoGuide __BB_OBFUSCATOR_97() { return GetGuide(); }
+  public LyokoGuide GetActiveGuide() { return GetGuide(); }
+  public LyokoGuide GetGuideConnecte() { return GetGuide(); }
+  public LyokoGuide GetGuideVirt() { return GetGuide(); }
+  public LyokoGuide getCurrentGuide() { return GetGuide(); }
+  public LyokoGuide getGuideActuel() { return GetGuide(); }
+  public LyokoGuide getTourGuide() { return GetGuide(); }
+  public LyokoGuide getUnivGuideTour() { return GetGuide(); }
+  public LyokoGuide getVirtuGuide() { return GetGuide(); }
 
   public int GetGuideIDConnecte() { return GetGuideID(); }
   public int GetLyokoGuideID() { return GetGuideID(); }
@@ -1515,6 +1523,7 @@ public class LyokoGuerrier {
   public int __BB_OBFUSCATOR_2() { return GetGuideID(); }
   public int __BB_OBFUSCATOR_59() { return GetGuideID(); }
   public int __BB_OBFUSCATOR_96() { return GetGuideID(); }
+  public int getIdLG() { return GetGuideID(); }
 
   public bool isVirtB() { return isVirt(); }
   public bool isVirtState() { return isVirt(); }
@@ -1536,6 +1545,16 @@ public class LyokoGuerrier {
   public bool __BB_OBFUSCATOR_108() { return isOnTerritoireDeSurface(); }
   public bool __BB_OBFUSCATOR_69() { return IsUnconscious(); }
   public bool __BB_OBFUSCATOR_0() { return isInTransporteur(); }
+  public bool onTour() { return isVirt(); }
+  public bool isArrived() { return isVirt(); }
+  public bool isEnVirtualisation() { return isVirt(); }
+  public bool isInCento() { return isVirt(); }
+  public bool isInVehicle() { return isVirt(); }
+  public bool isTransfere() { return isTransf(); }
+  public bool isScanned() { return isTransf(); }
+  public bool isWaitingForTransporteur() { return isTransf(); }
+  public bool __BB_OBFUSCATOR_19() { return isTransf(); }
+  public bool __BB_OBFUSCATOR_73() { return isOnly_LorrizoWarrior_OnTerritoire(); }
 
   public DnaModes dna_getCurrentState() { return dna_getState(); }
   public DnaModes dna_getMode() { return dna_getState(); }
@@ -1544,8 +1563,17 @@ public class LyokoGuerrier {
   public DnaModes getDnaState() { return dna_getState(); }
   public DnaModes __BB_OBFUSCATOR_90() { return dna_getState(); }
 
+  public VoixAppel GetGuideCible() { return getBloqueur(); }
+  public VoixAppel GetScanner() { return getBloqueur(); }
+  public VoixAppel getAppelEnCours() { return getBloqueur(); }
+  public VoixAppel getCurrentVehicule() { return getBloqueur(); }
+  public VoixAppel getObjectifCible() { return getBloqueur(); }
+  public VoixAppel __BB_OBFUSCATOR_58() { return getBloqueur(); }
+
   public string getCostumeNameVariant() { return getCostumeName(); }
   public void rendreInconscientB(int minutes, float secondes) { rendreInconscient(minutes, secondes); }
+  public void stopDisappearing(int minutes, float secondes) { rendreInconscient(minutes, secondes); }
+  public bool setDevirtState(bool useCodeEarth = false, bool devirtManuelle = true, bool fromRVLP = false, bool forceLost = false) { return setInDevirt(useCodeEarth, devirtManuelle, fromRVLP, forceLost); }
   public void destroy_LyokoGuerrier(LyokoGuide guide = null) { setGuide(guide); }
   public void destroy_outView(bool withMessage = true) { dna_cancelOperations(withMessage); }
   #endregion

@@ -1369,4 +1369,18 @@ public class MondeVirtuel
 			}
 		}
 	}
+
+	public void OpenTower_AndGoTo() { RegenAllTowers(); }
+	public void RegenAllMonsters() { RegenAllTowers(); }
+	public void ResetAllSectors() { RegenAllTowers(); }
+	public void Roll_Flex() { RegenAllTowers(); }
+	public void Roll_Refresh() { RegenAllTowers(); }
+	public void virtualiserLesMV_cadet() { RegenAllTowers(); }
+	public void virtualiserLesMV_uli() { RegenAllTowers(); }
+	public void virtualiserLesMV_xana() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_29() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_48() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_53() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_60() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_86() { RegenAllTowers(); }
 }
