@@ -27,10 +27,10 @@ public class MondeVirtuel
 
 	/// <summary>
 	/// Registering in liste happens inside the constructor, so every constructed world is picked up
-	/// by the static reset, timer and recreate loops. EtatCamps is not read here, and
+	/// by the static reset, timer and recreate loops. withMazeManager is not read here, and
 	/// mazeManager stays null until assigned elsewhere.
 	/// </summary>
-	public MondeVirtuel(string NOM, Camps CAMP, bool EtatCamps = false, string _coreName = "")
+	public MondeVirtuel(string NOM, Camps CAMP, bool withMazeManager = false, string _coreName = "")
 	{
 		nom = NOM;
 		camp = CAMP;
