@@ -147,12 +147,12 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
-    public void EnableRvoController(bool onOff)
+    public void EnableRvoController(bool enable)
     {
-        if (onOff)
+        if (enable)
         {
             // Avoidance is only re-enabled for a free guide: one nested in another element or
-            // riding a vehicle keeps it off, whatever onOff says.
+            // riding a vehicle keeps it off, whatever enable says.
             if (nestedIN == null && !_currentVehicule) rvoController.enabled = true;
         }
         else

@@ -167,7 +167,7 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
-    public void sortir_tour(bool direct = false, bool manual = false)
+    public void sortir_tour(bool disparitionAnim = false, bool manual = false)
     {
         // While up in the tower the unit first has to come down; forceSortirTour makes that
         // descent continue into a full exit.

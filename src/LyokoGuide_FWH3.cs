@@ -621,7 +621,7 @@ public partial class LyokoGuide : LyokoElement
 	/// A hero who is already virtualised returns the existing guide and nothing new is created.
 	/// Otherwise a recycled guide is reused before any new prefab is instantiated.
 	/// </summary>
-	public static LyokoGuide create(string REF_string = "", CRDManager CRD_Extract = null, int NBcopies = 0, bool autoLocateForLg = true)
+	public static LyokoGuide create(string REF_string = "", CRDManager CRD_Extract = null, int NBcopies = 0, bool recyclable = true)
 	{
 		if (LyokoGuerrier.isLyokoGuerrier(REF_string) && LyokoGuerrier.getByName(REF_string).isVirt())
 		{
