@@ -791,6 +791,7 @@ public partial class LyokoGuide : LyokoElement
     private void destroy_Overvehicule(bool direct) { descendre_vehicule(direct); }
     public void __BB_OBFUSCATOR_71() { monter_vehicule(); }
     public void __BB_OBFUSCATOR_38() { StartRebootFreeze(); }
+    public void __BB_OBFUSCATOR_77(ActionTour code) { agirTour(code); }
     public void __BB_OBFUSCATOR_48(bool confirmForLyokoGuerrier) { devirtualiser(confirmForLyokoGuerrier); }
     public void DropDiveToGround() { DropDive(); }
     private void DestroyGuide(bool confirmForLyokoGuerrier) { devirtualiser(confirmForLyokoGuerrier); }
