@@ -11,7 +11,7 @@ using System.Linq;
 using System.Reflection;
 using UnityStub;
 
-static class Program
+public static class Program
 {
     static readonly Assembly game = Assembly.Load("Game");
 
@@ -19,16 +19,10 @@ static class Program
     {
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        Engine.RegisterScene("LauncherScene", "LauncherScene");
-        Engine.RegisterScene("IntroScene", "IntroScene");
-        Engine.RegisterScene("MenuScene", "MenuBase");
-        Engine.RegisterScene("GameScene", "GameScene");
-        Engine.RegisterScene("ReadmeScene", "ReadmeOverlay");
-        Engine.RegisterScene("DbgScene", "DbgOverlay");
-        Engine.RegisterScene("Results", "Results");
+        SceneTable.Register();
 
-        Console.WriteLine("host: starting scene LauncherScene");
-        Engine.LoadNow("LauncherScene");
+        Console.WriteLine("host: starting scene " + SceneTable.First);
+        Engine.LoadNow(SceneTable.First);
         Engine.Step();
 
         string line;

@@ -538,9 +538,8 @@ namespace UnityStub
         }
         static Type GameType(string name)
         {
-            foreach (var a in AppDomain.CurrentDomain.GetAssemblies())
+            foreach (var a in AppDomain.CurrentDomain.GetAssemblies().OrderBy(a => a == typeof(Engine).Assembly))
             {
-                if (a == typeof(Engine).Assembly) continue;
                 var t = a.GetType(name, false);
                 if (t != null && typeof(MonoBehaviour).IsAssignableFrom(t)) return t;
             }

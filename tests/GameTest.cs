@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityStub;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts the player anew in a folder of its own, with the host's scene table.</summary>
+public abstract class GameTest : IDisposable
+{
+    protected readonly string Root = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+    protected readonly List<string> Exceptions = new List<string>();
+
+    protected GameTest()
+    {
+        Directory.CreateDirectory(Root);
+        Environment.SetEnvironmentVariable("UNITY_STUB_ROOT", Root);
+        Engine.Reset();
+        SceneTable.Register();
+        Engine.Logged += OnLogged;
+    }
+
+    void OnLogged(string kind, string text) { if (kind == "Exception") Exceptions.Add(text); }
+
+    /// <summary>A restart of the game: every object is gone, what was saved on disk stays.</summary>
+    protected void Restart() { Engine.Reset(); }
+
+    protected static T Live<T>() where T : UnityEngine.Object { return (T)Engine.FindLive(typeof(T)); }
+
+    public void Dispose()
+    {
+        Engine.Logged -= OnLogged;
+        Engine.Reset();
+        try { Directory.Delete(Root, true); } catch (IOException) { }
+    }
+}
