@@ -402,7 +402,7 @@ public class ActionsCarteVille : ActionsF
             if (this.graph.portraits_GraphListe.Count <= this.currentPortraitID)
             {
                 //on ajoute un telephone et config ca
-                GameObject p = Instantiate(Resources.Load("Autres/PortraitPhonePrefab")) as GameObject;
+                GameObject p = GameObject.Instantiate(Resources.Load("Autres/PortraitPhonePrefab")) as GameObject;
 
                 //focus position on startbar width high
                 p.transform.SetParent(this.graph.phoneBar, false);

@@ -180,6 +180,20 @@ public class ActionsLiaison : ActionsF
 		GameScene.room3D2.SetActive(false);
 	}
 
+	public void __BB_OBFUSCATOR_41() { ;}
+
+	public void __BB_OBFUSCATOR_45() { ;}
+
+	public void __BB_OBFUSCATOR_52() { ;}
+
+	public void __BB_OBFUSCATOR_55() { ;}
+
+	public void __BB_OBFUSCATOR_74() { ;}
+
+	public void __BB_OBFUSCATOR_81() { ;}
+
+	public void __BB_OBFUSCATOR_95() { ;}
+
 	public void OpenRoom()
 	{
 		// Leaving needs both clues solved, even when this is called directly.

@@ -1361,6 +1361,16 @@ public class ActionsSatControl : ActionsF
     /// Slot 1 shows one of two satellites. When Meteore.liste[1].cibleID is 0 the label is "VG747",
     /// otherwise "VG212". trySelectSat uses the same test, so the typed name and the label agree.
     /// </summary>
+    public void __BB_OBFUSCATOR_38()
+    {
+        updateList();
+    }
+
+    public void __BB_OBFUSCATOR_47()
+    {
+        updateList();
+    }
+
     public void updateList()
     {
         if (Meteore.liste[1].cibleID == 0)

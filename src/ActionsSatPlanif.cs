@@ -213,6 +213,37 @@ public class ActionsSatPlanif : ActionsF
 	}
 
 
+	public void __BB_OBFUSCATOR_48(int id)
+	{
+		selectMeteore(id);
+	}
+
+	public void __BB_OBFUSCATOR_55(int id)
+	{
+		selectMeteore(id);
+	}
+
+	public void __BB_OBFUSCATOR_21(int id)
+	{
+		selectMeteore(id);
+	}
+
+	public void __BB_OBFUSCATOR_34()
+	{
+		majDecompteAnimation();
+	}
+
+	public void __BB_OBFUSCATOR_60()
+	{
+		majDecompteAnimation();
+	}
+
+	public void __BB_OBFUSCATOR_92()
+	{
+		majDecompteAnimation();
+	}
+
+
 	public override void onOpenStarted()
 	{
 	}

@@ -375,6 +375,26 @@ public class ActionsTelephone : ActionsF {
 		}
 	}
 
+	public void telephone_boutonNumAltA(int a = 0, bool forceSelect = false)
+	{
+		telephone_boutonNum(a, forceSelect);
+	}
+
+	public void telephone_boutonNumAltB(int a = 0, bool forceSelect = false)
+	{
+		telephone_boutonNum(a, forceSelect);
+	}
+
+	public void telephone_boutonNumAltC(int a = 0, bool forceSelect = false)
+	{
+		telephone_boutonNum(a, forceSelect);
+	}
+
+	public void telephone_boutonNumAltD(int a = 0, bool forceSelect = false)
+	{
+		telephone_boutonNum(a, forceSelect);
+	}
+
 	/// <summary>
 	/// Codes 0-9 are digits and are shown through VarG.telephoneindic; 10 and 11 add '#' and '*';
 	/// 12 calls, 13 erases, 14 hangs up, 15 toggles the scrambler, 16-18 show or hide the lists,

@@ -17,7 +17,7 @@ public class CameraPupitreSwitch : MonoBehaviour
 
     public void SwitchCamera()
     {
-        RealWorldStage.ToggleControllers(on: false);
+        RealWorldStage.ToggleControllers(false);
         // The main camera rendering into the console texture means the player view is active, so
         // this branch switches to the screen view.
         if (mainCamera.targetTexture == rt_ecran)
@@ -33,7 +33,7 @@ public class CameraPupitreSwitch : MonoBehaviour
             musicObject.transform.localPosition = Vector3.zero;
             ((Behaviour)playerCamera).enabled = false;
             ((Component)playerCamera).gameObject.SetActive(value: false);
-			RealWorldStage.SetPupitreCamPlayer(on: false);
+			RealWorldStage.SetPupitreCamPlayer(false);
 			GameScene.UpdateFocus();
             // The filter and subtitles are reparented to the canvas of the active view; the shared
             // block after the branch then resets their layout.
@@ -55,7 +55,7 @@ public class CameraPupitreSwitch : MonoBehaviour
 			eventStage.worldCamera = playerCamera;
             musicObject.transform.SetParent(((Component)playerCamera).transform);
             musicObject.transform.localPosition = Vector3.zero;
-            RealWorldStage.SetPupitreCamPlayer(on: true);
+            RealWorldStage.SetPupitreCamPlayer(true);
 			// Clears the UI selection so no console element keeps keyboard or gamepad focus in the
 			// player view.
 			EventSystem.current.SetSelectedGameObject(null);

@@ -252,6 +252,13 @@ public class Elevator3D : MonoBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// Sends the car to a level by the normal queue, as a call button does.
+	/// </summary>
+	public void __BB_OBFUSCATOR_59(int _indexEtage, bool closeIf_OpenAndAlreadyThere = false) {
+		StackNewMoveCall (_indexEtage, closeIf_OpenAndAlreadyThere);
+	}
+
 	public bool isAt(int _indexEtage) {
 		return _indexEtage == positionIndex;
 	}

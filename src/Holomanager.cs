@@ -28,6 +28,8 @@ public class HoloManager : MonoBehaviour{
         hololighter.gameObject.SetActive(false);
     }
     public void CallHoloLighter(){ActiverLighter(false);}
+    public void __BB_OBFUSCATOR_33(bool direct){ActiverLighter(direct);}
+    public void __BB_OBFUSCATOR_60(bool direct){ActiverHolomap(direct);}
     void Start(){}
     /// <summary>
     /// After a delay of 3 seconds, switches the projector on with animation and sound.

@@ -137,6 +137,21 @@ public class LifeFormElevator2D : MonoBehaviour
         }
     }
 
+    public static void ResetAll(List<LifeFormElevator2D> list)
+    {
+        LifeFormElevator2D.Initialisation(list);
+    }
+
+    public static void Refresh(List<LifeFormElevator2D> list)
+    {
+        LifeFormElevator2D.Initialisation(list);
+    }
+
+    public static void Release(List<LifeFormElevator2D> list)
+    {
+        LifeFormElevator2D.Initialisation(list);
+    }
+
     public void LeaveElevator(bool init = false)
     {
         // Already outside, so nothing to do.

@@ -91,7 +91,7 @@ public class RealPlayerParameters : MonoBehaviour
 		// holds in LeaveChair.
 		RealWorldStage.instance.labChair_localPivot.transform.DOKill();
 		RealWorldStage.instance.labChair_localPivot.transform.DOLocalRotate(new Vector3(0f, 88f, 0f), 1f, RotateMode.Fast);
-		RealWorldStage.SetPupitreCamPlayer(value: true);
+		RealWorldStage.SetPupitreCamPlayer(true);
 		playerControl.enabled = false;
 		onChair = true;
 	}
@@ -140,7 +140,7 @@ public class RealPlayerParameters : MonoBehaviour
 	public void Initialiser()
 	{
 		LyokoGuerrier lyokoGuerrier = LyokoGuerrier.getByName(skinnedName);
-		animator = model3d_Container.SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, allWeapon: true, null, activateCapsuleCollider: false).GetComponentInChildren<Animator>();
+		animator = model3d_Container.SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, true, null, false).GetComponentInChildren<Animator>();
 		model3d_Container.SetShadowMode(UnityEngine.Rendering.ShadowCastingMode.ShadowsOnly);
 		playerControl.UpdateAnimator();
 	}

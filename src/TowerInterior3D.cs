@@ -59,6 +59,32 @@ public class TowerInterior3D : MonoBehaviour
         }
     }
 
+    public static void animation_participation_decalageAnomalie(bool reussite = true){
+        action_codeTerre(reussite);
+    }
+
+    public static void animation_verifierTour(bool reussite = true){
+        action_codeTerre(reussite);
+    }
+
+    public static void animation_lancerScan(bool reussite = true){
+        action_codeTerre(reussite);
+    }
+
+    /// <summary>
+    /// End of the climb into the tower: the interface comes up, as at the end of `monter_tourEnd`.
+    /// </summary>
+    public static void afterOp(){
+        affInterface();
+    }
+
+    /// <summary>
+    /// Animation-event relay for the tower interior: starts the program fall.
+    /// </summary>
+    public static void __BB_OBFUSCATOR_100(){
+        chuteProgsTower();
+    }
+
     public static void action_stopInterfaceAction()
     {
         instance.animator.Play("TowerInterface_Appear");
