@@ -125,6 +125,51 @@ public class ActionsKadikeon : ActionsF
 		}
 	}
 
+	public void __BB_OBFUSCATOR_1(uint num)
+	{
+		BTN(num);
+	}
+
+	public void __BB_OBFUSCATOR_2(uint num)
+	{
+		BTN(num);
+	}
+
+	public void __BB_OBFUSCATOR_9(uint num)
+	{
+		BTN(num);
+	}
+
+	public void __BB_OBFUSCATOR_12(uint num)
+	{
+		BTN(num);
+	}
+
+	public void __BB_OBFUSCATOR_13(uint num)
+	{
+		BTN(num);
+	}
+
+	public void __BB_OBFUSCATOR_16(uint num)
+	{
+		BTN(num);
+	}
+
+	public void __BB_OBFUSCATOR_19(uint num)
+	{
+		BTN(num);
+	}
+
+	public void __BB_OBFUSCATOR_24(uint num)
+	{
+		BTN(num);
+	}
+
+	public void __BB_OBFUSCATOR_26(uint num)
+	{
+		BTN(num);
+	}
+
 	/// <summary>
 	/// Same click sound for every num; 0 goes to carteVille with false, 1 and all higher values go
 	/// to MSG.
