@@ -27,10 +27,10 @@ public class MondeVirtuel
 
 	/// <summary>
 	/// Registering in liste happens inside the constructor, so every constructed world is picked up
-	/// by the static reset, timer and recreate loops. EtatCamps is not read here, and
+	/// by the static reset, timer and recreate loops. withMazeManager is not read here, and
 	/// mazeManager stays null until assigned elsewhere.
 	/// </summary>
-	public MondeVirtuel(string NOM, Camps CAMP, bool EtatCamps = false, string _coreName = "")
+	public MondeVirtuel(string NOM, Camps CAMP, bool withMazeManager = false, string _coreName = "")
 	{
 		nom = NOM;
 		camp = CAMP;
@@ -1369,4 +1369,18 @@ public class MondeVirtuel
 			}
 		}
 	}
+
+	public void OpenTower_AndGoTo() { RegenAllTowers(); }
+	public void RegenAllMonsters() { RegenAllTowers(); }
+	public void ResetAllSectors() { RegenAllTowers(); }
+	public void Roll_Flex() { RegenAllTowers(); }
+	public void Roll_Refresh() { RegenAllTowers(); }
+	public void virtualiserLesMV_cadet() { RegenAllTowers(); }
+	public void virtualiserLesMV_uli() { RegenAllTowers(); }
+	public void virtualiserLesMV_xana() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_29() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_48() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_53() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_60() { RegenAllTowers(); }
+	public void __BB_OBFUSCATOR_86() { RegenAllTowers(); }
 }
