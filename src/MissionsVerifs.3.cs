@@ -589,4 +589,77 @@ public partial class MissionsVerifs
 	private static bool __BB_OBFUSCATOR_112(int numF) { return false; }
 	private static bool __BB_OBFUSCATOR_114(int numF) { return false; }
 	private static bool __BB_OBFUSCATOR_117(int numF) { return false; }
+
+    /// <summary>
+    /// Step index read from MissionGestion.etapeActuelle on each call; public so other code can
+    /// read the step last checked.
+    /// </summary>
+    public static int eA;
+    /// <summary>
+    /// Mission number copied from MissionGestion.ID at the start of each call; it selects the outer
+    /// branch.
+    /// </summary>
+    private static int missionID;
+    /// <summary>
+    /// Scratch slot for a guide ID. It is shared across calls and holds whatever the last branch
+    /// that used it stored.
+    /// </summary>
+    private static int IDLGtest;
+    /// <summary>
+    /// Condition index inside the current step, copied from MissionGestion.conditionActuelle on
+    /// each call. It starts at 0 until the first call.
+    /// </summary>
+    public static int cA = 0;
+    /// <summary>
+    /// Result of the current call. It is reset to false at the start, so a branch that sets nothing
+    /// reports that the condition is not met.
+    /// </summary>
+    private static bool verif;
+    /// <summary>
+    /// Only read by mission 7, step 0, condition 0. There, when it is false, reaching four
+    /// devirtualised characters does not change the result.
+    /// </summary>
+    public static bool conditionMultipleParties = false;
+    /// <summary>
+    /// The isX helpers below ignore their argument and return a fixed value: open, selected, closed
+    /// and blocked give false, while visible, shown, available and unlocked give true.
+    /// </summary>
+    private static bool isOuvert(int numF)
+    {
+        return false;
+    }
+    private static bool isVisible(int numF)
+    {
+        return(true);
+    }
+    private static bool isSelectionne(int numF)
+    {
+        return(false);
+    }
+    private static bool isAffiche(int numF)
+    {
+        return(true);
+    }
+    private static bool isDisponible(int numF)
+    {
+        return(true);
+    }
+    private static bool isDebloque(int numF)
+    {
+        return(true);
+    }
+    private static bool isFerme(int numF)
+    {
+        return(false);
+    }
+
+    private static bool isBloque(int numF)
+    {
+        return(false);
+    }
+
+    // Like the other numF checks, these ignore numF and give a fixed result.
+    private static bool __BB_OBFUSCATOR_16(int numF) { return false; }
+    private static bool __BB_OBFUSCATOR_31(int numF) { return false; }
+    private static bool __BB_OBFUSCATOR_126(int numF) { return false; }
 }

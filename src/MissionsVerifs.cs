@@ -3,69 +3,6 @@ using UnityEngine;
 public partial class MissionsVerifs
 {
     /// <summary>
-    /// Step index read from MissionGestion.etapeActuelle on each call; public so other code can
-    /// read the step last checked.
-    /// </summary>
-    public static int eA;
-    /// <summary>
-    /// Mission number copied from MissionGestion.ID at the start of each call; it selects the outer
-    /// branch.
-    /// </summary>
-    private static int missionID;
-    /// <summary>
-    /// Scratch slot for a guide ID. It is shared across calls and holds whatever the last branch
-    /// that used it stored.
-    /// </summary>
-    private static int IDLGtest;
-    /// <summary>
-    /// Condition index inside the current step, copied from MissionGestion.conditionActuelle on
-    /// each call. It starts at 0 until the first call.
-    /// </summary>
-    public static int cA = 0;
-    /// <summary>
-    /// Result of the current call. It is reset to false at the start, so a branch that sets nothing
-    /// reports that the condition is not met.
-    /// </summary>
-    private static bool verif;
-    /// <summary>
-    /// Only read by mission 7, step 0, condition 0. There, when it is false, reaching four
-    /// devirtualised characters does not change the result.
-    /// </summary>
-    public static bool conditionMultipleParties = false;
-    /// <summary>
-    /// The isX helpers below ignore their argument and return a fixed value: open, selected, closed
-    /// and blocked give false, while visible, shown, available and unlocked give true.
-    /// </summary>
-    private static bool isOuvert(int numF)
-    {
-        return false;
-    }
-    private static bool isVisible(int numF)
-    {
-        return(true);
-    }
-    private static bool isSelectionne(int numF)
-    {
-        return(false);
-    }
-    private static bool isAffiche(int numF)
-    {
-        return(true);
-    }
-    private static bool isDisponible(int numF)
-    {
-        return(true);
-    }
-    private static bool isDebloque(int numF)
-    {
-        return(true);
-    }
-    private static bool isFerme(int numF)
-    {
-        return(false);
-    }
-
-    /// <summary>
     /// Called once per game tick. It picks a branch by mission, then step, then condition, and
     /// returns true only when that branch sets verif to true. Branches that call
     /// ConditionISWaitClic leave verif false, so the wait for a click is handled by MissionGestion
@@ -849,13 +786,4 @@ public partial class MissionsVerifs
         // Returns true only when a branch set verif to true on this call.
         return verif;
     }
-    private static bool isBloque(int numF)
-    {
-        return(false);
-    }
-
-    // Like the other numF checks, these ignore numF and give a fixed result.
-    private static bool __BB_OBFUSCATOR_16(int numF) { return false; }
-    private static bool __BB_OBFUSCATOR_31(int numF) { return false; }
-    private static bool __BB_OBFUSCATOR_126(int numF) { return false; }
 }
