@@ -239,6 +239,12 @@ public class LyokoElement : MonoBehaviour
         return territoire;
     }
 
+    public Territoire __BB_OBFUSCATOR_0() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_62() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_64() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_77() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_83() { return GetTerritoire(); }
+
     public virtual Territoire __BB_OBFUSCATOR_1() {
         return territoire;
     }

@@ -771,11 +771,6 @@ public partial class LyokoGuide : LyokoElement
     public Territoire getRegion() { return GetTerritoire(); }
     public Territoire getTunnel() { return GetTerritoire(); }
     public Territoire getObj() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_0() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_62() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_64() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_77() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_83() { return GetTerritoire(); }
     private Tour getTour() { return Tour.getByID(id_UNIV_tourEntrable); }
 
     public CombatScene getActiveBattle() { return getCurrentBattle(); }
