@@ -24,7 +24,7 @@ namespace UnityStub
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<Invocation> invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> doomed = new List<KeyValuePair<Object, float>>();
-        static readonly List<Action> sceneRequests = new List<Action>();
+        static readonly List<Func<bool>> sceneRequests = new List<Func<bool>>();
         static int loading;
 
         class Invocation { public MonoBehaviour Target; public string Method; public float Time; public float Repeat; }
@@ -478,13 +478,18 @@ namespace UnityStub
         internal static AsyncOperation RequestLoad(string name, LoadSceneMode mode)
         {
             var op = new AsyncOperation();
-            sceneRequests.Add(() => { LoadNow(name, mode); op.Finish(); });
+            // As in Unity, a load whose allowSceneActivation is off stops at 0.9 until it is switched on.
+            sceneRequests.Add(() =>
+            {
+                if (!op.allowSceneActivation) { op.loadProgress = 0.9f; return false; }
+                LoadNow(name, mode); op.Finish(); return true;
+            });
             return op;
         }
         internal static AsyncOperation RequestUnload(string name)
         {
             var op = new AsyncOperation();
-            sceneRequests.Add(() => { Unload(loadedScenes.FirstOrDefault(s => s.Name == name)); op.Finish(); });
+            sceneRequests.Add(() => { Unload(loadedScenes.FirstOrDefault(s => s.Name == name)); op.Finish(); return true; });
             return op;
         }
         static void Unload(LoadedScene s)
@@ -633,9 +638,8 @@ namespace UnityStub
             try { OnFrame?.Invoke(); } catch (Exception e) { Report(e); }
             Resume(2);
             RunDestroys();
-            var requests = sceneRequests.ToList();
-            sceneRequests.Clear();
-            foreach (var r in requests) r();
+            foreach (var r in sceneRequests.ToList())
+                if (r()) sceneRequests.Remove(r);
         }
         static void Each(string message)
         {

@@ -89,8 +89,9 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction
     {
         internal bool done;
+        internal float loadProgress;
         public virtual bool isDone { get { return done; } }
-        public virtual float progress { get { return done ? 1f : 0f; } }
+        public virtual float progress { get { return done ? 1f : loadProgress; } }
         public bool allowSceneActivation { get; set; } = true;
         public int priority { get; set; }
         public event Action<AsyncOperation> completed;
