@@ -135,6 +135,32 @@ public class ActionsInhibiteurs : ActionsF
         fermer();
     }
 
+    // appelés sous d'autres noms par la fin des animations (FInhibiteursPrefab)
+    public void cibleFixSetOver()
+    {
+        unlockEnd();
+    }
+
+    public void cleanIndispo()
+    {
+        unlockEnd();
+    }
+
+    public void cloturesGUI()
+    {
+        unlockEnd();
+    }
+
+    public void el_manufacturar()
+    {
+        unlockEnd();
+    }
+
+    public void Hexogene()
+    {
+        unlockEnd();
+    }
+
     private void timerHandlerD()
     {
         fermer();

@@ -673,6 +673,28 @@ public class ActionsOvervehicule : ActionsF
     {
         return utilisateurListe[0];
     }
+    public string utilisateurPremier()
+    {
+        return utilisateurListe[0];
+    }
+    /// <summary>
+    /// The rider seated last, or null when nobody is seated.
+    /// </summary>
+    public LyokoGuide getLastLG()
+    {
+        if (utilisateurListe.Count > 0)
+        {
+            return LyokoGuide.getByName(getLgName());
+        }
+        return null;
+    }
+    /// <summary>
+    /// Name of the rider seated last; throws when nobody is seated.
+    /// </summary>
+    public string getLgName()
+    {
+        return utilisateurListe[utilisateurListe.Count - 1];
+    }
     /// <summary>
     /// True as soon as anyone is seated, because index 0 is the driver.
     /// </summary>

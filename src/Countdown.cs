@@ -275,4 +275,58 @@ public class Countdown : MonoBehaviour
 	{
 		SetTimer(sec, isEND, _actionLinked);
 	}
+
+	// appelés sous d'autres formes par ActionsCarthageCountdown
+	public void startTimer()
+	{
+		startTimerAnm();
+	}
+
+	public void resumeTimer()
+	{
+		startTimerAnm();
+	}
+
+	public void pauseTimer()
+	{
+		stopTimer();
+	}
+
+	public void resetTimer()
+	{
+		SetTimer(0f);
+	}
+
+	public void refreshDisplay()
+	{
+		UpdateText();
+	}
+
+	public void hideDigits()
+	{
+		timerField.enabled = false;
+	}
+
+	public void showDigits()
+	{
+		timerField.enabled = true;
+	}
+
+	public void clearDisplay()
+	{
+		timerField.text = "";
+		if (blueTimerField != null)
+			blueTimerField.text = "";
+	}
+
+	// le texte s'éteint puis se rallume
+	public void flash()
+	{
+		timerField.DOFade(0f, 0.2f).SetLoops(2, LoopType.Yoyo);
+	}
+
+	public void blink()
+	{
+		flash();
+	}
 }

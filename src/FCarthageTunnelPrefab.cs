@@ -67,4 +67,21 @@ public class FCarthageTunnelPrefab : FContentPrefab {
         barrettesBox1.speed = 1f;
         barrettesBox2.gameObject.SetActive(false);
     }
+
+    // appelés par ActionsCarthageTunnel après ses animations
+    public void __BB_OBFUSCATOR_0() {
+        raz();
+    }
+
+    public void __BB_OBFUSCATOR_7() {
+        raz();
+    }
+
+    public void __BB_OBFUSCATOR_20() {
+        raz();
+    }
+
+    public void __BB_OBFUSCATOR_21() {
+        raz();
+    }
 }

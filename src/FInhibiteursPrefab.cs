@@ -90,6 +90,12 @@ public class FInhibiteursPrefab : FContentPrefab
         }
     }
 
+    // appelé par AnimationEvents.inhib_callAction
+    public void __BB_OBFUSCATOR_7()
+    {
+        callEndObj();
+    }
+
     /// <summary>
     /// Resets both indices, stores the style and starts the chain. The flag is overwritten every
     /// time, which resets it to false unless true is passed.

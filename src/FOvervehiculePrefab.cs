@@ -45,4 +45,21 @@ public class FOvervehiculePrefab : FContentPrefab
     {
         action.endAnimMater();
     }
+
+    // appelés par ActionsOvervehicule
+    public void __BB_OBFUSCATOR_13(ActionsOvervehicule a) {
+        init(a);
+    }
+
+    public void __BB_OBFUSCATOR_14(ActionsOvervehicule a) {
+        init(a);
+    }
+
+    public void __BB_OBFUSCATOR_22(ActionsOvervehicule a) {
+        init(a);
+    }
+
+    public void __BB_OBFUSCATOR_25(ActionsOvervehicule a) {
+        init(a);
+    }
 }
