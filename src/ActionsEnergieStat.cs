@@ -48,6 +48,11 @@ public class ActionsEnergieStat : ActionsF {
 	
 	
 	
+	// appelé par ActionsTerminal.activerEnergieStat : ouvre la fenêtre
+	public override void __BB_OBFUSCATOR_13(bool withErrorMessage = true) {
+		Execution(withErrorMessage);
+	}
+	
 	public override void onOpenStarted() {
 		
 		foreach(BlocEnergie bloc in listeBlocs) {

@@ -196,7 +196,7 @@ public class ActionsEnergieTransfert : ActionsF
     {
         if (IsOpen(false))
         {
-            graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
         }
     }
 	
@@ -693,7 +693,7 @@ public class ActionsEnergieTransfert : ActionsF
     {
         if (IsOpen(false))
         {
-            graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
         }
     }
 	
@@ -710,7 +710,7 @@ public class ActionsEnergieTransfert : ActionsF
     {
         if (IsOpen(false))
         {
-            graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
         }
     }
 	
@@ -744,7 +744,7 @@ public class ActionsEnergieTransfert : ActionsF
     {
         if (IsOpen(true))
         {
-            graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
         }
     }
 	
@@ -898,9 +898,15 @@ public class ActionsEnergieTransfert : ActionsF
     {
         if (IsOpen(true))
         {
-            graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
         }
     }
+	
+	// appelé par les envois et extractions : la fenêtre passe devant, comme avec pushFront
+	public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true)
+	{
+		pushFront(withErrorMessage);
+	}
 	
 	public override void __BB_OBFUSCATOR_19(FContentPrefab fenetreGameObject)
 	{
@@ -1007,7 +1013,7 @@ public class ActionsEnergieTransfert : ActionsF
     {
         if (IsOpen(true))
         {
-            graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
         }
     }
 	
@@ -1015,7 +1021,7 @@ public class ActionsEnergieTransfert : ActionsF
     {
         if (IsOpen(false))
         {
-            graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
         }
     }
 	
@@ -1125,7 +1131,7 @@ public class ActionsEnergieTransfert : ActionsF
 	{
 		if(IsOpen(true))
 		{
-			graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+			graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
 		}
 	}
 	
@@ -1525,7 +1531,7 @@ public class ActionsEnergieTransfert : ActionsF
     {
         if (IsOpen(false))
         {
-            graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
         }
     }
 	
@@ -1533,7 +1539,7 @@ public class ActionsEnergieTransfert : ActionsF
     {
         if (IsOpen(false))
         {
-            graph.barreVerte.fillAmount = (float)(Camps.lorrizo.energyManager.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.lorrizo.energyManager.tauxACTUEL / maxE;
         }
     }
 	
