@@ -294,6 +294,12 @@ public partial class ActionsTerminal : ActionsF
 		if (IsOpen(true)) graph.energie.SetActive(true);
 	}
 
+	// appelé par ActionsClimSc là où ses variantes appellent affEnergie
+	public override void __BB_OBFUSCATOR_5()
+	{
+		affEnergie();
+	}
+
 	static string RemoveWhitespace(string saisie)
 	{
 		return new string(saisie.Where(c => !char.IsWhiteSpace(c)).ToArray());
