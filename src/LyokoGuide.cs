@@ -771,11 +771,6 @@ public partial class LyokoGuide : LyokoElement
     public Territoire getRegion() { return GetTerritoire(); }
     public Territoire getTunnel() { return GetTerritoire(); }
     public Territoire getObj() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_0() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_62() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_64() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_77() { return GetTerritoire(); }
-    public Territoire __BB_OBFUSCATOR_83() { return GetTerritoire(); }
     private Tour getTour() { return Tour.getByID(id_UNIV_tourEntrable); }
 
     public CombatScene getActiveBattle() { return getCurrentBattle(); }
@@ -791,6 +786,8 @@ public partial class LyokoGuide : LyokoElement
     private void destroy_Overvehicule(bool direct) { descendre_vehicule(direct); }
     public void __BB_OBFUSCATOR_71() { monter_vehicule(); }
     public void __BB_OBFUSCATOR_38() { StartRebootFreeze(); }
+    public void __BB_OBFUSCATOR_77(ActionTour code) { agirTour(code); }
+    public void __BB_OBFUSCATOR_48(bool confirmForLyokoGuerrier) { devirtualiser(confirmForLyokoGuerrier); }
     public void DropDiveToGround() { DropDive(); }
     private void DestroyGuide(bool confirmForLyokoGuerrier) { devirtualiser(confirmForLyokoGuerrier); }
     private void exiting_territory_end() { changerTerritoireEnd(); }
