@@ -13,12 +13,13 @@ using UnityStub;
 
 public static class Program
 {
-    static readonly Assembly game = Assembly.Load("Game");
+    static Assembly game;
 
     static int Main(string[] args)
     {
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        game = Assembly.Load("Game");
         SceneTable.Register();
 
         Console.WriteLine("host: starting scene " + SceneTable.First);
