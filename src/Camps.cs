@@ -90,8 +90,10 @@ public class Camps
 		tauxEnergieInitial = tauxEnergieInitiale;
 
 		// A side joins the shared list only when init runs, so getByName and updateTimers ignore
-		// sides that were never initialised.
+		// sides that were never initialised. Its name takes the same index in VarG.campNames, which
+		// EnergieNeeder reads the dominant and minor sides' names from.
 		liste.AddMany (this);
+		VarG.campNames.Add (nom);
 		
 		towerColor = setColor;
 		towerColorSuperscan = setColorSPS;
