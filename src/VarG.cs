@@ -17,7 +17,8 @@ public partial class VarG : MonoBehaviour{
 	public static KolosseFonctions kolosseFonction;
 	public static FranzFonctions franzFonction;
 	public static Scanner scanner0,scanner1,scanner2;
-	public static Supercalculateurs scFrance, scAmazonie, scNouveauMexique, scJapon, scSiberie, scStationSpatiale;
+	// The supercomputers register in this order: a tower's Numero_de_Supercalculateur is its index (0 France).
+	public static Supercalculateurs scFrance = new Supercalculateurs("scFrance"), scAmazonie = new Supercalculateurs("scAmazonie"), scNouveauMexique = new Supercalculateurs("scNouveauMexique"), scJapon = new Supercalculateurs("scJapon"), scSiberie = new Supercalculateurs("scSiberie"), scStationSpatiale = new Supercalculateurs("scStationSpatiale");
 	public static MondeVirtuel MV_reseau,MV_lyoko, MV_replika_montagne, MV_replika_desert, MV_replika_foret, MV_replika_banquise, MV_replika_carthage;
 	public static Territoire montagne, desert, foret, banquise, carthage;
 	public static Territoire reseau;

@@ -282,6 +282,10 @@ public class Xana : Camps
 		{
 			// tour déjà tenue : l'attaque est renforcée
 			energyManager.SendTo(tour.energieProfile, DepensesEnergy.tour.maintien / 2, true);
+			if (tour.attaqueTour != null)
+			{
+				tour.creer_renforcer_Attaque(this, forcedAttaque);
+			}
 		}
 		else
 		{
@@ -403,7 +407,7 @@ public class Xana : Camps
 		attaquesForcees.Remove(tour.ID_universel);
 		if (type != TypeAttaque.nothing)
 		{
-			AttaqueTour.create(tour, type);
+			tour.creer_renforcer_Attaque(this, type);
 		}
 	}
 

@@ -21,6 +21,8 @@ public abstract class LyokoTest : GameTest
         VarG.campNames.Clear();
         Camps.liste.Clear();
         ActionsF.superscan.autoSuperscann = false;
+        // What ActionsF.createAll leaves before the world is built: the virtual map's strategy camera.
+        ActionsF.carteVirtuelle.camStrategicRTS = new GameObject("strategyCam").AddComponent<CamStrategicRTS>();
 
         // The stage object carries the colours GameScene.startGame reads.
         GameScene.colorParameters = new GameObject("stage").AddComponent<ColorParameters>();
