@@ -66,4 +66,97 @@ public abstract class LyokoTest : GameTest
         Engine.Step();
         return t;
     }
+
+    /// <summary>
+    /// The guide prefab as its file holds it: path follower, avoidance and smoothing on the guide
+    /// itself, sprites on its map markers; and the reference sheet of each name (DatabaseRef).
+    /// </summary>
+    protected static void GuideAssets(params string[] noms)
+    {
+        var prefab = (GameObject)Resources.Load("Autres/LyokoGuidePrefab");
+        var lg = prefab.GetComponent<LyokoGuide>();
+        if (lg.AI.gameObject != prefab)
+        {
+            lg.AI = prefab.AddComponent<AIPath>();
+            lg.rvoController = prefab.AddComponent<Pathfinding.RVO.RVOController>();
+            lg.simpleSmoothModifier = prefab.AddComponent<Pathfinding.SimpleSmoothModifier>();
+            lg.Mpoint.AddComponent<SpriteRenderer>();
+            lg.Mcarte.gameObject.AddComponent<SpriteRenderer>();
+            lg.McarteSYMB.AddComponent<SpriteRenderer>();
+            // What the guide points at while it lives is not part of its file: it starts with none.
+            lg.objectif = lg.objectifAlternatif = lg.carthageObjective = lg.closestJump = null;
+            lg.nestedIN = lg._currentVehicule = null;
+            lg.insideTunnel = null;
+            lg.waitForElevator = null;
+            lg.currentCombatScene = null;
+            lg.mazeTarget = null;
+            lg.territoire = null;
+        }
+        RefLyokoLife.refListe.Clear();
+        foreach (string nom in noms)
+        {
+            var reference = Resources.Load<RefLyokoLife>("DatabaseRef/" + nom);
+            reference.nom = nom;
+            reference.attack = 20;
+            reference.defense = 10;
+            RefLyokoLife.refListe.Add(reference);
+        }
+    }
+
+    /// <summary>
+    /// The game scene with its worlds built by VarG.OnGameInit, as GameScene.end does once the
+    /// windows exist. The scene's own loop is left off: tests run the game's timer passes themselves.
+    /// </summary>
+    protected static void World(int towersPerSector = 2)
+    {
+        Engine.LoadNow("GameScene");
+        Live<GameScene>().enabled = false;
+        // Each window gets the view that ActionsF.createAll gives it, closed (inactive) as created, and
+        // like createAll copies its need of the Lyoko connection (off here: those windows stay closed).
+        const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        ActionsF.connexionLyoko.etatConnexion = false;
+        foreach (var window in typeof(ActionsF).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+        {
+            if (!(window.GetValue(null) is ActionsF action)) continue;
+            action.etat = 0;
+            typeof(ActionsF).GetField("needLyokoConnect", Private).SetValue(action, typeof(ActionsF).GetField("reset_LYOKOCONNECTneed", Private).GetValue(action));
+            var field = action.GetType().GetField("graph");
+            if (field != null && typeof(Component).IsAssignableFrom(field.FieldType))
+            {
+                var view = (GameObject)Object.Instantiate(Resources.Load(field.FieldType.Name));
+                view.SetActive(false);
+                field.SetValue(action, view.GetComponent(field.FieldType));
+            }
+        }
+        foreach (string nom in new[] { "Montagne", "Desert", "Foret", "Banquise", "Carthage" })
+        {
+            SectorObject("GetTerritoire" + nom, towersPerSector);
+        }
+        VarG.OnGameInit();
+        // The scene's three scanner models, which GameScene.startGame hands on.
+        GameScene.scanographes3D = new System.Collections.Generic.List<Scanographe3D> { SceneObject<Scanographe3D>(), SceneObject<Scanographe3D>(), SceneObject<Scanographe3D>() };
+        Scanner.liste.Clear();
+        VarG.OnGameInit_Part2();
+        LyokoGuide.verifContinuelleON = true;
+        Engine.Step();
+    }
+
+    /// <summary>Runs the game for some seconds, with the world's timer passes at the rate GameScene's loop gives them.</summary>
+    protected static void Play(float seconds, System.Func<bool> until = null)
+    {
+        for (int frame = 1; frame <= seconds / Engine.StepSeconds && (until == null || !until()); frame++)
+        {
+            Engine.Step();
+            if (frame % 4 == 3) Tour.updateAllTimersFast();
+            if (frame % 4 == 0) LyokoGuide.updateAllTimersFast();
+        }
+    }
+
+    /// <summary>A warrior virtualised by the game's own creation of guides, at a tower of a sector.</summary>
+    protected static LyokoGuide Virtualise(LyokoGuerrier guerrier, Territoire t, int tourNum)
+    {
+        GuideAssets(guerrier.nom);
+        guerrier.missionDisponible = true;
+        return LyokoGuide.create(guerrier.nom, CRDManager.c(t, tourNum));
+    }
 }
