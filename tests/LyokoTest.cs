@@ -32,10 +32,18 @@ public abstract class LyokoTest : GameTest
         Camps.franz.init(9999, 3, "franz", Color.white, Color.white);
     }
 
-    /// <summary>A scene object carrying T, its serialized references filled as a scene file would.</summary>
-    protected static T SceneObject<T>(Transform parent = null) where T : Component
+    /// <summary>
+    /// A scene object carrying T, its serialized references filled as a scene file would, with the
+    /// components its file puts beside T on the same object.
+    /// </summary>
+    protected static T SceneObject<T>(Transform parent = null, params System.Type[] beside) where T : Component
     {
-        var go = (GameObject)Object.Instantiate(Resources.Load(typeof(T).Name));
+        var prefab = (GameObject)Resources.Load(typeof(T).Name);
+        foreach (var type in beside)
+        {
+            if (prefab.GetComponent(type) == null) prefab.AddComponent(type);
+        }
+        var go = (GameObject)Object.Instantiate(prefab);
         if (parent != null) go.transform.SetParent(parent, false);
         return go.GetComponent<T>();
     }
@@ -110,7 +118,14 @@ public abstract class LyokoTest : GameTest
     protected static void World(int towersPerSector = 2)
     {
         Engine.LoadNow("GameScene");
-        Live<GameScene>().enabled = false;
+        var stage = Live<GameScene>();
+        stage.enabled = false;
+        // What GameScene.startGame puts on the stage: the unique creatures' functions.
+        VarG.gardienFonction = stage.gameObject.AddComponent<GardienFonctions>();
+        VarG.meduseFonction = stage.gameObject.AddComponent<MeduseFonctions>();
+        VarG.kalamarFonction = stage.gameObject.AddComponent<KalamarFonctions>();
+        VarG.kolosseFonction = stage.gameObject.AddComponent<KolosseFonctions>();
+        VarG.franzFonction = stage.gameObject.AddComponent<FranzFonctions>();
         // Each window gets the view that ActionsF.createAll gives it, closed (inactive) as created, and
         // like createAll copies its need of the Lyoko connection (off here: those windows stay closed).
         const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;

@@ -50,4 +50,40 @@ public class WorldTests : LyokoTest
         Assert.Equal(tour.ID_universel, aelita.id_UNIV_tourEntrable);
         Assert.Equal(1, LyokoGuideUtilities.getTotalLG_DefendantTour(tour.ID_universel, LgTypes.LyokoGuerrier, Camps.lorrizo));
     }
+
+    [Fact]
+    public void AWarriorWhoseBattleCardFallsToZeroIsDevirtualised()
+    {
+        World();
+        var guide = Virtualise(VarG.aelita, VarG.montagne, 1);
+        Play(2f);
+        // A card of the battle scene (the combat window's) takes the warrior's life points.
+        var battle = SceneObject<CombatScene>();
+        var card = new BattleGuide(battle, Card(battle.transform), battle.transform);
+        card.assign(guide);
+
+        Assert.Equal(100, card.PV);
+        card.operatePV(-60);
+        Assert.Equal(40, card.PV);
+        // A blow that leaves 4 life points or fewer knocks the card out.
+        card.operatePV(-37);
+        Assert.Equal(0, card.PV);
+
+        card.eliminer();
+
+        Assert.False(VarG.aelita.isVirt());
+        Assert.Null(VarG.aelita.GetGuide());
+        Assert.True(guide.recyclable);
+        Assert.Contains(guide, LyokoGuide.listeRecyclable);
+        Assert.DoesNotContain(guide, LyokoGuide.liste);
+        Assert.True(card.recyclable);
+    }
+
+    /// <summary>A battle card as its prefab holds it: animated, with an image on its face and on its back.</summary>
+    static CarteGraph Card(Transform parent)
+    {
+        var prefab = ((GameObject)Resources.Load("CarteGraph")).GetComponent<CarteGraph>();
+        if (prefab.backFace.GetComponent<UnityEngine.UI.Image>() == null) prefab.backFace.AddComponent<UnityEngine.UI.Image>();
+        return SceneObject<CarteGraph>(parent, typeof(Animator), typeof(UnityEngine.UI.Image));
+    }
 }
