@@ -21,8 +21,11 @@ public abstract class LyokoTest : GameTest
         VarG.campNames.Clear();
         Camps.liste.Clear();
         ActionsF.superscan.autoSuperscann = false;
-        // What ActionsF.createAll leaves before the world is built: the virtual map's strategy camera.
+        // What ActionsF.createAll leaves before the world is built: the virtual map's strategy camera,
+        // and the terminal's view, where messages are written.
         ActionsF.carteVirtuelle.camStrategicRTS = new GameObject("strategyCam").AddComponent<CamStrategicRTS>();
+        ActionsF.terminal.graph = SceneObject<FTerminalPrefab>();
+        ActionsF.terminal.graph.gameObject.SetActive(false);
 
         // The stage object carries the colours GameScene.startGame reads.
         GameScene.colorParameters = new GameObject("stage").AddComponent<ColorParameters>();
@@ -31,6 +34,9 @@ public abstract class LyokoTest : GameTest
         Camps.neutre.init(9999, 2, "neutre", Color.white, Color.white);
         Camps.franz.init(9999, 3, "franz", Color.white, Color.white);
     }
+
+    /// <summary>The newest message of the terminal.</summary>
+    protected static string LastMessage => ActionsF.terminal.graph.aff.text.Split('\n')[0];
 
     /// <summary>
     /// A scene object carrying T, its serialized references filled as a scene file would, with the

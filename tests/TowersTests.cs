@@ -58,4 +58,61 @@ public class TowersTests : LyokoTest
         Assert.False(tour.noVirtZone.gameObject.activeSelf);
         Assert.Equal(3000, Camps.xana.energyManager.tauxACTUEL);
     }
+
+    [Fact]
+    public void LorrizoHoldsOneTowerAtATime()
+    {
+        var sector = Sector("montagne", 0, 2);
+        Camps.lorrizo.activerTour(sector.listeTours[0].ID_universel);
+        int energie = Camps.lorrizo.energyManager.tauxACTUEL;
+
+        Camps.lorrizo.activerTour(sector.listeTours[1].ID_universel);
+
+        Assert.True(sector.listeTours[1].IsActivatedBy("lyoko"));
+        Assert.Contains(MSG.getWord("doubleActivationImpo"), LastMessage);
+        Assert.Equal(energie, Camps.lorrizo.energyManager.tauxACTUEL);
+        // The tower it holds is kept up at half the cost.
+        Camps.lorrizo.activerTour(sector.listeTours[0].ID_universel);
+        Assert.True(sector.listeTours[0].IsActivatedBy("lorrizo"));
+        Assert.Equal(energie - DepensesEnergy.tour.maintien / 2, Camps.lorrizo.energyManager.tauxACTUEL);
+    }
+
+    [Fact]
+    public void XanaHoldsOneTowerAtATime()
+    {
+        var sector = Sector("banquise", 3, 2);
+        Camps.xana.activerTour(sector.listeTours[0].ID_universel, true, TypeAttaque.Crows);
+
+        Camps.xana.activerTour(sector.listeTours[1].ID_universel, true, TypeAttaque.Wolves);
+
+        Assert.True(sector.listeTours[1].IsActivatedBy("lyoko"));
+        Assert.Contains(MSG.getWord("xanadesactive"), LastMessage);
+        Assert.Null(sector.listeTours[1].attaqueTour);
+        Assert.Equal(sector.listeTours[0].ID_universel, Tour.returnActive("xana"));
+    }
+
+    [Fact]
+    public void AKnockedOutTowerLosesItsSideRefusesActivationThenRegenerates()
+    {
+        var tour = Sector("desert", 1, 1).listeTours[0];
+        Camps.lorrizo.activerTour(tour.ID_universel);
+
+        tour.endommager(60f);
+        Assert.Equal(40f, tour.hp);
+        Assert.True(tour.IsActivatedBy("lorrizo"));
+        tour.endommager(60f);
+
+        Assert.Equal(0f, tour.hp);
+        Assert.True(tour.isKo());
+        Assert.True(tour.IsActivatedBy("lyoko"));
+        Camps.lorrizo.activerTour(tour.ID_universel);
+        Assert.True(tour.IsActivatedBy("lyoko"));
+        Assert.Contains(MSG.getWord("tourKoImpo"), LastMessage);
+
+        Play(140f, () => !tour.isKo());
+        Assert.False(tour.isKo());
+        Assert.Equal(Tour.hpMax, tour.hp);
+        Camps.lorrizo.activerTour(tour.ID_universel);
+        Assert.True(tour.IsActivatedBy("lorrizo"));
+    }
 }
