@@ -115,4 +115,30 @@ public class TowersTests : LyokoTest
         Camps.lorrizo.activerTour(tour.ID_universel);
         Assert.True(tour.IsActivatedBy("lorrizo"));
     }
+
+    [Fact]
+    public void LorrizoTakesAXanaTowerBackOnlyWithAelitaInside()
+    {
+        World();
+        var tour = VarG.montagne.listeTours[0];
+        Camps.xana.activerTour(tour.ID_universel, true, TypeAttaque.Hornets);
+        var attaque = tour.attaqueTour;
+        var aelita = Virtualise(VarG.aelita, VarG.montagne, 1);
+        Play(2f);
+
+        Camps.lorrizo.activerTour(tour.ID_universel);
+        Assert.True(tour.IsActivatedBy("xana"));
+        Assert.Contains(MSG.getWord("tour_control_SansAelita"), LastMessage);
+
+        // She stands at the tower: she enters it.
+        Assert.Equal(tour.ID_universel, aelita.id_UNIV_tourEntrable);
+        aelita.entrer_tour(true);
+        Play(0.5f);
+        Assert.True(aelita.inTour);
+        Camps.lorrizo.activerTour(tour.ID_universel);
+
+        Assert.True(tour.IsActivatedBy("lorrizo"));
+        Assert.True(attaque.recyclable);
+        Assert.False(Camps.xana.hasAttaqueActive());
+    }
 }
