@@ -79,6 +79,40 @@ public class WorldTests : LyokoTest
         Assert.True(card.recyclable);
     }
 
+    [Fact]
+    public void ADestroyedSectorLosesItsTowersAndTheWorldRebuildsIt()
+    {
+        World();
+        var tour = VarG.desert.listeTours[1];
+        Camps.xana.activerTour(tour.ID_universel, true, TypeAttaque.Teacher);
+        var attaque = tour.attaqueTour;
+
+        VarG.desert.Detruire(false, tour, null);
+
+        Assert.True(VarG.desert.getIndispo());
+        Assert.True(tour.getIndispo());
+        Assert.True(tour.IsActivatedBy("lyoko"));
+        Assert.True(attaque.recyclable);
+        Play(11f);
+        Assert.Equal(VirtualBuildStatus.notCreated, VarG.desert.status);
+        Assert.Equal(VirtualBuildStatus.notCreated, tour.status);
+        // XANA finds no tower in a destroyed sector.
+        Camps.xana.activerTour(tour.ID_universel, true, TypeAttaque.Teacher);
+        Assert.False(Tour.isThereActive("xana"));
+        // Carthage cannot be destroyed.
+        VarG.carthage.Detruire(false);
+        Assert.False(VarG.carthage.getIndispo());
+
+        VarG.MV_lyoko.recreer(true);
+        Play(0.1f);
+
+        Assert.Equal(VirtualBuildStatus.created, VarG.desert.status);
+        Assert.False(tour.getIndispo());
+        Assert.Equal(VirtualBuildStatus.created, tour.status);
+        Camps.xana.activerTour(tour.ID_universel, true, TypeAttaque.Teacher);
+        Assert.True(tour.IsActivatedBy("xana"));
+    }
+
     /// <summary>A battle card as its prefab holds it: animated, with an image on its face and on its back.</summary>
     static CarteGraph Card(Transform parent)
     {
