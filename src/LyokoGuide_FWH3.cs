@@ -391,15 +391,15 @@ public partial class LyokoGuide : LyokoElement
 			{
 				this.transform.DOLocalMove(Tour.getByID(this.id_UNIV_tourEntrable).transform.localPosition, 0.1f, false).OnComplete(delegate
 				{
-					this.entrer_tour(true, false, false);
+					this.changerTerritoireSuite(true, null);
 				});
 				return;
 			}
-			// The non-direct path goes 10 units below the tower position over 2 s, then continues
-			// with descendre_tour.
+			// The non-direct path goes 10 units below the tower position over 2 s, then comes up
+			// in the passage's tower on the other side (changerTerritoireSuite).
 			this.transform.DOLocalMove(Tour.getByID(this.id_UNIV_tourEntrable).transform.localPosition + new Vector3(0f, -10f, 0f), 2f, false).OnComplete(delegate
 			{
-				this.descendre_tour(true);
+				this.changerTerritoireSuite(false, null);
 			});
 			return;
 		}

@@ -52,6 +52,31 @@ public class WorldTests : LyokoTest
     }
 
     [Fact]
+    public void AWarriorGoesThroughAPassageTowerIntoTheNextSector()
+    {
+        World();
+        var passage = VarG.montagne.listeTours[0];
+        var aelita = Virtualise(VarG.aelita, VarG.montagne, 2);
+        Play(2f);
+        Assert.True(passage.passage);
+        Assert.Equal(passage.ID_universel, aelita.id_UNIV_tourEntrable);
+        aelita.entrer_tour(true);
+        Play(0.5f);
+
+        aelita.changerTerritoire(false, true);
+        Play(5f);
+
+        // Sector 0's passage leads to the last tower of the next sector of the ring.
+        var arrivee = VarG.desert.listeTours[1];
+        Assert.Same(arrivee, passage.getPassage());
+        Assert.Same(VarG.desert, aelita.GetTerritoire());
+        Assert.Same(VarG.desert.graph.transform, aelita.transform.parent);
+        Assert.Equal(LgTransitions.nothing, aelita.lgTransition);
+        Assert.True(aelita.inTour);
+        Assert.Equal(arrivee.ID_universel, aelita.id_UNIV_tourEntrable);
+    }
+
+    [Fact]
     public void AWarriorWhoseBattleCardFallsToZeroIsDevirtualised()
     {
         World();
