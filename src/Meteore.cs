@@ -81,8 +81,7 @@ public static void UpdateTimersFast()
 
 	/// <summary>
 	/// Sets up a timer. The start minute is shortened by floor(level * 1.5). For example, level 2
-	/// with 15 minutes gives 15 - 3 = 12 minutes. The seconds countdown starts from the stored
-	/// departSeconde field.
+	/// with 15 minutes gives 15 - 3 = 12 minutes. The seconds countdown starts from SECONDE_depart.
 	/// </summary>
 	public void @set(string NOM, int MINUTE_depart, int SECONDE_depart, uint CcibleID = 1, bool noAdd = false)
 	{
@@ -97,6 +96,7 @@ public static void UpdateTimersFast()
 		// A high difficulty can push the start minute to zero or below. That sends the timer into
 		// the non-ticking branch of UpdateTimersFast.
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 1.5f));
+		this.departSeconde = SECONDE_depart;
 		this.comptereboursseconde = (float)this.departSeconde;
 		this.comptereboursminute = (float)this.departMinute;
 	}

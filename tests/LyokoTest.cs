@@ -126,6 +126,8 @@ public abstract class LyokoTest : GameTest
         Engine.LoadNow("GameScene");
         var stage = Live<GameScene>();
         stage.enabled = false;
+        // The scene's main camera is animated (GameScene.Awake takes its Animator).
+        stage.mainCamAnimator = stage.mainCam.gameObject.AddComponent<Animator>();
         // What GameScene.startGame puts on the stage: the unique creatures' functions.
         VarG.gardienFonction = stage.gameObject.AddComponent<GardienFonctions>();
         VarG.meduseFonction = stage.gameObject.AddComponent<MeduseFonctions>();

@@ -141,4 +141,44 @@ public class TowersTests : LyokoTest
         Assert.True(attaque.recyclable);
         Assert.False(Camps.xana.hasAttaqueActive());
     }
+
+    [Fact]
+    public void XanasMeteorAttackCountsDownAndEndsTheGameWhenItRunsOut()
+    {
+        World();
+        Meteore.initialiserSystemeMeteores();
+        DifficultyManager.level = 1;
+        var tour = VarG.foret.listeTours[0];
+
+        Camps.xana.activerTour(tour.ID_universel, true, TypeAttaque.Meteore);
+
+        Assert.Equal(TypeAttaque.Meteore, tour.attaqueTour.typeAttaque);
+        Assert.False(tour.attaqueTour.continousEarthDamages);
+        // The meteor VG747 aims at the Earth (target 0): 15 min 30 s, one minute less at level 1.
+        Assert.Equal(0u, Meteore.m1.cibleID);
+        Assert.Equal(14f, Meteore.m1.comptereboursminute);
+        Assert.Equal(30f, Meteore.m1.comptereboursseconde);
+
+        // Another meteor that runs out only starts again.
+        Meteore.m0.comptereboursminute = 0f;
+        Meteore.m0.comptereboursseconde = 0f;
+        Meteore.UpdateTimersFast();
+        Assert.Equal(90f, Meteore.m0.comptereboursminute);
+        Assert.False(GameScene.gameOverCalled);
+
+        // The filters (their transition's canvas group) play the end of the game.
+        var filtres = ((GameObject)Resources.Load("FiltresSystem")).GetComponent<FiltresSystem>();
+        if (filtres._fTransition.GetComponent<CanvasGroup>() == null) filtres._fTransition.gameObject.AddComponent<CanvasGroup>();
+        SceneObject<FiltresSystem>();
+        GameScene.gameOverCalled = false;
+        Meteore.m1.comptereboursminute = 0f;
+        Meteore.m1.comptereboursseconde = 1f;
+        for (int frame = 0; frame < 60 && !GameScene.gameOverCalled; frame++)
+        {
+            Engine.Step();
+            Meteore.UpdateTimersFast();
+        }
+        Assert.True(GameScene.gameOverCalled);
+        Assert.Equal(MSG.getWord("gameOver_meteorite"), EndGameStats.gameOverReason);
+    }
 }
