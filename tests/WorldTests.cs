@@ -138,6 +138,44 @@ public class WorldTests : LyokoTest
         Assert.True(tour.IsActivatedBy("xana"));
     }
 
+    [Fact]
+    public void AWarriorBoardsAMaterialisedVehicleAndDrivesIt()
+    {
+        World();
+        var aelita = Virtualise(VarG.aelita, VarG.foret, 1);
+        GuideAssets("aelita", "overbike");
+        // The vehicle's model (its reference sheet's UhdRef, which RefLyokoLife.Initialiser hands on).
+        VarG.overbike.SetUHD(new GameObject("overbikeUHD", typeof(Animator)));
+        // The vehicle windows, initialised with their views in the order ActionsF.createAll takes them
+        // (the view's animation carries its link to the window).
+        ActionsOvervehicule.razAll();
+        foreach (var window in new[] { ActionsF.overbike, ActionsF.overboard, ActionsF.overwing })
+        {
+            window.graph.overvAnm.gameObject.AddComponent<CurrentActionLink>();
+            window.initialisation(window.graph);
+        }
+        var bike = LyokoGuide.create("overbike", CRDManager.c(VarG.foret, 1));
+        Assert.Equal(LgTypes.Overv, bike.lgType);
+        Assert.Same(bike, VarG.overbike.GetGuide());
+        Play(2f);
+
+        aelita.setObjectif(bike);
+        aelita.monter_vehicule();
+        Play(2f);
+
+        Assert.Same(bike, aelita._currentVehicule);
+        Assert.Equal(LgTransitions.nothing, aelita.lgTransition);
+        Assert.True(aelita.isConducteur());
+        Assert.Equal("aelita", ActionsF.overbike.getConducteur());
+        Assert.True(bike.hasConductor());
+
+        var tour = VarG.foret.listeTours[1];
+        bike.GiveTowerDefenseOrder(tour.ID_universel);
+        Play(10f, () => bike.AI.TargetReached);
+        Assert.True(bike.AI.TargetReached);
+        Assert.True(Vector3.Distance(aelita.transform.position, tour.zoneVirt.transform.position) < 10f);
+    }
+
     /// <summary>A battle card as its prefab holds it: animated, with an image on its face and on its back.</summary>
     static CarteGraph Card(Transform parent)
     {
