@@ -26,6 +26,12 @@ public abstract class LyokoTest : GameTest
         ActionsF.carteVirtuelle.camStrategicRTS = new GameObject("strategyCam").AddComponent<CamStrategicRTS>();
         ActionsF.terminal.graph = SceneObject<FTerminalPrefab>();
         ActionsF.terminal.graph.gameObject.SetActive(false);
+        // The map's effect prefabs carry their script and animation.
+        foreach (string fx in new[] { "Attack", "BlipTower", "ChuteColumn", "TowerAttacked", "TowerRgen" })
+        {
+            var prefab = (GameObject)Resources.Load("FX/Fx_" + fx + "_Prefab");
+            if (prefab.GetComponent<Fx_Vmap>() == null) prefab.AddComponent<Animator>().gameObject.AddComponent<Fx_Vmap>();
+        }
 
         // The stage object carries the colours GameScene.startGame reads.
         GameScene.colorParameters = new GameObject("stage").AddComponent<ColorParameters>();
@@ -149,6 +155,11 @@ public abstract class LyokoTest : GameTest
                 var view = (GameObject)Object.Instantiate(Resources.Load(field.FieldType.Name));
                 view.SetActive(false);
                 field.SetValue(action, view.GetComponent(field.FieldType));
+                // Its window frame, closed, holds the view as its content.
+                var frame = new GameObject("Fenetre").AddComponent<Fenetre>();
+                frame.content = view.GetComponent<FContentPrefab>();
+                frame.gameObject.SetActive(false);
+                typeof(ActionsF).GetField("fenetre", Private).SetValue(action, frame);
             }
         }
         foreach (string nom in new[] { "Montagne", "Desert", "Foret", "Banquise", "Carthage" })

@@ -181,4 +181,27 @@ public class TowersTests : LyokoTest
         Assert.True(GameScene.gameOverCalled);
         Assert.Equal(MSG.getWord("gameOver_meteorite"), EndGameStats.gameOverReason);
     }
+
+    [Fact]
+    public void AMonsterOrderedToAttackALorrizoTowerKnocksItOut()
+    {
+        World();
+        var tour = VarG.montagne.listeTours[1];
+        Camps.lorrizo.activerTour(tour.ID_universel);
+        GuideAssets("kankrelat");
+        var monstre = LyokoGuide.create("kankrelat", CRDManager.c(VarG.montagne, 1));
+        Assert.Equal(LgTypes.Monstre, monstre.lgType);
+        Assert.Same(Camps.xana, monstre.camp);
+        Play(2f);
+
+        monstre.GiveTowerAttackOrder(tour.ID_universel);
+        Play(30f, () => tour.isKo());
+
+        Assert.True(tour.isKo());
+        Assert.True(tour.IsActivatedBy("lyoko"));
+        Assert.False(Camps.lorrizo.hasTourActive());
+        // A knocked-out tower is no more to attack: the order ends.
+        Play(5f);
+        Assert.Equal(Order.nothing, monstre.savedOrderType);
+    }
 }
