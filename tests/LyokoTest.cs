@@ -140,6 +140,7 @@ public abstract class LyokoTest : GameTest
         VarG.kalamarFonction = stage.gameObject.AddComponent<KalamarFonctions>();
         VarG.kolosseFonction = stage.gameObject.AddComponent<KolosseFonctions>();
         VarG.franzFonction = stage.gameObject.AddComponent<FranzFonctions>();
+        GameScene.gProcedures = new GestionnaireProcedures();
         // Each window gets the view that ActionsF.createAll gives it, closed (inactive) as created, and
         // like createAll copies its need of the Lyoko connection (off here: those windows stay closed).
         const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
@@ -171,8 +172,18 @@ public abstract class LyokoTest : GameTest
         GameScene.scanographes3D = new System.Collections.Generic.List<Scanographe3D> { SceneObject<Scanographe3D>(), SceneObject<Scanographe3D>(), SceneObject<Scanographe3D>() };
         Scanner.liste.Clear();
         VarG.OnGameInit_Part2();
+        ActionsF.carthageCoreStatus.InitAfterMV();
         LyokoGuide.verifContinuelleON = true;
         Engine.Step();
+    }
+
+    /// <summary>The screen filters, which play the end of a game (their transition has its canvas group).</summary>
+    protected static void Filters()
+    {
+        var filtres = ((GameObject)Resources.Load("FiltresSystem")).GetComponent<FiltresSystem>();
+        if (filtres._fTransition.GetComponent<CanvasGroup>() == null) filtres._fTransition.gameObject.AddComponent<CanvasGroup>();
+        SceneObject<FiltresSystem>();
+        GameScene.gameOverCalled = false;
     }
 
     /// <summary>Runs the game for some seconds, with the world's timer passes at the rate GameScene's loop gives them.</summary>

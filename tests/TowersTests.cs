@@ -166,11 +166,7 @@ public class TowersTests : LyokoTest
         Assert.Equal(90f, Meteore.m0.comptereboursminute);
         Assert.False(GameScene.gameOverCalled);
 
-        // The filters (their transition's canvas group) play the end of the game.
-        var filtres = ((GameObject)Resources.Load("FiltresSystem")).GetComponent<FiltresSystem>();
-        if (filtres._fTransition.GetComponent<CanvasGroup>() == null) filtres._fTransition.gameObject.AddComponent<CanvasGroup>();
-        SceneObject<FiltresSystem>();
-        GameScene.gameOverCalled = false;
+        Filters();
         Meteore.m1.comptereboursminute = 0f;
         Meteore.m1.comptereboursseconde = 1f;
         for (int frame = 0; frame < 60 && !GameScene.gameOverCalled; frame++)

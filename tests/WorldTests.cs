@@ -176,6 +176,32 @@ public class WorldTests : LyokoTest
         Assert.True(Vector3.Distance(aelita.transform.position, tour.zoneVirt.transform.position) < 10f);
     }
 
+    [Fact]
+    public void LyokosCoreBrokenThroughItsShieldsDestroysTheWorldAndEndsTheGame()
+    {
+        World();
+        Filters();
+        var core = VarG.MV_lyoko.core;
+
+        core.DoDamage(200f);
+        Assert.Equal(0f, core.shield0_Hp);
+        Assert.Equal(VirtualCore.shield_HpMAX, core.shield1_Hp);
+        core.DoDamage(125f);
+        core.DoDamage(20f);
+        Assert.Equal(30f, core.core_Hp);
+        MondeVirtuel.UpdateTimers();
+        Assert.False(VarG.MV_lyoko.indispo);
+
+        core.DoDamage(30f);
+        MondeVirtuel.UpdateTimers();
+
+        Assert.True(VarG.MV_lyoko.indispo);
+        Assert.True(VarG.montagne.getIndispo());
+        Assert.False(VarG.carthage.getIndispo());
+        Assert.True(GameScene.gameOverCalled);
+        Assert.Equal(MSG.getWord("gameOver_lyokoCore"), EndGameStats.gameOverReason);
+    }
+
     /// <summary>A battle card as its prefab holds it: animated, with an image on its face and on its back.</summary>
     static CarteGraph Card(Transform parent)
     {
