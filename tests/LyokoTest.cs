@@ -26,6 +26,9 @@ public abstract class LyokoTest : GameTest
         ActionsF.carteVirtuelle.camStrategicRTS = new GameObject("strategyCam").AddComponent<CamStrategicRTS>();
         ActionsF.terminal.graph = SceneObject<FTerminalPrefab>();
         ActionsF.terminal.graph.gameObject.SetActive(false);
+        // The no-virtualisation zone's effect is animated.
+        var zone = ((GameObject)Resources.Load("Autres/NoVirtZone_Prefab")).GetComponent<NoVirtZone>();
+        if (zone.FxNoVirt.GetComponent<Animator>() == null) zone.FxNoVirt.gameObject.AddComponent<Animator>();
         // The map's effect prefabs carry their script and animation.
         foreach (string fx in new[] { "Attack", "BlipTower", "ChuteColumn", "TowerAttacked", "TowerRgen" })
         {
@@ -193,7 +196,12 @@ public abstract class LyokoTest : GameTest
         {
             Engine.Step();
             if (frame % 4 == 3) Tour.updateAllTimersFast();
-            if (frame % 4 == 0) LyokoGuide.updateAllTimersFast();
+            if (frame % 4 == 0)
+            {
+                LyokoGuide.updateAllTimersFast();
+                MondeVirtuel.UpdateTimers();
+                if (VarG.meduseFonction != null) VarG.meduseFonction.updateTimersFast();
+            }
         }
     }
 

@@ -202,6 +202,33 @@ public class WorldTests : LyokoTest
         Assert.Equal(MSG.getWord("gameOver_lyokoCore"), EndGameStats.gameOverReason);
     }
 
+    [Fact]
+    public void TheMeduseSeizesAWarriorNearItAndDrainsHisMemory()
+    {
+        World();
+        // The memory window, which shows the seized warrior, initialised with its view.
+        ActionsF.memoireLG.initialisation(ActionsF.memoireLG.graph);
+        var aelita = Virtualise(VarG.aelita, VarG.banquise, 1);
+        GuideAssets("aelita", "meduse");
+        var meduse = LyokoGuide.create("meduse", CRDManager.c(VarG.banquise, 1));
+        Assert.True(VarG.meduseFonction.uniqueCree);
+        VarG.aelita.memoire = 60;
+
+        Play(3f, () => VarG.meduseFonction.isUsingItsPower());
+
+        Assert.Same(VarG.aelita, VarG.meduseFonction.LGunderControl);
+        Assert.True(aelita.paralysie);
+        Play(0.2f);
+        Assert.True(VarG.aelita.memoire < 60);
+        Play(10f, () => !VarG.meduseFonction.isUsingItsPower());
+        // Her memory emptied, she has lost her DNA code and is left unconscious.
+        Assert.Equal(0, VarG.aelita.memoire);
+        Assert.Equal(DnaModes.manquant, VarG.aelita.dna_getState());
+        Assert.True(VarG.aelita.T_Inconscient.IsRunning());
+        Assert.Null(VarG.meduseFonction.LGunderControl);
+        Assert.False(aelita.paralysie);
+    }
+
     /// <summary>A battle card as its prefab holds it: animated, with an image on its face and on its back.</summary>
     static CarteGraph Card(Transform parent)
     {
