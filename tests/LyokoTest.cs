@@ -18,6 +18,10 @@ public abstract class LyokoTest : GameTest
         LyokoGuide.liste.Clear();
         LyokoGuide.listeRecyclable.Clear();
         VarG.virtliste.Clear();
+        VarG.devirtliste.Clear();
+        VarG.scannliste.Clear();
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
         VarG.campNames.Clear();
         Camps.liste.Clear();
         ActionsF.superscan.autoSuperscann = false;

@@ -229,6 +229,24 @@ public class WorldTests : LyokoTest
         Assert.False(aelita.paralysie);
     }
 
+    [Fact]
+    public void AWarriorWhoFallsIntoTheDigitalSeaIsLost()
+    {
+        World();
+        var odd = Virtualise(VarG.odd, VarG.desert, 1);
+        Play(2f);
+
+        // He steps off the edge: no ground below (the ground probes find nothing), the sea under him.
+        odd.rvoController.distanceSol = odd.rvoController.distanceSolDoubleCheck = 99999f;
+        odd.transform.localPosition = VarG.desert.mer.transform.localPosition + Vector3.down;
+        Play(1f, () => !VarG.odd.isVirt());
+
+        Assert.True(VarG.odd.isPerdu());
+        Assert.False(VarG.odd.isVirt());
+        Assert.True(odd.recyclable);
+        Assert.Null(VarG.odd.GetGuide());
+    }
+
     /// <summary>A battle card as its prefab holds it: animated, with an image on its face and on its back.</summary>
     static CarteGraph Card(Transform parent)
     {
