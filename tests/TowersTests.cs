@@ -200,4 +200,35 @@ public class TowersTests : LyokoTest
         Play(5f);
         Assert.Equal(Order.nothing, monstre.savedOrderType);
     }
+
+    [Fact]
+    public void XanaAttacksOnItsOwnOnceItsTimeHasCome()
+    {
+        var sector = Sector("montagne", 0, 2);
+        VarG.ModeMission = false;
+        SavedPreferences.xanaInitiativeLevel.currentValue = 3;
+        SavedPreferences.xanaHumanXanatif.currentValue = 1;
+        SavedPreferences.xanaNonHumanXanatif.currentValue = 0;
+        SavedPreferences.xanaMeteore.currentValue = 0;
+        SavedPreferences.xanaPowerPlantOverload.currentValue = 0;
+        SavedPreferences.xanaWeatherDisaster.currentValue = 0;
+        Camps.xana.initialisation();
+        Assert.False(Camps.xana.CanAttackAtAnyTime());
+
+        // Seven hours later (six between attacks at this initiative), while the player waits.
+        VarG.fictionalTime = VarG.fictionalTime.AddHours(7);
+        Assert.True(Camps.xana.CanAttackAtAnyTime());
+        for (int essai = 0; essai < 500 && !Camps.xana.TryAttackWhileWaiting(); essai++)
+        {
+            Camps.xana.resetWhatIDidThisTurn();
+        }
+
+        var tour = Tour.returnActive_t("xana");
+        Assert.NotNull(tour);
+        Assert.Same(sector, tour.GetTerritoire());
+        Assert.True(tour.attaqueTour is SpectrePolymorphe);
+        Assert.True(Camps.xana.hasAttaqueActive());
+        // The next attack waits its six hours again.
+        Assert.False(Camps.xana.CanAttackAtAnyTime());
+    }
 }
