@@ -148,6 +148,7 @@ public abstract class LyokoTest : GameTest
         VarG.kolosseFonction = stage.gameObject.AddComponent<KolosseFonctions>();
         VarG.franzFonction = stage.gameObject.AddComponent<FranzFonctions>();
         GameScene.gProcedures = new GestionnaireProcedures();
+        GameScene.SetupFictionalTime(new System.DateTime(2024, 5, 1, 12, 0, 0), true);
         // Each window gets the view that ActionsF.createAll gives it, closed (inactive) as created, and
         // like createAll copies its need of the Lyoko connection (off here: those windows stay closed).
         const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;

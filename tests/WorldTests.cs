@@ -247,6 +247,52 @@ public class WorldTests : LyokoTest
         Assert.Null(VarG.odd.GetGuide());
     }
 
+    [Fact]
+    public void ADevirtualisedGuideWaitsInThePoolAndTheNextCreationReusesIt()
+    {
+        World();
+        GuideAssets("kankrelat", "krabe");
+        var kankrelat = LyokoGuide.create("kankrelat", CRDManager.c(VarG.foret, 1));
+        int premier = kankrelat.idUnique;
+        Play(2f);
+
+        kankrelat.devirtualiser(false);
+        Play(2f);
+        Assert.True(kankrelat.recyclable);
+        Assert.DoesNotContain(kankrelat, LyokoGuide.liste);
+
+        var krabe = LyokoGuide.create("krabe", CRDManager.c(VarG.banquise, 1));
+        Assert.Same(kankrelat, krabe);
+        Assert.Equal("krabe", krabe.nom);
+        Assert.False(krabe.recyclable);
+        Assert.Same(VarG.banquise, krabe.GetTerritoire());
+        Assert.True(krabe.idUnique > premier);
+        Assert.Empty(LyokoGuide.listeRecyclable);
+    }
+
+    [Fact]
+    public void AWarriorIsVirtualisedOnceAndComesBackWeakenedIfTooSoon()
+    {
+        World();
+        VarG.ulrich.SetRevirtableTime(VarG.fictionalTime.AddHours(-1));
+        var ulrich = Virtualise(VarG.ulrich, VarG.foret, 1);
+        Assert.Equal(100, ulrich.PV);
+        Assert.Equal(8, ulrich.AP);
+        // Asked again while he is on Lyoko, the same guide answers.
+        Assert.Same(ulrich, LyokoGuide.create("ulrich", CRDManager.c(VarG.desert, 1)));
+        Assert.Same(VarG.foret, ulrich.GetTerritoire());
+        Play(2f);
+        VarG.ulrich.setInDevirt(false, false);
+        Play(2f);
+        Assert.False(VarG.ulrich.isVirt());
+
+        // Back less than six hours before he may be virtualised again: 10 life points and 1 action point.
+        VarG.ulrich.SetRevirtableTime(VarG.fictionalTime.AddHours(2));
+        var retour = Virtualise(VarG.ulrich, VarG.foret, 1);
+        Assert.Equal(10, retour.PV);
+        Assert.Equal(1, retour.AP);
+    }
+
     /// <summary>A battle card as its prefab holds it: animated, with an image on its face and on its back.</summary>
     static CarteGraph Card(Transform parent)
     {
