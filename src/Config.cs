@@ -1,8 +1,5 @@
 public class Config
 {
-	public int musicVolume = 80;
-	public int sfxVolume = 80;
-	public int voiceVolume = 80;
 	public int quality;
 	public int motionBlur;
 	public int subtitles;
@@ -74,6 +71,9 @@ public class Config
 	public int xanaDigitalSeaRise;
 	public int xanaDoubleTower;
 	public int xanaReplikaQuantity;
+	public int musicVolume = 80;
+	public int sfxVolume = 80;
+	public int voiceVolume = 80;
 	//Holomap
 	public int holomapNoise;
 	//Difficulty

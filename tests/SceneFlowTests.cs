@@ -1,0 +1,186 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using UnityStub;
+using Xunit;
+
+/// <summary>Scene flow: a fresh player's saved settings, and what each scene file holds that the stand-in cannot know.</summary>
+public abstract class SceneFlowTest : GameTest, IDisposable
+{
+    protected SceneFlowTest()
+    {
+        // A new process: every preference at its default, the language unset, no load under way; the preferences file in this test's folder.
+        foreach (var p in LevelPreference.liste) p.resetValue();
+        VarG.langage = "en";
+        VarG.xmlPath = VarG.screenshotPath = Application.persistentDataPath;
+        FiltreTransition.async = null;
+        SceneManager.sceneLoaded += Arrange;
+    }
+
+    void IDisposable.Dispose() { SceneManager.sceneLoaded -= Arrange; Dispose(); }
+
+    /// <summary>As a scene file would: the filters' canvas and groups, each menu's faded layout and its text lines.</summary>
+    void Arrange(Scene scene, LoadSceneMode mode)
+    {
+        if (scene.name == "IntroScene")
+        {
+            var filters = Live<FiltresSystem>();
+            filters.gameObject.AddComponent<Canvas>();
+            filters._fTransition.gameObject.AddComponent<CanvasGroup>();
+        }
+        if (scene.name == "MenuScene") ArrangeMenu(Live<MenuBase>());
+        if (scene.name == "GameScene") ArrangeMenu(GameScene.Instance.menuPause);
+    }
+
+    static readonly int[] LineIds = Enumerable.Range(0, 14).Concat(Enumerable.Range(20, 8)).ToArray();
+
+    static void ArrangeMenu(MenuBase menu)
+    {
+        // MenuBase.Awake took the layout's CanvasGroup, which the scene's layout carries.
+        typeof(MenuBase).GetField("layoutCanvasGroup", BindingFlags.NonPublic | BindingFlags.Instance)
+            .SetValue(menu, menu.layout.AddComponent<CanvasGroup>());
+        Line(menu.audioLayout.buttonLine50.gameObject);
+        foreach (int id in LineIds)
+        {
+            var go = new GameObject("line" + id);
+            go.transform.SetParent(menu.layout.transform, false);
+            menu.listeButtonLines.Add(Line(go));
+        }
+    }
+
+    static ButtonLine Line(GameObject go)
+    {
+        go.AddComponent<Text>();
+        go.AddComponent<Button>();
+        return go.GetComponent<ButtonLine>() ?? go.AddComponent<ButtonLine>();
+    }
+
+    protected IntroScene Intro()
+    {
+        Engine.LoadNow("IntroScene");
+        Engine.Step();
+        return Live<IntroScene>();
+    }
+
+    /// <summary>A language flag of the intro's selection panel.</summary>
+    protected static FlagButton Flag(GameObject panel, int id)
+    {
+        var flag = new GameObject("flag" + id).AddComponent<FlagButton>();
+        flag.transform.SetParent(panel.transform, false);
+        flag.SetupFlag(id);
+        return flag;
+    }
+
+    /// <summary>Through the intro to the main menu, as a later launch does.</summary>
+    protected MenuBase Menu()
+    {
+        SavedPreferences.firstlaunchFinished.currentValue = 1;
+        XMLHandler.sauvegarderPreferences();
+        var intro = Intro();
+        intro.clickScreen();
+        intro.clickButton();
+        Engine.Run(1.5f);
+        Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
+        return Live<MenuBase>();
+    }
+
+    protected static ButtonLine LineOf(MenuBase menu, int id) { return menu.listeButtonLines.First(l => l.id == id); }
+
+    /// <summary>A click on a menu line, and the time the page takes to change.</summary>
+    protected static void Click(MenuBase menu, int id)
+    {
+        LineOf(menu, id).OnPointerClick();
+        Engine.Run(0.3f);
+    }
+
+    protected static void Press(string key)
+    {
+        Engine.PressKey(key);
+        Engine.Run(0.3f);
+    }
+
+    protected static string Scene() { return SceneManager.GetActiveScene().name; }
+
+    protected static FiltreTransition Transition() { return FiltresSystem.instance._fTransition; }
+}
+
+/// <summary>The intro: the language on the first launch, the disclaimer, then the transition into the menu.</summary>
+public class IntroTests : SceneFlowTest
+{
+    [Fact]
+    public void FirstLaunchAsksTheLanguageShowsTheDisclaimerThenOpensTheMenu()
+    {
+        var intro = Intro();
+        Assert.True(intro.langageSelection.activeSelf);
+        Assert.False(intro.clickToStart.gameObject.activeSelf);
+
+        Flag(intro.langageSelection, 1).OnClick();
+        Assert.Equal("fr", VarG.langage);
+        Assert.False(intro.langageSelection.activeSelf);
+        Assert.True(intro.disclaimer.activeSelf);
+        Assert.Equal(MSG.getSentence("disclaimer").Replace("$", "\n"), intro.disclaimerTXT.text);
+
+        intro.clickButton();
+        Engine.Run(1.5f);
+        Assert.Equal("MenuScene", Scene());
+        Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+
+        // The menu marks the first launch done; both survive a restart.
+        Restart();
+        SceneTable.Register();
+        SavedPreferences.firstlaunchFinished.currentValue = 0;
+        SavedPreferences.langageID.currentValue = 0;
+        VarG.langage = "en";
+        XMLHandler.chargerPreferences();
+        Assert.Equal(1, SavedPreferences.firstlaunchFinished.currentValue);
+        Assert.Equal("fr", VarG.langage);
+    }
+
+    [Fact]
+    public void LaterLaunchSkipsTheLanguageAndAClickLeadsThroughTheDisclaimerToTheMenu()
+    {
+        SavedPreferences.firstlaunchFinished.currentValue = 1;
+        SavedPreferences.langageID.currentValue = 2;
+        XMLHandler.sauvegarderPreferences();
+        SavedPreferences.firstlaunchFinished.currentValue = 0;
+
+        var intro = Intro();
+        Assert.False(intro.langageSelection.activeSelf);
+        Assert.True(intro.clickToStart.gameObject.activeSelf);
+        Assert.Equal("es", VarG.langage);
+
+        intro.clickScreen();
+        Assert.True(intro.disclaimer.activeSelf);
+        Assert.False(intro.clickToStart.gameObject.activeSelf);
+        intro.clickScreen();
+        Assert.Equal("IntroScene", Scene());
+
+        intro.clickButton();
+        Engine.Run(1.5f);
+        Assert.Equal("MenuScene", Scene());
+    }
+
+    [Fact]
+    public void ScreenClicksAreIgnoredWhileTheLanguageIsChosen()
+    {
+        var intro = Intro();
+        intro.clickScreen();
+        Engine.Run(1.5f);
+        Assert.False(intro.disclaimer.activeSelf);
+        Assert.Equal("IntroScene", Scene());
+    }
+
+    [Fact]
+    public void HoveringAFlagNamesItsLanguage()
+    {
+        var intro = Intro();
+        var flag = Flag(intro.langageSelection, 3);
+        flag.OnPointerEnter();
+        Assert.Equal(MSG.getWord("pl"), intro.langageTXT.text);
+        flag.OnPointerExit();
+        Assert.Equal("", intro.langageTXT.text);
+    }
+}
