@@ -9,7 +9,7 @@ public static class SceneTable
     {
         Engine.RegisterScene("LauncherScene", "LauncherScene");
         Engine.RegisterScene("IntroScene", "IntroScene", "FiltresSystem", "BanqueSonore");
-        Engine.RegisterScene("MenuScene", "MenuBase", "BanqueSonore");
+        Engine.RegisterScene("MenuScene", "MenuBase", "Newsfeed", "BanqueSonore");
         Engine.RegisterScene("GameScene", "GameScene", "VarG", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", "DbgOverlay");

@@ -17,6 +17,7 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         VarG.langage = "en";
         VarG.xmlPath = VarG.screenshotPath = Application.persistentDataPath;
         FiltreTransition.async = null;
+        ButtonBloc.idb = 0;
         SceneManager.sceneLoaded += Arrange;
     }
 
@@ -43,6 +44,15 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         typeof(MenuBase).GetField("layoutCanvasGroup", BindingFlags.NonPublic | BindingFlags.Instance)
             .SetValue(menu, menu.layout.AddComponent<CanvasGroup>());
         Line(menu.audioLayout.buttonLine50.gameObject);
+        foreach (var slider in new[] { menu.audioLayout.musicSlider, menu.audioLayout.sfxSlider, menu.audioLayout.voiceSlider }) slider.maxValue = 100;
+        // The custom game's settings are blocs, each with its picture, level, button and text (the prefab's), on an image.
+        for (int i = 0; i < 14; i++)
+        {
+            var bloc = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ButtonBloc"), menu.layout.transform)).GetComponent<ButtonBloc>();
+            bloc.name = "bloc";
+            bloc.gameObject.AddComponent<Image>();
+            menu.listeButtonBlocs.Add(bloc);
+        }
         foreach (int id in LineIds)
         {
             var go = new GameObject("line" + id);
@@ -95,6 +105,8 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         LineOf(menu, id).OnPointerClick();
         Engine.Run(0.3f);
     }
+
+    protected static ButtonBloc BlocOf(MenuBase menu, int id) { return menu.listeButtonBlocs.First(b => b.id == id); }
 
     protected static void Press(string key)
     {
