@@ -377,6 +377,8 @@ public class H_input : MonoBehaviour
     void Awake()
     {
         singletone = this;
+        // The accelerometer choice saved by Set_Use_Accelerometr comes back at the next start.
+        Use_Accelerometr = PlayerPrefs.GetInt("Acceler", 0) == 1;
         Cursor.visible = !Use_Own_Cursor;
         // ### PLANE INTERSECToR
         if (VerticalPlane)
