@@ -76,6 +76,9 @@ namespace UnityStub
                 old.destroyed = true;
                 return t;
             }
+            // As in Unity, the components a class requires are added first.
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (r.m_Type0 != null && go.GetComponent(r.m_Type0) == null) AddComponent(go, r.m_Type0);
             var comp = (Component)Activator.CreateInstance(type, true);
             comp.owner = go;
             go.components.Add(comp);
