@@ -1,8 +1,5 @@
 public class Config
 {
-	public int musicVolume = 80;
-	public int sfxVolume = 80;
-	public int voiceVolume = 80;
 	public int quality;
 	public int motionBlur;
 	public int subtitles;
@@ -74,6 +71,9 @@ public class Config
 	public int xanaDigitalSeaRise;
 	public int xanaDoubleTower;
 	public int xanaReplikaQuantity;
+	public int musicVolume = 80;
+	public int sfxVolume = 80;
+	public int voiceVolume = 80;
 	//Holomap
 	public int holomapNoise;
 	//Difficulty
@@ -101,8 +101,9 @@ public class Config
 
 	/// <summary>
 	/// Builds the saved list of whole-number settings by reflection, so a field's place in the list
-	/// is set by its place among the public int fields. Adding, removing or reordering any int
-	/// field shifts every later entry, which would misread data saved with the old layout.
+	/// is set by its place among the public int fields. chargerValuesFromXML hands entry i to
+	/// LevelPreference.liste[i], so the int fields keep the order in which SavedPreferences
+	/// registers its preferences.
 	/// </summary>
 	public System.Collections.Generic.List<int> getIntList()
 	{

@@ -17,6 +17,11 @@ public class DifficultyManager : MonoBehaviour {
 	static List<float> battleTurnSpeed = new List<float>();
     public static List<int> completeTurnBeforeAtkVehicule = new List<int>();
 
+	static DifficultyManager()
+	{
+		init();
+	}
+
     public static void init()
 	{
         // Clearing first keeps each list at three entries when init() runs more than once.
@@ -38,7 +43,7 @@ public class DifficultyManager : MonoBehaviour {
 	public static DifficultyParameter getDifficultyAtk()
 	{
 		// level indexes the lists directly from zero, so valid values are 0 to 2, and the default
-		// of 1 picks the second entry (d_ATK2). init() must run first, or the empty list throws.
+		// of 1 picks the second entry (d_ATK2).
 		return difficultyAtk[level];
 	}
 
