@@ -13,6 +13,8 @@ using Xunit;
 public class CoreTests : GameTest, IDisposable
 {
     readonly List<string> errors = new List<string>();
+    readonly FTerminalPrefab terminalGraph = ActionsF.terminal.graph;
+    readonly bool actionsLoaded = ActionsF.allActionsLoaded;
 
     public CoreTests()
     {
@@ -27,7 +29,10 @@ public class CoreTests : GameTest, IDisposable
     {
         Engine.Logged -= OnLog;
         Google2u.Words.Instance.Rows.Clear();
-        Time.timeScale = 1f;
+        ActionsF.terminal.graph = terminalGraph;
+        ActionsF.allActionsLoaded = actionsLoaded;
+        DifficultyManager.level = 1;
+        FreshPreferences();
         Dispose();
     }
 
@@ -183,7 +188,6 @@ public class CoreTests : GameTest, IDisposable
         DifficultyManager.level = 2;
         Assert.Equal(4, DifficultyManager.getDifficultyAtk().getAPcost_atkSpeciale());
         Assert.Equal(0.01f, DifficultyManager.getBattleTurnSpeed());
-        DifficultyManager.level = 1;
     }
 
     [Fact]
