@@ -23,6 +23,7 @@ public class MenuTests : SceneFlowTest
         Click(menu, 2);
         Assert.Equal("quickgame", VarG.gameType_Untranslated);
         Assert.True(Transition().hintBox.gameObject.activeSelf);
+        Assert.StartsWith(MSG.getWord("hint") + " ", Transition().hintBox.Title.text);
         Assert.True(Transition().bootIcon.activeSelf);
         Engine.Run(2f);
         Assert.Equal("GameScene", Scene());
@@ -168,6 +169,11 @@ public class MenuTests : SceneFlowTest
         Assert.True(menu.graphInsideOGLoad.gameObject.activeSelf);
         Assert.Equal("Lyoko Wanderers", menu.graphInsideOGLoad.gameName.text);
         Assert.Equal(MSG.getSentence("lyokoWandererDESCR"), menu.graphInsideOGLoad.gameDescription.text);
+        string opened = null;
+        Engine.Logged += (kind, text) => { if (kind == "OpenURL") opened = text; };
+        Assert.Equal("discord_", menu.graphInsideOGLoad.gameTrailer.texte.text);
+        menu.graphInsideOGLoad.gameTrailer.OnPointerClick();
+        Assert.Equal("https://chat.example/invite", opened);
         Click(menu, 22);
         Assert.Equal(MenuBaseModes.othergames, MenuBase.currentMenuMode);
         Assert.False(menu.graphInsideOGLoad.gameObject.activeSelf);
@@ -199,5 +205,26 @@ public class MenuTests : SceneFlowTest
         Assert.True(FiltresSystem.instance._fChargement.gameObject.activeSelf);
         Assert.Equal(MSG.getWord("loading") + "...", FiltresSystem.instance._fChargement.texte.text);
         Assert.StartsWith("http://www.youtube.com/", opened);
+    }
+
+    [Fact]
+    public void PauseMenuOpensOnTheInventoryAndItsTabsSwitchToTheOptions()
+    {
+        var menu = Menu();
+        Click(menu, 2);
+        Engine.Run(2f);
+        var pause = GameScene.Instance.menuPause;
+        Assert.True(MenuBase.isPAUSEMENU);
+        Assert.Equal(MenuBaseModes.inventory, MenuBase.currentMenuMode);
+        // As GameScene.enablePause shows it.
+        pause.gameObject.SetActive(true);
+        Assert.True(LineOf(pause, 23).gameObject.activeSelf);
+        Assert.Equal(MSG.getWord("retourP") + "_", LineOf(pause, 22).texte.text);
+        Click(pause, 24);
+        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+        Assert.Equal(MSG.getWord("options") + "_", LineOf(pause, 25).texte.text);
+        Assert.False(LineOf(pause, 26).gameObject.activeSelf);
+        Click(pause, 23);
+        Assert.Equal(MenuBaseModes.inventory, MenuBase.currentMenuMode);
     }
 }

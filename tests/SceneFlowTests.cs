@@ -33,7 +33,12 @@ public abstract class SceneFlowTest : GameTest, IDisposable
             filters._fTransition.gameObject.AddComponent<CanvasGroup>();
         }
         if (scene.name == "MenuScene") ArrangeMenu(Live<MenuBase>());
-        if (scene.name == "GameScene") ArrangeMenu(GameScene.Instance.menuPause);
+        if (scene.name == "GameScene")
+        {
+            // The game scene's object carries the graphics settings that the pause menu's options apply.
+            GameScene.Instance.gameObject.AddComponent<OptimizationManager>();
+            ArrangeMenu(GameScene.Instance.menuPause);
+        }
     }
 
     static readonly int[] LineIds = Enumerable.Range(0, 14).Concat(Enumerable.Range(20, 8)).ToArray();
