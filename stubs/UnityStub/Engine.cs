@@ -440,6 +440,8 @@ namespace UnityStub
                 return copy;
             }
             var type = v.GetType();
+            // Listeners added at run time are not part of the original: the copy gets an event of its own.
+            if (v is UnityEngine.Events.UnityEventBase) return Activator.CreateInstance(type);
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
                 var list = (IList)Activator.CreateInstance(type);
