@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using UnityStub;
+
+/// <summary>
+/// The game scene booted as far as the stand-in lets it: the intro leaves its filters, the game scene starts,
+/// and its first frames create every window (ActionsF.createAll) and launch the interface.
+/// What the scene file and the prefabs hold and the stand-in cannot know is arranged here, and only that.
+/// </summary>
+public abstract class DesktopTest : GameTest
+{
+    /// <summary>A scene object made of the given components, named as the game looks it up.</summary>
+    protected static GameObject Named(string name, params Type[] components) { return new GameObject(name, components); }
+
+    /// <summary>A live copy of the blank prefab that carries T, its references filled as a prefab file would.</summary>
+    protected static T Filled<T>(Transform parent = null, Action<T> arrange = null) where T : Component
+    {
+        var prefab = (GameObject)Resources.Load("Shell/" + typeof(T).Name);
+        if (arrange != null) arrange(prefab.GetComponent<T>());
+        var copy = (GameObject)UnityEngine.Object.Instantiate(prefab);
+        if (parent != null) copy.transform.SetParent(parent, false);
+        return copy.GetComponent<T>();
+    }
+
+    protected static T Prefab<T>(string path) where T : Component { return ((GameObject)Resources.Load(path)).GetComponent<T>(); }
+
+    protected static T Need<T>(GameObject go) where T : Component { return go.GetComponent<T>() ?? go.AddComponent<T>(); }
+    protected static T Need<T>(Component c) where T : Component { return Need<T>(c.gameObject); }
+
+    protected GameScene Game;
+
+    /// <summary>Nothing the engine ran failed since the boot.</summary>
+    protected void NoFault() { Xunit.Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions)); }
+
+    /// <summary>Runs the boot up to the interface's launch; the loading animation (chargeur) is then on screen.</summary>
+    protected void Boot()
+    {
+        _ = typeof(GameScene).Assembly;
+        Engine.LoadNow("IntroScene");
+        Engine.Step();
+        // The game scene also holds the first-person stage and the tower interior that the desktop drives.
+        Engine.RegisterScene("GameScene", "GameScene", "VarG", "BanqueSonore", "AstarPath", "RealWorldStage", "TowerInterior3D");
+        Engine.LoadNow("GameScene");
+        Game = Live<GameScene>();
+        ArrangeScene();
+        ArrangePrefabs();
+        // The registries that the game's restart (RAZ.by_restart) empties between two games.
+        Fenetre.razAll();
+        ActionsAnomalie.razAll();
+        ActionsOvervehicule.razAll();
+        ActionsPictureViewer.razAll();
+        ActionsCombat.razAll();
+        ActionsCarteScann.razListe();
+        FCarteScannPrefab.razListe();
+        Exceptions.Clear();
+        Engine.Step();
+        Engine.Step();
+        // Scene pieces of other parts that the stand-in leaves unfilled (the virtual world's guides and elements, the help overlay).
+        Exceptions.RemoveAll(e => e.Contains("at LyokoGuide.Awake()") || e.Contains("at LyokoElement.Start()") || e.Contains("at ReadmeOverlay.Awake()"));
+    }
+
+    void ArrangeScene()
+    {
+        FiltresSystem.instance.gameObject.AddComponent<Canvas>();
+        Named("RTCam_IFSCL", typeof(Camera));
+        Named("MainCameraMENU", typeof(Camera));
+        Game.mainCamAnimator = Game.mainCam.gameObject.AddComponent<Animator>();
+        Game.gameObject.AddComponent<ColorParameters>();
+        Named("fenetresContainer", typeof(RectTransform));
+        Named("BackgroundInGame", typeof(Image), typeof(FondInterface)).GetComponent<FondInterface>().barres = new GameObject("barres");
+        Named("InterfaceBoutonsHaut", typeof(CanvasGroup), typeof(InterfaceBoutonsHaut));
+        Named("EventSystem", typeof(EventSystem));
+        Named("ObjectiveLineLoad", typeof(ObjectiveLine));
+        Named("lyoko3D", typeof(Lyoko3D));
+        // The factory lift serves its floors, each with its door.
+        for (int i = 0; i < 4; i++)
+        {
+            RealWorldStage.instance.elevator3D.elevatorHeights.Add(new GameObject("floor" + i).transform);
+            RealWorldStage.instance.factoryDoorsList.Add(Filled<FactoryDoorController>());
+        }
+        Filled<Barretransfgraph>(null, bar => { foreach (var card in bar.GetComponentsInChildren<CarteGraph>(true)) Card(card); }).gameObject.name = "BarreTransfert";
+        // 3D pieces that some windows show.
+        Named("grillesConnexion3D");
+        Named("Camera_GrilleConnexion", typeof(Camera));
+        Filled<VideoFranz3D>().gameObject.name = "journalVideoFranz3D";
+        Filled<Lorrizo3D>().gameObject.name = "journalVideoLorrizo3D";
+        Filled<TourSuperscan>().gameObject.name = "TourSuperscan";
+        Named("RTCam_LyokoMap", typeof(Camera), typeof(H_camera));
+        foreach (var name in new[] { "SeparatedSectorElements", "3D_sectorCarthage", "3D_sectorSkid", "RTCam_LG_virt", "RTCam_LG_virtComplete",
+            "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D", "analysisFusion3D" }) Named(name);
+        var transLG = Filled<TransLG>();
+        transLG.gameObject.name = "transLG";
+        Need<Animator>(transLG);
+        Need<MeshFilter>(transLG.LGModel);
+        Need<MeshRenderer>(transLG.LGModel);
+        Named("3D_sectorMeshSeparated", typeof(MeshFilter));
+        Need<Camera>(Game.clonage3dCamLOAD);
+        Need<Camera>(Game.journalFranz3D_LOAD);
+        // The lift's 2D map sits in its shaft, beside its cab.
+        var shaft = new GameObject("shaft").transform;
+        Game.elevator2DLOAD = new GameObject("elevator2D");
+        Game.elevator2DLOAD.SetActive(false);
+        Game.elevator2DLOAD.transform.SetParent(shaft);
+        var lift = Game.elevator2DLOAD.AddComponent<ElevatorLockMap2D>();
+        lift.cam = Named("cam", typeof(Camera)).GetComponent<Camera>();
+        lift.miniBoxAnimator = Named("miniBox", typeof(Animator)).GetComponent<Animator>();
+        lift.miniBox = lift.miniBoxAnimator.gameObject;
+        lift.miniBox.transform.SetParent(shaft);
+        Game.elevator2DLOAD.SetActive(true);
+        Card(Game.cgPrefabLoad);
+    }
+
+    /// <summary>A game card shows itself through its own image and animator.</summary>
+    static void Card(CarteGraph card) { Need<Image>(card); Need<Animator>(card); }
+
+    void ArrangePrefabs()
+    {
+        var fenetre = Prefab<Fenetre>("Autres/Fenetre");
+        if (fenetre.GetComponent<AudioSource>() != null) return;
+        // The window carries its trigger, pointer check and sound on its root, a title text and highlight images.
+        fenetre.gameObject.AddComponent<EventTrigger>();
+        fenetre.gameObject.AddComponent<OverCheck>();
+        fenetre.gameObject.AddComponent<AudioSource>();
+        fenetre.txtf.AddComponent<Text>();
+        foreach (var g in new[] { fenetre.surbrillance, fenetre.surbrillanceInterne, fenetre.barreh, fenetre.barreb, fenetre.cbd, fenetre.cbg, fenetre.chg, fenetre.chd })
+            g.AddComponent<Image>();
+        // Window contents: components on their own objects, and the rows their lists hold.
+        foreach (var card in Prefab<FCarteScannPrefab>("FContentPrefab/FCarteScannPrefab").GetComponentsInChildren<CarteGraph>(true)) Card(card);
+        Need<Image>(Prefab<FClimScPrefab>("FContentPrefab/FClimScPrefab").lumiere);
+        var rvlp = Prefab<FRvlpPrefab>("FContentPrefab/FRvlpPrefab");
+        foreach (var t in new[] { rvlp.date, rvlp.decomptesec, rvlp.decomptemsec, rvlp.pointsTXT }) Need<Outline>(t);
+        var horloge = Prefab<FHorlogePrefab>("FContentPrefab/FHorlogePrefab");
+        for (int i = 0; i < 9; i++)
+        {
+            horloge.clockPortraits.Add(Filled<ClockPortrait>(horloge.transform));
+            horloge.dangerBlock.Add(Filled<ClockDanger>(horloge.transform));
+            horloge.programWait.Add(Filled<ClockWaitProgram>(horloge.transform));
+        }
+        var web = Prefab<FConnexionWebPrefab>("FContentPrefab/FConnexionWebPrefab");
+        for (int i = 0; i < 4; i++)
+        {
+            web.buttons.Add(Named("button", typeof(Button)).GetComponent<Button>());
+            web.textButtons.Add(Named("text", typeof(Text)).GetComponent<Text>());
+        }
+        var combat = Prefab<CombatScene>("Autres/CombatScenePrefab");
+        Need<Image>(combat.LorrizoPosBig);
+        Need<Image>(combat.XanaPosBig);
+        Need<CurrentActionLink>(Prefab<FOvervehiculePrefab>("FContentPrefab/FOvervehiculePrefab").overvAnm);
+        var transition = Prefab<FTransitionPrefab>("FContentPrefab/FTransitionPrefab");
+        Need<RawImage>(transition.choiceLG);
+        Need<Animator>(transition.virtFond);
+        Need<Image>(transition.virtFond.barretteVerteSector);
+        Need<CanvasGroup>(Prefab<FVisuelUHDPrefab>("FContentPrefab/FVisuelUHDPrefab").unstableBox);
+    }
+}
