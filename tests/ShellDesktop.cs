@@ -33,6 +33,9 @@ public abstract class DesktopTest : GameTest
 
     protected GameScene Game;
 
+    /// <summary>The terminal's log, where MSG writes every message, newest first.</summary>
+    protected static string LastMessage { get { return ActionsF.terminal.graph.aff.text.Split('\n')[0]; } }
+
     /// <summary>Nothing the engine ran failed since the boot.</summary>
     protected void NoFault() { Xunit.Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions)); }
 
@@ -49,6 +52,7 @@ public abstract class DesktopTest : GameTest
         ArrangeScene();
         ArrangePrefabs();
         // The registries that the game's restart (RAZ.by_restart) empties between two games.
+        ActionsF.razTimerReOpen();
         Fenetre.razAll();
         ActionsAnomalie.razAll();
         ActionsOvervehicule.razAll();
