@@ -258,6 +258,12 @@ public partial class ActionsTerminal : ActionsF
 		UpperButton.__BB_OBFUSCATOR_23(true);
 	}
 
+	// appelé à chaque image par GameScene : la touche Entrée valide la commande tapée
+	public override void UpdateTimersFast()
+	{
+		if (Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown(KeyCode.KeypadEnter)) callEnter();
+	}
+
 	// donne le focus clavier au terminal ouvert, inverse de KillFocus
 	public void GiveFocus()
 	{

@@ -1,0 +1,73 @@
+using UnityStub;
+using Xunit;
+
+/// <summary>The terminal: a typed command, validated with Enter, runs the window that it names.</summary>
+public class TerminalTests : DesktopTest
+{
+    ActionsTerminal OpenTerminal()
+    {
+        Boot();
+        ActionsF.terminal.Execution();
+        Engine.Run(2);
+        return ActionsF.terminal;
+    }
+
+    static void Type(string line)
+    {
+        ActionsF.terminal.graph.commandes.text = line;
+        Engine.PressKey("Return");
+        Engine.Step();
+    }
+
+    [Fact]
+    public void TheOpenTerminalTakesTheKeyboardFocus()
+    {
+        var terminal = OpenTerminal();
+        Assert.Same(terminal, GameScene.focusOn);
+        Assert.True(terminal.graph.commandes.isFocused);
+        NoFault();
+    }
+
+    [Fact]
+    public void ATypedWindowNameValidatedWithEnterOpensThatWindow()
+    {
+        var terminal = OpenTerminal();
+        string name = MSG.getWName("legend");
+        Type(" " + name.ToUpper() + " ");
+        Assert.Equal(2u, ActionsF.legend.etat);
+        Assert.Equal(string.Empty, terminal.graph.commandes.text);
+        string typed = name.ToLower().Replace(" ", string.Empty);
+        Assert.Equal(typed, terminal.graph.dernierecmd.text);
+        Assert.Equal(typed, terminal.dernieresCommandes[terminal.dernieresCommandes.Count - 1]);
+        Assert.Same(terminal, GameScene.focusOn);
+        NoFault();
+    }
+
+    [Fact]
+    public void AnUnknownCommandIsReportedAndOpensNothing()
+    {
+        var terminal = OpenTerminal();
+        Type("zzz");
+        Assert.Contains("zzz : " + MSG.getWord("indispo"), LastMessage);
+        Assert.Equal("zzz", terminal.graph.dernierecmd.text);
+        NoFault();
+    }
+
+    [Fact]
+    public void EnterDoesNothingWithoutTheFocusOrDuringAPause()
+    {
+        var terminal = OpenTerminal();
+        string name = MSG.getWName("legend");
+        terminal.KillFocus();
+        Type(name);
+        Assert.Equal(name, terminal.graph.commandes.text);
+
+        terminal.GiveFocus();
+        VarG.modePause = true;
+        Type(name);
+        VarG.modePause = false;
+        Assert.Equal(name, terminal.graph.commandes.text);
+        Assert.Equal(0u, ActionsF.legend.etat);
+        NoFault();
+    }
+}
