@@ -92,6 +92,7 @@ public class Camps
 		// A side joins the shared list only when init runs, so getByName and updateTimers ignore
 		// sides that were never initialised.
 		liste.AddMany (this);
+		VarG.campNames.Add (nom);
 		
 		towerColor = setColor;
 		towerColorSuperscan = setColorSPS;

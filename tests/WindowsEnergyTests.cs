@@ -1,0 +1,81 @@
+using UnityEngine;
+using UnityStub;
+using Xunit;
+
+/// <summary>Windows of energy and infrastructure, XANA, Carthage, vehicles, Skidbladnir, transporter and Replika.</summary>
+public class WindowsEnergyTests : WindowTest
+{
+    [Fact]
+    public void EnergyTransferGaugeFollowsThePlayersPool()
+    {
+        EnergieFournisseur pool = PlayerPool(1000);
+        ActionsEnergieTransfert w = Open(Join(ActionsF.energieTransfert));
+        w.maxE = 2000;
+
+        w.updateBarreEnergie();
+        Assert.Equal(0.5f, w.graph.barreVerte.fillAmount, 3);
+
+        // energy goes out to a scanner's needs: the gauge follows at the next refresh
+        pool.SendTo(new EnergieNeeder(DepensesEnergy.scanner, 0, string.Empty), 500);
+        w.updateBarreEnergie();
+        Assert.Equal(500, pool.tauxACTUEL);
+        Assert.Equal(0.25f, w.graph.barreVerte.fillAmount, 3);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void EnergyTransferTargetsATowerAndSendsToIt()
+    {
+        Tour tower = Tower(Sector("desert", 1), 4);
+        ActionsEnergieTransfert w = Open(Join(ActionsF.energieTransfert));
+
+        w.cibler(tower);
+        Assert.Same(tower, w.cibleTransfert);
+        Assert.EndsWith(" 5", w.graph.TXTcible.text);
+        Assert.Equal(MSG.getName("desert"), w.graph.TXTsector.text);
+
+        w.envoyer();
+        Assert.True(w.graph.fondTour.GetCurrentAnimatorStateInfo(0).IsName("energieTourSend"));
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void SendingToSomethingOtherThanATowerDropsTheTarget()
+    {
+        LyokoElement place = new GameObject("place").AddComponent<LyokoElement>();
+        place.elementType = ElementTypes.JumpPoint;
+        ActionsEnergieTransfert w = Open(Join(ActionsF.energieTransfert));
+
+        w.cibler(place);
+        Assert.Same(place, w.cibleTransfert);
+        Assert.Equal(string.Empty, w.graph.TXTcible.text);
+
+        w.envoyer();
+        Assert.Null(w.cibleTransfert);
+        Assert.False(w.graph.fondTour.GetCurrentAnimatorStateInfo(0).IsName("energieTourSend"));
+    }
+
+    [Fact]
+    public void EnergyStatsShowThePoolAsAShareOfTheStartingLevel()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        GaugeVirtualObject.initialisation();
+        ActionsEnergieStat w = Open(Join(ActionsF.energieStat));
+        pool.tauxACTUEL = 1350;
+
+        // the game loop refreshes the window and steps the gauges every frame
+        for (int i = 0; i < 100; i++)
+        {
+            w.updateTimers();
+            GaugeVirtualObject.UpdateTimersFast();
+            Engine.Step();
+        }
+
+        // 75 % shown on each block, less the block's own shift (40, 25, 10)
+        Assert.Equal("35%", w.graph.blocEnergie0.jauges.pourcentage.text);
+        Assert.Equal("50%", w.graph.blocEnergie1.jauges.pourcentage.text);
+        Assert.Equal("65%", w.graph.blocEnergie2.jauges.pourcentage.text);
+        Assert.True(w.graph.blocEnergie0.verif.activeSelf);
+        Assert.Empty(Exceptions);
+    }
+}
