@@ -18,6 +18,10 @@ public abstract class WindowTest : GameTest
         // The desktop's scene objects that the windows reach: the sound bank and the windows' container.
         Engine.RegisterScene("WindowsDesk", "BanqueSonore");
         Engine.LoadNow("WindowsDesk");
+        // The game scene's root object (GameScene.Instance, which its Awake sets), kept asleep: the test drives the loop.
+        GameObject stage = new GameObject("GameScene");
+        stage.SetActive(false);
+        GameScene.Instance = stage.AddComponent<GameScene>();
         GameScene.fenetresContainer = new GameObject("fenetresContainer");
         GameScene.colorParameters = new GameObject("stage").AddComponent<ColorParameters>();
         // What the window prefab (Autres/Fenetre) holds beside its script: its trigger, hover check, sound
@@ -36,6 +40,7 @@ public abstract class WindowTest : GameTest
         Join(ActionsF.terminal);
         ActionsF.connexionLyoko.etatConnexion = true;
         VarG.isFl = false;
+        GameScene.gProcedures = new GestionnaireProcedures();
     }
 
     /// <summary>What the terminal shows, newest message first.</summary>

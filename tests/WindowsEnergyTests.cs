@@ -78,4 +78,55 @@ public class WindowsEnergyTests : WindowTest
         Assert.True(w.graph.blocEnergie0.verif.activeSelf);
         Assert.Empty(Exceptions);
     }
+
+    /// <summary>The Carthage sector of Lyoko, which carries the world's maze (its MazeKeyManager), as
+    /// VarG.OnGameInit sets it up; the countdown window is joined first, as createAll does before.</summary>
+    static MazeKeyManager CarthageMaze(int difficulty)
+    {
+        SavedPreferences.difficultyLevel.currentValue = difficulty;
+        SavedPreferences.countdownDesign.currentValue = 0;
+        Join(ActionsF.carthageCountdown);
+        VarG.MV_lyoko = new MondeVirtuel("lyoko", Camps.lorrizo, true, "CARTHAGE");
+        VarG.carthage = new GameObject("GetTerritoireCarthage").AddComponent<Territoire>()
+            .initialisation("carthage", 4, VarG.MV_lyoko, TerritoireType.carthage, true, false);
+        return VarG.MV_lyoko.mazeManager;
+    }
+
+    [Fact]
+    public void CarthageCountdownCountsDownWhileTheMazeIsOpen()
+    {
+        MazeKeyManager maze = CarthageMaze(2);
+        Countdown countdown = ActionsF.carthageCountdown.graph.GetCountdownObj();
+        // difficulty 2: 360 / 3 + 30 = 150 s
+        Assert.Equal(new Vector3(2, 30, 0), countdown.timer);
+
+        GameScene.gProcedures.virtualAccess.initialiser();
+        maze.T_countdown.Start();
+        Open(ActionsF.carthageCountdown);
+        Assert.True(ActionsF.carthageCountdown.graph.GetBarretteJaune().activeSelf);
+
+        // the world's timers run every frame in the game loop: one second of them
+        for (int i = 0; i < 50; i++)
+        {
+            maze.UpdateTimer();
+            Engine.Step();
+        }
+        Assert.Equal(2, countdown.timer.x);
+        Assert.Equal(29, countdown.timer.y);
+        Assert.StartsWith("02:29:", countdown.timerField.text);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void CarthageCountdownOpensOnlyWithTheVirtualAccess()
+    {
+        CarthageMaze(0);
+        // difficulty 0: 360 + 30 = 390 s
+        Assert.Equal(new Vector3(6, 30, 0), ActionsF.carthageCountdown.graph.GetCountdownObj().timer);
+
+        ActionsF.carthageCountdown.Execution(true);
+        Engine.Run(1);
+        Assert.False(ActionsF.carthageCountdown.IsOpen());
+        Assert.Contains(GameScene.gProcedures.virtualAccess.nom, Terminal);
+    }
 }
