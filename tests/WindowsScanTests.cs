@@ -1,0 +1,94 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityStub;
+using Xunit;
+
+/// <summary>Windows of scanning, virtualisation and devirtualisation, warriors' analysis and the virtual map.</summary>
+public class WindowsScanTests : WindowTest
+{
+    /// <summary>The three scanners as VarG.OnGameInit_Part2 builds them after the windows (each powered at once), with their pods
+    /// (GameScene.scanographes3D) and the scanners window's three scanner panels (what its view prefab holds).</summary>
+    static ActionsScanners ScannersWindow()
+    {
+        GameScene.scanographes3D = new List<Scanographe3D>();
+        for (int i = 0; i < 3; i++)
+        {
+            GameScene.scanographes3D.Add(((GameObject)Object.Instantiate(Resources.Load("Scanographe3D"))).GetComponent<Scanographe3D>());
+        }
+        FScannersPrefab view = View(ActionsF.scanners).GetComponent<FScannersPrefab>();
+        if (view.scannersListe.Count == 0)
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                GameObject panel = (GameObject)Object.Instantiate(Resources.Load("ScannerObject"));
+                panel.transform.SetParent(view.transform, false);
+                view.scannersListe.Add(panel.GetComponent<ScannerObject>());
+            }
+        }
+        ScannerObject.razListe();
+        Join(ActionsF.scanners);
+        Scanner.liste.Clear();
+        new Scanner(0);
+        new Scanner(1);
+        new Scanner(2);
+        return ActionsF.scanners;
+    }
+
+    [Fact]
+    public void ScannersWindowSwitchesAScannerOffAndOnAndItsEnergyFollows()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsScanners w = ScannersWindow();
+        int upkeep = DepensesEnergy.scanner.maintien;
+        Assert.Equal(1800 - 3 * upkeep, pool.tauxACTUEL);
+        Open(w);
+
+        w.selectionner(2);
+        w.selectionAction(false);
+        Assert.False(Scanner.getScanner(1).activable);
+        Assert.Equal(1800 - 2 * upkeep, pool.tauxACTUEL);
+        Assert.Equal(2, w.GetTotalScannerLibres());
+        ScannerObject.UpdateTimersFast();
+        Assert.True(w.graph.scannersListe[1].box.activeSelf);
+
+        w.selectionAction(true);
+        Assert.True(Scanner.getScanner(1).activable);
+        Assert.Equal(1800 - 3 * upkeep, pool.tauxACTUEL);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void AnOccupiedScannerStaysOnAndNoFreeScannerIsReported()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsScanners w = Open(ScannersWindow());
+        Scanner.getScanner(0).id_int = "odd";
+        Scanner.getScanner(1).id_int = "ulrich";
+        int level = pool.tauxACTUEL;
+
+        w.selectionner(1);
+        w.selectionAction(false);
+        Assert.True(Scanner.getScanner(0).activable);
+        Assert.Equal(level, pool.tauxACTUEL);
+        Assert.Contains(MSG.getWord("depowerScannerImpoPeople"), Terminal);
+
+        Assert.Equal(2, w.return_scannerlibre());
+        Scanner.getScanner(2).debrancher(true);
+        Assert.Equal(99, w.return_scannerlibre());
+        Assert.Contains(MSG.getWord("noScannerAvailable"), Terminal);
+    }
+
+    [Fact]
+    public void ClosingTheScannersWindowForgetsTheSelection()
+    {
+        PlayerPool(1800);
+        ActionsScanners w = Open(ScannersWindow());
+        w.selectionnerALL();
+        w.fermer();
+        RunUntilClosed(w);
+
+        w.selectionAction(false);
+        Assert.True(Scanner.getScanner(0).activable);
+        Assert.Contains(MSG.getWord("noScannerSelected"), Terminal);
+    }
+}
