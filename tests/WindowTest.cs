@@ -36,6 +36,12 @@ public abstract class WindowTest : GameTest
             prefab.GetComponent<Fenetre>().surbrillanceInterne.AddComponent<Image>();
             prefab.GetComponent<Fenetre>().surbrillance.AddComponent<Image>();
         }
+        // Every window starts closed, as createAll leaves them (windows joined by an earlier test are gone with it).
+        foreach (ActionsF a in (List<ActionsF>)typeof(ActionsF).GetField("liste", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+        {
+            a.etape = 0;
+            a.etat = 0;
+        }
         // Messages are written in the terminal.
         Join(ActionsF.terminal);
         ActionsF.connexionLyoko.etatConnexion = true;

@@ -91,4 +91,49 @@ public class WindowsScanTests : WindowTest
         Assert.True(Scanner.getScanner(0).activable);
         Assert.Contains(MSG.getWord("noScannerSelected"), Terminal);
     }
+
+    /// <summary>The lab of the real world (RealWorldStage.instance) with its holomap, and the connection window with
+    /// the scene's grid and grid camera that it finds; the connection starts down.</summary>
+    static ActionsConnexionLyoko ConnexionWindow()
+    {
+        GameObject lab = new GameObject("RealWorldStage");
+        lab.SetActive(false);
+        RealWorldStage.instance = lab.AddComponent<RealWorldStage>();
+        RealWorldStage.instance.holoManager = ((GameObject)Object.Instantiate(Resources.Load("HoloManager"))).GetComponent<HoloManager>();
+        new GameObject("grillesConnexion3D").AddComponent<Animator>();
+        new GameObject("Camera_GrilleConnexion").AddComponent<Camera>();
+        ActionsF.connexionLyoko.etatConnexion = false;
+        return Join(ActionsF.connexionLyoko);
+    }
+
+    [Fact]
+    public void ConnectingToLyokoTakesEnergyAndOpensTheWindowsThatNeedIt()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsConnexionLyoko w = Open(ConnexionWindow());
+        ActionsEnergieTransfert needsLyoko = Join(ActionsF.energieTransfert);
+
+        needsLyoko.Execution();
+        Engine.Run(1);
+        Assert.False(needsLyoko.IsOpen());
+        Assert.Contains(MSG.getWord("connexionLyokoNeeded"), Terminal);
+
+        w.connexion(true);
+        Assert.Equal(1800 - DepensesEnergy.connexionLyoko.maintien, pool.tauxACTUEL);
+        Assert.False(w.etatConnexion);
+        // the squares light one after the other, then the connection is up
+        Engine.Run(w.graph.delaiCarreau * (w.graph.carreaux.listeAnimsCarreaux.Count + 1) + 0.1f);
+        Assert.True(w.etatConnexion);
+
+        Open(needsLyoko);
+        Assert.True(needsLyoko.IsOpen(true));
+
+        // disconnecting gives the energy back and closes what needs the connection
+        w.connexion(false);
+        Assert.False(w.etatConnexion);
+        Assert.Equal(1800, pool.tauxACTUEL);
+        RunUntilClosed(needsLyoko);
+        Assert.False(needsLyoko.IsOpen());
+        Assert.Empty(Exceptions);
+    }
 }
