@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.UI;
 using UnityStub;
 using Xunit;
 
@@ -135,5 +136,84 @@ public class WindowsScanTests : WindowTest
         RunUntilClosed(needsLyoko);
         Assert.False(needsLyoko.IsOpen());
         Assert.Empty(Exceptions);
+    }
+
+    /// <summary>The transition window joined (not opened), with the scene objects that it finds and the parts of its
+    /// view that sit on the same objects as its scripts; GameScene.end then hands its countdown to DiffVirtManager.</summary>
+    ActionsTransition TransitionWindow()
+    {
+        foreach (string name in new[] { "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D",
+            "analysisFusion3D", "SeparatedSectorElements", "3D_sectorCarthage", "3D_sectorSkid", "RTCam_LG_virtComplete", "RTCam_LG_virt" })
+        {
+            new GameObject(name);
+        }
+        new GameObject("3D_sectorMeshSeparated").AddComponent<MeshFilter>();
+        GameObject mapCamera = new GameObject("RTCam_LyokoMap");
+        mapCamera.AddComponent<Camera>();
+        mapCamera.AddComponent<H_camera>();
+        GameObject transLG = (GameObject)Object.Instantiate(Resources.Load("TransLG"));
+        transLG.name = "transLG";
+        transLG.AddComponent<Animator>();
+        transLG.GetComponent<TransLG>().LGModel.AddComponent<MeshFilter>();
+        transLG.GetComponent<TransLG>().LGModel.AddComponent<MeshRenderer>();
+        FTransitionPrefab view = View(ActionsF.transition).GetComponent<FTransitionPrefab>();
+        if (view.choiceLG.GetComponent<RawImage>() == null)
+        {
+            view.choiceLG.gameObject.AddComponent<RawImage>();
+            view.virtFond.gameObject.AddComponent<Animator>();
+            view.virtFond.barretteVerteSector.gameObject.AddComponent<Image>();
+        }
+        // The map camera's rig wakes up without the interface's input (not part of these windows).
+        Exceptions.Clear();
+        Join(ActionsF.transition);
+        DiffVirtManager.initialisation(ActionsF.transition.graph);
+        DiffVirtManager.T_diffVirt.Stop();
+        return ActionsF.transition;
+    }
+
+    [Fact]
+    public void DeferredVirtualisationCountsDownTheChosenDelay()
+    {
+        ActionsTransition w = TransitionWindow();
+        GameScene.gProcedures.diffvirt.initialiser();
+        DiffVirtManager.setTimer(12);
+        Assert.Equal(new Vector3(0, 12, 0), w.graph.CRB.timer);
+
+        DiffVirtManager.executer();
+        Assert.True(DiffVirtManager.T_diffVirt.IsRunning());
+        // the game loop runs the deferred virtualisation's timers every frame
+        for (int i = 0; i < 300; i++)
+        {
+            DiffVirtManager.UpdateTimersFast();
+            Engine.Step();
+        }
+        Assert.Equal(new Vector3(0, 6, 0), new Vector3(w.graph.CRB.timer.x, Mathf.Ceil(w.graph.CRB.timer.y), 0));
+        for (int i = 0; i < 310 && DiffVirtManager.T_diffVirt.IsRunning(); i++)
+        {
+            DiffVirtManager.UpdateTimersFast();
+            Engine.Step();
+        }
+        Assert.False(DiffVirtManager.T_diffVirt.IsRunning());
+        Assert.Equal(Vector3.zero, w.graph.CRB.timer);
+        Assert.Contains(MSG.getWord("upVcalibrage"), Terminal);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void DeferredVirtualisationRefusesADelayOutsideTenToHundredEightySeconds()
+    {
+        ActionsTransition w = TransitionWindow();
+        DiffVirtManager.setTimer(60);
+        Assert.Contains(GameScene.gProcedures.diffvirt.nom, Terminal);
+        Assert.Equal(Vector3.zero, w.graph.CRB.timer);
+
+        GameScene.gProcedures.diffvirt.initialiser();
+        DiffVirtManager.setTimer(5);
+        DiffVirtManager.setTimer(181);
+        Assert.Equal(Vector3.zero, w.graph.CRB.timer);
+        Assert.Contains(MSG.getWord("countdownDiffVirtImpo"), Terminal);
+
+        DiffVirtManager.setTimer(180);
+        Assert.Equal(new Vector3(3, 0, 0), w.graph.CRB.timer);
     }
 }
