@@ -63,8 +63,8 @@ public class GestionnaireVirtData {
 	public void SetAll_FromLG(LyokoGuide LG){
 		Vector3 v3 = LG.GetCrdToVirt ();
 		coordonneesX= v3.x;
-		coordonneesZ= v3.y; 
-		coordonneesY= v3.z;
+		coordonneesY= v3.y; 
+		coordonneesZ= v3.z;
 		coordonnees = new Vector3 (coordonneesX, coordonneesY, coordonneesZ );
 		territoire = LG.GetTerritoire ();
 		tour = null;

@@ -216,4 +216,21 @@ public class WindowsScanTests : WindowTest
         DiffVirtManager.setTimer(180);
         Assert.Equal(new Vector3(3, 0, 0), w.graph.CRB.timer);
     }
+
+    [Fact]
+    public void VirtualisationDataTakenFromAWarriorKeepsTheHeightApartFromTheGroundCoordinates()
+    {
+        Territoire desert = Sector("desert", 1);
+        LyokoGuide guide = ((GameObject)Object.Instantiate(Resources.Load("LyokoGuide"))).GetComponent<LyokoGuide>();
+        guide.SetTerritoire(desert);
+        GestionnaireVirtData data = new GestionnaireVirtData();
+
+        // the warrior stands on no ground (the stand-in has no physics): a random place of the sector, at height 0
+        data.SetAll_FromLG(guide);
+        Assert.Same(desert, data.territoire);
+        Assert.Equal(0f, data.coordonneesY);
+        Assert.Equal(new Vector3(data.coordonneesX, 0, data.coordonneesZ), data.getCrdLocal());
+        Assert.InRange(data.coordonneesX, -400, 400);
+        Assert.InRange(data.coordonneesZ, -250, 250);
+    }
 }
