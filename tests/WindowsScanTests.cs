@@ -225,11 +225,12 @@ public class WindowsScanTests : WindowTest
         guide.SetTerritoire(desert);
         GestionnaireVirtData data = new GestionnaireVirtData();
 
-        // the warrior stands on no ground (the stand-in has no physics): a random place of the sector, at height 0
+        // the warrior stands on no ground (the stand-in has no physics): a random place of the sector, raised
+        // 400 units for the newcomer to fall onto the ground
         data.SetAll_FromLG(guide);
         Assert.Same(desert, data.territoire);
-        Assert.Equal(0f, data.coordonneesY);
-        Assert.Equal(new Vector3(data.coordonneesX, 0, data.coordonneesZ), data.getCrdLocal());
+        Assert.Equal(400f, data.coordonneesY);
+        Assert.Equal(new Vector3(data.coordonneesX, 400, data.coordonneesZ), data.getCrdLocal());
         Assert.InRange(data.coordonneesX, -400, 400);
         Assert.InRange(data.coordonneesZ, -250, 250);
     }
