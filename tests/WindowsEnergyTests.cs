@@ -129,4 +129,40 @@ public class WindowsEnergyTests : WindowTest
         Assert.False(ActionsF.carthageCountdown.IsOpen());
         Assert.Contains(GameScene.gProcedures.virtualAccess.nom, Terminal);
     }
+
+    /// <summary>Runs the game loop's per-frame call for the given seconds.</summary>
+    static void RunLoop(float seconds, System.Action perFrame)
+    {
+        for (float t = 0; t < seconds; t += Engine.StepSeconds)
+        {
+            perFrame();
+            Engine.Step();
+        }
+    }
+
+    [Fact]
+    public void PowerNetworkChargesDuringAPowerPlantOverloadThenDrainsAndCloses()
+    {
+        ActionsReseauElec w = Open(Join(ActionsF.reseauElectrique));
+        w.raz();
+        // XANA's power plant overload is under way (an attack of that type, as AttaqueTour.init registers it)
+        AttaqueTour.liste.Clear();
+        AttaqueTour overload = new AttaqueTour { typeAttaque = TypeAttaque.PowerPlantOverload };
+        AttaqueTour.liste.Add(overload);
+        w.activerCharge();
+
+        RunLoop(30.5f, w.UpdateTimersFast);
+        Assert.Equal(3, w.decompte);
+        Assert.Equal("03", w.graph.chargeTXT.text);
+        Assert.Equal(0.03f, w.graph.chargeJauge.transform.localScale.y, 3);
+
+        // the attack is over: the next charge step hands over to the drain, one point each 0.1 s
+        overload.recyclable = true;
+        RunLoop(10.5f, w.UpdateTimersFast);
+        Assert.Equal(0, w.decompte);
+        RunUntilClosed(w);
+        Assert.False(w.IsOpen());
+        AttaqueTour.liste.Clear();
+        Assert.Empty(Exceptions);
+    }
 }
