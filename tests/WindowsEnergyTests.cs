@@ -165,4 +165,27 @@ public class WindowsEnergyTests : WindowTest
         AttaqueTour.liste.Clear();
         Assert.Empty(Exceptions);
     }
+
+    [Fact]
+    public void FirewallHoldsTheFocusUntilUnlockedThenClosesOnEnter()
+    {
+        ActionsFirewall w = Open(Join(ActionsF.firewall));
+        Assert.True(w.bloquage);
+        Assert.Same(w, GameScene.focusOn);
+
+        // Enter is ignored while the padlock animation runs
+        Engine.PressKey("Return");
+        Engine.Run(0.5f);
+        Assert.True(w.IsOpen(true));
+
+        // the end of the padlock animation lets Enter close it, and the focus goes back
+        w.graph.setCanCloseTrue();
+        Engine.PressKey("Return");
+        Engine.Step();
+        Assert.True(w.graph.mainAnm.GetCurrentAnimatorStateInfo(0).IsName("cadenasCloseAnm"));
+        RunUntilClosed(w);
+        Assert.False(w.bloquage);
+        Assert.Null(GameScene.focusOn);
+        Assert.Empty(Exceptions);
+    }
 }
