@@ -188,4 +188,41 @@ public class WindowsEnergyTests : WindowTest
         Assert.Null(GameScene.focusOn);
         Assert.Empty(Exceptions);
     }
+
+    [Fact]
+    public void InhibitorsUnlockOfATowerSwitchesItsInhibitorsOffThenCloses()
+    {
+        Tour tower = Tower(Sector("foret", 2), 3);
+        tower.activation = "lorrizo";
+        tower.inhbiteursActifs = true;
+        ActionsInhibiteurs w = Join(ActionsF.inhibiteurs);
+
+        w.setTowerAndExecute(tower);
+        Open(w);
+        Assert.Same(tower, w.t);
+
+        w.unlockCurrent();
+        w.closeIfPossible();
+        Assert.True(w.IsOpen(true));
+
+        // the end of the unlock animation
+        w.graph.callEndObj();
+        Assert.False(tower.inhbiteursActifs);
+        RunUntilClosed(w);
+        Assert.Null(w.t);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void InhibitorsOpenOnlyForATowerThePlayerActivated()
+    {
+        Tour tower = Tower(Sector("foret", 2), 3);
+        tower.activation = "xana";
+        ActionsInhibiteurs w = Join(ActionsF.inhibiteurs);
+
+        w.setTowerAndExecute(tower);
+        Engine.Run(1);
+        Assert.False(w.IsOpen());
+        Assert.Contains(MSG.getWord("towerActivationNeeded"), Terminal);
+    }
 }
