@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using UnityStub;
 using Xunit;
 
@@ -224,5 +225,59 @@ public class WindowsEnergyTests : WindowTest
         Engine.Run(1);
         Assert.False(w.IsOpen());
         Assert.Contains(MSG.getWord("towerActivationNeeded"), Terminal);
+    }
+
+    /// <summary>The crypto-smasher joined, with its 3D model (GameScene.crypto3D) and the five digits of its view.</summary>
+    static ActionsCryptoSmasher CryptoSmasher()
+    {
+        GameScene.crypto3D = new GameObject("crypto3D");
+        GameScene.crypto3D.AddComponent<Animator>();
+        FCryptoSmasherPrefab view = View(ActionsF.cryptoSmasher).GetComponent<FCryptoSmasherPrefab>();
+        while (view.listeChiffres.Count < 5)
+        {
+            GameObject digit = new GameObject("chiffre" + view.listeChiffres.Count);
+            digit.transform.SetParent(view.transform, false);
+            view.listeChiffres.Add(digit.AddComponent<Image>());
+        }
+        return Join(ActionsF.cryptoSmasher);
+    }
+
+    [Fact]
+    public void CryptoSmasherBreaksTheInhibitorsLockWithReservedEnergy()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        Tour tower = Tower(Sector("foret", 2), 3);
+        tower.activation = "lorrizo";
+        tower.inhbiteursActifs = true;
+        ActionsInhibiteurs inhibitors = Join(ActionsF.inhibiteurs);
+        inhibitors.setTowerAndExecute(tower);
+        Open(inhibitors);
+        ActionsCryptoSmasher w = Open(CryptoSmasher());
+
+        w.configurer(2);
+        Assert.Equal(1800 - DepensesEnergy.cryptoSmasher.maintien, pool.tauxACTUEL);
+        Assert.True(GameScene.gProcedures.cryptosmasher.isActivated());
+
+        // the game loop runs its timer: a digit about every ten ticks of 0.09 s
+        RunLoop(6f, w.UpdateTimersFast);
+        Assert.False(GameScene.gProcedures.cryptosmasher.isActivated());
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.True(ActionsInhibiteurs.unlockInProgress);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void CryptoSmasherNeedsTheInhibitorsProcedure()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsCryptoSmasher w = Open(CryptoSmasher());
+
+        w.configurer(2);
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.False(GameScene.gProcedures.cryptosmasher.isActivated());
+        Assert.Contains(GameScene.gProcedures.inhibiteurs.nom, Terminal);
+
+        w.tryValidateDirect(ActionsCryptoSmasher.currentCode);
+        Assert.Contains(GameScene.gProcedures.cryptosmasher.nom + " : ", Terminal);
     }
 }
