@@ -280,4 +280,22 @@ public class WindowsEnergyTests : WindowTest
         w.tryValidateDirect(ActionsCryptoSmasher.currentCode);
         Assert.Contains(GameScene.gProcedures.cryptosmasher.nom + " : ", Terminal);
     }
+
+    [Fact]
+    public void XanaEarthLinkLastChanceCountsDownFromSixtySeconds()
+    {
+        // the French supercomputer, whose damage threshold the window shows (nothing in the game creates it yet)
+        VarG.scFrance = VarG.scFrance ?? new Supercalculateurs("scFrance");
+        ActionsXanaTerrestre w = Join(ActionsF.xanaTerrestre);
+
+        w.launchLastChance();
+        RunLoop(2.2f, w.UpdateTimersFast);
+        Assert.True(w.IsOpen());
+        Assert.Equal(58, w.cR_secondes);
+        Assert.Equal("58", w.graph.crbSec.text);
+        Assert.True(w.graph.crbSec.gameObject.activeSelf);
+        Assert.Equal(MSG.getWord("objLastChanceRTTP").ToUpper(), w.graph.objectif.text);
+        w.raz();
+        Assert.Empty(Exceptions);
+    }
 }
