@@ -22,6 +22,9 @@ public abstract class WindowTest : GameTest
         GameObject stage = new GameObject("GameScene");
         stage.SetActive(false);
         GameScene.Instance = stage.AddComponent<GameScene>();
+        // its main camera's animator, as Awake takes it and startGame leaves it idle
+        GameScene.Instance.mainCamAnimator = new GameObject("MainCamera").AddComponent<Animator>();
+        GameScene.Instance.mainCamAnimator.enabled = false;
         GameScene.fenetresContainer = new GameObject("fenetresContainer");
         GameScene.colorParameters = new GameObject("stage").AddComponent<ColorParameters>();
         // What the window prefab (Autres/Fenetre) holds beside its script: its trigger, hover check, sound

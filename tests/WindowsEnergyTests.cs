@@ -298,4 +298,23 @@ public class WindowsEnergyTests : WindowTest
         w.raz();
         Assert.Empty(Exceptions);
     }
+
+    [Fact]
+    public void XanaCodeWindowShowsThePreparedAttackAndLaunchesItWhenItCloses()
+    {
+        PlayerPool();
+        ActionsXanaCode w = Join(ActionsF.xanaCode);
+
+        // XANA prepares an attack on a tower (one past the world's towers: its activation has nothing to take)
+        Camps.xana.lancerAttaque(Tour.liste.Count + 1);
+        Open(w);
+        Assert.True(w.graph.anm.GetCurrentAnimatorStateInfo(0).IsName("xanaCodeAnm"));
+        Assert.True(Camps.xana.isOrAimsTo_Attack(true, false, false));
+
+        // the end of the code's animation closes the window, and the prepared attack is launched
+        w.graph.callEndAnim();
+        RunUntilClosed(w);
+        Assert.False(Camps.xana.isOrAimsTo_Attack(true, false, false));
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
 }
