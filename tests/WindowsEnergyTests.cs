@@ -317,4 +317,46 @@ public class WindowsEnergyTests : WindowTest
         Assert.False(Camps.xana.isOrAimsTo_Attack(true, false, false));
         Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
+
+    /// <summary>The cooling window joined; its light carries its image beside its animator (what the view prefab holds).</summary>
+    static ActionsClimSc Cooling()
+    {
+        FClimScPrefab view = View(ActionsF.climSc).GetComponent<FClimScPrefab>();
+        if (view.lumiere.GetComponent<Image>() == null) view.lumiere.gameObject.AddComponent<Image>();
+        PlayerPool();
+        ActionsF.climSc.razClim();
+        return Join(ActionsF.climSc);
+    }
+
+    [Fact]
+    public void CoolingGivesItsBonusEnergyWhileOnAndTakesItBackWhenOff()
+    {
+        ActionsClimSc w = Open(Cooling());
+        EnergieFournisseur pool = PlayerPool(1800);
+
+        w.activer();
+        Assert.True(w.etatclim);
+        Assert.Equal(1800 + DepensesEnergy.climsc.bonus, pool.tauxACTUEL);
+        Assert.True(w.graph.mainAnim.GetCurrentAnimatorStateInfo(0).IsName("climScOn"));
+
+        // the end of the switching animation
+        w.animEnd();
+        w.desactiver();
+        Assert.False(w.etatclim);
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void CoolingCannotBeSwitchedAgainWhileItsAnimationRuns()
+    {
+        ActionsClimSc w = Open(Cooling());
+        EnergieFournisseur pool = PlayerPool(1800);
+
+        w.activer();
+        w.desactiver();
+        Assert.True(w.etatclim);
+        Assert.Equal(1800 + DepensesEnergy.climsc.bonus, pool.tauxACTUEL);
+        Assert.Contains(MSG.getWord("inversClim") + " " + MSG.getWord("indispo"), Terminal);
+    }
 }
