@@ -677,6 +677,7 @@ namespace UnityStub
             Frame = 0; Time.time = 0f; Time.unscaledTime = 0f; Time.deltaTime = 0f; Time.unscaledDeltaTime = 0f; Time.timeScale = 1f;
             QuitRequested = false; LevelLoadTime = 0f;
             PlayerPrefs.Forget();
+            Resources.Forget();
         }
     }
 }

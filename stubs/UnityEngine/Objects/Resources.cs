@@ -19,6 +19,8 @@ namespace UnityEngine
         private static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
         private static Dictionary<string, Type> scripts;
 
+        internal static void Forget() { loaded.Clear(); }
+
         public static Object Load(string path)
         {
             return Load(path, typeof(Object));
