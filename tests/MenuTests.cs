@@ -17,6 +17,21 @@ public class MenuTests : SceneFlowTest
     }
 
     [Fact]
+    public void HoveringALineDescribesItAndAnUnavailableOneSaysSo()
+    {
+        var menu = Menu();
+        LineOf(menu, 2).OnPointerEnter();
+        Assert.True(menu.Descr.gameObject.activeSelf);
+        Assert.Equal(MSG.getSentence("quickgameDESCR") + "_", menu.Descr.text);
+        LineOf(menu, 2).OnPointerExit();
+        Assert.False(menu.Descr.gameObject.activeSelf);
+
+        Assert.False(LineOf(menu, 0).bt.interactable);
+        LineOf(menu, 0).OnPointerEnter();
+        Assert.Equal(MSG.getWord("indispoVersion"), menu.Descr.text);
+    }
+
+    [Fact]
     public void QuickGameLoadsTheGameSceneAndWaitsForTheClick()
     {
         var menu = Menu();
@@ -56,6 +71,22 @@ public class MenuTests : SceneFlowTest
         SavedPreferences.difficultyLevel.currentValue = 0;
         XMLHandler.chargerPreferences();
         Assert.Equal(2, SavedPreferences.difficultyLevel.currentValue);
+    }
+
+    [Fact]
+    public void ResetAllPutsBackAndSavesTheDefaults()
+    {
+        var menu = Menu();
+        Click(menu, 3);
+        Click(menu, 6);
+        Assert.Equal(2, SavedPreferences.difficultyLevel.currentValue);
+        Click(menu, 26);
+        Assert.Equal(1, SavedPreferences.difficultyLevel.currentValue);
+        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+        Assert.Equal(MSG.getWord("difficulty") + ": " + MSG.getWord("normal") + "_", LineOf(menu, 6).texte.text);
+        SavedPreferences.difficultyLevel.currentValue = 0;
+        XMLHandler.chargerPreferences();
+        Assert.Equal(1, SavedPreferences.difficultyLevel.currentValue);
     }
 
     [Fact]
@@ -169,11 +200,9 @@ public class MenuTests : SceneFlowTest
         Assert.True(menu.graphInsideOGLoad.gameObject.activeSelf);
         Assert.Equal("Lyoko Wanderers", menu.graphInsideOGLoad.gameName.text);
         Assert.Equal(MSG.getSentence("lyokoWandererDESCR"), menu.graphInsideOGLoad.gameDescription.text);
-        string opened = null;
-        Engine.Logged += (kind, text) => { if (kind == "OpenURL") opened = text; };
         Assert.Equal("discord_", menu.graphInsideOGLoad.gameTrailer.texte.text);
         menu.graphInsideOGLoad.gameTrailer.OnPointerClick();
-        Assert.Equal("https://chat.example/invite", opened);
+        Assert.Equal("https://chat.example/invite", OpenedURL);
         Click(menu, 22);
         Assert.Equal(MenuBaseModes.othergames, MenuBase.currentMenuMode);
         Assert.False(menu.graphInsideOGLoad.gameObject.activeSelf);
@@ -198,13 +227,11 @@ public class MenuTests : SceneFlowTest
     public void OutsideLinksOpenInTheBrowserBehindTheLoadingFilter()
     {
         var menu = Menu();
-        string opened = null;
-        Engine.Logged += (kind, text) => { if (kind == "OpenURL") opened = text; };
         Assert.False(FiltresSystem.instance._fChargement.gameObject.activeSelf);
         Click(menu, 4);
         Assert.True(FiltresSystem.instance._fChargement.gameObject.activeSelf);
         Assert.Equal(MSG.getWord("loading") + "...", FiltresSystem.instance._fChargement.texte.text);
-        Assert.StartsWith("http://www.youtube.com/", opened);
+        Assert.StartsWith("http://www.youtube.com/", OpenedURL);
     }
 
     [Fact]

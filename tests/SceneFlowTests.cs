@@ -19,9 +19,19 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         FiltreTransition.async = null;
         ButtonBloc.idb = 0;
         SceneManager.sceneLoaded += Arrange;
+        Engine.Logged += OnOpenURL;
     }
 
-    void IDisposable.Dispose() { SceneManager.sceneLoaded -= Arrange; Dispose(); }
+    void IDisposable.Dispose()
+    {
+        SceneManager.sceneLoaded -= Arrange;
+        Engine.Logged -= OnOpenURL;
+        Dispose();
+    }
+
+    /// <summary>The last address the game opened in the browser.</summary>
+    protected string OpenedURL;
+    void OnOpenURL(string kind, string text) { if (kind == "OpenURL") OpenedURL = text; }
 
     /// <summary>As a scene file would: the filters' canvas and groups, each menu's faded layout and its text lines.</summary>
     void Arrange(Scene scene, LoadSceneMode mode)
@@ -30,7 +40,7 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         {
             var filters = Live<FiltresSystem>();
             filters.gameObject.AddComponent<Canvas>();
-            filters._fTransition.gameObject.AddComponent<CanvasGroup>();
+            filters._fTransition.canvasGroup = filters._fTransition.gameObject.AddComponent<CanvasGroup>();
         }
         if (scene.name == "MenuScene") ArrangeMenu(Live<MenuBase>());
         if (scene.name == "GameScene")
