@@ -177,6 +177,24 @@ public class MenuTests : SceneFlowTest
     }
 
     [Fact]
+    public void KeyMappingShowsTheSavedKeysAndRebindingIsNotOffered()
+    {
+        PlayerPrefs.SetString("keyboardInput_Up", "Z");
+        var menu = Menu();
+        Click(menu, 3);
+        Click(menu, 4);
+        Assert.Equal(MenuBaseModes.mapping, MenuBase.currentMenuMode);
+        Assert.Equal(MSG.getWord("controlUp") + ": Z_", LineOf(menu, 1).texte.text);
+        Click(menu, 1);
+        Assert.True(menu.popup.activated);
+        Assert.Equal(MSG.getWord("indispoVersion"), menu.popup.TXT.text);
+        Assert.False(menu.popup.buttonCancel.activeSelf);
+        menu.popup.Confirm();
+        Click(menu, 22);
+        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+    }
+
+    [Fact]
     public void CreditsLineOpensAndClosesTheCredits()
     {
         var menu = Menu();

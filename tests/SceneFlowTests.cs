@@ -33,7 +33,7 @@ public abstract class SceneFlowTest : GameTest, IDisposable
     protected string OpenedURL;
     void OnOpenURL(string kind, string text) { if (kind == "OpenURL") OpenedURL = text; }
 
-    /// <summary>As a scene file would: the filters' canvas and groups, each menu's faded layout and its text lines.</summary>
+    /// <summary>As a scene file would: the filters' canvas and fading group; each menu's faded layout, its text lines, setting blocs and 0-100 volume sliders.</summary>
     void Arrange(Scene scene, LoadSceneMode mode)
     {
         if (scene.name == "IntroScene")
@@ -108,7 +108,7 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         intro.clickScreen();
         intro.clickButton();
         Engine.Run(1.5f);
-        Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
+        Assert.Equal("MenuScene", Scene());
         return Live<MenuBase>();
     }
 
