@@ -10,10 +10,13 @@ using Xunit;
 /// <summary>Scene flow: a fresh player's saved settings, and what each scene file holds that the stand-in cannot know.</summary>
 public abstract class SceneFlowTest : GameTest, IDisposable
 {
+    readonly string xmlPath = VarG.xmlPath, screenshotPath = VarG.screenshotPath;
+
     protected SceneFlowTest()
     {
-        // A new process: every preference at its default, the language unset, no load under way; the preferences file in this test's folder.
+        // A new process: every preference at its default, the language unset, nothing owned, no load under way; the preferences file in this test's folder.
         foreach (var p in LevelPreference.liste) p.resetValue();
+        InventoryManager.possessedItems.Clear();
         VarG.langage = "en";
         VarG.xmlPath = VarG.screenshotPath = Application.persistentDataPath;
         FiltreTransition.async = null;
@@ -26,6 +29,13 @@ public abstract class SceneFlowTest : GameTest, IDisposable
     {
         SceneManager.sceneLoaded -= Arrange;
         Engine.Logged -= OnOpenURL;
+        // Put back the shared state that the scenes changed.
+        foreach (var p in LevelPreference.liste) p.resetValue();
+        VarG.langage = "en";
+        VarG.xmlPath = xmlPath;
+        VarG.screenshotPath = screenshotPath;
+        DifficultyManager.level = 1;
+        FiltreTransition.async = null;
         Dispose();
     }
 
