@@ -5,25 +5,48 @@ using UnityStub;
 /// The virtual world as the game scene holds it: the four sides set up as GameScene.end does on a
 /// first run, and sectors built from scene objects with their towers below them.
 /// </summary>
-public abstract class LyokoTest : GameTest
+public abstract class LyokoTest : GameTest, System.IDisposable
 {
+    const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+    static readonly string[] WindowState = { "graph", "fenetre", "needLyokoConnect", "etat", "etape", "camStrategicRTS" };
+
+    // The windows are static: what a test gives them is taken back after it, for the next tests.
+    readonly System.Collections.Generic.List<System.Action> restore = new System.Collections.Generic.List<System.Action>();
+
     protected LyokoTest()
     {
-        // Static state survives between tests: the lists the world registers into start empty.
-        Tour.liste.Clear();
-        Tour.listeDispo.Clear();
-        Territoire.liste.Clear();
-        MondeVirtuel.liste.Clear();
-        AttaqueTour.liste.Clear();
-        LyokoGuide.liste.Clear();
-        LyokoGuide.listeRecyclable.Clear();
-        VarG.virtliste.Clear();
-        VarG.devirtliste.Clear();
-        VarG.scannliste.Clear();
-        VarG.frontiereliste.Clear();
-        VarG.perdusliste.Clear();
-        VarG.campNames.Clear();
-        Camps.liste.Clear();
+        foreach (ActionsF window in Windows())
+        {
+            foreach (string name in WindowState)
+            {
+                var field = Field(window, name);
+                if (field == null) continue;
+                object value = field.GetValue(window);
+                restore.Add(() => field.SetValue(window, value));
+            }
+        }
+        bool connexion = ActionsF.connexionLyoko.etatConnexion;
+        restore.Add(() => ActionsF.connexionLyoko.etatConnexion = connexion);
+        // Static state survives between tests: the registries the world fills start empty (and the
+        // windows that other games registered are dropped, as the game's restart does), and are
+        // given back afterwards.
+        Empty(Tour.liste); Empty(Tour.listeDispo); Empty(Territoire.liste); Empty(MondeVirtuel.liste);
+        Empty(AttaqueTour.liste); Empty(LyokoGuide.liste); Empty(LyokoGuide.listeRecyclable);
+        Empty(VarG.virtliste); Empty(VarG.devirtliste); Empty(VarG.scannliste); Empty(VarG.frontiereliste);
+        Empty(VarG.perdusliste); Empty(Scanner.liste);
+        Empty(RefLyokoLife.refListe); Empty(ActionsAnomalie.liste); Empty(ActionsCombat.liste);
+        Empty(ActionsOvervehicule.liste); Empty(CreatureUnique.liste);
+        foreach (string name in new[] { "MV_reseau", "MV_lyoko", "MV_replika_montagne", "MV_replika_desert", "MV_replika_foret",
+            "MV_replika_banquise", "MV_replika_carthage", "montagne", "desert", "foret", "banquise", "carthage", "gardienFonction",
+            "meduseFonction", "kalamarFonction", "kolosseFonction", "franzFonction", "scanner0", "scanner1", "scanner2", "fictionalTime" })
+        {
+            Keep(typeof(VarG), name);
+        }
+        foreach (string name in new[] { "colorParameters", "gProcedures", "scanographes3D", "gameOverCalled" })
+        {
+            Keep(typeof(GameScene), name);
+        }
+        Keep(typeof(LyokoElement), "unique_towerCarthage");
         ActionsF.superscan.autoSuperscann = false;
         // What ActionsF.createAll leaves before the world is built: the virtual map's strategy camera,
         // and the terminal's view, where messages are written.
@@ -40,12 +63,53 @@ public abstract class LyokoTest : GameTest
             if (prefab.GetComponent<Fx_Vmap>() == null) prefab.AddComponent<Animator>().gameObject.AddComponent<Fx_Vmap>();
         }
 
+        // The sides are set up anew (and left set up, as the game leaves them).
+        VarG.campNames.Clear();
+        Camps.liste.Clear();
         // The stage object carries the colours GameScene.startGame reads.
         GameScene.colorParameters = new GameObject("stage").AddComponent<ColorParameters>();
         Camps.xana.init(3000, 0, "xana", Color.red, Color.red);
         Camps.lorrizo.init(1800, 1, "lorrizo", Color.green, Color.green);
         Camps.neutre.init(9999, 2, "neutre", Color.white, Color.white);
         Camps.franz.init(9999, 3, "franz", Color.white, Color.white);
+    }
+
+    void System.IDisposable.Dispose()
+    {
+        for (int i = restore.Count - 1; i >= 0; i--) restore[i]();
+        Dispose();
+    }
+
+    void Empty<T>(System.Collections.Generic.List<T> list)
+    {
+        var before = new System.Collections.Generic.List<T>(list);
+        restore.Add(() => { list.Clear(); list.AddRange(before); });
+        list.Clear();
+    }
+
+    void Keep(System.Type type, string name)
+    {
+        var field = type.GetField(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+        object value = field.GetValue(null);
+        restore.Add(() => field.SetValue(null, value));
+    }
+
+    static System.Collections.Generic.IEnumerable<ActionsF> Windows()
+    {
+        foreach (var window in typeof(ActionsF).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+        {
+            if (window.GetValue(null) is ActionsF action) yield return action;
+        }
+    }
+
+    static System.Reflection.FieldInfo Field(object target, string name)
+    {
+        for (var type = target.GetType(); type != null; type = type.BaseType)
+        {
+            var field = type.GetField(name, Private | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly);
+            if (field != null) return field;
+        }
+        return null;
     }
 
     /// <summary>The newest message of the terminal.</summary>
@@ -149,26 +213,29 @@ public abstract class LyokoTest : GameTest
         VarG.franzFonction = stage.gameObject.AddComponent<FranzFonctions>();
         GameScene.gProcedures = new GestionnaireProcedures();
         GameScene.SetupFictionalTime(new System.DateTime(2024, 5, 1, 12, 0, 0), true);
-        // Each window gets the view that ActionsF.createAll gives it, closed (inactive) as created, and
-        // like createAll copies its need of the Lyoko connection (off here: those windows stay closed).
-        const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-        ActionsF.connexionLyoko.etatConnexion = false;
-        foreach (var window in typeof(ActionsF).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+        // As LyokoGuerrier.initialiser leaves them: each warrior may be virtualised at once.
+        foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste)
         {
-            if (!(window.GetValue(null) is ActionsF action)) continue;
+            guerrier.SetRevirtableTime(VarG.fictionalTime.AddDays(-1));
+        }
+        // Each window gets the view that ActionsF.createAll gives it, closed (inactive) as created, in
+        // its closed frame, and like createAll copies its need of the Lyoko connection (off here:
+        // those windows stay closed).
+        ActionsF.connexionLyoko.etatConnexion = false;
+        foreach (ActionsF action in Windows())
+        {
             action.etat = 0;
-            typeof(ActionsF).GetField("needLyokoConnect", Private).SetValue(action, typeof(ActionsF).GetField("reset_LYOKOCONNECTneed", Private).GetValue(action));
+            Field(action, "needLyokoConnect").SetValue(action, Field(action, "reset_LYOKOCONNECTneed").GetValue(action));
             var field = action.GetType().GetField("graph");
             if (field != null && typeof(Component).IsAssignableFrom(field.FieldType))
             {
                 var view = (GameObject)Object.Instantiate(Resources.Load(field.FieldType.Name));
                 view.SetActive(false);
                 field.SetValue(action, view.GetComponent(field.FieldType));
-                // Its window frame, closed, holds the view as its content.
                 var frame = new GameObject("Fenetre").AddComponent<Fenetre>();
                 frame.content = view.GetComponent<FContentPrefab>();
                 frame.gameObject.SetActive(false);
-                typeof(ActionsF).GetField("fenetre", Private).SetValue(action, frame);
+                Field(action, "fenetre").SetValue(action, frame);
             }
         }
         foreach (string nom in new[] { "Montagne", "Desert", "Foret", "Banquise", "Carthage" })
