@@ -132,16 +132,16 @@ public class FHorlogePrefab : FContentPrefab
         }
 		else
 		{
-			// Leaves the red state once the alarm's Minute no longer equals
-			// GameScene.GetFictionalTime_TotalMinutesOver24().
-			if (isAlarmRed && alarmTime.Minute != GameScene.GetFictionalTime_TotalMinutesOver24())
+			// Leaves the red state once the fictional time is past the alarm's minute of the day.
+			int alarmMinutes = alarmTime.Hour * 60 + alarmTime.Minute;
+			if (isAlarmRed && alarmMinutes != GameScene.GetFictionalTime_TotalMinutesOver24())
 			{
                 alarmTimeAnimator.Play("crbTXT_idle");
                 isAlarmRed = false;
             }
 			// The isAlarmRed guard makes each animation play once on entering a state, not every
 			// frame.
-			if (!isAlarmRed && alarmTime.Minute == GameScene.GetFictionalTime_TotalMinutesOver24())
+			if (!isAlarmRed && alarmMinutes == GameScene.GetFictionalTime_TotalMinutesOver24())
 			{
                 alarmTimeAnimator.Play("crbTXT_end");
                 isAlarmRed = true;

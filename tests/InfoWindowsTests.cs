@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using UnityStub;
+using Xunit;
+
+/// <summary>
+/// The desktop as GameScene sets it up for its windows (sounds, window container, procedures), with only the
+/// windows under test created by ActionsF.createAll: creating all of them needs every window's prefab content.
+/// </summary>
+public abstract class DesktopTest : GameTest, IDisposable
+{
+    static readonly FieldInfo Liste = typeof(ActionsF).GetField("liste", BindingFlags.NonPublic | BindingFlags.Static);
+    readonly object allWindows = Liste.GetValue(null);
+
+    protected DesktopTest()
+    {
+        Engine.RegisterScene("Desktop", "BanqueSonore");
+        Engine.LoadNow("Desktop");
+        GameScene.fenetresContainer = new GameObject("fenetresContainer");
+        GameScene.colorParameters = new GameObject("colorParameters").AddComponent<ColorParameters>();
+        GameScene.gProcedures = new GestionnaireProcedures();
+        VarG.modePause = false;
+        VarG.langage = "en";
+        // The window prefab's own parts, as its prefab file holds them: root components, title text, frame images.
+        var fenetre = ((GameObject)Resources.Load("Autres/Fenetre")).GetComponent<Fenetre>();
+        if (fenetre.GetComponent<AudioSource>() == null)
+        {
+            fenetre.gameObject.AddComponent<AudioSource>();
+            fenetre.gameObject.AddComponent<OverCheck>();
+            fenetre.gameObject.AddComponent<EventTrigger>();
+            fenetre.txtf.AddComponent<Text>();
+            foreach (GameObject g in new[] { fenetre.barreh, fenetre.barreb, fenetre.cbd, fenetre.cbg, fenetre.chg, fenetre.chd, fenetre.surbrillance, fenetre.surbrillanceInterne })
+                g.AddComponent<Image>();
+        }
+    }
+
+    /// <summary>The content prefab of a window, to arrange what its prefab file holds before the windows are created.</summary>
+    protected static T Prefab<T>() where T : FContentPrefab
+    {
+        return ((GameObject)Resources.Load("FContentPrefab/" + typeof(T).Name)).GetComponent<T>();
+    }
+
+    /// <summary>A part of a prefab, switched off: what it shows is another window's business.</summary>
+    protected static T Child<T>(Component prefab) where T : MonoBehaviour
+    {
+        var part = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load(typeof(T).Name))).GetComponent<T>();
+        part.transform.SetParent(prefab.transform, false);
+        part.enabled = false;
+        return part;
+    }
+
+    /// <summary>Creates these windows and the terminal (where MSG writes) as createAll does.</summary>
+    protected void Create(params ActionsF[] windows)
+    {
+        var liste = new List<ActionsF> { ActionsF.terminal };
+        liste.AddRange(windows);
+        Liste.SetValue(null, liste);
+        ActionsF.createAll();
+        Engine.Step();
+    }
+
+    /// <summary>Opens a window as its desktop icon does and waits for the opening to end.</summary>
+    protected static void Open(ActionsF window)
+    {
+        window.Execution();
+        Engine.Run(1.5f);
+        Assert.Equal(1u, window.etat);
+    }
+
+    protected static string Terminal { get { return ActionsF.terminal.graph.aff.text; } }
+
+    public new void Dispose()
+    {
+        Liste.SetValue(null, allWindows);
+        base.Dispose();
+    }
+}
+
+/// <summary>The clock window.</summary>
+public class ClockTests : DesktopTest
+{
+    public ClockTests()
+    {
+        // The clock's tiles: the danger tile and the five program tiles; their countdowns belong to other windows.
+        var horloge = Prefab<FHorlogePrefab>();
+        if (horloge.programWait.Count == 0)
+        {
+            horloge.dangerBlock.Add(Child<ClockDanger>(horloge));
+            for (int i = 0; i < 5; i++) horloge.programWait.Add(Child<ClockWaitProgram>(horloge));
+        }
+        VarG.fictionalTime = new DateTime(2024, 5, 10, 14, 30, 0);
+        Create(ActionsF.horloge);
+    }
+
+    [Fact]
+    public void SettingTheAlarmGivesTheTimeLeftUntilIt()
+    {
+        ActionsF.horloge.SetAlarmTime(16, 45);
+        Assert.Equal(new TimeSpan(2, 15, 0), ActionsF.horloge.GetSpanTime_TillNextAlarm());
+        Assert.True(ActionsF.horloge.graph.alarmEnabled);
+        Assert.Contains("16:45", Terminal);
+    }
+
+    [Fact]
+    public void AnAlarmAlreadyPassedTodayRingsTomorrow()
+    {
+        ActionsF.horloge.SetAlarmTime(9, 0);
+        Assert.Equal(new TimeSpan(18, 30, 0), ActionsF.horloge.GetSpanTime_TillNextAlarm());
+    }
+
+    [Fact]
+    public void AnAlarmPastMidnightStopsAtTwentyThreeFiftyNine()
+    {
+        ActionsF.horloge.SetAlarmTime(25, 10);
+        Assert.Equal(new DateTime(2024, 5, 10, 23, 59, 0), ActionsF.horloge.graph.alarmTime);
+        Assert.Contains(MSG.getWord("alarmCanNotBeOver"), Terminal);
+    }
+
+    [Fact]
+    public void TheClockFaceShowsTheAlarmAndTurnsRedWhenItsMinuteComes()
+    {
+        Open(ActionsF.horloge);
+        var graph = ActionsF.horloge.graph;
+        Assert.Equal("--:--:<size=50>--</size>", graph.alarmTimeTXT.text);
+        Assert.Equal("14:30:<size=50>00</size>", graph.timeTXT.text);
+
+        ActionsF.horloge.SetAlarmTime(14, 31);
+        Engine.Step();
+        Assert.Equal("14:31:<size=50>00</size>", graph.alarmTimeTXT.text);
+        Assert.True(graph.alarmTimeAnimator.GetCurrentAnimatorStateInfo(0).IsName("crbTXT_idle"));
+
+        VarG.fictionalTime = VarG.fictionalTime.AddMinutes(1);
+        Engine.Step();
+        Assert.True(graph.alarmTimeAnimator.GetCurrentAnimatorStateInfo(0).IsName("crbTXT_end"));
+
+        graph.DisableAlarmClick();
+        Engine.Step();
+        Assert.Equal("--:--:<size=50>--</size>", graph.alarmTimeTXT.text);
+        Assert.False(graph.alarmEnabled);
+    }
+
+    [Fact]
+    public void TheArrowButtonUnfoldsAndFoldsTheClock()
+    {
+        Open(ActionsF.horloge);
+        var content = ActionsF.horloge.graph.GetComponent<RectTransform>();
+        ActionsF.horloge.graph.OnClickGoDown();
+        Assert.True(ActionsF.horloge.isExpanded);
+        Assert.Equal(new Vector2(335, 320), content.sizeDelta);
+        ActionsF.horloge.graph.OnClickGoDown();
+        Assert.False(ActionsF.horloge.isExpanded);
+        Assert.Equal(new Vector2(335, 160), content.sizeDelta);
+        Assert.Empty(Exceptions);
+    }
+}
