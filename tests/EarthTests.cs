@@ -216,3 +216,145 @@ public class ElevatorTests : FactoryTest
         Assert.Contains(MSG.getWord("doorAreOpened"), Terminal);
     }
 }
+
+/// <summary>The satellite control panel and its planning window.</summary>
+public class SatelliteTests : DesktopTest
+{
+    public SatelliteTests()
+    {
+        // The panel's satellite marks, one per satellite.
+        var panel = Prefab<FSatControlPrefab>();
+        if (panel.CrdSats.Count == 0)
+            for (int i = 0; i < 9; i++)
+            {
+                var mark = new GameObject("sat" + i).transform;
+                mark.SetParent(panel.transform, false);
+                mark.localPosition = new Vector3(i * 30, i * 10, 0);
+                panel.CrdSats.Add(mark);
+            }
+        Meteore.liste = new List<Meteore>();
+        foreach (string name in new[] { "VG155", "VG747", "VG653" }) Meteore.liste.Add(new Meteore { nom = name });
+        ActionsF.satControl.raz();
+        Create(ActionsF.satControl, ActionsF.satPlanif);
+    }
+
+    [Fact]
+    public void ChoosingASatelliteOnTheUnlockedPanelOpensItsPlanning()
+    {
+        ActionsF.satControl.Debloquer();
+        Open(ActionsF.satControl);
+        ActionsF.satControl.graph.selectionnerSat_fromBtn(2);
+        Assert.Contains("sat selection : VG653", Terminal);
+        Engine.Run(2.5f);
+        Assert.Equal(ActionsF.satControl.graph.CrdSats[2].localPosition, ActionsF.satControl.graph.cible.transform.localPosition);
+        Assert.Equal(2, ActionsF.satPlanif.selectMeteoreID);
+        Assert.Equal(1u, ActionsF.satPlanif.etat);
+
+        ActionsF.satControl.fermer();
+        Engine.Run(2);
+        Assert.Equal(0u, ActionsF.satPlanif.etat);
+        Assert.Equal(0u, ActionsF.satControl.etat);
+    }
+
+    [Fact]
+    public void ALockedPanelRefusesTheChoice()
+    {
+        Open(ActionsF.satControl);
+        Assert.True(ActionsF.satControl.graph.passwordEnsemble.gameObject.activeSelf);
+        ActionsF.satControl.graph.selectionnerSat_fromBtn(2);
+        Engine.Run(2);
+        Assert.Contains(GameScene.gProcedures.stringPasDispo(), Terminal);
+        Assert.Equal(0u, ActionsF.satPlanif.etat);
+    }
+}
+
+/// <summary>Immu's room: two clues to find, then the room opens on the past.</summary>
+public class ImmuRoomTests : DesktopTest
+{
+    public ImmuRoomTests()
+    {
+        GameScene.room3D = new GameObject("room3D");
+        GameScene.room3D2 = new GameObject("room3D2");
+        ActionsF.liaison.raz();
+        Create(ActionsF.liaison);
+        Open(ActionsF.liaison);
+    }
+
+    [Fact]
+    public void FindingBothCluesOpensTheRoomOnAFlashback()
+    {
+        var liaison = ActionsF.liaison;
+        Assert.Equal(liaison.posEnigma.x + ":" + liaison.posEnigma.y + " . " + liaison.territoireID, liaison.graph.enigma.text);
+        Assert.Equal((liaison.towerNum + 1) + " . " + liaison.territoireID_2, liaison.graph.enigma2.text);
+        Assert.Same(liaison.graph.enigmaLockYellow, liaison.graph.enigmaLock.sprite);
+
+        var hiddenTower = GameScene.room3D.AddComponent<EasterEgg3D>();
+        hiddenTower.anm = GameScene.room3D.AddComponent<Animator>();
+        hiddenTower.OnMouseDownRaycast();
+        Assert.True(liaison.enigma_unlocked);
+        Assert.Same(liaison.graph.enigmaLockGreen, liaison.graph.enigmaLock.sprite);
+        Assert.False(liaison.graph.circlePress.activeSelf);
+
+        liaison.UnlockEnigma_2();
+        Assert.True(liaison.graph.circlePress.activeSelf);
+        liaison.graph.openRoom1();
+        Engine.Run(2);
+        Assert.Equal(0u, liaison.etat);
+        Assert.True((bool)VarG.isFl);
+        Assert.False(liaison.isFlEnabled);
+    }
+
+    [Fact]
+    public void TheRoomStaysShutWithOneClue()
+    {
+        ActionsF.liaison.UnlockEnigma();
+        ActionsF.liaison.graph.openRoom1();
+        Engine.Run(2);
+        Assert.Equal(1u, ActionsF.liaison.etat);
+        Assert.False((bool)VarG.isFl);
+    }
+}
+
+/// <summary>The TV: the news follow XANA's attacks, otherwise everyday items run.</summary>
+public class TelevisionTests : DesktopTest
+{
+    public TelevisionTests()
+    {
+        AttaqueTour.liste = new List<AttaqueTour>();
+        VarG.fictionalTime = new DateTime(2024, 5, 10, 14, 0, 0);
+        Create(ActionsF.television);
+    }
+
+    [Fact]
+    public void AnAttackInProgressMakesASpecialEdition()
+    {
+        AttaqueTour.liste.Add(new AttaqueTour { typeAttaque = TypeAttaque.PowerPlantOverload });
+        AttaqueTour.liste.Add(new AttaqueTour { typeAttaque = TypeAttaque.Crows, recyclable = true });
+        Open(ActionsF.television);
+        var tv = ActionsF.television.graph;
+        Assert.True(tv.BandeauEditionSpeciale.activeSelf);
+        Assert.Equal(" // " + MSG.getWord("tvPowerPlantOverload").ToUpper() + " ", tv.txtBandeau1.text);
+        Assert.Equal(new List<TypeAttaque> { TypeAttaque.PowerPlantOverload }, ActionsF.television.listeInfos);
+    }
+
+    [Fact]
+    public void AWeatherDisasterStaysOnAirAfterItsAttackEnds()
+    {
+        AttaqueTour.liste.Add(new AttaqueTour { typeAttaque = TypeAttaque.WeatherDisaster });
+        Open(ActionsF.television);
+        Assert.Same(ActionsF.television.graph.bgDayCold, ActionsF.television.graph.mainBG.sprite);
+        AttaqueTour.liste.Clear();
+        ActionsF.television.updateTXT();
+        Assert.Equal(new List<TypeAttaque> { TypeAttaque.WeatherDisaster }, ActionsF.television.listeInfos);
+    }
+
+    [Fact]
+    public void WithoutNewsTheTickerRunsEverydayItems()
+    {
+        Open(ActionsF.television);
+        Assert.False(ActionsF.television.graph.BandeauEditionSpeciale.activeSelf);
+        Assert.StartsWith(" // ", ActionsF.television.graph.txtBandeau1.text);
+        Assert.Same(ActionsF.television.graph.bgDay, ActionsF.television.graph.mainBG.sprite);
+        Assert.Empty(Exceptions);
+    }
+}

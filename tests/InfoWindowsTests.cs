@@ -25,6 +25,7 @@ public abstract class DesktopTest : GameTest, IDisposable
         GameScene.gProcedures = new GestionnaireProcedures();
         VarG.modePause = false;
         VarG.langage = "en";
+        VarG.isFl = false;
         // The window prefab's own parts, as its prefab file holds them: root components, title text, frame images.
         var fenetre = ((GameObject)Resources.Load("Autres/Fenetre")).GetComponent<Fenetre>();
         if (fenetre.GetComponent<AudioSource>() == null)
@@ -58,6 +59,7 @@ public abstract class DesktopTest : GameTest, IDisposable
     {
         var liste = new List<ActionsF> { ActionsF.terminal };
         liste.AddRange(windows);
+        foreach (ActionsF window in liste) window.isFlEnabled = true;
         Liste.SetValue(null, liste);
         ActionsF.createAll();
         Engine.Step();
@@ -75,6 +77,8 @@ public abstract class DesktopTest : GameTest, IDisposable
 
     public new void Dispose()
     {
+        foreach (ActionsF window in (List<ActionsF>)Liste.GetValue(null)) window.isFlEnabled = true;
+        VarG.isFl = false;
         Liste.SetValue(null, allWindows);
         base.Dispose();
     }
