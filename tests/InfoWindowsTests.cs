@@ -66,11 +66,11 @@ public abstract class DesktopTest : GameTest, IDisposable
     }
 
     /// <summary>Opens a window as its desktop icon does and waits for the opening to end.</summary>
-    protected static void Open(ActionsF window)
+    protected void Open(ActionsF window)
     {
         window.Execution();
         Engine.Run(1.5f);
-        Assert.Equal(1u, window.etat);
+        Assert.True(window.etat == 1u, "not open: " + string.Join("\n", Exceptions));
     }
 
     protected static string Terminal { get { return ActionsF.terminal.graph.aff.text; } }
@@ -159,5 +159,115 @@ public class ClockTests : DesktopTest
         Assert.False(ActionsF.horloge.isExpanded);
         Assert.Equal(new Vector2(335, 160), content.sizeDelta);
         Assert.Empty(Exceptions);
+    }
+}
+
+/// <summary>The CD drive's programs, Lorrizo's files it gives access to and the picture viewers they open.</summary>
+public class CdFilesPicturesTests : DesktopTest
+{
+    public CdFilesPicturesTests()
+    {
+        // The drive's background picture, the files window's buttons and the viewer's fading parts, as their prefabs hold them.
+        var files = Prefab<FFichiersLorrizoPrefab>();
+        if (files.listeFilesButtons.Count == 0)
+        {
+            Prefab<FLecteurCDPrefab>().cdFondAppli.AddComponent<Image>();
+            for (int i = 0; i < 3; i++)
+            {
+                var button = new GameObject("file" + i, typeof(Animator));
+                button.transform.SetParent(files.transform, false);
+                files.listeFilesButtons.Add(button.GetComponent<Animator>());
+            }
+            var viewer = Prefab<FPictureViewerPrefab>();
+            viewer.fileSprite.gameObject.AddComponent<CanvasGroup>();
+            viewer.photoEnsemble.AddComponent<CanvasGroup>();
+        }
+        GameScene.lorrizoFiles_sp = new[] { new Sprite { name = "sps_lorrizoFiles_odd" }, new Sprite { name = "sps_lorrizoFiles_friends" } };
+        ActionsPictureViewer.razAll();
+        ActionsF.connexionLyoko.etatConnexion = true;   // the drive's programs need the virtual world's connection
+        Create(ActionsF.lecteurCD, ActionsF.fichiersLorrizo, ActionsF.hopperEncrypt, ActionsF.pictureViewer0, ActionsF.pictureViewer1);
+    }
+
+    [Fact]
+    public void TheDataProgramOpensLorrizosFilesAndChoosingItAgainClosesThem()
+    {
+        Open(ActionsF.lecteurCD);
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
+        Engine.Run(1.5f);
+        Assert.Equal(1u, ActionsF.fichiersLorrizo.etat);
+        Assert.Equal(1f, ActionsF.lecteurCD.graph.cdTournant.speed);
+        Assert.StartsWith("............................................................ ACCESSING LORRIZO'S PERSONAL FILES", ActionsF.lecteurCD.graph.cdText.text);
+
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
+        Engine.Run(1.5f);
+        Assert.Equal(0u, ActionsF.fichiersLorrizo.etat);
+        Assert.Equal(ProgramsTypes.nothing, ActionsF.lecteurCD.programSelected);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void NoProgramRunsBeforeTheDriveHasLoaded()
+    {
+        ActionsF.lecteurCD.Execution();
+        Assert.Equal(2u, ActionsF.lecteurCD.etat);
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
+        Engine.Run(1.5f);
+        Assert.Equal(0u, ActionsF.fichiersLorrizo.etat);
+        Assert.Contains(GameScene.gProcedures.cdprog.nom + " : " + MSG.getWord("procedure"), Terminal);
+    }
+
+    [Fact]
+    public void TheFilesAppearOneAfterTheOther()
+    {
+        Open(ActionsF.fichiersLorrizo);
+        var buttons = ActionsF.fichiersLorrizo.graph.listeFilesButtons;
+        Assert.True(buttons[0].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
+        Assert.False(buttons[2].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
+        Engine.Run(0.5f);
+        Assert.True(buttons[2].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void AFileOpensInAViewerThatLoadsIt()
+    {
+        Open(ActionsF.fichiersLorrizo);
+        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(6);
+        Engine.Run(4);
+        var viewer = ActionsF.pictureViewer0;
+        Assert.Equal(1u, viewer.etat);
+        Assert.Equal("sps_lorrizoFiles_friends", viewer.fileName);
+        Assert.Same(GameScene.lorrizoFiles_sp[1], viewer.graph.fileSprite.sprite);
+        Assert.Equal(new Vector2(430, 340), viewer.graph.GetComponent<RectTransform>().sizeDelta);
+        Assert.Equal("100%", viewer.graph.loaderTxt.text);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void AFileAlreadyShownIsNotOpenedTwice()
+    {
+        Open(ActionsF.fichiersLorrizo);
+        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(8);
+        Engine.Run(1.5f);
+        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(8);
+        Engine.Run(1.5f);
+        Assert.Equal(0u, ActionsF.pictureViewer1.etat);
+        Assert.Contains(MSG.getWord("deja") + " " + MSG.getWord("ouvert"), Terminal);
+
+        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(6);
+        Engine.Run(1.5f);
+        Assert.Equal("sps_lorrizoFiles_friends", ActionsF.pictureViewer1.fileName);
+    }
+
+    [Fact]
+    public void ClosingTheFilesClosesTheirPictures()
+    {
+        Open(ActionsF.fichiersLorrizo);
+        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(8);
+        Engine.Run(1.5f);
+        ActionsF.fichiersLorrizo.fermer();
+        Engine.Run(2);
+        Assert.Equal(0u, ActionsF.pictureViewer0.etat);
+        Assert.Equal(string.Empty, ActionsF.pictureViewer0.fileName);
     }
 }
