@@ -44,7 +44,7 @@ public class ActionsJournalFranz : ActionsF
         }
         else
         {
-            MSG.affMultiple( "decryptIncomplete", MSGcolor.grey );
+            MSG.affMultiple( MSG.getSentence( "decryptIncomplete" ), MSGcolor.grey );
             audioSourceFenetre.PlayOneShot( BanqueSonore.Instance.sonJournalFH_openButLocked );
         }
     }

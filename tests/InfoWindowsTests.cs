@@ -271,3 +271,124 @@ public class CdFilesPicturesTests : DesktopTest
         Assert.Equal(string.Empty, ActionsF.pictureViewer0.fileName);
     }
 }
+
+/// <summary>The help window (Kiwi): its buttons take their link and label from their name and the language.</summary>
+public class HelpTests : DesktopTest
+{
+    public HelpTests()
+    {
+        // The window's buttons, named as in its prefab.
+        var kiwi = Prefab<FKiwiPrefab>();
+        if (kiwi.listeBTN.Count == 0)
+            foreach (string name in new[] { "help", "faq", "bugreport" })
+            {
+                var button = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ButtonHelp"))).GetComponent<ButtonHelp>();
+                button.name = name;
+                button.transform.SetParent(kiwi.transform, false);
+                kiwi.listeBTN.Add(button);
+            }
+        VarG.langage = "fr";
+        Create(ActionsF.kiwi);
+    }
+
+    [Fact]
+    public void OpeningTheHelpSetsEachButtonForTheLanguage()
+    {
+        Open(ActionsF.kiwi);
+        var buttons = ActionsF.kiwi.graph.listeBTN;
+        Assert.Equal("help", buttons[0].lien);
+        Assert.Equal(MSG.getWord("kiwi_help"), buttons[0].texte.text);
+        Assert.Equal("http://www.game-site.example/fr/faq", buttons[1].lien);
+        Assert.Equal("http://forms.example/bugreport-fr/", buttons[2].lien);
+    }
+
+    [Fact]
+    public void TheHelpButtonShowsTheReadme()
+    {
+        Engine.LoadNow("ReadmeScene", UnityEngine.SceneManagement.LoadSceneMode.Additive);
+        Open(ActionsF.kiwi);
+        bool shown = ReadmeOverlay.Instance.gameObject.activeSelf;
+        ActionsF.kiwi.graph.listeBTN[0].OnHelpButtonClick();
+        Engine.Run(0.5f);
+        Assert.NotEqual(shown, ReadmeOverlay.Instance.gameObject.activeSelf);
+    }
+}
+
+/// <summary>Franz Hopper's diary and its decryption.</summary>
+public class DiaryTests : DesktopTest
+{
+    public DiaryTests()
+    {
+        // The diary's 3D book with its camera, the decryption window's tile group and the video's play button picture.
+        GameScene.journalFranz3D = new GameObject("journalFranz3D", typeof(Animator));
+        new GameObject("cam", typeof(Camera)).transform.SetParent(GameScene.journalFranz3D.transform, false);
+        var decrypt = Prefab<FJournalDecryptPrefab>();
+        if (decrypt.ensemble.GetComponent<CanvasGroup>() == null)
+        {
+            decrypt.ensemble.AddComponent<CanvasGroup>();
+            Prefab<FJournalVideoFranzPrefab>().btnPlayPause.gameObject.AddComponent<Image>();
+        }
+        // The video log's 3D scene: Franz's recording with its voice.
+        var video = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("VideoFranz3D")));
+        video.name = "journalVideoFranz3D";
+        video.AddComponent<Animator>();
+        var voice = video.AddComponent<PlayVoice>();
+        voice.audioSource = video.AddComponent<AudioSource>();
+        voice.AudioClipList.Add(new AudioClip { name = "franz_day35_EN" });
+        Tour.liste.Clear();
+        Create(ActionsF.journalFranz, ActionsF.journalDecrypt, ActionsF.journalVideoFranz);
+    }
+
+    [Fact]
+    public void TheDiaryStaysLockedUntilItIsDecrypted()
+    {
+        Open(ActionsF.journalFranz);
+        Assert.Equal(ActionsJournalFranz.unlockingState.notUnlocked, ActionsF.journalFranz.state);
+        Assert.Contains(MSG.getSentence("decryptIncomplete"), Terminal);
+        Assert.True(GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled);
+    }
+
+    [Fact]
+    public void ADecryptedDiaryOpensUnlocked()
+    {
+        ActionsF.journalDecrypt.CompleteDirectly();
+        Open(ActionsF.journalFranz);
+        Assert.Equal(ActionsJournalFranz.unlockingState.hasUnlock, ActionsF.journalFranz.state);
+        Assert.False(ActionsF.journalDecrypt.tryOpen());
+        Assert.Contains(MSG.getWord("decryptDejaEffect"), Terminal);
+
+        ActionsF.journalFranz.fermer();
+        Engine.Run(2);
+        Assert.False(GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled);
+    }
+
+    [Fact]
+    public void DecryptionNeedsATowerActivatedByLorrizoOrFranz()
+    {
+        Assert.False(ActionsF.journalDecrypt.tryOpen());
+        Assert.Contains(MSG.getWord("aucuneTourForDecrypt"), Terminal);
+        Assert.Equal(0u, ActionsF.journalDecrypt.etat);
+    }
+
+    [Fact]
+    public void AVideoLogOpensOnItsFirstWordsAndPlaysWithFranzsVoice()
+    {
+        ActionsF.journalVideoFranz.queueVideo("franz_day35_0", 2, 38f);
+        Engine.Run(1.5f);
+        var video = ActionsF.journalVideoFranz;
+        Assert.True(video.etat == 1u, string.Join("\n", Exceptions));
+        Assert.Equal("LOG : FRANZ\n<size=25>" + MSG.getSubtitle("franz_day35_0").Split('.')[0].Replace("$1", "").Replace("$2", "") + "</size>", video.graph.upperCornerText.text);
+        Assert.True(video.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("franz_pos2"));
+        Assert.True(video.graph.panel.activeSelf);
+
+        video.graph.confirm1();
+        Assert.Equal("franz_day35_EN", video.playVoice.audioSource.clip.name);
+        Assert.True(video.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("franz_day35_0_mouth"));
+        Assert.False(video.graph.panel.activeSelf);
+
+        video.graph.confirm1();
+        Assert.Null(video.playVoice.audioSource.clip);
+        Assert.True(video.graph.panel.activeSelf);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+}
