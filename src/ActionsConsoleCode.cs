@@ -235,7 +235,7 @@ public class ActionsConsoleCode : ActionsF
         }
         else
         {
-            MSG.aff("configImpossible", MSGcolor.grey);
+            MSG.affMultiple(MSG.getSentence("configImpossible"), MSGcolor.grey);
             ActionsAnomalie.executionMultiple("configConsoleCodeImpo");
         }
     }

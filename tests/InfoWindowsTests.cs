@@ -392,3 +392,86 @@ public class DiaryTests : DesktopTest
         Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
 }
+
+/// <summary>Franz Hopper's status window: his life points while he is on Lyoko.</summary>
+public class FranzStateTests : DesktopTest
+{
+    readonly LyokoGuide franz;
+
+    public FranzStateTests()
+    {
+        // The status panel's animator, and Franz's guide on Lyoko (kept asleep: only its life points matter here).
+        var panel = Prefab<FFranzStatePrefab>();
+        if (panel.GetComponent<Animator>() == null) panel.gameObject.AddComponent<Animator>();
+        var holder = new GameObject("franzGuide");
+        holder.SetActive(false);
+        franz = holder.AddComponent<LyokoGuide>();
+        franz.PV = 60;
+        VarG.franz.setGuide(franz);
+        VarG.virtliste.Clear();
+        VarG.virtliste.Add("franz");
+        Create(ActionsF.hopperState);
+        Open(ActionsF.hopperState);
+    }
+
+    [Fact]
+    public void TheGaugeShowsFranzsLifeAndFollowsIt()
+    {
+        Assert.Equal(0.6f, ActionsF.hopperState.graph.hpBar.fillAmount, 3);
+        franz.PV = 55;
+        for (int i = 0; i < 10; i++) ActionsF.hopperState.updateTimers();
+        Assert.InRange(ActionsF.hopperState.graph.hpBar.fillAmount, 0.539f, 0.561f);
+    }
+
+    [Fact]
+    public void TheWindowFadesOutWhenFranzLeavesLyoko()
+    {
+        VarG.virtliste.Clear();
+        ActionsF.hopperState.updateTimers();
+        Assert.True(ActionsF.hopperState.graph.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("hopperStateDisappear"));
+    }
+}
+
+/// <summary>The code console: a scripted console that runs one configuration (RVLP, Lyoko creation...) at a time.</summary>
+public class CodeConsoleTests : DesktopTest
+{
+    public CodeConsoleTests()
+    {
+        ActionsAnomalie.liste.Clear();
+        ActionsF.consoleCode.configConsole = ConfigConsoleType.nothing;
+        ActionsF.rvlp.etape = 0;
+        Create(ActionsF.consoleCode);
+    }
+
+    [Fact]
+    public void TheRvlpConfigurationTypesItsScriptAndStartsTheProcedure()
+    {
+        ActionsF.consoleCode.configurer(ConfigConsoleType.rvlp);
+        Engine.Run(1.5f);
+        Assert.Equal(1u, ActionsF.consoleCode.etat);
+        // The console's intro animation ends on this event.
+        ActionsF.consoleCode.startingCodeIntro();
+        Assert.Equal(1, ActionsF.rvlp.etape);
+        Assert.True(GameScene.gProcedures.rvlp.etat);
+        Engine.Run(0.5f);
+        string typed = ActionsF.consoleCode.graph.texte.text;
+        Assert.StartsWith("initConsoleCode", typed);
+        Assert.True(typed.Length < ActionsF.consoleCode.textToAdd.Length);
+        Assert.Contains("Chemical Memory Saving Configuration enabled", ActionsF.consoleCode.textToAdd);
+
+        ActionsF.consoleCode.fermer();
+        Engine.Run(2);
+        Assert.Equal(0, ActionsF.rvlp.etape);
+        Assert.False(GameScene.gProcedures.rvlp.etat);
+        Assert.Equal(ConfigConsoleType.nothing, ActionsF.consoleCode.configConsole);
+    }
+
+    [Fact]
+    public void ASecondConfigurationWaitsForTheFirstToClose()
+    {
+        ActionsF.consoleCode.configurer(ConfigConsoleType.rvlp);
+        ActionsF.consoleCode.configurer(ConfigConsoleType.lyoko);
+        Assert.Equal(ConfigConsoleType.rvlp, ActionsF.consoleCode.configConsole);
+        Assert.Contains(MSG.getSentence("configImpossible"), Terminal);
+    }
+}
