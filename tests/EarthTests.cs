@@ -25,7 +25,7 @@ public class PhoneTests : DesktopTest
         foreach (var list in new[] { VarG.perdusliste, VarG.frontiereliste, VarG.transfertliste, VarG.scannliste }) list.Clear();
         VarG.ulrich.world = WorldType.factory;
         ActionsF.telephone.brouilleur = false;
-        Create(ActionsF.telephone);
+        Create(ActionsF.telephone, ActionsF.voiceDoc);
         Open(ActionsF.telephone);
     }
 
@@ -91,6 +91,19 @@ public class PhoneTests : DesktopTest
         }
         Assert.Equal(VarG.ulrich.telephoneNum, ActionsF.telephone.graph.txtnumero.text);
         Assert.Same(VarG.ulrich, ActionsF.telephone.appelLG);
+    }
+
+    [Fact]
+    public void TheVoicesKeyShowsTheVoiceLegendInTheGamesLanguage()
+    {
+        ActionsF.telephone.graph.telephone_boutonNum(17);
+        Engine.Run(1.5f);
+        Assert.Equal(1u, ActionsF.voiceDoc.etat);
+        var legend = ActionsF.voiceDoc.graph;
+        Assert.Same(legend.picEN, legend.image.sprite);
+        ActionsF.telephone.graph.telephone_boutonNum(17);
+        Engine.Run(2);
+        Assert.Equal(0u, ActionsF.voiceDoc.etat);
     }
 
     [Fact]
@@ -356,5 +369,44 @@ public class TelevisionTests : DesktopTest
         Assert.StartsWith(" // ", ActionsF.television.graph.txtBandeau1.text);
         Assert.Same(ActionsF.television.graph.bgDay, ActionsF.television.graph.mainBG.sprite);
         Assert.Empty(Exceptions);
+    }
+}
+
+/// <summary>The web connection window, from which the TV, Kiwi and the satellites are reached.</summary>
+public class WebConnectionTests : DesktopTest
+{
+    public WebConnectionTests()
+    {
+        // The window's four buttons and their labels.
+        var web = Prefab<FConnexionWebPrefab>();
+        if (web.buttons.Count == 0)
+            for (int i = 0; i < 4; i++)
+            {
+                var button = new GameObject("button" + i, typeof(Button));
+                button.transform.SetParent(web.transform, false);
+                web.buttons.Add(button.GetComponent<Button>());
+                var label = new GameObject("label" + i, typeof(Text));
+                label.transform.SetParent(button.transform, false);
+                web.textButtons.Add(label.GetComponent<Text>());
+            }
+        AttaqueTour.liste = new List<AttaqueTour>();
+        Create(ActionsF.web, ActionsF.television);
+        Open(ActionsF.web);
+    }
+
+    [Fact]
+    public void TheTvButtonOpensTheTvAndClosingTheConnectionClosesIt()
+    {
+        Assert.Equal("tv", ActionsF.web.graph.textButtons[1].text);
+        Assert.False(ActionsF.web.graph.buttons[3].gameObject.activeSelf);
+        Assert.True(GameScene.gProcedures.connexionWeb.etat);
+        ActionsF.web.graph.buttons[1].onClick.Invoke();
+        Engine.Run(1.5f);
+        Assert.Equal(1u, ActionsF.television.etat);
+
+        ActionsF.web.fermer();
+        Engine.Run(2);
+        Assert.Equal(0u, ActionsF.television.etat);
+        Assert.False(GameScene.gProcedures.connexionWeb.etat);
     }
 }

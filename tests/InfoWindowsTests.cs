@@ -475,3 +475,74 @@ public class CodeConsoleTests : DesktopTest
         Assert.Contains(MSG.getSentence("configImpossible"), Terminal);
     }
 }
+
+/// <summary>Lorrizo's video diary, which runs the tutorials step by step.</summary>
+public class TutorialDiaryTests : DesktopTest
+{
+    public TutorialDiaryTests()
+    {
+        // The diary's 3D Lorrizo, in its own scene object.
+        new GameObject("journalVideoLorrizo3D", typeof(Animator), typeof(Lorrizo3D));
+        VarG.xmlPath = Application.persistentDataPath;
+        SavedPreferences.tutoCamMapFinished.currentValue = 0;
+        Create(ActionsF.journalVideoLorrizo);
+    }
+
+    /// <summary>GameScene's loop ticks the diary's typewriter every frame.</summary>
+    static void Type(float seconds)
+    {
+        for (float t = 0; t < seconds; t += Engine.StepSeconds)
+        {
+            Engine.Step();
+            ActionsF.journalVideoLorrizo.UpdateTimersFast();
+        }
+    }
+
+    [Fact]
+    public void ATutorialOpensTheDiaryAndTypesItsFirstStep()
+    {
+        ActionsF.journalVideoLorrizo.executerTuto("vmap");
+        Engine.Run(1.5f);
+        var diary = ActionsF.journalVideoLorrizo;
+        Assert.Equal(1u, diary.etat);
+        Assert.Equal(20, diary.currentTuto);
+        Assert.False(diary.graph.panelClick.activeSelf);
+        Type(0.2f);
+        Assert.True(diary.graph.texte.text.Length > 0 && diary.graph.texte.text.Length < MSG.getJournalJ("tutoVmap0").Length);
+        Type(MSG.getJournalJ("tutoVmap0").Length * 0.02f + 0.1f);
+        Assert.Equal(MSG.getJournalJ("tutoVmap0"), diary.graph.texte.text);
+        Assert.True(diary.graph.panelClick.activeSelf);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void ReachingTheLastStepMarksTheTutorialDoneAndTheNextClickLeavesIt()
+    {
+        ActionsF.journalVideoLorrizo.executerTuto("vmap");
+        Engine.Run(1.5f);
+        for (int step = 21; step <= 25; step++) ActionsF.journalVideoLorrizo.graph.suite1();
+        Assert.Equal(25, ActionsF.journalVideoLorrizo.currentTuto);
+        Assert.Equal(1, SavedPreferences.tutoCamMapFinished.currentValue);
+        ActionsF.journalVideoLorrizo.graph.suite1();
+        Assert.Equal(-1, ActionsF.journalVideoLorrizo.currentTuto);
+    }
+
+    [Fact]
+    public void AFinishedTutorialIsNotReplayed()
+    {
+        SavedPreferences.tutoCamMapFinished.currentValue = 1;
+        ActionsF.journalVideoLorrizo.executerTuto("vmap");
+        Engine.Run(1.5f);
+        Assert.Equal(0u, ActionsF.journalVideoLorrizo.etat);
+    }
+
+    [Fact]
+    public void ClosingDuringATutorialAsksFirst()
+    {
+        ActionsF.journalVideoLorrizo.executerTuto("vmap");
+        Engine.Run(1.5f);
+        ActionsF.journalVideoLorrizo.callClose();
+        Assert.True(ActionsF.journalVideoLorrizo.graph.panelQuit.activeSelf);
+        Assert.Equal(1u, ActionsF.journalVideoLorrizo.etat);
+    }
+}
