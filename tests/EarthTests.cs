@@ -125,7 +125,7 @@ public abstract class FactoryTest : DesktopTest
 
     protected FactoryTest()
     {
-        Engine.RegisterScene("Factory", "RealWorldStage", "Elevator3D", "HoloManager", "CameraPupitreSwitch");
+        Engine.RegisterScene("Factory", "RealWorldStage", "Elevator3D", "HoloManager", "RealInfoScreen", "CameraPupitreSwitch");
         Engine.LoadNow("Factory", UnityEngine.SceneManagement.LoadSceneMode.Additive);
         Stage = Live<RealWorldStage>();
         Elevator = Live<Elevator3D>();
@@ -139,6 +139,13 @@ public abstract class FactoryTest : DesktopTest
             Stage.factoryDoorsList.Add(((GameObject)UnityEngine.Object.Instantiate(Resources.Load("FactoryDoorController"))).GetComponent<FactoryDoorController>());
         }
         Stage.shutterCollider = Stage.gameObject.AddComponent<BoxCollider>();
+        // The info screen's button labels sit in their buttons.
+        foreach (Text label in new[] { Stage.realInfoScreen.Btn0_txt, Stage.realInfoScreen.Btn1_txt })
+        {
+            var button = new GameObject(label.name + "Button");
+            button.transform.SetParent(Stage.realInfoScreen.transform, false);
+            label.transform.SetParent(button.transform, false);
+        }
         // The window's 2D shaft: the map sits beside the cab it follows, in the shaft, with a door per landing.
         var shaft = new GameObject("shaft");
         var map = new GameObject("elevator2D");
@@ -158,6 +165,84 @@ public abstract class FactoryTest : DesktopTest
         FactoryGuide.liste.Clear();
         Create(ActionsF.elevator);
         Stage.Initialisation();
+    }
+}
+
+/// <summary>The lab: the player starts at the console and uses the lab's objects.</summary>
+public class LabTests : FactoryTest
+{
+    [Fact]
+    public void TheGameStartsSeatedAtTheConsoleWithTheCabAtTheLab()
+    {
+        Assert.True(VarG.useInterfaceCam);
+        Assert.True(Stage.playerControls.onChair);
+        Assert.False(Stage.realPlayer_fpsController.enabled);
+        Assert.Equal(1, Elevator.positionIndex);
+        Assert.False(Elevator3D.locked);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void TheChairLetsThePlayerStandUpAndSitBack()
+    {
+        var chair = new GameObject("chairBox").AddComponent<InteractiveElement>();
+        chair.OnClick();
+        Assert.False(Stage.playerControls.onChair);
+        Assert.True(Stage.playerControls.charaController.enabled);
+        Assert.Equal(Stage.posLeaveChair.transform.position, Stage.playerControls.transform.position);
+        chair.OnClick();
+        Assert.True(Stage.playerControls.onChair);
+        Assert.False(Stage.playerControls.charaController.enabled);
+    }
+
+    [Fact]
+    public void AChestOpensAndClosesOnEachClick()
+    {
+        var chest = new GameObject("chest", typeof(Animator), typeof(BoxCollider)).AddComponent<InteractiveElement>();
+        Engine.Step();
+        chest.OnClick();
+        Assert.True(chest.isOpen);
+        Assert.True(chest.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("ChestOpen"));
+        Assert.False(chest.GetComponent<BoxCollider>().enabled);
+        chest.OnClick();
+        Assert.False(chest.isOpen);
+        Assert.True(chest.GetComponent<BoxCollider>().enabled);
+    }
+
+    [Fact]
+    public void TheConsoleBoxFirstExplainsHowToSwitchView()
+    {
+        RealWorldStage.tutoSwitchTAB = true;
+        new GameObject("pupitreBox").AddComponent<InteractiveElement>().OnClick();
+        Assert.False(RealWorldStage.tutoSwitchTAB);
+        Assert.Equal(RealInfoScreenType.tabInfo, Stage.realInfoScreen.currentScreen);
+        Assert.True(Stage.realInfoScreen.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void TheConsoleBoxSwitchesBetweenTheScreenAndTheLab()
+    {
+        // The scene's event system and the game's interface canvas.
+        new GameObject("EventSystem").AddComponent<UnityEngine.EventSystems.EventSystem>();
+        GameScene.stageRef = new GameObject("GameScene", typeof(Canvas));
+        RealWorldStage.tutoSwitchTAB = true;
+        var box = new GameObject("pupitreBox").AddComponent<InteractiveElement>();
+        box.OnClick();
+        Stage.realInfoScreen.DoClick_Btn0();
+        var cameras = CameraPupitreSwitch.Instance;
+        Assert.False(VarG.useInterfaceCam);
+        Assert.False(Stage.realInfoScreen.gameObject.activeSelf);
+        Assert.Same(cameras.rt_ecran, cameras.mainCamera.targetTexture);
+        Assert.True(cameras.playerCamera.enabled);
+        Assert.True(Stage.canvasRealStage.activeSelf);
+        Assert.Equal(RenderMode.WorldSpace, GameScene.stageRef.GetComponent<Canvas>().renderMode);
+
+        box.OnClick();
+        Assert.True(VarG.useInterfaceCam);
+        Assert.Null(cameras.mainCamera.targetTexture);
+        Assert.False(cameras.playerCamera.gameObject.activeSelf);
+        Assert.False(Stage.canvasRealStage.activeSelf);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
 }
 
@@ -408,5 +493,32 @@ public class WebConnectionTests : DesktopTest
         Engine.Run(2);
         Assert.Equal(0u, ActionsF.television.etat);
         Assert.False(GameScene.gProcedures.connexionWeb.etat);
+    }
+}
+
+/// <summary>Inside a tower: the interface comes up after the climb, and the Earth code succeeds or fails on it.</summary>
+public class TowerInteriorTests : GameTest
+{
+    [Fact]
+    public void TheInterfaceComesUpAfterTheClimbAndShowsTheEarthCodesOutcome()
+    {
+        // The tower interior as its scene holds it: falling programs, interface, animator.
+        var tower = new GameObject("TowerInterior3D");
+        tower.SetActive(false);
+        var interior = tower.AddComponent<TowerInterior3D>();
+        interior.systemeParticules = new GameObject("particles", typeof(ParticleSystem));
+        interior.interfaceObject = new GameObject("interface");
+        interior.animator = tower.AddComponent<Animator>();
+        tower.SetActive(true);
+        TowerInterior3D.initialisation();
+        Assert.False(interior.interfaceObject.activeSelf);
+
+        TowerInterior3D.afterOp();
+        Assert.True(interior.interfaceObject.activeSelf);
+        Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Appear"));
+        TowerInterior3D.action_codeTerre(false);
+        Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Error"));
+        TowerInterior3D.action_codeTerre(true);
+        Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Disappear"));
     }
 }
