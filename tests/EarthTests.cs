@@ -6,21 +6,18 @@ using UnityStub;
 using Xunit;
 
 /// <summary>The phone window: dialling, calling a warrior, hanging up.</summary>
-public class PhoneTests : DesktopTest
+public class PhoneTests : InfoEarthTest
 {
     public PhoneTests()
     {
         // The portrait that slides in when a call is answered, and the keypad's digit buttons.
         var phone = Prefab<FTelephonePrefab>();
-        if (phone.slidePortrait.GetComponent<Image>() == null)
+        Need<Image>(phone.slidePortrait);
+        while (phone.buttonList.Count < 10)
         {
-            phone.slidePortrait.AddComponent<Image>();
-            for (int i = 0; i < 10; i++)
-            {
-                var key = new GameObject("key" + i, typeof(Button));
-                key.transform.SetParent(phone.transform, false);
-                phone.buttonList.Add(key);
-            }
+            var key = new GameObject("key", typeof(Button));
+            key.transform.SetParent(phone.transform, false);
+            phone.buttonList.Add(key);
         }
         foreach (var list in new[] { VarG.perdusliste, VarG.frontiereliste, VarG.transfertliste, VarG.scannliste }) list.Clear();
         VarG.ulrich.world = WorldType.factory;
@@ -118,7 +115,7 @@ public class PhoneTests : DesktopTest
 }
 
 /// <summary>The factory as GameScene starts it (RealWorldStage.Initialisation), with the elevator window.</summary>
-public abstract class FactoryTest : DesktopTest
+public abstract class FactoryTest : InfoEarthTest
 {
     protected RealWorldStage Stage;
     protected Elevator3D Elevator;
@@ -160,7 +157,9 @@ public abstract class FactoryTest : DesktopTest
         GameScene.elevator2D = map;
         // The window's direction arrow, hidden until the cab moves.
         var arrow = Prefab<FElevatorPrefab>().arrow;
-        if (arrow.GetComponent<Image>() == null) { arrow.AddComponent<Image>(); arrow.AddComponent<Animator>(); arrow.SetActive(false); }
+        if (arrow.GetComponent<Image>() == null) arrow.SetActive(false);
+        Need<Image>(arrow);
+        Need<Animator>(arrow);
         Elevator3D.locked = false;
         FactoryGuide.liste.Clear();
         Create(ActionsF.elevator);
@@ -316,20 +315,19 @@ public class ElevatorTests : FactoryTest
 }
 
 /// <summary>The satellite control panel and its planning window.</summary>
-public class SatelliteTests : DesktopTest
+public class SatelliteTests : InfoEarthTest
 {
     public SatelliteTests()
     {
         // The panel's satellite marks, one per satellite.
         var panel = Prefab<FSatControlPrefab>();
-        if (panel.CrdSats.Count == 0)
-            for (int i = 0; i < 9; i++)
-            {
-                var mark = new GameObject("sat" + i).transform;
-                mark.SetParent(panel.transform, false);
-                mark.localPosition = new Vector3(i * 30, i * 10, 0);
-                panel.CrdSats.Add(mark);
-            }
+        while (panel.CrdSats.Count < 9)
+        {
+            var mark = new GameObject("sat").transform;
+            mark.SetParent(panel.transform, false);
+            mark.localPosition = new Vector3(panel.CrdSats.Count * 30, panel.CrdSats.Count * 10, 0);
+            panel.CrdSats.Add(mark);
+        }
         Meteore.liste = new List<Meteore>();
         foreach (string name in new[] { "VG155", "VG747", "VG653" }) Meteore.liste.Add(new Meteore { nom = name });
         ActionsF.satControl.raz();
@@ -367,7 +365,7 @@ public class SatelliteTests : DesktopTest
 }
 
 /// <summary>Immu's room: two clues to find, then the room opens on the past.</summary>
-public class ImmuRoomTests : DesktopTest
+public class ImmuRoomTests : InfoEarthTest
 {
     public ImmuRoomTests()
     {
@@ -414,7 +412,7 @@ public class ImmuRoomTests : DesktopTest
 }
 
 /// <summary>The TV: the news follow XANA's attacks, otherwise everyday items run.</summary>
-public class TelevisionTests : DesktopTest
+public class TelevisionTests : InfoEarthTest
 {
     public TelevisionTests()
     {
@@ -458,22 +456,21 @@ public class TelevisionTests : DesktopTest
 }
 
 /// <summary>The web connection window, from which the TV, Kiwi and the satellites are reached.</summary>
-public class WebConnectionTests : DesktopTest
+public class WebConnectionTests : InfoEarthTest
 {
     public WebConnectionTests()
     {
         // The window's four buttons and their labels.
         var web = Prefab<FConnexionWebPrefab>();
-        if (web.buttons.Count == 0)
-            for (int i = 0; i < 4; i++)
-            {
-                var button = new GameObject("button" + i, typeof(Button));
-                button.transform.SetParent(web.transform, false);
-                web.buttons.Add(button.GetComponent<Button>());
-                var label = new GameObject("label" + i, typeof(Text));
-                label.transform.SetParent(button.transform, false);
-                web.textButtons.Add(label.GetComponent<Text>());
-            }
+        while (web.buttons.Count < 4)
+        {
+            var button = new GameObject("button", typeof(Button));
+            button.transform.SetParent(web.transform, false);
+            web.buttons.Add(button.GetComponent<Button>());
+            var label = new GameObject("label", typeof(Text));
+            label.transform.SetParent(button.transform, false);
+            web.textButtons.Add(label.GetComponent<Text>());
+        }
         AttaqueTour.liste = new List<AttaqueTour>();
         Create(ActionsF.web, ActionsF.television);
         Open(ActionsF.web);

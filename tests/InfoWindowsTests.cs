@@ -11,12 +11,13 @@ using Xunit;
 /// The desktop as GameScene sets it up for its windows (sounds, window container, procedures), with only the
 /// windows under test created by ActionsF.createAll: creating all of them needs every window's prefab content.
 /// </summary>
-public abstract class DesktopTest : GameTest, IDisposable
+public abstract class InfoEarthTest : GameTest, IDisposable
 {
     static readonly FieldInfo Liste = typeof(ActionsF).GetField("liste", BindingFlags.NonPublic | BindingFlags.Static);
     readonly object allWindows = Liste.GetValue(null);
+    readonly bool addedSound;
 
-    protected DesktopTest()
+    protected InfoEarthTest()
     {
         Engine.RegisterScene("Desktop", "BanqueSonore");
         Engine.LoadNow("Desktop");
@@ -28,15 +29,19 @@ public abstract class DesktopTest : GameTest, IDisposable
         VarG.isFl = false;
         // The window prefab's own parts, as its prefab file holds them: root components, title text, frame images.
         var fenetre = ((GameObject)Resources.Load("Autres/Fenetre")).GetComponent<Fenetre>();
-        if (fenetre.GetComponent<AudioSource>() == null)
-        {
-            fenetre.gameObject.AddComponent<AudioSource>();
-            fenetre.gameObject.AddComponent<OverCheck>();
-            fenetre.gameObject.AddComponent<EventTrigger>();
-            fenetre.txtf.AddComponent<Text>();
-            foreach (GameObject g in new[] { fenetre.barreh, fenetre.barreb, fenetre.cbd, fenetre.cbg, fenetre.chg, fenetre.chd, fenetre.surbrillance, fenetre.surbrillanceInterne })
-                g.AddComponent<Image>();
-        }
+        addedSound = fenetre.GetComponent<AudioSource>() == null;
+        Need<AudioSource>(fenetre.gameObject);
+        Need<OverCheck>(fenetre.gameObject);
+        Need<EventTrigger>(fenetre.gameObject);
+        Need<Text>(fenetre.txtf);
+        foreach (GameObject g in new[] { fenetre.barreh, fenetre.barreb, fenetre.cbd, fenetre.cbg, fenetre.chg, fenetre.chd, fenetre.surbrillance, fenetre.surbrillanceInterne })
+            Need<Image>(g);
+    }
+
+    /// <summary>A component that a prefab holds (prefabs are shared by the whole test run, so each part is added once).</summary>
+    protected static T Need<T>(GameObject g) where T : Component
+    {
+        return g.GetComponent<T>() ?? g.AddComponent<T>();
     }
 
     /// <summary>The content prefab of a window, to arrange what its prefab file holds before the windows are created.</summary>
@@ -45,12 +50,11 @@ public abstract class DesktopTest : GameTest, IDisposable
         return ((GameObject)Resources.Load("FContentPrefab/" + typeof(T).Name)).GetComponent<T>();
     }
 
-    /// <summary>A part of a prefab, switched off: what it shows is another window's business.</summary>
+    /// <summary>A part of a prefab, its references filled as its prefab file would.</summary>
     protected static T Child<T>(Component prefab) where T : MonoBehaviour
     {
         var part = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load(typeof(T).Name))).GetComponent<T>();
         part.transform.SetParent(prefab.transform, false);
-        part.enabled = false;
         return part;
     }
 
@@ -62,6 +66,9 @@ public abstract class DesktopTest : GameTest, IDisposable
         foreach (ActionsF window in liste) window.isFlEnabled = true;
         Liste.SetValue(null, liste);
         ActionsF.createAll();
+        // The windows have their sound source; the shared prefab is left as found, since other tests arrange it
+        // only while it has none.
+        if (addedSound) UnityEngine.Object.DestroyImmediate(((GameObject)Resources.Load("Autres/Fenetre")).GetComponent<AudioSource>());
         Engine.Step();
     }
 
@@ -85,19 +92,20 @@ public abstract class DesktopTest : GameTest, IDisposable
 }
 
 /// <summary>The clock window.</summary>
-public class ClockTests : DesktopTest
+public class ClockTests : InfoEarthTest
 {
     public ClockTests()
     {
-        // The clock's tiles: the danger tile and the five program tiles; their countdowns belong to other windows.
+        // The clock's tiles: a portrait per warrior, the danger tile and the five program tiles.
         var horloge = Prefab<FHorlogePrefab>();
-        if (horloge.programWait.Count == 0)
-        {
-            horloge.dangerBlock.Add(Child<ClockDanger>(horloge));
-            for (int i = 0; i < 5; i++) horloge.programWait.Add(Child<ClockWaitProgram>(horloge));
-        }
+        while (horloge.clockPortraits.Count < LyokoGuerrier.liste.Count) horloge.clockPortraits.Add(Child<ClockPortrait>(horloge));
+        while (horloge.dangerBlock.Count < 1) horloge.dangerBlock.Add(Child<ClockDanger>(horloge));
+        while (horloge.programWait.Count < 5) horloge.programWait.Add(Child<ClockWaitProgram>(horloge));
         VarG.fictionalTime = new DateTime(2024, 5, 10, 14, 30, 0);
         Create(ActionsF.horloge);
+        // The tiles' countdowns are other windows' business.
+        foreach (var tile in ActionsF.horloge.graph.GetComponentsInChildren<MonoBehaviour>(true))
+            if (tile is ClockDanger || tile is ClockWaitProgram || tile is ClockPortrait) tile.enabled = false;
     }
 
     [Fact]
@@ -163,25 +171,22 @@ public class ClockTests : DesktopTest
 }
 
 /// <summary>The CD drive's programs, Lorrizo's files it gives access to and the picture viewers they open.</summary>
-public class CdFilesPicturesTests : DesktopTest
+public class CdFilesPicturesTests : InfoEarthTest
 {
     public CdFilesPicturesTests()
     {
         // The drive's background picture, the files window's buttons and the viewer's fading parts, as their prefabs hold them.
         var files = Prefab<FFichiersLorrizoPrefab>();
-        if (files.listeFilesButtons.Count == 0)
+        Need<Image>(Prefab<FLecteurCDPrefab>().cdFondAppli);
+        while (files.listeFilesButtons.Count < 3)
         {
-            Prefab<FLecteurCDPrefab>().cdFondAppli.AddComponent<Image>();
-            for (int i = 0; i < 3; i++)
-            {
-                var button = new GameObject("file" + i, typeof(Animator));
-                button.transform.SetParent(files.transform, false);
-                files.listeFilesButtons.Add(button.GetComponent<Animator>());
-            }
-            var viewer = Prefab<FPictureViewerPrefab>();
-            viewer.fileSprite.gameObject.AddComponent<CanvasGroup>();
-            viewer.photoEnsemble.AddComponent<CanvasGroup>();
+            var button = new GameObject("file", typeof(Animator));
+            button.transform.SetParent(files.transform, false);
+            files.listeFilesButtons.Add(button.GetComponent<Animator>());
         }
+        var viewer = Prefab<FPictureViewerPrefab>();
+        Need<CanvasGroup>(viewer.fileSprite.gameObject);
+        Need<CanvasGroup>(viewer.photoEnsemble);
         GameScene.lorrizoFiles_sp = new[] { new Sprite { name = "sps_lorrizoFiles_odd" }, new Sprite { name = "sps_lorrizoFiles_friends" } };
         ActionsPictureViewer.razAll();
         ActionsF.connexionLyoko.etatConnexion = true;   // the drive's programs need the virtual world's connection
@@ -223,7 +228,7 @@ public class CdFilesPicturesTests : DesktopTest
         var buttons = ActionsF.fichiersLorrizo.graph.listeFilesButtons;
         Assert.True(buttons[0].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
         Assert.False(buttons[2].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
-        Engine.Run(0.5f);
+        Engine.Run(0.2f * buttons.Count);
         Assert.True(buttons[2].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
         Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
@@ -273,14 +278,14 @@ public class CdFilesPicturesTests : DesktopTest
 }
 
 /// <summary>The help window (Kiwi): its buttons take their link and label from their name and the language.</summary>
-public class HelpTests : DesktopTest
+public class HelpTests : InfoEarthTest
 {
     public HelpTests()
     {
         // The window's buttons, named as in its prefab.
         var kiwi = Prefab<FKiwiPrefab>();
-        if (kiwi.listeBTN.Count == 0)
-            foreach (string name in new[] { "help", "faq", "bugreport" })
+        foreach (string name in new[] { "help", "faq", "bugreport" })
+            if (!kiwi.listeBTN.Exists(b => b.name == name))
             {
                 var button = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ButtonHelp"))).GetComponent<ButtonHelp>();
                 button.name = name;
@@ -291,15 +296,16 @@ public class HelpTests : DesktopTest
         Create(ActionsF.kiwi);
     }
 
+    static ButtonHelp Button(string name) { return ActionsF.kiwi.graph.listeBTN.Find(b => b.name == name); }
+
     [Fact]
     public void OpeningTheHelpSetsEachButtonForTheLanguage()
     {
         Open(ActionsF.kiwi);
-        var buttons = ActionsF.kiwi.graph.listeBTN;
-        Assert.Equal("help", buttons[0].lien);
-        Assert.Equal(MSG.getWord("kiwi_help"), buttons[0].texte.text);
-        Assert.Equal("http://www.game-site.example/fr/faq", buttons[1].lien);
-        Assert.Equal("http://forms.example/bugreport-fr/", buttons[2].lien);
+        Assert.Equal("help", Button("help").lien);
+        Assert.Equal(MSG.getWord("kiwi_help"), Button("help").texte.text);
+        Assert.Equal("http://www.game-site.example/fr/faq", Button("faq").lien);
+        Assert.Equal("http://forms.example/bugreport-fr/", Button("bugreport").lien);
     }
 
     [Fact]
@@ -308,14 +314,14 @@ public class HelpTests : DesktopTest
         Engine.LoadNow("ReadmeScene", UnityEngine.SceneManagement.LoadSceneMode.Additive);
         Open(ActionsF.kiwi);
         bool shown = ReadmeOverlay.Instance.gameObject.activeSelf;
-        ActionsF.kiwi.graph.listeBTN[0].OnHelpButtonClick();
+        Button("help").OnHelpButtonClick();
         Engine.Run(0.5f);
         Assert.NotEqual(shown, ReadmeOverlay.Instance.gameObject.activeSelf);
     }
 }
 
 /// <summary>Franz Hopper's diary and its decryption.</summary>
-public class DiaryTests : DesktopTest
+public class DiaryTests : InfoEarthTest
 {
     public DiaryTests()
     {
@@ -323,11 +329,8 @@ public class DiaryTests : DesktopTest
         GameScene.journalFranz3D = new GameObject("journalFranz3D", typeof(Animator));
         new GameObject("cam", typeof(Camera)).transform.SetParent(GameScene.journalFranz3D.transform, false);
         var decrypt = Prefab<FJournalDecryptPrefab>();
-        if (decrypt.ensemble.GetComponent<CanvasGroup>() == null)
-        {
-            decrypt.ensemble.AddComponent<CanvasGroup>();
-            Prefab<FJournalVideoFranzPrefab>().btnPlayPause.gameObject.AddComponent<Image>();
-        }
+        Need<CanvasGroup>(decrypt.ensemble);
+        Need<Image>(Prefab<FJournalVideoFranzPrefab>().btnPlayPause.gameObject);
         // The video log's 3D scene: Franz's recording with its voice.
         var video = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("VideoFranz3D")));
         video.name = "journalVideoFranz3D";
@@ -394,7 +397,7 @@ public class DiaryTests : DesktopTest
 }
 
 /// <summary>Franz Hopper's status window: his life points while he is on Lyoko.</summary>
-public class FranzStateTests : DesktopTest
+public class FranzStateTests : InfoEarthTest
 {
     readonly LyokoGuide franz;
 
@@ -402,7 +405,7 @@ public class FranzStateTests : DesktopTest
     {
         // The status panel's animator, and Franz's guide on Lyoko (kept asleep: only its life points matter here).
         var panel = Prefab<FFranzStatePrefab>();
-        if (panel.GetComponent<Animator>() == null) panel.gameObject.AddComponent<Animator>();
+        Need<Animator>(panel.gameObject);
         var holder = new GameObject("franzGuide");
         holder.SetActive(false);
         franz = holder.AddComponent<LyokoGuide>();
@@ -433,7 +436,7 @@ public class FranzStateTests : DesktopTest
 }
 
 /// <summary>The code console: a scripted console that runs one configuration (RVLP, Lyoko creation...) at a time.</summary>
-public class CodeConsoleTests : DesktopTest
+public class CodeConsoleTests : InfoEarthTest
 {
     public CodeConsoleTests()
     {
@@ -477,7 +480,7 @@ public class CodeConsoleTests : DesktopTest
 }
 
 /// <summary>Lorrizo's video diary, which runs the tutorials step by step.</summary>
-public class TutorialDiaryTests : DesktopTest
+public class TutorialDiaryTests : InfoEarthTest
 {
     public TutorialDiaryTests()
     {
