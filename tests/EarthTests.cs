@@ -519,3 +519,60 @@ public class TowerInteriorTests : GameTest
         Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Disappear"));
     }
 }
+
+/// <summary>The 3D city map: zooms on the city's places, and the search for the warriors' phones.</summary>
+public class CityMapTests : InfoEarthTest
+{
+    public CityMapTests()
+    {
+        // The city model with its cameras, and the gyro view shown while no place is chosen.
+        Engine.RegisterScene("CityMap", "CityMapObjects");
+        Engine.LoadNow("CityMap", UnityEngine.SceneManagement.LoadSceneMode.Additive);
+        GameScene.cityMap3D = CityMapObjects.Instance.gameObject;
+        GameScene.cityMap3D.AddComponent<Animator>();
+        GameScene.cityMap3DCam = new GameObject("cityMap3DCam");
+        GameScene.cityMapGyro = new GameObject("cityMapGyro");
+        GameScene.cityMapGyroCam = new GameObject("cityMapGyroCam");
+        Need<Image>(Prefab<FCarteVillePrefab>().phoneBar.gameObject);
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste) lg.missionDisponible = false;
+        Create(ActionsF.carteVille);
+    }
+
+    [Fact]
+    public void ZoomingOnKadicLeavesTheGyroViewForTheSchool()
+    {
+        Open(ActionsF.carteVille);
+        Assert.True(GameScene.cityMapGyro.activeSelf);
+        ActionsF.carteVille.afficher_Kadic();
+        Engine.Run(1.5f);
+        Assert.Equal(zoomOnType.kadic, ActionsF.carteVille.zoomType);
+        Assert.True(GameScene.cityMap3D.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("camCity_kadik"));
+        Assert.True(GameScene.cityMap3DCam.activeSelf);
+        Assert.False(GameScene.cityMapGyro.activeSelf);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void TheMapMustBeOpenToZoom()
+    {
+        ActionsF.carteVille.afficher_Kadic();
+        Assert.Contains(GameScene.gProcedures.carteville.nom + " : " + MSG.getWord("procedure"), Terminal);
+        Engine.Run(1.5f);
+        Assert.False(GameScene.cityMap3D.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("camCity_kadik"));
+    }
+
+    [Fact]
+    public void ThePhoneSearchShowsItsBarAndRunsOnceAtATime()
+    {
+        Open(ActionsF.carteVille);
+        ActionsF.carteVille.recherche_telephones();
+        Assert.True(ActionsF.carteVille.graph.phoneBar.gameObject.activeSelf);
+        Assert.True(GameScene.gProcedures.cartevilleRecherchePhone.etat);
+        ActionsF.carteVille.recherche_telephones();
+        Assert.Contains(MSG.getWord("recherchePhone") + " " + MSG.getWord("deja"), Terminal);
+
+        ActionsF.carteVille.afficher_Kadic();
+        Engine.Run(1.5f);
+        Assert.False(GameScene.gProcedures.cartevilleRecherchePhone.etat);
+    }
+}
