@@ -576,3 +576,43 @@ public class CityMapTests : InfoEarthTest
         Assert.False(GameScene.gProcedures.cartevilleRecherchePhone.etat);
     }
 }
+
+/// <summary>A warrior in the city, sent somewhere by phone, walks there on the city map.</summary>
+public class PhoneGuideTests : InfoEarthTest
+{
+    [Fact]
+    public void AWarriorSentByPhoneWalksToThePlaceOnTheMap()
+    {
+        // The city model with its map plane and two of its places; the first-person stage that holds the markers.
+        Engine.RegisterScene("City", "CityMapObjects", "RealWorldStage");
+        Engine.LoadNow("City", UnityEngine.SceneManagement.LoadSceneMode.Additive);
+        GameScene.cityMap3D = CityMapObjects.Instance.gameObject;
+        Need<FaceCam>((GameObject)Resources.Load("Autres/PhoneGuidePrefab"));
+        RealObjectif.razAll();
+        foreach (var place in new[] { "obj_factory", "obj_kadic" })
+            new GameObject(place, typeof(RealObjectif)).transform.SetParent(CityMapObjects.Instance.planTr, false);
+        var kadic = RealObjectif.getByName("obj_kadic");
+        kadic.transform.localPosition = new Vector3(0.05f, 0, 0);
+        var ulrich = VarG.ulrich;
+        ulrich.world = WorldType.city;
+        ulrich.objectif = null;
+        ulrich.objectifAlternatif = null;
+        ulrich.phoneGuide = PhoneGuide.createNew(ulrich.nom, ulrich);
+        GameScene.initEnd = true;
+        Create();
+        try
+        {
+            ActionsF.telephone.appelLG = ulrich;
+            PhoneDestinations.BTN(TypeMenu.principal, 0, "obj_kadic");
+            Assert.Same(kadic, ulrich.objectif);
+            Assert.Contains(ulrich.nomTraduit + " -> " + kadic.nomTraduit, Terminal);
+            Engine.Run(4);
+            Assert.Same(kadic, ulrich.objectifLastReached);
+            Assert.True(Vector3.Distance(kadic.transform.position, ulrich.phoneGuide.transform.position) <= 0.005f);
+            Engine.Run(1.5f);
+            Assert.Equal("<" + kadic.nomTraduit + ">", ulrich.phoneGuide.cardText.text);
+            Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+        }
+        finally { GameScene.initEnd = false; ActionsF.telephone.appelLG = null; }
+    }
+}
