@@ -535,7 +535,19 @@ public class CityMapTests : InfoEarthTest
         GameScene.cityMapGyroCam = new GameObject("cityMapGyroCam");
         Need<Image>(Prefab<FCarteVillePrefab>().phoneBar.gameObject);
         foreach (LyokoGuerrier lg in LyokoGuerrier.liste) lg.missionDisponible = false;
-        Create(ActionsF.carteVille);
+        Create(ActionsF.carteVille, ActionsF.kadikeon);
+    }
+
+    [Fact]
+    public void KadikeonsFirstButtonOpensTheMapAndTheOthersAreNotInThisVersion()
+    {
+        Open(ActionsF.kadikeon);
+        ActionsF.kadikeon.BTN(2);
+        Assert.Contains(MSG.getWord("indispoVersion"), Terminal);
+        ActionsF.kadikeon.BTN(0);
+        Engine.Run(1.5f);
+        Assert.Equal(1u, ActionsF.carteVille.etat);
+        Assert.True(GameScene.gProcedures.carteville.etat);
     }
 
     [Fact]
