@@ -535,6 +535,7 @@ public class CityMapTests : InfoEarthTest
         GameScene.cityMapGyroCam = new GameObject("cityMapGyroCam");
         Need<Image>(Prefab<FCarteVillePrefab>().phoneBar.gameObject);
         foreach (LyokoGuerrier lg in LyokoGuerrier.liste) lg.missionDisponible = false;
+        PhoneGuide.razAll();
         Create(ActionsF.carteVille, ActionsF.kadikeon);
     }
 
@@ -601,6 +602,7 @@ public class PhoneGuideTests : InfoEarthTest
         GameScene.cityMap3D = CityMapObjects.Instance.gameObject;
         Need<FaceCam>((GameObject)Resources.Load("Autres/PhoneGuidePrefab"));
         RealObjectif.razAll();
+        PhoneGuide.razAll();
         foreach (var place in new[] { "obj_factory", "obj_kadic" })
             new GameObject(place, typeof(RealObjectif)).transform.SetParent(CityMapObjects.Instance.planTr, false);
         var kadic = RealObjectif.getByName("obj_kadic");
@@ -625,6 +627,6 @@ public class PhoneGuideTests : InfoEarthTest
             Assert.Equal("<" + kadic.nomTraduit + ">", ulrich.phoneGuide.cardText.text);
             Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
         }
-        finally { GameScene.initEnd = false; ActionsF.telephone.appelLG = null; }
+        finally { GameScene.initEnd = false; ActionsF.telephone.appelLG = null; PhoneGuide.razAll(); RealObjectif.razAll(); }
     }
 }

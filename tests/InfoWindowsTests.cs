@@ -96,9 +96,9 @@ public class ClockTests : InfoEarthTest
 {
     public ClockTests()
     {
-        // The clock's tiles: a portrait per warrior, the danger tile and the five program tiles.
+        // The clock's tiles: the danger tile and the five program tiles (no warrior is on a mission, so no portrait is needed).
         var horloge = Prefab<FHorlogePrefab>();
-        while (horloge.clockPortraits.Count < LyokoGuerrier.liste.Count) horloge.clockPortraits.Add(Child<ClockPortrait>(horloge));
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste) lg.missionDisponible = false;
         while (horloge.dangerBlock.Count < 1) horloge.dangerBlock.Add(Child<ClockDanger>(horloge));
         while (horloge.programWait.Count < 5) horloge.programWait.Add(Child<ClockWaitProgram>(horloge));
         VarG.fictionalTime = new DateTime(2024, 5, 10, 14, 30, 0);
