@@ -118,6 +118,12 @@ public abstract class WindowTest : GameTest
     protected static T Open<T>(T a) where T : ActionsF
     {
         a.Execution();
+        return RunUntilOpen(a);
+    }
+
+    /// <summary>Runs frames until the window is fully open.</summary>
+    protected static T RunUntilOpen<T>(T a) where T : ActionsF
+    {
         for (int i = 0; i < 200 && !a.IsOpen(true); i++) Engine.Step();
         return a;
     }

@@ -359,4 +359,72 @@ public class WindowsEnergyTests : WindowTest
         Assert.Equal(1800 + DepensesEnergy.climsc.bonus, pool.tauxACTUEL);
         Assert.Contains(MSG.getWord("inversClim") + " " + MSG.getWord("indispo"), Terminal);
     }
+
+    /// <summary>The virtual heart of Lyoko, opened (its own Execution): its window joined, then the world whose construction
+    /// links it (with its core); the title prefab carries its text. The Carthage windows it closes with it are joined too.</summary>
+    static ActionsVirtualHeart VirtualHeart()
+    {
+        GameObject title = (GameObject)Resources.Load("Autres/ConnexionCoeur_UpperBar");
+        if (title.GetComponent<Text>() == null) title.AddComponent<Text>();
+        Join(ActionsF.carthageCoreStatus);
+        Join(ActionsF.carthageCountdown);
+        Join(ActionsF.carthageDataFlux);
+        Join(ActionsF.carthageSensors);
+        Join(ActionsF.carthageTunnel);
+        ActionsVirtualHeart heart = Join(ActionsF.virtualHeart0);
+        // the automatic superscan is off (it would show Carthage's tower, not in this world)
+        ActionsF.superscan.autoSuperscann = false;
+        heart.raz();
+        heart.upperTitle = null;
+        VarG.MV_lyoko = new MondeVirtuel("lyoko", Camps.lorrizo, true, "CARTHAGE");
+        heart.Execution();
+        return RunUntilOpen(heart);
+    }
+
+    [Fact]
+    public void VirtualHeartTakesTheCodeScipioAndOpensTheVirtualAccess()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsVirtualHeart w = VirtualHeart();
+        Assert.Equal(1800 - DepensesEnergy.connexionCarthage.maintien, pool.tauxACTUEL);
+        Assert.Equal("CARTHAGE", w.upperTitle.GetComponentInChildren<Text>().text);
+
+        w.graph.inputField.text = "Scipio";
+        Engine.PressKey("Return");
+        Engine.Step();
+        w.UpdateTimersFast();
+        Assert.True(w.isConnected);
+        Assert.True(w.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("ScipioConfirm"));
+
+        // the confirm animation ends, the window grows, then shrinks back: the access is given
+        w.graph.EndConfirm();
+        Engine.Run(0.5f);
+        w.graph.OnBigAnimDone();
+        Assert.True(GameScene.gProcedures.virtualAccess.etat);
+
+        // closing gives the energy back and ends the access
+        w.fermer();
+        RunUntilClosed(w);
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.False(GameScene.gProcedures.virtualAccess.etat);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void VirtualHeartScrollsAWrongCodeAway()
+    {
+        PlayerPool(1800);
+        ActionsVirtualHeart w = VirtualHeart();
+
+        w.graph.inputField.text = "xanaaa";
+        w.CallEnter();
+        Assert.False(w.isConnected);
+        Assert.True(w.isScrolling);
+        // the end of the scroll: the wrong code goes up in the history
+        w.graph.EndScroll();
+        Assert.False(w.isScrolling);
+        Assert.StartsWith("\nxanaaa\n", w.graph.textField.text);
+        Assert.Equal(string.Empty, w.graph.inputField.text);
+        Assert.False(GameScene.gProcedures.virtualAccess.etat);
+    }
 }

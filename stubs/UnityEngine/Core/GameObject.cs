@@ -67,7 +67,8 @@ namespace UnityEngine
         public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
-            return Engine.Subtree(this, includeInactive).Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
+            // The object itself is always searched, active or not; its children only while active (unless includeInactive).
+            return (destroyed ? null : GetComponent(type)) ?? Engine.Subtree(this, includeInactive).Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)
