@@ -221,7 +221,7 @@ public class WindowsScanTests : WindowTest
     public void VirtualisationDataTakenFromAWarriorKeepsTheHeightApartFromTheGroundCoordinates()
     {
         Territoire desert = Sector("desert", 1);
-        LyokoGuide guide = ((GameObject)Object.Instantiate(Resources.Load("LyokoGuide"))).GetComponent<LyokoGuide>();
+        LyokoGuide guide = Guide();
         guide.SetTerritoire(desert);
         GestionnaireVirtData data = new GestionnaireVirtData();
 
@@ -233,5 +233,64 @@ public class WindowsScanTests : WindowTest
         Assert.Equal(new Vector3(data.coordonneesX, 400, data.coordonneesZ), data.getCrdLocal());
         Assert.InRange(data.coordonneesX, -400, 400);
         Assert.InRange(data.coordonneesZ, -250, 250);
+    }
+
+    /// <summary>A guide of the virtual world (the prefab Autres/LyokoGuidePrefab), kept still: its movement and AI are
+    /// not part of these windows.</summary>
+    static LyokoGuide Guide()
+    {
+        GameObject still = new GameObject("still");
+        still.SetActive(false);
+        return ((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), still.transform)).GetComponent<LyokoGuide>();
+    }
+
+    /// <summary>The weapon-reload window joined, with the arrow animation of the scene (GameScene.flecheLaserAnm) and
+    /// the card animation (ReloadLwAnmScript.Instance) it drives; the warrior is virtualised on Lyoko with its guide.</summary>
+    static ActionsReloadLw ReloadWindow(LyokoGuerrier warrior)
+    {
+        GameScene.flecheLaserAnm = new GameObject("flecheLaser").AddComponent<Animator>();
+        ((GameObject)Object.Instantiate(Resources.Load("ReloadLwAnmScript"))).GetComponent<ReloadLwAnmScript>();
+        VarG.virtliste.Clear();
+        VarG.virtliste.Add(warrior.nom);
+        warrior.hasReloadedOneTime = false;
+        warrior.setGuide(Guide());
+        ActionsReloadLw w = Join(ActionsF.reloadLw);
+        w.SetLW(warrior.nom);
+        return w;
+    }
+
+    [Fact]
+    public void WeaponReloadRunsOncePerVirtualisation()
+    {
+        ActionsReloadLw w = ReloadWindow(VarG.odd);
+        w.Execution();
+        RunUntilOpen(w);
+        Assert.True(GameScene.gProcedures.reloadLw.isActivated());
+        Assert.True(GameScene.flecheLaserAnm.gameObject.activeSelf);
+        Assert.True(GameScene.flecheLaserAnm.GetCurrentAnimatorStateInfo(0).IsName("ammoLwReload"));
+
+        w.fermer();
+        RunUntilClosed(w);
+        Assert.False(GameScene.gProcedures.reloadLw.isActivated());
+        Assert.False(GameScene.flecheLaserAnm.gameObject.activeSelf);
+
+        w.Execution();
+        Engine.Run(1);
+        Assert.False(w.IsOpen());
+        Assert.Contains(MSG.getWord("uneSeuleRechargeFleches"), Terminal);
+        VarG.virtliste.Clear();
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void WeaponReloadNeedsTheWarriorOnLyoko()
+    {
+        ActionsReloadLw w = ReloadWindow(VarG.ulrich);
+        VarG.virtliste.Clear();
+        w.Execution();
+        Engine.Run(1);
+        Assert.False(w.IsOpen());
+        Assert.False(VarG.ulrich.hasReloadedOneTime);
+        Assert.Contains(VarG.ulrich.nomTraduit + " " + MSG.getWord("pasVirt"), Terminal);
     }
 }
