@@ -293,4 +293,57 @@ public class WindowsScanTests : WindowTest
         Assert.False(VarG.ulrich.hasReloadedOneTime);
         Assert.Contains(VarG.ulrich.nomTraduit + " " + MSG.getWord("pasVirt"), Terminal);
     }
+
+    /// <summary>The memory analysis window joined, with the scene's memory camera and 3D model (GameScene.Instance's
+    /// memory3dCamLOAD / memory3dModelLOAD) and Meduse's powers (VarG.meduseFonction) that it reads.</summary>
+    static ActionsMemoireLG MemoryWindow()
+    {
+        GameScene.Instance.memory3dCamLOAD = new GameObject("memory3dCam");
+        GameScene.Instance.memory3dCamLOAD.AddComponent<Animator>();
+        GameScene.Instance.memory3dModelLOAD = ((GameObject)Object.Instantiate(Resources.Load("LG_3dSwap"))).GetComponent<LG_3dSwap>();
+        VarG.meduseFonction = new GameObject("stage").AddComponent<MeduseFonctions>();
+        ActionsF.memoireLG.modeMemoire = -1;
+        // Yumi takes part in missions, as GameScene.startGame sets
+        VarG.yumi.missionDisponible = true;
+        return Join(ActionsF.memoireLG);
+    }
+
+    [Fact]
+    public void MemoryAnalysisShowsAWarriorsMemoryAndXanasHoldOnIt()
+    {
+        ActionsMemoireLG w = MemoryWindow();
+        VarG.virtliste.Clear();
+        VarG.virtliste.Add("yumi");
+        VarG.yumi.memoire = 4217;
+        VarG.yumi.controleXana = false;
+
+        w.ExecuteFor(VarG.yumi);
+        RunUntilOpen(w);
+        Assert.Same(VarG.yumi, w.LwSelected);
+        Assert.Equal("4217", w.graph.memoryTextField.text);
+        Assert.Equal(2, w.modeMemoire);
+
+        // XANA takes the warrior over: the next refresh shows it
+        VarG.yumi.controleXana = true;
+        w.maj();
+        Assert.Equal(3, w.modeMemoire);
+        Assert.True(w.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("memoryWindowXanafied"));
+        Assert.True(w.graph.xanaLogo.activeSelf);
+
+        VarG.yumi.controleXana = false;
+        VarG.virtliste.Clear();
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void MemoryAnalysisNeedsTheWarriorOnLyoko()
+    {
+        ActionsMemoireLG w = MemoryWindow();
+        VarG.virtliste.Clear();
+
+        w.ExecuteFor(VarG.yumi);
+        Engine.Run(1);
+        Assert.False(w.IsOpen());
+        Assert.Contains("yumi " + MSG.getWord("noVirt"), Terminal);
+    }
 }
