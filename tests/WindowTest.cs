@@ -71,6 +71,16 @@ public abstract class WindowTest : GameTest
         return Camps.lorrizo.energyManager;
     }
 
+    /// <summary>An inactive holder: the world's objects put under it keep still (their own scripts, movement and AI, are
+    /// not part of these windows).</summary>
+    protected static Transform Still(Transform parent = null)
+    {
+        GameObject still = new GameObject("still");
+        still.SetActive(false);
+        still.transform.SetParent(parent, false);
+        return still.transform;
+    }
+
     /// <summary>A sector of Lyoko (its scene object and initialisation, as VarG.OnGameInit gives it).</summary>
     protected static Territoire Sector(string name, int id)
     {
@@ -78,10 +88,11 @@ public abstract class WindowTest : GameTest
             .initialisation(name, id, null, TerritoireType.surface, false, true);
     }
 
-    /// <summary>A tower of a sector (its scene object, under the sector's).</summary>
+    /// <summary>A tower of a sector (its scene object, under the sector's, listed as the sector's initialisation lists it).</summary>
     protected static Tour Tower(Territoire sector, int idInSector)
     {
-        Tour tour = new GameObject("Tour" + idInSector).AddComponent<Tour>();
+        Tour tour = ((GameObject)Object.Instantiate(Resources.Load("Tour"), Still(sector.transform))).GetComponent<Tour>();
+        sector.listeTours.Add(tour);
         tour.elementType = ElementTypes.Tour;
         tour.ID_de_secteur = idInSector;
         tour.type_secteur = sector.Id;

@@ -235,13 +235,10 @@ public class WindowsScanTests : WindowTest
         Assert.InRange(data.coordonneesZ, -250, 250);
     }
 
-    /// <summary>A guide of the virtual world (the prefab Autres/LyokoGuidePrefab), kept still: its movement and AI are
-    /// not part of these windows.</summary>
+    /// <summary>A guide of the virtual world (the prefab Autres/LyokoGuidePrefab), kept still.</summary>
     static LyokoGuide Guide()
     {
-        GameObject still = new GameObject("still");
-        still.SetActive(false);
-        return ((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), still.transform)).GetComponent<LyokoGuide>();
+        return ((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still())).GetComponent<LyokoGuide>();
     }
 
     /// <summary>The weapon-reload window joined, with the arrow animation of the scene (GameScene.flecheLaserAnm) and
@@ -345,5 +342,46 @@ public class WindowsScanTests : WindowTest
         Engine.Run(1);
         Assert.False(w.IsOpen());
         Assert.Contains("yumi " + MSG.getWord("noVirt"), Terminal);
+    }
+
+    /// <summary>The virtual map joined, with the scene's strategy camera and the locator's logo (its image and animator
+    /// beside it in the view); it opens on Carthage.</summary>
+    static ActionsCarteVirtuelle VirtualMap()
+    {
+        GameScene.Instance.strategyCam = new GameObject("strategyCam").AddComponent<Camera>();
+        VarG.carthage = new GameObject("GetTerritoireCarthage").AddComponent<Territoire>()
+            .initialisation("carthage", 4, null, TerritoireType.carthage, false, false);
+        FCarteVirtuellePrefab view = View(ActionsF.carteVirtuelle).GetComponent<FCarteVirtuellePrefab>();
+        if (view.rawLocator.logo.GetComponent<Image>() == null)
+        {
+            view.rawLocator.logo.AddComponent<Image>();
+            view.rawLocator.logo.AddComponent<Animator>();
+        }
+        ActionsF.carteVirtuelle.secteurAff = null;
+        return Join(ActionsF.carteVirtuelle);
+    }
+
+    [Fact]
+    public void VirtualMapLocatesATowerThenShowsItsSectorAndFollowsIt()
+    {
+        Territoire desert = Sector("desert", 1);
+        Tour tower = Tower(desert, 6);
+        ActionsCarteVirtuelle w = Open(VirtualMap());
+        Assert.Same(VarG.carthage, w.secteurAff);
+
+        w.locstart(CRDManager.c(desert, 1));
+        Assert.True(w.localisation_en_cours);
+        Assert.Equal(desert.getBasicName(), w.graph.rawLocator.nomTarget.text);
+
+        // the game loop runs the map's timers: the search lasts its duration, then the map shows the result
+        for (float t = 0; t < w.dureeLocalisation + 0.1f; t += Engine.StepSeconds)
+        {
+            w.UpdateTimersFast();
+            Engine.Step();
+        }
+        Assert.False(w.localisation_en_cours);
+        Assert.Same(desert, w.secteurAff);
+        Assert.Same(tower.transform, w.camStrategicRTS.FollowTarget);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
 }
