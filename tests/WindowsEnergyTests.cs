@@ -427,4 +427,56 @@ public class WindowsEnergyTests : WindowTest
         Assert.Equal(string.Empty, w.graph.inputField.text);
         Assert.False(GameScene.gProcedures.virtualAccess.etat);
     }
+
+    /// <summary>The overbike's window joined as the first vehicle window (createAll names them in order), with the
+    /// world's overbike model and the animator link of its view; the warrior is on Lyoko with its guide.</summary>
+    static ActionsOvervehicule Overbike(LyokoGuerrier rider)
+    {
+        if (Overvehicule.getByName("overbike") == null) new Overvehicule("overbike");
+        Overvehicule.getByName("overbike").materialisation = false;
+        FOvervehiculePrefab view = View(ActionsF.overbike).GetComponent<FOvervehiculePrefab>();
+        if (view.overvAnm.GetComponent<CurrentActionLink>() == null) view.overvAnm.gameObject.AddComponent<CurrentActionLink>();
+        ActionsOvervehicule.razAll();
+        ActionsOvervehicule w = Join(ActionsF.overbike);
+        VarG.virtliste.Clear();
+        VarG.virtliste.Add(rider.nom);
+        rider.controleXana = false;
+        rider.setGuide(((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still())).GetComponent<LyokoGuide>());
+        return w;
+    }
+
+    [Fact]
+    public void VehicleMaterialisesForAWarriorOnLyokoAndGivesItsEnergyBackWhenItGoes()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsOvervehicule w = Overbike(VarG.odd);
+
+        w.Execution("odd");
+        RunUntilOpen(w);
+        Assert.Same(VarG.odd, w.LGRef);
+        Assert.True(w.link.materialisation_en_cours);
+        Assert.True(pool.tauxACTUEL < 1800);
+        Assert.Contains(MSG.getWord("Mmater") + " overbike", Terminal);
+
+        // the vehicle vanishes (the end of its animation): the energy comes back, and it can be called again in 15 minutes
+        w.dematerSuite();
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.InRange(w.GetSpanTime_TillNextReuse().TotalMinutes, 14.9, 15);
+        VarG.virtliste.Clear();
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void VehicleIsNotMaterialisedForAWarriorOffLyoko()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsOvervehicule w = Overbike(VarG.ulrich);
+        VarG.virtliste.Clear();
+
+        w.Execution("ulrich");
+        Engine.Run(1);
+        Assert.False(w.IsOpen());
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.Contains("ulrich " + MSG.getWord("pasVirt") + ", overbike " + MSG.getWord("pasMater"), Terminal);
+    }
 }
