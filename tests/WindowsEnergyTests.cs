@@ -479,4 +479,58 @@ public class WindowsEnergyTests : WindowTest
         Assert.Equal(1800, pool.tauxACTUEL);
         Assert.Contains("ulrich " + MSG.getWord("pasVirt") + ", overbike " + MSG.getWord("pasMater"), Terminal);
     }
+
+    /// <summary>Carthage with its dome bridge and interface, a warrior's guide standing at Carthage's interface, and the data flux
+    /// window joined.</summary>
+    static LyokoGuide AtCarthagesInterface()
+    {
+        VarG.carthage = new GameObject("GetTerritoireCarthage").AddComponent<Territoire>()
+            .initialisation("carthage", 4, null, TerritoireType.carthage, false, false);
+        VarG.carthage.materCodesObtenus = false;
+        LyokoElement.unique_domeBridge = new GameObject("domeBridge").AddComponent<CarthageElement>();
+        LyokoElement.carthageInterface = new GameObject("carthageInterface").AddComponent<CarthageElement>();
+        LyokoElement.carthageInterface.gameObject.AddComponent<Animator>();
+        LyokoGuide guide = ((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still())).GetComponent<LyokoGuide>();
+        LyokoElement.carthageInterfaceUser = guide;
+        VarG.virtliste.Clear();
+        Join(ActionsF.carthageDataFlux);
+        return guide;
+    }
+
+    [Fact]
+    public void CarthageDataFluxFillsWhileAWarriorUsesTheInterfaceAndGivesTheMaterCodes()
+    {
+        LyokoGuide guide = AtCarthagesInterface();
+        ActionsCarthageDataFlux w = Open(ActionsF.carthageDataFlux);
+
+        // 0.005 each tick of at least 0.05 s: ten seconds or a little more
+        RunLoop(5f, w.UpdateTimersFast);
+        Assert.InRange(w.graph.fillBar.fillAmount, 0.35f, 0.5f);
+        Assert.False(VarG.carthage.materCodesObtenus);
+        RunLoop(8f, w.UpdateTimersFast);
+        Assert.Equal(1f, w.graph.fillBar.fillAmount);
+        Assert.True(VarG.carthage.materCodesObtenus);
+        Assert.False(w.T_Intervale.IsRunning());
+        // the warrior steps back from the interface, which closes the window
+        Assert.Null(LyokoElement.carthageInterfaceUser);
+        RunUntilClosed(w);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void CarthageDataFluxIsInterruptedWhenTheInterfaceIsLeft()
+    {
+        AtCarthagesInterface();
+        Join(ActionsF.anomalie0);
+        ActionsCarthageDataFlux w = Open(ActionsF.carthageDataFlux);
+        RunLoop(1f, w.UpdateTimersFast);
+
+        LyokoElement.carthageInterfaceUser = null;
+        RunLoop(0.1f, w.UpdateTimersFast);
+        Assert.False(w.T_Intervale.IsRunning());
+        Assert.Contains(MSG.getWord("interruptionInterface"), Terminal);
+        RunUntilClosed(w);
+        Assert.False(VarG.carthage.materCodesObtenus);
+        Assert.True(ActionsF.anomalie0.IsOpen());
+    }
 }
