@@ -384,4 +384,44 @@ public class WindowsScanTests : WindowTest
         Assert.Same(tower.transform, w.camStrategicRTS.FollowTarget);
         Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
+
+    /// <summary>An effect prefab of the virtual map (FX/...): its Fx_Vmap script and animator.</summary>
+    static void EffectPrefab(string path, string anim)
+    {
+        GameObject prefab = (GameObject)Resources.Load(path);
+        if (prefab.GetComponent<Fx_Vmap>() == null)
+        {
+            prefab.AddComponent<Animator>();
+            prefab.AddComponent<Fx_Vmap>().animName = anim;
+        }
+    }
+
+    [Fact]
+    public void VirtualMapEffectsArePlacedOnTheirSectorAndReusedOnceEnded()
+    {
+        EffectPrefab("FX/Fx_TowerAttacked_Prefab", "towerAttacked");
+        EffectPrefab("FX/Fx_Attack_Prefab", "attack");
+        Territoire desert = Sector("desert", 1);
+        VirtualMap();
+
+        Fx_Vmap first = Fx_Vmap.create(FxType.towerAttacked, new Vector3(10, 0, 20), desert, 5);
+        Assert.Same(desert.graph.transform, first.transform.parent);
+        // tower effects sit 21 units up
+        Assert.Equal(new Vector3(10, 21, 20), first.transform.localPosition);
+        Assert.True(first.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("towerAttacked"));
+        // while it plays, another effect of its type is a new one
+        Assert.NotSame(first, Fx_Vmap.create(FxType.towerAttacked, Vector3.zero, desert, 5));
+
+        first.EndAnim();
+        Assert.False(first.gameObject.activeSelf);
+        Fx_Vmap again = Fx_Vmap.create(FxType.towerAttacked, new Vector3(-5, 0, 5), desert, 5);
+        Assert.Same(first, again);
+        Assert.True(again.gameObject.activeSelf);
+        Assert.Equal(new Vector3(-5, 21, 5), again.transform.localPosition);
+
+        Fx_Vmap other = Fx_Vmap.create(FxType.attack, new Vector3(1, 0, 1), desert, 5);
+        Assert.NotSame(first, other);
+        Assert.Equal(new Vector3(1, 1, 1), other.transform.localPosition);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
 }
