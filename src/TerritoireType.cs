@@ -3,5 +3,6 @@ public enum TerritoireType
 	surface,
 	foret,
 	carthage,
-	Exterieur
+	// the surface sectors, under the name LyokoGuerrier.isOnTerritoireDeSurface reads
+	Exterieur = surface
 }

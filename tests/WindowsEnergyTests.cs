@@ -533,4 +533,47 @@ public class WindowsEnergyTests : WindowTest
         Assert.False(VarG.carthage.materCodesObtenus);
         Assert.True(ActionsF.anomalie0.IsOpen());
     }
+
+    /// <summary>Lyoko with two built surface sectors, each with its limit (the transporter's stop), Carthage, and the
+    /// transporter window joined with the scene's transporter camera.</summary>
+    static ActionsTransporteur Transporter(out Territoire desert, out Territoire foret)
+    {
+        VarG.MV_lyoko = new MondeVirtuel("lyoko", Camps.lorrizo, true, "CARTHAGE");
+        desert = new GameObject("GetTerritoireDesert").AddComponent<Territoire>().initialisation("desert", 1, VarG.MV_lyoko, TerritoireType.surface, false, true);
+        foret = new GameObject("GetTerritoireForet").AddComponent<Territoire>().initialisation("foret", 2, VarG.MV_lyoko, TerritoireType.surface, false, true);
+        foreach (Territoire t in new[] { desert, foret })
+        {
+            t.indispo = false;
+            LyokoElement limit = new GameObject("limite").AddComponent<LyokoElement>();
+            limit.transform.SetParent(t.transform, false);
+            t.listeEmplacements.Add(limit);
+        }
+        VarG.carthage = new GameObject("GetTerritoireCarthage").AddComponent<Territoire>()
+            .initialisation("carthage", 4, VarG.MV_lyoko, TerritoireType.carthage, false, false);
+        GameScene.Instance.transporter3D_camLOAD = new GameObject("transporter3D_cam");
+        GameScene.Instance.transporter3D_camLOAD.AddComponent<Animator>();
+        VarG.virtliste.Clear();
+        return Join(ActionsF.transporteur);
+    }
+
+    [Fact]
+    public void TransporterGoesToPickUpAWarriorWaitingAtASectorsLimit()
+    {
+        ActionsTransporteur w = Transporter(out Territoire desert, out Territoire foret);
+        LyokoGuide guide = ((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still(desert.transform))).GetComponent<LyokoGuide>();
+        guide.SetTerritoire(desert);
+        guide.transform.position = desert.GetEmplacementByName("limite").transform.position + new Vector3(5, 0, 5);
+        VarG.odd.setGuide(guide);
+        VarG.odd.justTransported = false;
+        VarG.virtliste.Add("odd");
+
+        // from a surface stop where nobody waits, the next stop is the waiting warrior's sector
+        w.current = foret;
+        Assert.Same(desert, w.GetNextDestination());
+
+        // nobody waits any more: back to Carthage
+        guide.transform.position += new Vector3(100, 0, 0);
+        Assert.Same(VarG.carthage, w.GetNextDestination());
+        VarG.virtliste.Clear();
+    }
 }
