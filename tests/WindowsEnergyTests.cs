@@ -576,4 +576,38 @@ public class WindowsEnergyTests : WindowTest
         Assert.Same(VarG.carthage, w.GetNextDestination());
         VarG.virtliste.Clear();
     }
+
+    [Fact]
+    public void CarthageTunnelOpensAPassageForEnergyForAMinute()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        VarG.MV_lyoko = new MondeVirtuel("lyoko", Camps.lorrizo, true, "CARTHAGE");
+        VarG.desert = new GameObject("GetTerritoireDesert").AddComponent<Territoire>().initialisation("desert", 1, VarG.MV_lyoko, TerritoireType.surface, false, true);
+        VarG.desert.indispo = false;
+        // the desert's tunnel in Carthage, with its meshes' renderers (what its prefab holds)
+        CarthageTunnelElement tunnel = ((GameObject)Object.Instantiate(Resources.Load("CarthageTunnelElement"), Still())).GetComponent<CarthageTunnelElement>();
+        tunnel.mesh.AddComponent<MeshRenderer>();
+        tunnel.meshPath.AddComponent<MeshRenderer>();
+        LyokoElement.unique_TunnelDesert = tunnel;
+        GameScene.gProcedures.virtualAccess.initialiser();
+        ActionsCarthageTunnel w = Open(Join(ActionsF.carthageTunnel));
+
+        w.SelectTunnel(VarG.desert);
+        Assert.Same(tunnel, w.tunnelTarget);
+        Assert.Equal(MSG.getName("desert").ToUpper(), w.graph.sectorNameField.text);
+        w.OpenSelectedTunnel();
+        Assert.Equal(1800 - DepensesEnergy.activationTunnelLyoko.maintien, pool.tauxACTUEL);
+        // the end of the opening animation opens the passage and starts the minute
+        w.OnOpenAnimFinshed();
+        Assert.True(tunnel.isOpen);
+
+        RunLoop(30f, w.UpdateTimersFast);
+        Assert.True(tunnel.isOpen);
+        Assert.InRange(w.graph.countdown.timer.y, 29, 30);
+        RunLoop(33f, w.UpdateTimersFast);
+        Assert.False(tunnel.isOpen);
+        Assert.Null(w.tunnelTarget);
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
 }
