@@ -424,4 +424,30 @@ public class WindowsScanTests : WindowTest
         Assert.Equal(new Vector3(1, 1, 1), other.transform.localPosition);
         Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
+
+    [Fact]
+    public void AutomaticSuperscanTakesItsUpkeepWhileOnAndSeesCarthageOnlyWithTheVirtualAccess()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        // the superscan's 3D tower in the scene
+        new GameObject("TourSuperscan").AddComponent<TourSuperscan>();
+        ActionsSuperscan w = Join(ActionsF.superscan);
+        w.autoSuperscann = false;
+
+        w.autoSuperscanner(true);
+        Assert.True(w.autoSuperscann);
+        Assert.Equal(1800 - DepensesEnergy.autoSuperscann.maintien, pool.tauxACTUEL);
+        w.autoSuperscanner(false);
+        Assert.False(w.autoSuperscann);
+        Assert.Equal(1800, pool.tauxACTUEL);
+
+        Territoire desert = Sector("desert", 1);
+        VarG.carthage = new GameObject("GetTerritoireCarthage").AddComponent<Territoire>()
+            .initialisation("carthage", 4, null, TerritoireType.carthage, false, false);
+        Assert.True(w.IsTowerDetectable(desert));
+        Assert.False(w.IsTowerDetectable(VarG.carthage));
+        GameScene.gProcedures.virtualAccess.initialiser();
+        Assert.True(w.IsTowerDetectable(VarG.carthage));
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
 }
