@@ -359,4 +359,255 @@ public class WindowsEnergyTests : WindowTest
         Assert.Equal(1800 + DepensesEnergy.climsc.bonus, pool.tauxACTUEL);
         Assert.Contains(MSG.getWord("inversClim") + " " + MSG.getWord("indispo"), Terminal);
     }
+
+    /// <summary>The virtual heart of Lyoko, opened (its own Execution): its window joined, then the world whose construction
+    /// links it (with its core); the title prefab carries its text. The Carthage windows it closes with it are joined too.</summary>
+    static ActionsVirtualHeart VirtualHeart()
+    {
+        GameObject title = (GameObject)Resources.Load("Autres/ConnexionCoeur_UpperBar");
+        if (title.GetComponent<Text>() == null) title.AddComponent<Text>();
+        Join(ActionsF.carthageCoreStatus);
+        Join(ActionsF.carthageCountdown);
+        Join(ActionsF.carthageDataFlux);
+        Join(ActionsF.carthageSensors);
+        Join(ActionsF.carthageTunnel);
+        ActionsVirtualHeart heart = Join(ActionsF.virtualHeart0);
+        // the automatic superscan is off (it would show Carthage's tower, not in this world)
+        ActionsF.superscan.autoSuperscann = false;
+        heart.raz();
+        heart.upperTitle = null;
+        VarG.MV_lyoko = new MondeVirtuel("lyoko", Camps.lorrizo, true, "CARTHAGE");
+        heart.Execution();
+        return RunUntilOpen(heart);
+    }
+
+    [Fact]
+    public void VirtualHeartTakesTheCodeScipioAndOpensTheVirtualAccess()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsVirtualHeart w = VirtualHeart();
+        Assert.Equal(1800 - DepensesEnergy.connexionCarthage.maintien, pool.tauxACTUEL);
+        Assert.Equal("CARTHAGE", w.upperTitle.GetComponentInChildren<Text>().text);
+
+        w.graph.inputField.text = "Scipio";
+        Engine.PressKey("Return");
+        Engine.Step();
+        w.UpdateTimersFast();
+        Assert.True(w.isConnected);
+        Assert.True(w.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("ScipioConfirm"));
+
+        // the confirm animation ends, the window grows, then shrinks back: the access is given
+        w.graph.EndConfirm();
+        Engine.Run(0.5f);
+        w.graph.OnBigAnimDone();
+        Assert.True(GameScene.gProcedures.virtualAccess.etat);
+
+        // closing gives the energy back and ends the access
+        w.fermer();
+        RunUntilClosed(w);
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.False(GameScene.gProcedures.virtualAccess.etat);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
+    public void VirtualHeartScrollsAWrongCodeAway()
+    {
+        PlayerPool(1800);
+        ActionsVirtualHeart w = VirtualHeart();
+
+        w.graph.inputField.text = "xanaaa";
+        w.CallEnter();
+        Assert.False(w.isConnected);
+        Assert.True(w.isScrolling);
+        // the end of the scroll: the wrong code goes up in the history
+        w.graph.EndScroll();
+        Assert.False(w.isScrolling);
+        Assert.StartsWith("\nxanaaa\n", w.graph.textField.text);
+        Assert.Equal(string.Empty, w.graph.inputField.text);
+        Assert.False(GameScene.gProcedures.virtualAccess.etat);
+    }
+
+    /// <summary>The overbike's window joined as the first vehicle window (createAll names them in order), with the
+    /// world's overbike model and the animator link of its view; the warrior is on Lyoko with its guide.</summary>
+    static ActionsOvervehicule Overbike(LyokoGuerrier rider)
+    {
+        if (Overvehicule.getByName("overbike") == null) new Overvehicule("overbike");
+        Overvehicule.getByName("overbike").materialisation = false;
+        FOvervehiculePrefab view = View(ActionsF.overbike).GetComponent<FOvervehiculePrefab>();
+        if (view.overvAnm.GetComponent<CurrentActionLink>() == null) view.overvAnm.gameObject.AddComponent<CurrentActionLink>();
+        ActionsOvervehicule.razAll();
+        ActionsOvervehicule w = Join(ActionsF.overbike);
+        VarG.virtliste.Clear();
+        VarG.virtliste.Add(rider.nom);
+        rider.controleXana = false;
+        rider.setGuide(((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still())).GetComponent<LyokoGuide>());
+        return w;
+    }
+
+    [Fact]
+    public void VehicleMaterialisesForAWarriorOnLyokoAndGivesItsEnergyBackWhenItGoes()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsOvervehicule w = Overbike(VarG.odd);
+
+        w.Execution("odd");
+        RunUntilOpen(w);
+        Assert.Same(VarG.odd, w.LGRef);
+        Assert.True(w.link.materialisation_en_cours);
+        Assert.True(pool.tauxACTUEL < 1800);
+        Assert.Contains(MSG.getWord("Mmater") + " overbike", Terminal);
+
+        // the vehicle vanishes (the end of its animation): the energy comes back, and it can be called again in 15 minutes
+        w.dematerSuite();
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.InRange(w.GetSpanTime_TillNextReuse().TotalMinutes, 14.9, 15);
+        VarG.virtliste.Clear();
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void VehicleIsNotMaterialisedForAWarriorOffLyoko()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        ActionsOvervehicule w = Overbike(VarG.ulrich);
+        VarG.virtliste.Clear();
+
+        w.Execution("ulrich");
+        Engine.Run(1);
+        Assert.False(w.IsOpen());
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.Contains("ulrich " + MSG.getWord("pasVirt") + ", overbike " + MSG.getWord("pasMater"), Terminal);
+    }
+
+    /// <summary>Carthage with its dome bridge and interface, a warrior's guide standing at Carthage's interface, and the data flux
+    /// window joined.</summary>
+    static LyokoGuide AtCarthagesInterface()
+    {
+        VarG.carthage = new GameObject("GetTerritoireCarthage").AddComponent<Territoire>()
+            .initialisation("carthage", 4, null, TerritoireType.carthage, false, false);
+        VarG.carthage.materCodesObtenus = false;
+        LyokoElement.unique_domeBridge = new GameObject("domeBridge").AddComponent<CarthageElement>();
+        LyokoElement.carthageInterface = new GameObject("carthageInterface").AddComponent<CarthageElement>();
+        LyokoElement.carthageInterface.gameObject.AddComponent<Animator>();
+        LyokoGuide guide = ((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still())).GetComponent<LyokoGuide>();
+        LyokoElement.carthageInterfaceUser = guide;
+        VarG.virtliste.Clear();
+        Join(ActionsF.carthageDataFlux);
+        return guide;
+    }
+
+    [Fact]
+    public void CarthageDataFluxFillsWhileAWarriorUsesTheInterfaceAndGivesTheMaterCodes()
+    {
+        LyokoGuide guide = AtCarthagesInterface();
+        ActionsCarthageDataFlux w = Open(ActionsF.carthageDataFlux);
+
+        // 0.005 each tick of at least 0.05 s: ten seconds or a little more
+        RunLoop(5f, w.UpdateTimersFast);
+        Assert.InRange(w.graph.fillBar.fillAmount, 0.35f, 0.5f);
+        Assert.False(VarG.carthage.materCodesObtenus);
+        RunLoop(8f, w.UpdateTimersFast);
+        Assert.Equal(1f, w.graph.fillBar.fillAmount);
+        Assert.True(VarG.carthage.materCodesObtenus);
+        Assert.False(w.T_Intervale.IsRunning());
+        // the warrior steps back from the interface, which closes the window
+        Assert.Null(LyokoElement.carthageInterfaceUser);
+        RunUntilClosed(w);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void CarthageDataFluxIsInterruptedWhenTheInterfaceIsLeft()
+    {
+        AtCarthagesInterface();
+        Join(ActionsF.anomalie0);
+        ActionsCarthageDataFlux w = Open(ActionsF.carthageDataFlux);
+        RunLoop(1f, w.UpdateTimersFast);
+
+        LyokoElement.carthageInterfaceUser = null;
+        RunLoop(0.1f, w.UpdateTimersFast);
+        Assert.False(w.T_Intervale.IsRunning());
+        Assert.Contains(MSG.getWord("interruptionInterface"), Terminal);
+        RunUntilClosed(w);
+        Assert.False(VarG.carthage.materCodesObtenus);
+        Assert.True(ActionsF.anomalie0.IsOpen());
+    }
+
+    /// <summary>Lyoko with two built surface sectors, each with its limit (the transporter's stop), Carthage, and the
+    /// transporter window joined with the scene's transporter camera.</summary>
+    static ActionsTransporteur Transporter(out Territoire desert, out Territoire foret)
+    {
+        VarG.MV_lyoko = new MondeVirtuel("lyoko", Camps.lorrizo, true, "CARTHAGE");
+        desert = new GameObject("GetTerritoireDesert").AddComponent<Territoire>().initialisation("desert", 1, VarG.MV_lyoko, TerritoireType.surface, false, true);
+        foret = new GameObject("GetTerritoireForet").AddComponent<Territoire>().initialisation("foret", 2, VarG.MV_lyoko, TerritoireType.surface, false, true);
+        foreach (Territoire t in new[] { desert, foret })
+        {
+            t.indispo = false;
+            LyokoElement limit = new GameObject("limite").AddComponent<LyokoElement>();
+            limit.transform.SetParent(t.transform, false);
+            t.listeEmplacements.Add(limit);
+        }
+        VarG.carthage = new GameObject("GetTerritoireCarthage").AddComponent<Territoire>()
+            .initialisation("carthage", 4, VarG.MV_lyoko, TerritoireType.carthage, false, false);
+        GameScene.Instance.transporter3D_camLOAD = new GameObject("transporter3D_cam");
+        GameScene.Instance.transporter3D_camLOAD.AddComponent<Animator>();
+        VarG.virtliste.Clear();
+        return Join(ActionsF.transporteur);
+    }
+
+    [Fact]
+    public void TransporterGoesToPickUpAWarriorWaitingAtASectorsLimit()
+    {
+        ActionsTransporteur w = Transporter(out Territoire desert, out Territoire foret);
+        LyokoGuide guide = ((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still(desert.transform))).GetComponent<LyokoGuide>();
+        guide.SetTerritoire(desert);
+        guide.transform.position = desert.GetEmplacementByName("limite").transform.position + new Vector3(5, 0, 5);
+        VarG.odd.setGuide(guide);
+        VarG.odd.justTransported = false;
+        VarG.virtliste.Add("odd");
+
+        // from a surface stop where nobody waits, the next stop is the waiting warrior's sector
+        w.current = foret;
+        Assert.Same(desert, w.GetNextDestination());
+
+        // nobody waits any more: back to Carthage
+        guide.transform.position += new Vector3(100, 0, 0);
+        Assert.Same(VarG.carthage, w.GetNextDestination());
+        VarG.virtliste.Clear();
+    }
+
+    [Fact]
+    public void CarthageTunnelOpensAPassageForEnergyForAMinute()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        VarG.MV_lyoko = new MondeVirtuel("lyoko", Camps.lorrizo, true, "CARTHAGE");
+        VarG.desert = new GameObject("GetTerritoireDesert").AddComponent<Territoire>().initialisation("desert", 1, VarG.MV_lyoko, TerritoireType.surface, false, true);
+        VarG.desert.indispo = false;
+        // the desert's tunnel in Carthage, with its meshes' renderers (what its prefab holds)
+        CarthageTunnelElement tunnel = ((GameObject)Object.Instantiate(Resources.Load("CarthageTunnelElement"), Still())).GetComponent<CarthageTunnelElement>();
+        tunnel.mesh.AddComponent<MeshRenderer>();
+        tunnel.meshPath.AddComponent<MeshRenderer>();
+        LyokoElement.unique_TunnelDesert = tunnel;
+        GameScene.gProcedures.virtualAccess.initialiser();
+        ActionsCarthageTunnel w = Open(Join(ActionsF.carthageTunnel));
+
+        w.SelectTunnel(VarG.desert);
+        Assert.Same(tunnel, w.tunnelTarget);
+        Assert.Equal(MSG.getName("desert").ToUpper(), w.graph.sectorNameField.text);
+        w.OpenSelectedTunnel();
+        Assert.Equal(1800 - DepensesEnergy.activationTunnelLyoko.maintien, pool.tauxACTUEL);
+        // the end of the opening animation opens the passage and starts the minute
+        w.OnOpenAnimFinshed();
+        Assert.True(tunnel.isOpen);
+
+        RunLoop(30f, w.UpdateTimersFast);
+        Assert.True(tunnel.isOpen);
+        Assert.InRange(w.graph.countdown.timer.y, 29, 30);
+        RunLoop(33f, w.UpdateTimersFast);
+        Assert.False(tunnel.isOpen);
+        Assert.Null(w.tunnelTarget);
+        Assert.Equal(1800, pool.tauxACTUEL);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
 }
