@@ -79,7 +79,7 @@ public partial class VarG : MonoBehaviour
 
 
     // noms des camps, dans l'ordre de leurs index (Camps.init, EnergieNeeder.listeTAUX)
-    public static List<string> campNames = new() { "xana", "lorrizo", "neutre", "franz" };
+    public static List<string> campNames = new();
     public static List<string> perdusliste = new();
     public static List<string> transfertliste = new();
     public static List<string> scannliste = new();
