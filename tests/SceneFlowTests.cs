@@ -10,27 +10,47 @@ using Xunit;
 /// <summary>Scene flow: a fresh player's saved settings, and what each scene file holds that the stand-in cannot know.</summary>
 public abstract class SceneFlowTest : GameTest, IDisposable
 {
+    readonly string xmlPath = VarG.xmlPath, screenshotPath = VarG.screenshotPath;
+
     protected SceneFlowTest()
     {
-        // A new process: every preference at its default, the language unset, no load under way; the preferences file in this test's folder.
+        // A new process: every preference at its default, the language unset, nothing owned, no load under way; the preferences file in this test's folder.
         foreach (var p in LevelPreference.liste) p.resetValue();
+        InventoryManager.possessedItems.Clear();
         VarG.langage = "en";
         VarG.xmlPath = VarG.screenshotPath = Application.persistentDataPath;
         FiltreTransition.async = null;
         ButtonBloc.idb = 0;
         SceneManager.sceneLoaded += Arrange;
+        Engine.Logged += OnOpenURL;
     }
 
-    void IDisposable.Dispose() { SceneManager.sceneLoaded -= Arrange; Dispose(); }
+    void IDisposable.Dispose()
+    {
+        SceneManager.sceneLoaded -= Arrange;
+        Engine.Logged -= OnOpenURL;
+        // Put back the shared state that the scenes changed.
+        foreach (var p in LevelPreference.liste) p.resetValue();
+        VarG.langage = "en";
+        VarG.xmlPath = xmlPath;
+        VarG.screenshotPath = screenshotPath;
+        DifficultyManager.level = 1;
+        FiltreTransition.async = null;
+        Dispose();
+    }
 
-    /// <summary>As a scene file would: the filters' canvas and groups, each menu's faded layout and its text lines.</summary>
+    /// <summary>The last address the game opened in the browser.</summary>
+    protected string OpenedURL;
+    void OnOpenURL(string kind, string text) { if (kind == "OpenURL") OpenedURL = text; }
+
+    /// <summary>As a scene file would: the filters' canvas and fading group; each menu's faded layout, its text lines, setting blocs and 0-100 volume sliders.</summary>
     void Arrange(Scene scene, LoadSceneMode mode)
     {
         if (scene.name == "IntroScene")
         {
             var filters = Live<FiltresSystem>();
             filters.gameObject.AddComponent<Canvas>();
-            filters._fTransition.gameObject.AddComponent<CanvasGroup>();
+            filters._fTransition.canvasGroup = filters._fTransition.gameObject.AddComponent<CanvasGroup>();
         }
         if (scene.name == "MenuScene") ArrangeMenu(Live<MenuBase>());
         if (scene.name == "GameScene")
@@ -98,7 +118,7 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         intro.clickScreen();
         intro.clickButton();
         Engine.Run(1.5f);
-        Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
+        Assert.Equal("MenuScene", Scene());
         return Live<MenuBase>();
     }
 

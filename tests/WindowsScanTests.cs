@@ -221,7 +221,7 @@ public class WindowsScanTests : WindowTest
     public void VirtualisationDataTakenFromAWarriorKeepsTheHeightApartFromTheGroundCoordinates()
     {
         Territoire desert = Sector("desert", 1);
-        LyokoGuide guide = ((GameObject)Object.Instantiate(Resources.Load("LyokoGuide"))).GetComponent<LyokoGuide>();
+        LyokoGuide guide = Guide();
         guide.SetTerritoire(desert);
         GestionnaireVirtData data = new GestionnaireVirtData();
 
@@ -233,5 +233,221 @@ public class WindowsScanTests : WindowTest
         Assert.Equal(new Vector3(data.coordonneesX, 400, data.coordonneesZ), data.getCrdLocal());
         Assert.InRange(data.coordonneesX, -400, 400);
         Assert.InRange(data.coordonneesZ, -250, 250);
+    }
+
+    /// <summary>A guide of the virtual world (the prefab Autres/LyokoGuidePrefab), kept still.</summary>
+    static LyokoGuide Guide()
+    {
+        return ((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still())).GetComponent<LyokoGuide>();
+    }
+
+    /// <summary>The weapon-reload window joined, with the arrow animation of the scene (GameScene.flecheLaserAnm) and
+    /// the card animation (ReloadLwAnmScript.Instance) it drives; the warrior is virtualised on Lyoko with its guide.</summary>
+    static ActionsReloadLw ReloadWindow(LyokoGuerrier warrior)
+    {
+        GameScene.flecheLaserAnm = new GameObject("flecheLaser").AddComponent<Animator>();
+        ((GameObject)Object.Instantiate(Resources.Load("ReloadLwAnmScript"))).GetComponent<ReloadLwAnmScript>();
+        VarG.virtliste.Clear();
+        VarG.virtliste.Add(warrior.nom);
+        warrior.hasReloadedOneTime = false;
+        warrior.setGuide(Guide());
+        ActionsReloadLw w = Join(ActionsF.reloadLw);
+        w.SetLW(warrior.nom);
+        return w;
+    }
+
+    [Fact]
+    public void WeaponReloadRunsOncePerVirtualisation()
+    {
+        ActionsReloadLw w = ReloadWindow(VarG.odd);
+        w.Execution();
+        RunUntilOpen(w);
+        Assert.True(GameScene.gProcedures.reloadLw.isActivated());
+        Assert.True(GameScene.flecheLaserAnm.gameObject.activeSelf);
+        Assert.True(GameScene.flecheLaserAnm.GetCurrentAnimatorStateInfo(0).IsName("ammoLwReload"));
+
+        w.fermer();
+        RunUntilClosed(w);
+        Assert.False(GameScene.gProcedures.reloadLw.isActivated());
+        Assert.False(GameScene.flecheLaserAnm.gameObject.activeSelf);
+
+        w.Execution();
+        Engine.Run(1);
+        Assert.False(w.IsOpen());
+        Assert.Contains(MSG.getWord("uneSeuleRechargeFleches"), Terminal);
+        VarG.virtliste.Clear();
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void WeaponReloadNeedsTheWarriorOnLyoko()
+    {
+        ActionsReloadLw w = ReloadWindow(VarG.ulrich);
+        VarG.virtliste.Clear();
+        w.Execution();
+        Engine.Run(1);
+        Assert.False(w.IsOpen());
+        Assert.False(VarG.ulrich.hasReloadedOneTime);
+        Assert.Contains(VarG.ulrich.nomTraduit + " " + MSG.getWord("pasVirt"), Terminal);
+    }
+
+    /// <summary>The memory analysis window joined, with the scene's memory camera and 3D model (GameScene.Instance's
+    /// memory3dCamLOAD / memory3dModelLOAD) and Meduse's powers (VarG.meduseFonction) that it reads.</summary>
+    static ActionsMemoireLG MemoryWindow()
+    {
+        GameScene.Instance.memory3dCamLOAD = new GameObject("memory3dCam");
+        GameScene.Instance.memory3dCamLOAD.AddComponent<Animator>();
+        GameScene.Instance.memory3dModelLOAD = ((GameObject)Object.Instantiate(Resources.Load("LG_3dSwap"))).GetComponent<LG_3dSwap>();
+        VarG.meduseFonction = new GameObject("stage").AddComponent<MeduseFonctions>();
+        ActionsF.memoireLG.modeMemoire = -1;
+        // Yumi takes part in missions, as GameScene.startGame sets
+        VarG.yumi.missionDisponible = true;
+        return Join(ActionsF.memoireLG);
+    }
+
+    [Fact]
+    public void MemoryAnalysisShowsAWarriorsMemoryAndXanasHoldOnIt()
+    {
+        ActionsMemoireLG w = MemoryWindow();
+        VarG.virtliste.Clear();
+        VarG.virtliste.Add("yumi");
+        VarG.yumi.memoire = 4217;
+        VarG.yumi.controleXana = false;
+
+        w.ExecuteFor(VarG.yumi);
+        RunUntilOpen(w);
+        Assert.Same(VarG.yumi, w.LwSelected);
+        Assert.Equal("4217", w.graph.memoryTextField.text);
+        Assert.Equal(2, w.modeMemoire);
+
+        // XANA takes the warrior over: the next refresh shows it
+        VarG.yumi.controleXana = true;
+        w.maj();
+        Assert.Equal(3, w.modeMemoire);
+        Assert.True(w.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("memoryWindowXanafied"));
+        Assert.True(w.graph.xanaLogo.activeSelf);
+
+        VarG.yumi.controleXana = false;
+        VarG.virtliste.Clear();
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void MemoryAnalysisNeedsTheWarriorOnLyoko()
+    {
+        ActionsMemoireLG w = MemoryWindow();
+        VarG.virtliste.Clear();
+
+        w.ExecuteFor(VarG.yumi);
+        Engine.Run(1);
+        Assert.False(w.IsOpen());
+        Assert.Contains("yumi " + MSG.getWord("noVirt"), Terminal);
+    }
+
+    /// <summary>The virtual map joined, with the scene's strategy camera and the locator's logo (its image and animator
+    /// beside it in the view); it opens on Carthage.</summary>
+    static ActionsCarteVirtuelle VirtualMap()
+    {
+        GameScene.Instance.strategyCam = new GameObject("strategyCam").AddComponent<Camera>();
+        VarG.carthage = new GameObject("GetTerritoireCarthage").AddComponent<Territoire>()
+            .initialisation("carthage", 4, null, TerritoireType.carthage, false, false);
+        FCarteVirtuellePrefab view = View(ActionsF.carteVirtuelle).GetComponent<FCarteVirtuellePrefab>();
+        if (view.rawLocator.logo.GetComponent<Image>() == null)
+        {
+            view.rawLocator.logo.AddComponent<Image>();
+            view.rawLocator.logo.AddComponent<Animator>();
+        }
+        ActionsF.carteVirtuelle.secteurAff = null;
+        return Join(ActionsF.carteVirtuelle);
+    }
+
+    [Fact]
+    public void VirtualMapLocatesATowerThenShowsItsSectorAndFollowsIt()
+    {
+        Territoire desert = Sector("desert", 1);
+        Tour tower = Tower(desert, 6);
+        ActionsCarteVirtuelle w = Open(VirtualMap());
+        Assert.Same(VarG.carthage, w.secteurAff);
+
+        w.locstart(CRDManager.c(desert, 1));
+        Assert.True(w.localisation_en_cours);
+        Assert.Equal(desert.getBasicName(), w.graph.rawLocator.nomTarget.text);
+
+        // the game loop runs the map's timers: the search lasts its duration, then the map shows the result
+        for (float t = 0; t < w.dureeLocalisation + 0.1f; t += Engine.StepSeconds)
+        {
+            w.UpdateTimersFast();
+            Engine.Step();
+        }
+        Assert.False(w.localisation_en_cours);
+        Assert.Same(desert, w.secteurAff);
+        Assert.Same(tower.transform, w.camStrategicRTS.FollowTarget);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    /// <summary>An effect prefab of the virtual map (FX/...): its Fx_Vmap script and animator.</summary>
+    static void EffectPrefab(string path, string anim)
+    {
+        GameObject prefab = (GameObject)Resources.Load(path);
+        if (prefab.GetComponent<Fx_Vmap>() == null)
+        {
+            prefab.AddComponent<Animator>();
+            prefab.AddComponent<Fx_Vmap>().animName = anim;
+        }
+    }
+
+    [Fact]
+    public void VirtualMapEffectsArePlacedOnTheirSectorAndReusedOnceEnded()
+    {
+        EffectPrefab("FX/Fx_TowerAttacked_Prefab", "towerAttacked");
+        EffectPrefab("FX/Fx_Attack_Prefab", "attack");
+        Territoire desert = Sector("desert", 1);
+        VirtualMap();
+
+        Fx_Vmap first = Fx_Vmap.create(FxType.towerAttacked, new Vector3(10, 0, 20), desert, 5);
+        Assert.Same(desert.graph.transform, first.transform.parent);
+        // tower effects sit 21 units up
+        Assert.Equal(new Vector3(10, 21, 20), first.transform.localPosition);
+        Assert.True(first.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("towerAttacked"));
+        // while it plays, another effect of its type is a new one
+        Assert.NotSame(first, Fx_Vmap.create(FxType.towerAttacked, Vector3.zero, desert, 5));
+
+        first.EndAnim();
+        Assert.False(first.gameObject.activeSelf);
+        Fx_Vmap again = Fx_Vmap.create(FxType.towerAttacked, new Vector3(-5, 0, 5), desert, 5);
+        Assert.Same(first, again);
+        Assert.True(again.gameObject.activeSelf);
+        Assert.Equal(new Vector3(-5, 21, 5), again.transform.localPosition);
+
+        Fx_Vmap other = Fx_Vmap.create(FxType.attack, new Vector3(1, 0, 1), desert, 5);
+        Assert.NotSame(first, other);
+        Assert.Equal(new Vector3(1, 1, 1), other.transform.localPosition);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+    }
+
+    [Fact]
+    public void AutomaticSuperscanTakesItsUpkeepWhileOnAndSeesCarthageOnlyWithTheVirtualAccess()
+    {
+        EnergieFournisseur pool = PlayerPool(1800);
+        // the superscan's 3D tower in the scene
+        new GameObject("TourSuperscan").AddComponent<TourSuperscan>();
+        ActionsSuperscan w = Join(ActionsF.superscan);
+        w.autoSuperscann = false;
+
+        w.autoSuperscanner(true);
+        Assert.True(w.autoSuperscann);
+        Assert.Equal(1800 - DepensesEnergy.autoSuperscann.maintien, pool.tauxACTUEL);
+        w.autoSuperscanner(false);
+        Assert.False(w.autoSuperscann);
+        Assert.Equal(1800, pool.tauxACTUEL);
+
+        Territoire desert = Sector("desert", 1);
+        VarG.carthage = new GameObject("GetTerritoireCarthage").AddComponent<Territoire>()
+            .initialisation("carthage", 4, null, TerritoireType.carthage, false, false);
+        Assert.True(w.IsTowerDetectable(desert));
+        Assert.False(w.IsTowerDetectable(VarG.carthage));
+        GameScene.gProcedures.virtualAccess.initialiser();
+        Assert.True(w.IsTowerDetectable(VarG.carthage));
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
 }
