@@ -17,6 +17,8 @@ public abstract class GameTest : IDisposable
         Directory.CreateDirectory(Root);
         Environment.SetEnvironmentVariable("UNITY_STUB_ROOT", Root);
         Engine.Reset();
+        // The same draws in every run, whatever order the tests run in.
+        UnityEngine.Random.InitState(1);
         SceneTable.Register();
         Engine.Logged += OnLogged;
     }

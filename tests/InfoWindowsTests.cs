@@ -339,6 +339,8 @@ public class DiaryTests : InfoEarthTest
         voice.audioSource = video.AddComponent<AudioSource>();
         voice.AudioClipList.Add(new AudioClip { name = "franz_day35_EN" });
         Tour.liste.Clear();
+        // The window objects outlive a test: a new game's diary is not decrypted yet.
+        ActionsF.journalDecrypt.decryptEnded = false;
         Create(ActionsF.journalFranz, ActionsF.journalDecrypt, ActionsF.journalVideoFranz);
     }
 

@@ -438,6 +438,8 @@ public class WindowsEnergyTests : WindowTest
         if (view.overvAnm.GetComponent<CurrentActionLink>() == null) view.overvAnm.gameObject.AddComponent<CurrentActionLink>();
         ActionsOvervehicule.razAll();
         ActionsOvervehicule w = Join(ActionsF.overbike);
+        // no rider left from another test's world
+        w.utilisateurListe.Clear();
         VarG.virtliste.Clear();
         VarG.virtliste.Add(rider.nom);
         rider.controleXana = false;
@@ -502,6 +504,8 @@ public class WindowsEnergyTests : WindowTest
     {
         LyokoGuide guide = AtCarthagesInterface();
         ActionsCarthageDataFlux w = Open(ActionsF.carthageDataFlux);
+        // the codes not yet obtained in this game (another test's world may have them)
+        VarG.carthage.materCodesObtenus = false;
 
         // 0.005 each tick of at least 0.05 s: ten seconds or a little more
         RunLoop(5f, w.UpdateTimersFast);

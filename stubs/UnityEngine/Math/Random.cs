@@ -5,6 +5,8 @@ namespace UnityEngine
 	{
 		static System.Random generator = new System.Random();
 
+		public static void InitState(int seed) { generator = new System.Random(seed); }
+
 		// Between 0 and 1, both included.
 		public static float value => (float)(generator.Next(0, 16777217) / 16777216.0);
 
