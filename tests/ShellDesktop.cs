@@ -51,7 +51,8 @@ public abstract class DesktopTest : GameTest
         Game = Live<GameScene>();
         ArrangeScene();
         ArrangePrefabs();
-        // The registries that the game's restart (RAZ.by_restart) empties between two games.
+        // The registries that the game's restart (RAZ.by_restart) empties between two games, and its flag once done.
+        RAZ.restarting = false;
         ActionsF.razTimerReOpen();
         Fenetre.razAll();
         ActionsAnomalie.razAll();
@@ -63,17 +64,18 @@ public abstract class DesktopTest : GameTest
         Exceptions.Clear();
         Engine.Step();
         Engine.Step();
-        // Scene pieces of other parts that the stand-in leaves unfilled (the virtual world's guides and elements, the help overlay).
-        Exceptions.RemoveAll(e => e.Contains("at LyokoGuide.Awake()") || e.Contains("at LyokoElement.Start()") || e.Contains("at ReadmeOverlay.Awake()"));
     }
 
     void ArrangeScene()
     {
         FiltresSystem.instance.gameObject.AddComponent<Canvas>();
+        Need<CanvasGroup>(FiltresSystem.instance._fTransition);
         Named("RTCam_IFSCL", typeof(Camera));
         Named("MainCameraMENU", typeof(Camera));
         Game.mainCamAnimator = Game.mainCam.gameObject.AddComponent<Animator>();
         Game.gameObject.AddComponent<ColorParameters>();
+        // The pause menu's volume line shows its label.
+        Need<Text>(Game.menuPause.audioLayout.buttonLine50);
         Named("fenetresContainer", typeof(RectTransform));
         Named("BackgroundInGame", typeof(Image), typeof(FondInterface)).GetComponent<FondInterface>().barres = new GameObject("barres");
         Named("InterfaceBoutonsHaut", typeof(CanvasGroup), typeof(InterfaceBoutonsHaut));
@@ -118,13 +120,29 @@ public abstract class DesktopTest : GameTest
         Card(Game.cgPrefabLoad);
     }
 
-    /// <summary>A game card shows itself through its own image and animator.</summary>
-    static void Card(CarteGraph card) { Need<Image>(card); Need<Animator>(card); }
+    /// <summary>A game card (and the cards inside it) shows itself through its own image and animator; it links to a guide only while it shows one.</summary>
+    static void Card(CarteGraph card)
+    {
+        foreach (var c in card.GetComponentsInChildren<CarteGraph>(true))
+        {
+            Need<Image>(c);
+            Need<Animator>(c);
+            if (c.GUIDEref != null)
+            {
+                UnityEngine.Object.DestroyImmediate(c.GUIDEref.gameObject);
+                c.GUIDEref = null;
+            }
+        }
+    }
 
     void ArrangePrefabs()
     {
         var fenetre = Prefab<Fenetre>("Autres/Fenetre");
         if (fenetre.GetComponent<AudioSource>() != null) return;
+        // The help overlay's category button: its name and its background button.
+        var readmeButton = ((GameObject)Resources.Load("UI/CategoryReadmeBtn")).transform;
+        new GameObject("label", typeof(Text)).transform.SetParent(readmeButton);
+        new GameObject("bg", typeof(Image), typeof(Button)).transform.SetParent(readmeButton);
         // The window carries its trigger, pointer check and sound on its root, a title text and highlight images.
         fenetre.gameObject.AddComponent<EventTrigger>();
         fenetre.gameObject.AddComponent<OverCheck>();
@@ -133,7 +151,12 @@ public abstract class DesktopTest : GameTest
         foreach (var g in new[] { fenetre.surbrillance, fenetre.surbrillanceInterne, fenetre.barreh, fenetre.barreb, fenetre.cbd, fenetre.cbg, fenetre.chg, fenetre.chd })
             g.AddComponent<Image>();
         // Window contents: components on their own objects, and the rows their lists hold.
-        foreach (var card in Prefab<FCarteScannPrefab>("FContentPrefab/FCarteScannPrefab").GetComponentsInChildren<CarteGraph>(true)) Card(card);
+        foreach (var field in typeof(ActionsF).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Where(f => typeof(ActionsF).IsAssignableFrom(f.FieldType)))
+        {
+            var content = (GameObject)Resources.Load("FContentPrefab/F" + field.FieldType.Name.Substring("Actions".Length) + "Prefab");
+            foreach (var card in content.GetComponentsInChildren<CarteGraph>(true)) Card(card);
+        }
+        foreach (var card in Prefab<CombatScene>("Autres/CombatScenePrefab").GetComponentsInChildren<CarteGraph>(true)) Card(card);
         Need<Image>(Prefab<FClimScPrefab>("FContentPrefab/FClimScPrefab").lumiere);
         var rvlp = Prefab<FRvlpPrefab>("FContentPrefab/FRvlpPrefab");
         foreach (var t in new[] { rvlp.date, rvlp.decomptesec, rvlp.decomptemsec, rvlp.pointsTXT }) Need<Outline>(t);
