@@ -78,7 +78,14 @@ public abstract class DesktopTest : GameTest
         Need<Text>(Game.menuPause.audioLayout.buttonLine50);
         Named("fenetresContainer", typeof(RectTransform));
         Named("BackgroundInGame", typeof(Image), typeof(FondInterface)).GetComponent<FondInterface>().barres = new GameObject("barres");
-        Named("InterfaceBoutonsHaut", typeof(CanvasGroup), typeof(InterfaceBoutonsHaut));
+        var top = Named("InterfaceBoutonsHaut", typeof(CanvasGroup), typeof(InterfaceBoutonsHaut)).GetComponent<InterfaceBoutonsHaut>();
+        foreach (var name in new[] { "menu", "terminal", "shortcut1" })
+        {
+            var button = Named(name, typeof(Button), typeof(UpperButton)).GetComponent<UpperButton>();
+            button.transform.SetParent(top.transform);
+            button.texte = Named("texte", typeof(Text)).GetComponent<Text>();
+            top.buttons.Add(button);
+        }
         Named("EventSystem", typeof(EventSystem));
         Named("ObjectiveLineLoad", typeof(ObjectiveLine));
         Named("lyoko3D", typeof(Lyoko3D));
@@ -88,7 +95,12 @@ public abstract class DesktopTest : GameTest
             RealWorldStage.instance.elevator3D.elevatorHeights.Add(new GameObject("floor" + i).transform);
             RealWorldStage.instance.factoryDoorsList.Add(Filled<FactoryDoorController>());
         }
-        Filled<Barretransfgraph>(null, bar => { foreach (var card in bar.GetComponentsInChildren<CarteGraph>(true)) Card(card); }).gameObject.name = "BarreTransfert";
+        Filled<Barretransfgraph>(null, bar =>
+        {
+            Need<CanvasGroup>(bar);
+            Need<Animator>(bar.cadreTransf);
+            foreach (var card in bar.GetComponentsInChildren<CarteGraph>(true)) { Card(card); Need<CanvasGroup>(card); }
+        }).gameObject.name = "BarreTransfert";
         // 3D pieces that some windows show.
         Named("grillesConnexion3D");
         Named("Camera_GrilleConnexion", typeof(Camera));
