@@ -54,7 +54,8 @@ public class InterfaceTests : DesktopTest
     {
         Boot();
         string legend = MSG.getWName("legend");
-        FKeyCommandes.SetValue(1, legend);
+        // The player's first shortcut, as the preferences hold it.
+        FKeyCommandes.F1command.nom = legend;
         GameScene.interfaceHaute.MajNames();
         Assert.Equal(legend, TopButton("shortcut1").texte.text);
 

@@ -43,6 +43,8 @@ public abstract class DesktopTest : GameTest
     protected void Boot()
     {
         _ = typeof(GameScene).Assembly;
+        // The preferences' folder is fixed when VarG is first used; each test is a new player in its own folder.
+        VarG.xmlPath = VarG.screenshotPath = Application.persistentDataPath;
         Engine.LoadNow("IntroScene");
         Engine.Step();
         // The game scene also holds the first-person stage and the tower interior that the desktop drives.
