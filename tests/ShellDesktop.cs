@@ -68,6 +68,31 @@ public abstract class DesktopTest : GameTest
         Engine.Step();
     }
 
+    /// <summary>
+    /// The sides and their energy, as GameScene.end sets them up (its later steps build the virtual world, which the
+    /// stand-in cannot: end does not run here). A later game only refills them, as end does on a restart.
+    /// </summary>
+    protected static void Sides()
+    {
+        if (Camps.liste.Count == 0)
+        {
+            var colors = GameScene.colorParameters;
+            Camps.xana.init(3000, 0, "xana", colors.towerXana, colors.towerSuperSXana);
+            Camps.lorrizo.init(1800, 1, "lorrizo", colors.towerLorrizo, colors.towerSuperSLorrizo);
+            Camps.neutre.init(9999, 2, "neutre", colors.towerNeutre, colors.towerSuperSNeutre);
+            Camps.franz.init(9999, 3, "franz", colors.towerHopper, colors.towerSuperSHopper);
+        }
+        else
+        {
+            Camps.xana.energyManager.set(3000);
+            Camps.lorrizo.energyManager.set(1800);
+            Camps.neutre.energyManager.set(9999);
+            Camps.franz.energyManager.set(9999);
+        }
+        // Energy logs name the giving side from VarG.campNames, which nothing in the tree fills (reported): the sides in index order.
+        if (VarG.campNames.Count == 0) VarG.campNames.AddRange(new[] { "xana", "lorrizo", "neutre", "franz" });
+    }
+
     void ArrangeScene()
     {
         FiltresSystem.instance.gameObject.AddComponent<Canvas>();
