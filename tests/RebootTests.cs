@@ -9,7 +9,7 @@ public class RebootTests : DesktopTest
     public void ARebootBlacksOutReopensTheWindowsAndCoolsDown()
     {
         Boot();
-        Sides();
+        Started();
         ActionsF.connexionLyoko.etatConnexion = true;
         ActionsF.terminal.Execution();
         Engine.Run(2);

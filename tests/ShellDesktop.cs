@@ -53,8 +53,11 @@ public abstract class DesktopTest : GameTest
         Game = Live<GameScene>();
         ArrangeScene();
         ArrangePrefabs();
-        // The registries that the game's restart (RAZ.by_restart) empties between two games, and its flag once done.
+        // The registries that the game's restart (RAZ.by_restart) empties between two games, its flag once done, and the reboot's pause.
         RAZ.restarting = false;
+        VarG.modePauseRebootRVLP = false;
+        // The restart closes every window, which stops the return to the past's countdown.
+        ActionsF.rvlp.onCloseFinished();
         ActionsF.razTimerReOpen();
         Fenetre.razAll();
         ActionsAnomalie.razAll();
@@ -69,10 +72,10 @@ public abstract class DesktopTest : GameTest
     }
 
     /// <summary>
-    /// The sides and their energy, as GameScene.end sets them up (its later steps build the virtual world, which the
-    /// stand-in cannot: end does not run here). A later game only refills them, as end does on a restart.
+    /// What GameScene.end sets up before it builds the virtual world (which the stand-in cannot, so end does not run here):
+    /// the sides and their energy (a later game only refills them, as end does on a restart), then the cooling turned on.
     /// </summary>
-    protected static void Sides()
+    protected static void Started()
     {
         if (Camps.liste.Count == 0)
         {
@@ -91,6 +94,7 @@ public abstract class DesktopTest : GameTest
         }
         // Energy logs name the giving side from VarG.campNames, which nothing in the tree fills (reported): the sides in index order.
         if (VarG.campNames.Count == 0) VarG.campNames.AddRange(new[] { "xana", "lorrizo", "neutre", "franz" });
+        ActionsF.climSc.activer(false);
     }
 
     void ArrangeScene()
