@@ -35,9 +35,15 @@ public class GameSceneTests : DesktopTest
     }
 
     [Fact]
-    public void EscapeIsIgnoredBeforeTheInterfaceHasLoaded()
+    public void EscapeIsIgnoredBeforeTheInterfaceHasLoadedOrOverADetailScreen()
     {
         Boot();
+        Engine.PressKey("Escape");
+        Engine.Step();
+        Assert.False(VarG.modePause);
+
+        GameScene.initEnd = true;
+        RealWorldStage.instance.realInfoScreen.currentScreen = RealInfoScreenType.tabInfo;
         Engine.PressKey("Escape");
         Engine.Step();
         Assert.False(VarG.modePause);
