@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -215,6 +214,8 @@ public abstract class DesktopTest : GameTest
         {
             web.buttons.Add(Named("button", typeof(Button)).GetComponent<Button>());
             web.textButtons.Add(Named("text", typeof(Text)).GetComponent<Text>());
+            web.buttons[i].transform.SetParent(web.transform);
+            web.textButtons[i].transform.SetParent(web.transform);
         }
         var combat = Prefab<CombatScene>("Autres/CombatScenePrefab");
         Need<Image>(combat.LorrizoPosBig);
