@@ -78,6 +78,7 @@ public partial class VarG : MonoBehaviour
     public static float fermeturedistante = -1;
 
 
+    // noms des camps, dans l'ordre de leurs index (Camps.init, EnergieNeeder.listeTAUX)
     public static List<string> campNames = new();
     public static List<string> perdusliste = new();
     public static List<string> transfertliste = new();

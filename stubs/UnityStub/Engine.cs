@@ -76,6 +76,9 @@ namespace UnityStub
                 old.destroyed = true;
                 return t;
             }
+            // As in Unity, the components a class requires are added first.
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (r.m_Type0 != null && go.GetComponent(r.m_Type0) == null) AddComponent(go, r.m_Type0);
             var comp = (Component)Activator.CreateInstance(type, true);
             comp.owner = go;
             go.components.Add(comp);
@@ -437,6 +440,8 @@ namespace UnityStub
                 return copy;
             }
             var type = v.GetType();
+            // Listeners added at run time are not part of the original: the copy gets an event of its own.
+            if (v is UnityEngine.Events.UnityEventBase) return Activator.CreateInstance(type);
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
                 var list = (IList)Activator.CreateInstance(type);
@@ -672,6 +677,7 @@ namespace UnityStub
             Frame = 0; Time.time = 0f; Time.unscaledTime = 0f; Time.deltaTime = 0f; Time.unscaledDeltaTime = 0f; Time.timeScale = 1f;
             QuitRequested = false; LevelLoadTime = 0f;
             PlayerPrefs.Forget();
+            Resources.Forget();
         }
     }
 }
