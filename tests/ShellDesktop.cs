@@ -10,8 +10,19 @@ using UnityStub;
 /// and its first frames create every window (ActionsF.createAll) and launch the interface.
 /// What the scene file and the prefabs hold and the stand-in cannot know is arranged here, and only that.
 /// </summary>
-public abstract class DesktopTest : GameTest
+public abstract class DesktopTest : GameTest, IDisposable
 {
+    /// <summary>The game is left as a new start finds it: no pause, no reboot or return to the past under way, not loaded.</summary>
+    void IDisposable.Dispose()
+    {
+        VarG.modePause = false;
+        VarG.modePauseRebootRVLP = false;
+        GameScene.initEnd = false;
+        GameScene.gameOverCalled = false;
+        ActionsF.rvlp.onCloseFinished();
+        Dispose();
+    }
+
     /// <summary>A scene object made of the given components, named as the game looks it up.</summary>
     protected static GameObject Named(string name, params Type[] components) { return new GameObject(name, components); }
 
@@ -57,6 +68,8 @@ public abstract class DesktopTest : GameTest
         VarG.modePauseRebootRVLP = false;
         // The restart closes every window, which stops the return to the past's countdown.
         ActionsF.rvlp.onCloseFinished();
+        // The menu that started the game was not on its inventory page (a pause re-opens that page).
+        MenuBase.currentMenuMode = MenuBaseModes.main;
         ActionsF.razTimerReOpen();
         Fenetre.razAll();
         ActionsAnomalie.razAll();
@@ -91,8 +104,6 @@ public abstract class DesktopTest : GameTest
             Camps.neutre.energyManager.set(9999);
             Camps.franz.energyManager.set(9999);
         }
-        // Energy logs name the giving side from VarG.campNames, which nothing in the tree fills (reported): the sides in index order.
-        if (VarG.campNames.Count == 0) VarG.campNames.AddRange(new[] { "xana", "lorrizo", "neutre", "franz" });
         ActionsF.climSc.activer(false);
     }
 
@@ -177,21 +188,24 @@ public abstract class DesktopTest : GameTest
         }
     }
 
+    /// <summary>Prefabs are loaded once a run and may already hold what another test gave them: each piece is added once.</summary>
     void ArrangePrefabs()
     {
+        // The window carries its trigger, pointer check and sound on its root, a title text and highlight images.
         var fenetre = Prefab<Fenetre>("Autres/Fenetre");
-        if (fenetre.GetComponent<AudioSource>() != null) return;
+        Need<EventTrigger>(fenetre);
+        Need<OverCheck>(fenetre);
+        Need<AudioSource>(fenetre);
+        Need<Text>(fenetre.txtf);
+        foreach (var g in new[] { fenetre.surbrillance, fenetre.surbrillanceInterne, fenetre.barreh, fenetre.barreb, fenetre.cbd, fenetre.cbg, fenetre.chg, fenetre.chd })
+            Need<Image>(g);
         // The help overlay's category button: its name and its background button.
         var readmeButton = ((GameObject)Resources.Load("UI/CategoryReadmeBtn")).transform;
-        new GameObject("label", typeof(Text)).transform.SetParent(readmeButton);
-        new GameObject("bg", typeof(Image), typeof(Button)).transform.SetParent(readmeButton);
-        // The window carries its trigger, pointer check and sound on its root, a title text and highlight images.
-        fenetre.gameObject.AddComponent<EventTrigger>();
-        fenetre.gameObject.AddComponent<OverCheck>();
-        fenetre.gameObject.AddComponent<AudioSource>();
-        fenetre.txtf.AddComponent<Text>();
-        foreach (var g in new[] { fenetre.surbrillance, fenetre.surbrillanceInterne, fenetre.barreh, fenetre.barreb, fenetre.cbd, fenetre.cbg, fenetre.chg, fenetre.chd })
-            g.AddComponent<Image>();
+        if (readmeButton.GetComponentInChildren<Text>(true) == null)
+        {
+            new GameObject("label", typeof(Text)).transform.SetParent(readmeButton);
+            new GameObject("bg", typeof(Image), typeof(Button)).transform.SetParent(readmeButton);
+        }
         // Window contents: components on their own objects, and the rows their lists hold.
         foreach (var field in typeof(ActionsF).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Where(f => typeof(ActionsF).IsAssignableFrom(f.FieldType)))
         {
@@ -203,14 +217,14 @@ public abstract class DesktopTest : GameTest
         var rvlp = Prefab<FRvlpPrefab>("FContentPrefab/FRvlpPrefab");
         foreach (var t in new[] { rvlp.date, rvlp.decomptesec, rvlp.decomptemsec, rvlp.pointsTXT }) Need<Outline>(t);
         var horloge = Prefab<FHorlogePrefab>("FContentPrefab/FHorlogePrefab");
-        for (int i = 0; i < 9; i++)
+        for (int i = horloge.clockPortraits.Count; i < 9; i++)
         {
             horloge.clockPortraits.Add(Filled<ClockPortrait>(horloge.transform));
             horloge.dangerBlock.Add(Filled<ClockDanger>(horloge.transform));
             horloge.programWait.Add(Filled<ClockWaitProgram>(horloge.transform));
         }
         var web = Prefab<FConnexionWebPrefab>("FContentPrefab/FConnexionWebPrefab");
-        for (int i = 0; i < 4; i++)
+        for (int i = web.buttons.Count; i < 4; i++)
         {
             web.buttons.Add(Named("button", typeof(Button)).GetComponent<Button>());
             web.textButtons.Add(Named("text", typeof(Text)).GetComponent<Text>());
