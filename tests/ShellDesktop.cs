@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -11,8 +10,19 @@ using UnityStub;
 /// and its first frames create every window (ActionsF.createAll) and launch the interface.
 /// What the scene file and the prefabs hold and the stand-in cannot know is arranged here, and only that.
 /// </summary>
-public abstract class DesktopTest : GameTest
+public abstract class DesktopTest : GameTest, IDisposable
 {
+    /// <summary>The game is left as a new start finds it: no pause, no reboot or return to the past under way, not loaded.</summary>
+    void IDisposable.Dispose()
+    {
+        VarG.modePause = false;
+        VarG.modePauseRebootRVLP = false;
+        GameScene.initEnd = false;
+        GameScene.gameOverCalled = false;
+        ActionsF.rvlp.onCloseFinished();
+        Dispose();
+    }
+
     /// <summary>A scene object made of the given components, named as the game looks it up.</summary>
     protected static GameObject Named(string name, params Type[] components) { return new GameObject(name, components); }
 
@@ -43,6 +53,8 @@ public abstract class DesktopTest : GameTest
     protected void Boot()
     {
         _ = typeof(GameScene).Assembly;
+        // The preferences' folder is fixed when VarG is first used; each test is a new player in its own folder.
+        VarG.xmlPath = VarG.screenshotPath = Application.persistentDataPath;
         Engine.LoadNow("IntroScene");
         Engine.Step();
         // The game scene also holds the first-person stage and the tower interior that the desktop drives.
@@ -51,7 +63,13 @@ public abstract class DesktopTest : GameTest
         Game = Live<GameScene>();
         ArrangeScene();
         ArrangePrefabs();
-        // The registries that the game's restart (RAZ.by_restart) empties between two games.
+        // The registries that the game's restart (RAZ.by_restart) empties between two games, its flag once done, and the reboot's pause.
+        RAZ.restarting = false;
+        VarG.modePauseRebootRVLP = false;
+        // The restart closes every window, which stops the return to the past's countdown.
+        ActionsF.rvlp.onCloseFinished();
+        // The menu that started the game was not on its inventory page (a pause re-opens that page).
+        MenuBase.currentMenuMode = MenuBaseModes.main;
         ActionsF.razTimerReOpen();
         Fenetre.razAll();
         ActionsAnomalie.razAll();
@@ -63,20 +81,52 @@ public abstract class DesktopTest : GameTest
         Exceptions.Clear();
         Engine.Step();
         Engine.Step();
-        // Scene pieces of other parts that the stand-in leaves unfilled (the virtual world's guides and elements, the help overlay).
-        Exceptions.RemoveAll(e => e.Contains("at LyokoGuide.Awake()") || e.Contains("at LyokoElement.Start()") || e.Contains("at ReadmeOverlay.Awake()"));
+    }
+
+    /// <summary>
+    /// What GameScene.end sets up before it builds the virtual world (which the stand-in cannot, so end does not run here):
+    /// the sides and their energy (a later game only refills them, as end does on a restart), then the cooling turned on.
+    /// </summary>
+    protected static void Started()
+    {
+        if (Camps.liste.Count == 0)
+        {
+            var colors = GameScene.colorParameters;
+            Camps.xana.init(3000, 0, "xana", colors.towerXana, colors.towerSuperSXana);
+            Camps.lorrizo.init(1800, 1, "lorrizo", colors.towerLorrizo, colors.towerSuperSLorrizo);
+            Camps.neutre.init(9999, 2, "neutre", colors.towerNeutre, colors.towerSuperSNeutre);
+            Camps.franz.init(9999, 3, "franz", colors.towerHopper, colors.towerSuperSHopper);
+        }
+        else
+        {
+            Camps.xana.energyManager.set(3000);
+            Camps.lorrizo.energyManager.set(1800);
+            Camps.neutre.energyManager.set(9999);
+            Camps.franz.energyManager.set(9999);
+        }
+        ActionsF.climSc.activer(false);
     }
 
     void ArrangeScene()
     {
         FiltresSystem.instance.gameObject.AddComponent<Canvas>();
+        Need<CanvasGroup>(FiltresSystem.instance._fTransition);
         Named("RTCam_IFSCL", typeof(Camera));
         Named("MainCameraMENU", typeof(Camera));
         Game.mainCamAnimator = Game.mainCam.gameObject.AddComponent<Animator>();
         Game.gameObject.AddComponent<ColorParameters>();
+        // The pause menu's volume line shows its label.
+        Need<Text>(Game.menuPause.audioLayout.buttonLine50);
         Named("fenetresContainer", typeof(RectTransform));
         Named("BackgroundInGame", typeof(Image), typeof(FondInterface)).GetComponent<FondInterface>().barres = new GameObject("barres");
-        Named("InterfaceBoutonsHaut", typeof(CanvasGroup), typeof(InterfaceBoutonsHaut));
+        var top = Named("InterfaceBoutonsHaut", typeof(CanvasGroup), typeof(InterfaceBoutonsHaut)).GetComponent<InterfaceBoutonsHaut>();
+        foreach (var name in new[] { "menu", "terminal", "shortcut1" })
+        {
+            var button = Named(name, typeof(Button), typeof(UpperButton)).GetComponent<UpperButton>();
+            button.transform.SetParent(top.transform);
+            button.texte = Named("texte", typeof(Text)).GetComponent<Text>();
+            top.buttons.Add(button);
+        }
         Named("EventSystem", typeof(EventSystem));
         Named("ObjectiveLineLoad", typeof(ObjectiveLine));
         Named("lyoko3D", typeof(Lyoko3D));
@@ -86,7 +136,12 @@ public abstract class DesktopTest : GameTest
             RealWorldStage.instance.elevator3D.elevatorHeights.Add(new GameObject("floor" + i).transform);
             RealWorldStage.instance.factoryDoorsList.Add(Filled<FactoryDoorController>());
         }
-        Filled<Barretransfgraph>(null, bar => { foreach (var card in bar.GetComponentsInChildren<CarteGraph>(true)) Card(card); }).gameObject.name = "BarreTransfert";
+        Filled<Barretransfgraph>(null, bar =>
+        {
+            Need<CanvasGroup>(bar);
+            Need<Animator>(bar.cadreTransf);
+            foreach (var card in bar.GetComponentsInChildren<CarteGraph>(true)) { Card(card); Need<CanvasGroup>(card); }
+        }).gameObject.name = "BarreTransfert";
         // 3D pieces that some windows show.
         Named("grillesConnexion3D");
         Named("Camera_GrilleConnexion", typeof(Camera));
@@ -118,37 +173,63 @@ public abstract class DesktopTest : GameTest
         Card(Game.cgPrefabLoad);
     }
 
-    /// <summary>A game card shows itself through its own image and animator.</summary>
-    static void Card(CarteGraph card) { Need<Image>(card); Need<Animator>(card); }
+    /// <summary>A game card (and the cards inside it) shows itself through its own image and animator; it links to a guide only while it shows one.</summary>
+    static void Card(CarteGraph card)
+    {
+        foreach (var c in card.GetComponentsInChildren<CarteGraph>(true))
+        {
+            Need<Image>(c);
+            Need<Animator>(c);
+            if (c.GUIDEref != null)
+            {
+                UnityEngine.Object.DestroyImmediate(c.GUIDEref.gameObject);
+                c.GUIDEref = null;
+            }
+        }
+    }
 
+    /// <summary>Prefabs are loaded once a run and may already hold what another test gave them: each piece is added once.</summary>
     void ArrangePrefabs()
     {
-        var fenetre = Prefab<Fenetre>("Autres/Fenetre");
-        if (fenetre.GetComponent<AudioSource>() != null) return;
         // The window carries its trigger, pointer check and sound on its root, a title text and highlight images.
-        fenetre.gameObject.AddComponent<EventTrigger>();
-        fenetre.gameObject.AddComponent<OverCheck>();
-        fenetre.gameObject.AddComponent<AudioSource>();
-        fenetre.txtf.AddComponent<Text>();
+        var fenetre = Prefab<Fenetre>("Autres/Fenetre");
+        Need<EventTrigger>(fenetre);
+        Need<OverCheck>(fenetre);
+        Need<AudioSource>(fenetre);
+        Need<Text>(fenetre.txtf);
         foreach (var g in new[] { fenetre.surbrillance, fenetre.surbrillanceInterne, fenetre.barreh, fenetre.barreb, fenetre.cbd, fenetre.cbg, fenetre.chg, fenetre.chd })
-            g.AddComponent<Image>();
+            Need<Image>(g);
+        // The help overlay's category button: its name and its background button.
+        var readmeButton = ((GameObject)Resources.Load("UI/CategoryReadmeBtn")).transform;
+        if (readmeButton.GetComponentInChildren<Text>(true) == null)
+        {
+            new GameObject("label", typeof(Text)).transform.SetParent(readmeButton);
+            new GameObject("bg", typeof(Image), typeof(Button)).transform.SetParent(readmeButton);
+        }
         // Window contents: components on their own objects, and the rows their lists hold.
-        foreach (var card in Prefab<FCarteScannPrefab>("FContentPrefab/FCarteScannPrefab").GetComponentsInChildren<CarteGraph>(true)) Card(card);
+        foreach (var field in typeof(ActionsF).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Where(f => typeof(ActionsF).IsAssignableFrom(f.FieldType)))
+        {
+            var content = (GameObject)Resources.Load("FContentPrefab/F" + field.FieldType.Name.Substring("Actions".Length) + "Prefab");
+            foreach (var card in content.GetComponentsInChildren<CarteGraph>(true)) Card(card);
+        }
+        foreach (var card in Prefab<CombatScene>("Autres/CombatScenePrefab").GetComponentsInChildren<CarteGraph>(true)) Card(card);
         Need<Image>(Prefab<FClimScPrefab>("FContentPrefab/FClimScPrefab").lumiere);
         var rvlp = Prefab<FRvlpPrefab>("FContentPrefab/FRvlpPrefab");
         foreach (var t in new[] { rvlp.date, rvlp.decomptesec, rvlp.decomptemsec, rvlp.pointsTXT }) Need<Outline>(t);
         var horloge = Prefab<FHorlogePrefab>("FContentPrefab/FHorlogePrefab");
-        for (int i = 0; i < 9; i++)
+        for (int i = horloge.clockPortraits.Count; i < 9; i++)
         {
             horloge.clockPortraits.Add(Filled<ClockPortrait>(horloge.transform));
             horloge.dangerBlock.Add(Filled<ClockDanger>(horloge.transform));
             horloge.programWait.Add(Filled<ClockWaitProgram>(horloge.transform));
         }
         var web = Prefab<FConnexionWebPrefab>("FContentPrefab/FConnexionWebPrefab");
-        for (int i = 0; i < 4; i++)
+        for (int i = web.buttons.Count; i < 4; i++)
         {
             web.buttons.Add(Named("button", typeof(Button)).GetComponent<Button>());
             web.textButtons.Add(Named("text", typeof(Text)).GetComponent<Text>());
+            web.buttons[i].transform.SetParent(web.transform);
+            web.textButtons[i].transform.SetParent(web.transform);
         }
         var combat = Prefab<CombatScene>("Autres/CombatScenePrefab");
         Need<Image>(combat.LorrizoPosBig);
