@@ -15,12 +15,30 @@ public abstract class DesktopTest : GameTest, IDisposable
     /// <summary>The game is left as a new start finds it: no pause, no reboot or return to the past under way, not loaded.</summary>
     void IDisposable.Dispose()
     {
+        NewStart();
         VarG.modePause = false;
-        VarG.modePauseRebootRVLP = false;
         GameScene.initEnd = false;
         GameScene.gameOverCalled = false;
-        ActionsF.rvlp.onCloseFinished();
         Dispose();
+    }
+
+    /// <summary>
+    /// What the game's restart (RAZ.by_restart) leaves for a new game: its flag down, no reboot under way, every window
+    /// closed (which stops the return to the past's countdown) and the registries of windows emptied.
+    /// </summary>
+    static void NewStart()
+    {
+        RAZ.restarting = false;
+        VarG.modePauseRebootRVLP = false;
+        ActionsF.rvlp.onCloseFinished();
+        ActionsF.razTimerReOpen();
+        Fenetre.razAll();
+        ActionsAnomalie.razAll();
+        ActionsOvervehicule.razAll();
+        ActionsPictureViewer.razAll();
+        ActionsCombat.razAll();
+        ActionsCarteScann.razListe();
+        FCarteScannPrefab.razListe();
     }
 
     /// <summary>A scene object made of the given components, named as the game looks it up.</summary>
@@ -63,21 +81,9 @@ public abstract class DesktopTest : GameTest, IDisposable
         Game = Live<GameScene>();
         ArrangeScene();
         ArrangePrefabs();
-        // The registries that the game's restart (RAZ.by_restart) empties between two games, its flag once done, and the reboot's pause.
-        RAZ.restarting = false;
-        VarG.modePauseRebootRVLP = false;
-        // The restart closes every window, which stops the return to the past's countdown.
-        ActionsF.rvlp.onCloseFinished();
+        NewStart();
         // The menu that started the game was not on its inventory page (a pause re-opens that page).
         MenuBase.currentMenuMode = MenuBaseModes.main;
-        ActionsF.razTimerReOpen();
-        Fenetre.razAll();
-        ActionsAnomalie.razAll();
-        ActionsOvervehicule.razAll();
-        ActionsPictureViewer.razAll();
-        ActionsCombat.razAll();
-        ActionsCarteScann.razListe();
-        FCarteScannPrefab.razListe();
         Exceptions.Clear();
         Engine.Step();
         Engine.Step();

@@ -32,11 +32,16 @@ public class TerminalTests : DesktopTest
     public void ATypedWindowNameValidatedWithEnterOpensThatWindow()
     {
         var terminal = OpenTerminal();
+        // In French the name has an accent and spaces: the player may type it in capitals, accented or not.
+        string language = VarG.langage;
+        VarG.langage = "fr";
         string name = MSG.getWName("legend");
+        Assert.Contains("é", name);
         Type(" " + name.ToUpper() + " ");
+        VarG.langage = language;
         Assert.Equal(2u, ActionsF.legend.etat);
         Assert.Equal(string.Empty, terminal.graph.commandes.text);
-        string typed = name.ToLower().Replace(" ", string.Empty);
+        string typed = name.ToLower().Replace(" ", string.Empty).Replace("é", "e");
         Assert.Equal(typed, terminal.graph.dernierecmd.text);
         Assert.Equal(typed, terminal.dernieresCommandes[terminal.dernieresCommandes.Count - 1]);
         Assert.Same(terminal, GameScene.focusOn);
