@@ -10,7 +10,7 @@ public static class SceneTable
         Engine.RegisterScene("LauncherScene", "LauncherScene");
         Engine.RegisterScene("IntroScene", "IntroScene", "FiltresSystem", "BanqueSonore");
         Engine.RegisterScene("MenuScene", "MenuBase", "Newsfeed", "BanqueSonore");
-        Engine.RegisterScene("GameScene", "GameScene", "VarG", "RealWorldStage", "BanqueSonore", "AstarPath");
+        Engine.RegisterScene("GameScene", "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", "DbgOverlay");
         Engine.RegisterScene("Results", "Results", "BanqueSonore");
