@@ -59,53 +59,21 @@ namespace Pathfinding {
 		}
 
 		// Set-ups that FleePath calls before it places #aim.
-		protected void __BB_OBFUSCATOR_8 (Vector3 start, int length, OnPathDelegate callback) {
-			this.callback = callback;
-			searchLength = length;
-			originalStartPoint = startPoint = aim = start;
-		}
+		protected void __BB_OBFUSCATOR_8 (Vector3 start, int length, OnPathDelegate callback) { Setup(start, length, callback); }
 
-		protected void __BB_OBFUSCATOR_58 (Vector3 start, int length, OnPathDelegate callback) {
-			this.callback = callback;
-			searchLength = length;
-			originalStartPoint = startPoint = aim = start;
-		}
+		protected void __BB_OBFUSCATOR_58 (Vector3 start, int length, OnPathDelegate callback) { Setup(start, length, callback); }
 
-		protected void __BB_OBFUSCATOR_59 (Vector3 start, int length, OnPathDelegate callback) {
-			this.callback = callback;
-			searchLength = length;
-			originalStartPoint = startPoint = aim = start;
-		}
+		protected void __BB_OBFUSCATOR_59 (Vector3 start, int length, OnPathDelegate callback) { Setup(start, length, callback); }
 
-		protected void __BB_OBFUSCATOR_70 (Vector3 start, int length, OnPathDelegate callback) {
-			this.callback = callback;
-			searchLength = length;
-			originalStartPoint = startPoint = aim = start;
-		}
+		protected void __BB_OBFUSCATOR_70 (Vector3 start, int length, OnPathDelegate callback) { Setup(start, length, callback); }
 
-		protected void __BB_OBFUSCATOR_73 (Vector3 start, int length, OnPathDelegate callback) {
-			this.callback = callback;
-			searchLength = length;
-			originalStartPoint = startPoint = aim = start;
-		}
+		protected void __BB_OBFUSCATOR_73 (Vector3 start, int length, OnPathDelegate callback) { Setup(start, length, callback); }
 
-		protected void __BB_OBFUSCATOR_103 (Vector3 start, int length, OnPathDelegate callback) {
-			this.callback = callback;
-			searchLength = length;
-			originalStartPoint = startPoint = aim = start;
-		}
+		protected void __BB_OBFUSCATOR_103 (Vector3 start, int length, OnPathDelegate callback) { Setup(start, length, callback); }
 
-		protected void __BB_OBFUSCATOR_111 (Vector3 start, int length, OnPathDelegate callback) {
-			this.callback = callback;
-			searchLength = length;
-			originalStartPoint = startPoint = aim = start;
-		}
+		protected void __BB_OBFUSCATOR_111 (Vector3 start, int length, OnPathDelegate callback) { Setup(start, length, callback); }
 
-		protected void __BB_OBFUSCATOR_112 (Vector3 start, int length, OnPathDelegate callback) {
-			this.callback = callback;
-			searchLength = length;
-			originalStartPoint = startPoint = aim = start;
-		}
+		protected void __BB_OBFUSCATOR_112 (Vector3 start, int length, OnPathDelegate callback) { Setup(start, length, callback); }
 
 		internal override void Calculate () {
 			vectorPath = new List<Vector3> { startPoint, aim };
