@@ -616,76 +616,26 @@ public class H_math : MonoBehaviour
 	// Called by the H_camera pieces: the same clamp as Limit and the same degree-wrapping flow as AngularFlow_GRAD.
 	public static void LimitRange(ref float Value, float min, float max)
 	{
-		if (Value < min)
-		{
-			Value = min;
-		}
-		else if (Value > max)
-		{
-			Value = max;
-		}
+		Limit(ref Value, min, max);
 	}
 
 	public static void __BB_OBFUSCATOR_7(ref float Value, float min, float max)
 	{
-		if (Value < min)
-		{
-			Value = min;
-		}
-		else if (Value > max)
-		{
-			Value = max;
-		}
+		Limit(ref Value, min, max);
 	}
 
 	public static void Flow_Angle(ref float who, float to, int mul, int div)
 	{
-		while (to < 360f)
-		{
-			to += 360f;
-		}
-		while (who > 360f)
-		{
-			who -= 360f;
-		}
-		while (to - who > 180f)
-		{
-			who += 360f;
-		}
-		Flow(ref who, to, mul, div);
+		AngularFlow_GRAD(ref who, to, mul, div);
 	}
 
 	public static void FlowCorrectAngleDifference(ref float who, float to, int mul, int div)
 	{
-		while (to < 360f)
-		{
-			to += 360f;
-		}
-		while (who > 360f)
-		{
-			who -= 360f;
-		}
-		while (to - who > 180f)
-		{
-			who += 360f;
-		}
-		Flow(ref who, to, mul, div);
+		AngularFlow_GRAD(ref who, to, mul, div);
 	}
 
 	public static void __BB_OBFUSCATOR_9(ref float who, float to, int mul, int div)
 	{
-		while (to < 360f)
-		{
-			to += 360f;
-		}
-		while (who > 360f)
-		{
-			who -= 360f;
-		}
-		while (to - who > 180f)
-		{
-			who += 360f;
-		}
-		Flow(ref who, to, mul, div);
+		AngularFlow_GRAD(ref who, to, mul, div);
 	}
 }
