@@ -269,42 +269,34 @@ public class Annexe : MonoBehaviour
     }
     public void carteOrigins_Dream(ActionsF AF, Transform GameParent)
     {
-        af = AF;
-        originalGameParent = GameParent;
+        setOrigins(AF, GameParent);
     }
     public void carteOrigins_Maze(ActionsF AF, Transform GameParent)
     {
-        af = AF;
-        originalGameParent = GameParent;
+        setOrigins(AF, GameParent);
     }
     public void carteOrigins_Maze2(ActionsF AF, Transform GameParent)
     {
-        af = AF;
-        originalGameParent = GameParent;
+        setOrigins(AF, GameParent);
     }
     public void carteOrigins_ToriCom(ActionsF AF, Transform GameParent)
     {
-        af = AF;
-        originalGameParent = GameParent;
+        setOrigins(AF, GameParent);
     }
     public void carteOrigins_Sheriff(ActionsF AF, Transform GameParent)
     {
-        af = AF;
-        originalGameParent = GameParent;
+        setOrigins(AF, GameParent);
     }
     public void carteOrigins_Mim(ActionsF AF, Transform GameParent)
     {
-        af = AF;
-        originalGameParent = GameParent;
+        setOrigins(AF, GameParent);
     }
     public void carteOrigins_Nekomata(ActionsF AF, Transform GameParent)
     {
-        af = AF;
-        originalGameParent = GameParent;
+        setOrigins(AF, GameParent);
     }
     public void carteOrigins_Alt(ActionsF AF, Transform GameParent)
     {
-        af = AF;
-        originalGameParent = GameParent;
+        setOrigins(AF, GameParent);
     }
 }
