@@ -1,5 +1,8 @@
 // The host: does Unity's part and no more. It registers the scene table, loads the launcher's scene, runs frames
 // at a fixed step and reads commands from standard input, one a line:
+//   click NAME              a pointer click on the active object of that name (or path parent/child)
+//   hover NAME              the pointer moves onto that object
+//   type NAME text ...      types the text into that object's InputField
 //   Type.Method arg ...     calls a public method on the live object of that type (or a static one)
 //   wait S                  runs S seconds of game time
 //   key K                   presses key K for one frame
@@ -19,12 +22,7 @@ public static class Program
     {
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        game = Assembly.Load("Game");
-        SceneTable.Register();
-
-        Console.WriteLine("host: starting scene " + SceneTable.First);
-        Engine.LoadNow(SceneTable.First);
-        Engine.Step();
+        Start();
 
         string line;
         while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
@@ -39,7 +37,18 @@ public static class Program
         return 0;
     }
 
-    static void Command(string line)
+    /// <summary>Registers the scene table and loads the launcher's scene, as the player starts.</summary>
+    public static void Start()
+    {
+        game = Assembly.Load("Game");
+        SceneTable.Register();
+        Console.WriteLine("host: starting scene " + SceneTable.First);
+        Engine.LoadNow(SceneTable.First);
+        Engine.Step();
+    }
+
+    /// <summary>Runs one command line; what it prints goes to the console.</summary>
+    public static void Command(string line)
     {
         var words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         switch (words[0])
@@ -48,6 +57,9 @@ public static class Program
             case "wait": Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture)); return;
             case "key": Engine.PressKey(words[1]); Engine.Step(); return;
             case "print": Console.WriteLine(words[1] + " = " + Show(Resolve(words[1]))); return;
+            case "click": PointerInput.Click(PointerInput.Find(words[1])); Engine.Step(); return;
+            case "hover": PointerInput.Hover(PointerInput.Find(words[1])); Engine.Step(); return;
+            case "type": PointerInput.Type(PointerInput.Find(words[1]), string.Join(" ", words.Skip(2))); Engine.Step(); return;
         }
         int dot = words[0].LastIndexOf('.');
         if (dot < 0) throw new ArgumentException("unknown command");
@@ -77,7 +89,7 @@ public static class Program
             ?? throw new ArgumentException("unknown type " + name);
     }
 
-    static object Resolve(string path)
+    public static object Resolve(string path)
     {
         var parts = path.Split('.');
         var type = FindType(parts[0]);

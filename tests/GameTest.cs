@@ -30,6 +30,12 @@ public abstract class GameTest : IDisposable
 
     protected static T Live<T>() where T : UnityEngine.Object { return (T)Engine.FindLive(typeof(T)); }
 
+    /// <summary>The program's start, as the host does it: the scene table registered, the launcher's scene loaded.</summary>
+    protected static void StartProgram() { Program.Start(); }
+
+    /// <summary>Host commands, one a line, as a player gives them (click, hover, type, key, wait, Type.Method ...).</summary>
+    protected static void Host(params string[] lines) { foreach (var line in lines) Program.Command(line); }
+
     public void Dispose()
     {
         Engine.Logged -= OnLogged;

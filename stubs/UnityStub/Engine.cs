@@ -440,8 +440,15 @@ namespace UnityStub
                 return copy;
             }
             var type = v.GetType();
-            // Listeners added at run time are not part of the original: the copy gets an event of its own.
-            if (v is UnityEngine.Events.UnityEventBase) return Activator.CreateInstance(type);
+            // Listeners added at run time are not part of the original: the copy gets an event of its own, with the file's calls pointed at the copy.
+            if (v is UnityEngine.Events.UnityEventBase ev)
+            {
+                var fresh = (UnityEngine.Events.UnityEventBase)Activator.CreateInstance(type);
+                foreach (var call in ev.persistent) fresh.AddPersistentCall((Object)Remap(call.Key, map), call.Value);
+                return fresh;
+            }
+            if (v is UnityEngine.EventSystems.EventTrigger.Entry entry)
+                return new UnityEngine.EventSystems.EventTrigger.Entry { eventID = entry.eventID, callback = (UnityEngine.EventSystems.EventTrigger.TriggerEvent)Remap(entry.callback, map) };
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
                 var list = (IList)Activator.CreateInstance(type);
@@ -452,18 +459,38 @@ namespace UnityStub
         }
 
         // ---------- scenes ----------
-        class SceneEntry { public string Name; public string[] Roots; }
+        class SceneEntry { public string Name; public string[] Roots; public Action Content; }
         class LoadedScene { public int Handle; public string Name; public int BuildIndex; }
         static readonly List<SceneEntry> sceneTable = new List<SceneEntry>();
         static readonly List<LoadedScene> loadedScenes = new List<LoadedScene>();
         static int nextSceneHandle = 1, activeScene, creatingScene;
         const int KeptScene = -1;
 
+        static readonly Dictionary<string, Action<GameObject>> prefabTable = new Dictionary<string, Action<GameObject>>();
+
         /// <summary>Registers a scene by name with the type names of its root MonoBehaviours.</summary>
         public static void RegisterScene(string name, params string[] rootTypes)
         {
-            sceneTable.RemoveAll(s => s.Name == name);
-            sceneTable.Add(new SceneEntry { Name = name, Roots = rootTypes });
+            RegisterScene(name, null, rootTypes);
+        }
+
+        /// <summary>Registers a scene with what its file holds beyond the references: run when it loads, after its roots and references, before Awake.</summary>
+        public static void RegisterScene(string name, Action content, params string[] rootTypes)
+        {
+            int index = sceneTable.FindIndex(s => s.Name == name);
+            var entry = new SceneEntry { Name = name, Roots = rootTypes, Content = content };
+            if (index < 0) sceneTable.Add(entry); else sceneTable[index] = entry;
+        }
+
+        /// <summary>Registers what a prefab file holds beyond its script's references, by the path that Resources.Load is given.</summary>
+        public static void RegisterPrefab(string path, Action<GameObject> content) { prefabTable[path] = content; }
+        internal static void PrefabContent(string path, GameObject prefab)
+        {
+            Action<GameObject> content;
+            if (!prefabTable.TryGetValue(path, out content)) return;
+            loading++;
+            try { content(prefab); }
+            finally { loading--; }
         }
         internal static string SceneName(int handle)
         {
@@ -537,10 +564,11 @@ namespace UnityStub
                     created.Add(AddComponent(go, t.Type));
                 }
                 foreach (var c in created) Fill(c, c.transform, created, 0);
+                entry.Content?.Invoke();
             }
             finally { loading--; }
-            foreach (var c in created)
-                foreach (var g in Subtree(c.gameObject, false).ToList())
+            foreach (var r in SceneRoots(loaded.Handle))
+                foreach (var g in Subtree(r, false).ToList())
                     foreach (var comp in g.components.ToList()) Activate(comp);
             creatingScene = 0;
             LevelLoadTime = Time.time;
@@ -678,6 +706,7 @@ namespace UnityStub
             QuitRequested = false; LevelLoadTime = 0f;
             PlayerPrefs.Forget();
             Resources.Forget();
+            PointerInput.Forget();
         }
     }
 }

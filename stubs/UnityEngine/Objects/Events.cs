@@ -1,6 +1,9 @@
 // Stand-in for UnityEngine.Events: UnityAction delegates and UnityEvent lists of listeners, invoked in order; a listener that throws is reported and the others still run.
+// The calls that a scene or prefab file holds (persistent calls: an object and a method name, set by the host's scene table) run first,
+// and a copy made by Instantiate keeps them, pointed at the copy's objects.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine.Events
 {
@@ -10,6 +13,34 @@ namespace UnityEngine.Events
 
     public abstract class UnityEventBase
     {
+        internal readonly List<KeyValuePair<Object, string>> persistent = new List<KeyValuePair<Object, string>>();
+
+        /// <summary>A call that the scene file holds: the public method of that name on the target, given the event's argument if it takes one.</summary>
+        public void AddPersistentCall(Object target, string method)
+        {
+            persistent.Add(new KeyValuePair<Object, string>(target, method));
+        }
+
+        protected void InvokePersistent(object arg)
+        {
+            foreach (var call in persistent.ToArray())
+            {
+                if (call.Key == null) continue;
+                MethodInfo m = null;
+                foreach (var candidate in call.Key.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance))
+                    if (candidate.Name == call.Value && candidate.GetParameters().Length <= 1 && (m == null || candidate.GetParameters().Length == 0)) m = candidate;
+                if (m == null) { UnityStub.Engine.Report(new MissingMethodException(call.Key.GetType().Name, call.Value)); continue; }
+                try
+                {
+                    m.Invoke(call.Key, m.GetParameters().Length == 0 ? null : new[] { arg });
+                }
+                catch (Exception e)
+                {
+                    UnityStub.Engine.Report(e);
+                }
+            }
+        }
+
         /// <summary>Calls each listener in the order they were added; a copy of the list is walked, so listeners may add or remove.</summary>
         protected static void InvokeAll<TListener>(List<TListener> listeners, Action<TListener> call)
         {
@@ -49,6 +80,7 @@ namespace UnityEngine.Events
 
         public void Invoke()
         {
+            InvokePersistent(null);
             InvokeAll(listeners, l => l());
         }
     }
@@ -75,6 +107,7 @@ namespace UnityEngine.Events
 
         public void Invoke(T0 arg0)
         {
+            InvokePersistent(arg0);
             InvokeAll(listeners, l => l(arg0));
         }
     }

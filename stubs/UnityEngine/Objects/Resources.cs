@@ -5,6 +5,7 @@
 //   "FContentPrefab/FTelephonePrefab" carries FTelephonePrefab, "Autres/LyokoGuidePrefab" carries LyokoGuide), because every caller
 //   instantiates the prefab and reads that component; a name that no class bears gives an empty prefab. A prefab is in no scene
 //   and its scripts never run; Instantiate makes the live copy.
+// - What the prefab file holds beyond those references comes from the host's scene table (Engine.RegisterPrefab), by path.
 // - The same path and type give the same object each time. LoadAll finds nothing.
 using System;
 using System.Collections.Generic;
@@ -42,7 +43,7 @@ namespace UnityEngine
             string name = path.Substring(path.LastIndexOf('/') + 1);
             if (systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(GameObject))
             {
-                asset = Prefab(name);
+                asset = Prefab(path, name);
             }
             else if (systemTypeInstance.IsAbstract || typeof(Component).IsAssignableFrom(systemTypeInstance))
             {
@@ -67,7 +68,7 @@ namespace UnityEngine
             return new Object[0];
         }
 
-        private static GameObject Prefab(string name)
+        private static GameObject Prefab(string path, string name)
         {
             GameObject prefab = new GameObject(name);
             Engine.RemoveRoot(prefab);
@@ -78,6 +79,8 @@ namespace UnityEngine
             {
                 Engine.Fill(Engine.AddComponent(prefab, script), prefab.transform, new List<Component>(), 0);
             }
+            // What the prefab file holds beyond its script's references, from the host's scene table.
+            Engine.PrefabContent(path, prefab);
             prefab.active = true;
             return prefab;
         }
