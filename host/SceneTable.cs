@@ -16,8 +16,8 @@ public static partial class SceneTable
     {
         Engine.RegisterScene("LauncherScene", () => LauncherScene(), "LauncherScene");
         Engine.RegisterScene("IntroScene", () => IntroScene(), "IntroScene", "FiltresSystem", "BanqueSonore");
-        Engine.RegisterScene("MenuScene", () => MenuScene(), "MenuBase", "Newsfeed", "BanqueSonore");
-        Engine.RegisterScene("GameScene", () => GameScene(), "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
+        Engine.RegisterScene("MenuScene", () => { MenuScene(); NewsfeedScene(); }, "MenuBase", "Newsfeed", "BanqueSonore");
+        Engine.RegisterScene("GameScene", () => { GameScene(); GameWorld(); PauseMenu(); }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", () => ReadmeScene(), "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", () => DbgScene(), "DbgOverlay");
         Engine.RegisterScene("Results", () => Results(), "Results", "BanqueSonore");
@@ -30,7 +30,10 @@ public static partial class SceneTable
     static partial void LauncherScene();
     static partial void IntroScene();
     static partial void MenuScene();
+    static partial void NewsfeedScene();
     static partial void GameScene();
+    static partial void GameWorld();
+    static partial void PauseMenu();
     static partial void ReadmeScene();
     static partial void DbgScene();
     static partial void Results();
