@@ -27,7 +27,7 @@ public class MenuButton : MonoBehaviour {
 		if (blAction == BtnLineAction.Click) {
 			level.Increase();}
 		if(doSetText){
-		if (blAction == BtnLineAction.Enter || blAction == BtnLineAction.Click || blAction == BtnLineAction.Exit) {
+		if (blAction == BtnLineAction.Init || blAction == BtnLineAction.Enter || blAction == BtnLineAction.Click || blAction == BtnLineAction.Exit) {
 			setText(blAction,level.nom, level.toLevelValue(feminine), true, hasDescr, "", level);}
 		}
 	}
