@@ -3,6 +3,7 @@
 //   click NAME              a pointer click on the active object of that name (or path parent/child)
 //   hover NAME              the pointer moves onto that object
 //   type NAME text ...      types the text into that object's InputField
+//   drag NAME value         drags that object's Slider to the value
 //   Type.Method arg ...     calls a public method on the live object of that type (or a static one)
 //   wait S                  runs S seconds of game time
 //   key K                   presses key K for one frame
@@ -59,6 +60,7 @@ public static class Program
             case "print": Console.WriteLine(words[1] + " = " + Show(Resolve(words[1]))); return;
             case "click": PointerInput.Click(PointerInput.Find(words[1])); Engine.Step(); return;
             case "hover": PointerInput.Hover(PointerInput.Find(words[1])); Engine.Step(); return;
+            case "drag": PointerInput.Drag(PointerInput.Find(words[1]), float.Parse(words[2], CultureInfo.InvariantCulture)); Engine.Step(); return;
             case "type": PointerInput.Type(PointerInput.Find(words[1]), string.Join(" ", words.Skip(2))); Engine.Step(); return;
         }
         int dot = words[0].LastIndexOf('.');

@@ -1,4 +1,4 @@
-// The stand-in's event system for the host's `click`, `hover` and `type` commands: what Unity's EventSystem delivers
+// The stand-in's event system for the host's `click`, `hover`, `drag` and `type` commands: what Unity's EventSystem delivers
 // when the pointer moves over an object and clicks it, or when text is typed into a focused InputField.
 using System;
 using System.Linq;
@@ -52,6 +52,15 @@ namespace UnityStub
                 else if (c is InputField f) f.ActivateInputField();
             }
             Trigger(go, EventTriggerType.PointerClick, data);
+        }
+
+        /// <summary>The pointer drags the object's Slider to that value (a slider that is not interactable does not move).</summary>
+        public static void Drag(GameObject go, float value)
+        {
+            var slider = go.GetComponent<Slider>();
+            if (slider == null || !slider.isActiveAndEnabled) throw new ArgumentException(go.name + " holds no active Slider");
+            Hover(go);
+            if (slider.interactable) slider.value = value;
         }
 
         /// <summary>Text typed into the object's InputField, which has the focus.</summary>
