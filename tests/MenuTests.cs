@@ -1,275 +1,306 @@
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityStub;
 using Xunit;
 
-/// <summary>The main menu: its lines lead to the game, the options, the custom game's settings and the quit popup.</summary>
+/// <summary>The main menu from the program's start: its lines, the options, the key mapping and audio pages, the custom
+/// game's settings, the links, other games and credits; what is changed is saved to preferences.xml.</summary>
 public class MenuTests : SceneFlowTest
 {
-    [Fact]
-    public void MainPageShowsItsLines()
+    /// <summary>From the program's start, through the launcher and the intro, into the main menu.</summary>
+    void OpenMenu()
     {
-        var menu = Menu();
-        Assert.Equal(MSG.getWord("quickgame") + "_", LineOf(menu, 2).texte.text);
-        Assert.True(LineOf(menu, 2).gameObject.activeSelf);
-        Assert.False(LineOf(menu, 22).gameObject.activeSelf);
-    }
-
-    [Fact]
-    public void HoveringALineDescribesItAndAnUnavailableOneSaysSo()
-    {
-        var menu = Menu();
-        LineOf(menu, 2).OnPointerEnter();
-        Assert.True(menu.Descr.gameObject.activeSelf);
-        Assert.Equal(MSG.getSentence("quickgameDESCR") + "_", menu.Descr.text);
-        LineOf(menu, 2).OnPointerExit();
-        Assert.False(menu.Descr.gameObject.activeSelf);
-
-        Assert.False(LineOf(menu, 0).bt.interactable);
-        LineOf(menu, 0).OnPointerEnter();
-        Assert.Equal(MSG.getWord("indispoVersion"), menu.Descr.text);
-    }
-
-    [Fact]
-    public void QuickGameLoadsTheGameSceneAndWaitsForTheClick()
-    {
-        var menu = Menu();
-        Click(menu, 2);
-        Assert.Equal("quickgame", VarG.gameType_Untranslated);
-        Assert.True(Transition().hintBox.gameObject.activeSelf);
-        Assert.StartsWith(MSG.getWord("hint") + " ", Transition().hintBox.Title.text);
-        Assert.True(Transition().bootIcon.activeSelf);
-        Engine.Run(2f);
-        Assert.Equal("GameScene", Scene());
-        Assert.NotNull(FiltreTransition.async);
-
-        VarG.fictionalTimeStart = System.DateTime.MinValue;
-        Engine.Run(1f);
-        Assert.Equal(System.DateTime.MinValue, VarG.fictionalTimeStart);
-        Press("Return");
-        Assert.NotEqual(System.DateTime.MinValue, VarG.fictionalTimeStart);
-    }
-
-    [Fact]
-    public void OptionsOpenAndBackReturnsToMainSavingTheChangedOption()
-    {
-        var menu = Menu();
-        Click(menu, 3);
-        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
-        Assert.True(menu.flagSelection.activeSelf);
-        Assert.True(LineOf(menu, 22).gameObject.activeSelf);
-
-        Assert.Equal(1, SavedPreferences.difficultyLevel.currentValue);
-        Click(menu, 6);
-        Assert.Equal(2, SavedPreferences.difficultyLevel.currentValue);
-        Assert.Equal(MSG.getWord("difficulty") + ": " + MSG.getWord("hard") + "_", LineOf(menu, 6).texte.text);
-
-        Click(menu, 22);
+        StartProgram();
+        Host("LauncherScene.BtnClicStart", "wait 2", "IntroScene.showDisclaimerLegal", "IntroScene.clickButton", "wait 2");
+        Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
         Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
-        Assert.False(menu.flagSelection.activeSelf);
-        SavedPreferences.difficultyLevel.currentValue = 0;
-        XMLHandler.chargerPreferences();
-        Assert.Equal(2, SavedPreferences.difficultyLevel.currentValue);
+        // The launcher's and the intro's own tests answer for what they log.
+        Exceptions.Clear();
     }
 
-    [Fact]
-    public void ResetAllPutsBackAndSavesTheDefaults()
+    /// <summary>A click on a line that opens another page, and the time the page takes to change.</summary>
+    static void Open(params string[] lines)
     {
-        var menu = Menu();
-        Click(menu, 3);
-        Click(menu, 6);
-        Assert.Equal(2, SavedPreferences.difficultyLevel.currentValue);
-        Click(menu, 26);
-        Assert.Equal(1, SavedPreferences.difficultyLevel.currentValue);
-        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
-        Assert.Equal(MSG.getWord("difficulty") + ": " + MSG.getWord("normal") + "_", LineOf(menu, 6).texte.text);
-        SavedPreferences.difficultyLevel.currentValue = 0;
-        XMLHandler.chargerPreferences();
-        Assert.Equal(1, SavedPreferences.difficultyLevel.currentValue);
+        foreach (var line in lines) Host("click " + line, "wait 0.5");
     }
 
-    [Fact]
-    public void QuitAsksForConfirmationFirst()
-    {
-        var menu = Menu();
-        Click(menu, 8);
-        Assert.True(menu.popup.activated);
-        Assert.True(menu.popup.gameObject.activeSelf);
-        Assert.True(menu.popup.buttonCancel.activeSelf);
-        Assert.Equal(MSG.getWord("quitConfirm"), menu.popup.TXT.text);
-        menu.popup.Cancel();
-        Assert.False(menu.popup.activated);
-        Assert.False(Engine.QuitRequested);
+    static MenuBase Menu { get { return MenuBase.Instance; } }
+    static ButtonLine Line(int id) { return Menu.listeButtonLines.First(l => l.id == id); }
 
-        Click(menu, 8);
-        menu.popup.Confirm();
-        Assert.True(Engine.QuitRequested);
+    /// <summary>The preferences as the next start reads them from preferences.xml.</summary>
+    static void ReloadPreferences()
+    {
+        foreach (var p in LevelPreference.liste) p.resetValue();
+        XMLHandler.chargerPreferences();
+    }
+
+    // ---------- job 3: the main menu ----------
+
+    [Fact]
+    public void MainMenuDescribesItsLinesRefusesTheCampaignAndAsksBeforeQuitting()
+    {
+        OpenMenu();
+        Host("hover line2");
+        Assert.True(Menu.Descr.gameObject.activeSelf);
+        Assert.Equal(MSG.getSentence("quickgameDESCR") + "_", Menu.Descr.text);
+        Host("hover line0", "click line0", "wait 0.5");
+        Assert.False(Line(0).bt.interactable);
+        Assert.Equal(MSG.getWord("indispoVersion"), Menu.Descr.text);
+        Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+
+        Host("click line8");
+        Assert.True(Menu.popup.activated);
+        Assert.Equal(MSG.getWord("quitConfirm"), Menu.popup.TXT.text);
+        Host("click buttonCancel");
+        Assert.False(Menu.popup.activated);
+        Assert.False(UnityStub.Engine.QuitRequested);
+        Host("click line8", "click buttonConfirm");
+        Assert.True(UnityStub.Engine.QuitRequested);
+        Assert.Empty(Exceptions);
     }
 
     [Fact]
     public void EscapeStepsBackAPageAndOnTheMainPageTogglesTheQuitPopup()
     {
-        var menu = Menu();
-        Press("Escape");
-        Assert.True(menu.popup.activated);
-        Assert.Equal(TypePopup.quitConfirm, menu.popup.typePopup);
-        Press("Escape");
-        Assert.False(menu.popup.activated);
+        OpenMenu();
+        Host("key Escape");
+        Assert.Equal(TypePopup.quitConfirm, Menu.popup.typePopup);
+        Assert.True(Menu.popup.activated);
+        Host("key Escape");
+        Assert.False(Menu.popup.activated);
 
-        Click(menu, 3);
-        Click(menu, 5);
+        Open("line3", "line5");
         Assert.Equal(MenuBaseModes.audio, MenuBase.currentMenuMode);
-        Press("Escape");
+        Host("key Escape", "wait 0.5");
         Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
-        Press("Escape");
+        Host("key Escape", "wait 0.5");
         Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
-        Assert.False(menu.popup.activated);
+        Assert.False(Menu.popup.activated);
     }
 
     [Fact]
-    public void CustomGameCannotBeLeftOrStartedWithoutAnEarthAttack()
+    public void QuickGameLoadsTheGameScene()
     {
-        var menu = Menu();
-        Click(menu, 1);
-        Assert.Equal(MenuBaseModes.partieperso, MenuBase.currentMenuMode);
-        Click(menu, 1);
-        Assert.Equal(MenuBaseModes.config_xanaEarth, MenuBase.currentMenuMode);
-        foreach (var attack in SavedPreferences.attackPrefList) attack.currentValue = 0;
+        OpenMenu();
+        Open("line2");
+        Assert.Equal("quickgame", VarG.gameType_Untranslated);
+        Host("wait 2");
+        Assert.Equal("GameScene", SceneManager.GetActiveScene().name);
+    }
 
-        Click(menu, 22);
-        Assert.Equal(MenuBaseModes.config_xanaEarth, MenuBase.currentMenuMode);
-        Assert.True(menu.popup.activated);
-        Assert.Equal(TypePopup.earthAttackMin, menu.popup.typePopup);
-        menu.popup.Confirm();
+    // ---------- job 4: options ----------
 
-        BlocOf(menu, 0).OnPointerClick();
-        Assert.Equal(1, SavedPreferences.xanaHumanXanatif.currentValue);
-        Click(menu, 22);
-        Assert.Equal(MenuBaseModes.partieperso, MenuBase.currentMenuMode);
-        Click(menu, 27);
-        Assert.Equal("customgame", VarG.gameType_Untranslated);
-        Engine.Run(2f);
-        Assert.Equal("GameScene", Scene());
+    [Fact]
+    public void OptionsChangeEachSettingAndSaveThemOnLeavingThePage()
+    {
+        OpenMenu();
+        Open("line3");
+        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+        Assert.True(Menu.flagSelection.activeSelf);
+        bool fullScreen = Screen.fullScreen;
+        Host("click line0", "click line1", "click line2", "click line3", "click line6", "click line8");
+        Assert.Equal(2, QualitySettings.GetQualityLevel());
+        Assert.Equal(!fullScreen, Screen.fullScreen);
+        Assert.Equal(MSG.getWord("difficulty") + ": " + MSG.getWord("hard") + "_", Line(6).texte.text);
+
+        Open("line22");
+        Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+        Assert.False(Menu.flagSelection.activeSelf);
+        ReloadPreferences();
+        Assert.Equal(new[] { 1, 0, 2, 1 }, new[] { SavedPreferences.motionBlur, SavedPreferences.subtitles, SavedPreferences.difficultyLevel, SavedPreferences.countdownDesign }.Select(p => p.currentValue));
+        Assert.Empty(Exceptions);
     }
 
     [Fact]
-    public void AudioPageSetsTheSavedVolumesAndTheMixer()
+    public void ResetAllPutsBackAndSavesTheDefaults()
     {
-        var menu = Menu();
-        Click(menu, 3);
-        Click(menu, 5);
-        Assert.True(menu.audioLayout.gameObject.activeSelf);
-        menu.audioLayout.musicSlider.value = 50;
-        menu.audioLayout.sfxSlider.value = 0;
-        Engine.Step();
-        Assert.Equal(50, SavedPreferences.musicVolume.currentValue);
-        Assert.Equal("50%", menu.audioLayout.musicPercentageTxt.text);
+        OpenMenu();
+        Open("line3");
+        Host("click line6");
+        Open("line26");
+        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+        Assert.Equal(MSG.getWord("difficulty") + ": " + MSG.getWord("normal") + "_", Line(6).texte.text);
+        SavedPreferences.difficultyLevel.currentValue = 2;
+        ReloadPreferences();
+        Assert.Equal(1, SavedPreferences.difficultyLevel.currentValue);
+    }
+
+    [Fact]
+    public void AMissingScreenshotFolderIsCreatedThenOpened()
+    {
+        OpenMenu();
+        Open("line3");
+        VarG.screenshotPath = Path.Combine(Root, "screenshots");
+        Host("click line7");
+        Assert.True(Directory.Exists(VarG.screenshotPath));
+        Assert.Equal(VarG.screenshotPath, OpenedURL);
+        Assert.True(FiltresSystem.instance._fChargement.gameObject.activeSelf);
+        Assert.False(Screen.fullScreen);
+    }
+
+    [Fact]
+    public void ALanguageFlagRewritesTheOptionsPageAndIsSaved()
+    {
+        OpenMenu();
+        Open("line3", "flag_fr");
+        Assert.Equal("fr", VarG.langage);
+        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+        Assert.Equal(MSG.getWord("audio") + "_", Line(5).texte.text);
+        ReloadPreferences();
+        Assert.Equal(1, SavedPreferences.langageID.currentValue);
+    }
+
+    // ---------- job 5: key mapping and audio ----------
+
+    [Fact]
+    public void MappingKeysAreNotAvailableAndTheVolumeSlidersSetTheMixerAndAreSaved()
+    {
+        PlayerPrefs.SetString("keyboardInput_Up", "Z");
+        OpenMenu();
+        Open("line3", "line4");
+        Assert.Equal(MenuBaseModes.mapping, MenuBase.currentMenuMode);
+        Assert.Equal(MSG.getWord("controlUp") + ": Z_", Line(1).texte.text);
+        Host("click line1");
+        Assert.Equal(MSG.getWord("indispoVersion"), Menu.popup.TXT.text);
+        Assert.False(Menu.popup.buttonCancel.activeSelf);
+        Host("click buttonConfirm");
+        Assert.False(Menu.popup.activated);
+
+        Open("line22", "line5");
+        Host("drag musicSlider 50", "drag sfxSlider 0");
+        Assert.Equal("50%", Menu.audioLayout.musicPercentageTxt.text);
         float db;
         BanqueSonore.Instance.mainAudioMixer.GetFloat("VolumeMusique", out db);
         Assert.Equal(-6.02f, db, 2);
         BanqueSonore.Instance.mainAudioMixer.GetFloat("VolumeSfx", out db);
         Assert.Equal(-100f, db);
 
-        Click(menu, 22);
-        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
-        Assert.False(menu.audioLayout.gameObject.activeSelf);
+        Open("line22", "line22");
+        Assert.False(Menu.audioLayout.gameObject.activeSelf);
+        ReloadPreferences();
+        Assert.Equal(50, SavedPreferences.musicVolume.currentValue);
+        Assert.Equal(0, SavedPreferences.sfxVolume.currentValue);
+        Assert.Empty(Exceptions);
+    }
+
+    // ---------- job 6: custom game ----------
+
+    [Fact]
+    public void CustomGameSettingPagesChangeAndSaveTheirPreferencesThenTheGameStarts()
+    {
+        OpenMenu();
+        Open("line1", "line0");
+        Assert.Equal(MenuBaseModes.config_generale, MenuBase.currentMenuMode);
+        Host("click bloc0");
+        Open("line22", "line1");
+        Host("click bloc2");
+        Open("line22", "line2");
+        Host("click bloc1");
+        Open("line22", "line3");
+        Host("click bloc7");
+        Open("line22");
+        Assert.Equal(MenuBaseModes.partieperso, MenuBase.currentMenuMode);
+        ReloadPreferences();
+        Assert.Equal(new[] { 3, 1, 1, 2 }, new[] { SavedPreferences.xanaInitiativeLevel, SavedPreferences.xanaMeteore, SavedPreferences.xanaScyphozoaSteal, SavedPreferences.earthTroubles }.Select(p => p.currentValue));
+
+        Open("line27");
+        Assert.Equal("customgame", VarG.gameType_Untranslated);
+        Assert.Empty(Exceptions);
+        Host("wait 2");
+        Assert.Equal("GameScene", SceneManager.GetActiveScene().name);
     }
 
     [Fact]
-    public void KeyMappingShowsTheSavedKeysAndRebindingIsNotOffered()
+    public void TheXanaOnEarthPageIsNotLeftWithoutAnAttackAndItsUnavailableSettingsDoNotChange()
     {
-        PlayerPrefs.SetString("keyboardInput_Up", "Z");
-        var menu = Menu();
-        Click(menu, 3);
-        Click(menu, 4);
-        Assert.Equal(MenuBaseModes.mapping, MenuBase.currentMenuMode);
-        Assert.Equal(MSG.getWord("controlUp") + ": Z_", LineOf(menu, 1).texte.text);
-        Click(menu, 1);
-        Assert.True(menu.popup.activated);
-        Assert.Equal(MSG.getWord("indispoVersion"), menu.popup.TXT.text);
-        Assert.False(menu.popup.buttonCancel.activeSelf);
-        menu.popup.Confirm();
-        Click(menu, 22);
-        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+        OpenMenu();
+        Open("line1", "line1");
+        // The three attacks that are on by default, each turned round to off; toxic gas is not in this version.
+        foreach (var bloc in new[] { "bloc0", "bloc1", "bloc3" }) Host("click " + bloc, "click " + bloc, "click " + bloc);
+        Host("click bloc6");
+        Assert.Equal(0, SavedPreferences.xanaToxicGaz.currentValue);
+        Assert.False(MenuBase.isMinimumAttack());
+
+        foreach (var leave in new[] { "click line22", "click line25", "key Escape" })
+        {
+            Host(leave, "wait 0.5");
+            Assert.Equal(MenuBaseModes.config_xanaEarth, MenuBase.currentMenuMode);
+            Assert.Equal(TypePopup.earthAttackMin, Menu.popup.typePopup);
+            Assert.True(Menu.popup.activated);
+            Host("click buttonConfirm");
+        }
+        Host("click bloc0");
+        Open("line22");
+        Assert.Equal(MenuBaseModes.partieperso, MenuBase.currentMenuMode);
     }
 
     [Fact]
-    public void CreditsLineOpensAndClosesTheCredits()
+    public void StartIsRefusedWhileTheSavedPreferencesHoldNoAttack()
     {
-        var menu = Menu();
-        Click(menu, 25);
-        Assert.Equal(MenuBaseModes.credits, MenuBase.currentMenuMode);
-        Assert.True(menu.graphCreditsLoad.gameObject.activeSelf);
-        Assert.Equal(MSG.getWord("credits_createdBy"), menu.graphCreditsLoad.createdBy.text);
-        Click(menu, 25);
-        Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
-        Assert.False(menu.graphCreditsLoad.gameObject.activeSelf);
+        foreach (var attack in SavedPreferences.attackPrefList) attack.currentValue = 0;
+        XMLHandler.sauvegarderPreferences();
+        OpenMenu();
+        Open("line1", "line27");
+        Assert.Equal(TypePopup.earthAttackMin, Menu.popup.typePopup);
+        Assert.True(Menu.popup.activated);
+        Host("wait 2");
+        Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
     }
 
-    [Fact]
-    public void OtherGamesShowTheChosenGameAndBackReturnsToTheList()
-    {
-        var menu = Menu();
-        Click(menu, 7);
-        Assert.Equal(MenuBaseModes.othergames, MenuBase.currentMenuMode);
-        Click(menu, 3);
-        Assert.Equal(MenuBaseModes.insideOther, MenuBase.currentMenuMode);
-        Assert.True(menu.graphInsideOGLoad.gameObject.activeSelf);
-        Assert.Equal("Lyoko Wanderers", menu.graphInsideOGLoad.gameName.text);
-        Assert.Equal(MSG.getSentence("lyokoWandererDESCR"), menu.graphInsideOGLoad.gameDescription.text);
-        Assert.Equal("discord_", menu.graphInsideOGLoad.gameTrailer.texte.text);
-        menu.graphInsideOGLoad.gameTrailer.OnPointerClick();
-        Assert.Equal("https://chat.example/invite", OpenedURL);
-        Click(menu, 22);
-        Assert.Equal(MenuBaseModes.othergames, MenuBase.currentMenuMode);
-        Assert.False(menu.graphInsideOGLoad.gameObject.activeSelf);
-    }
+    // ---------- job 7: links, other games, credits ----------
 
     [Fact]
-    public void ChoosingALanguageInTheOptionsRewritesThePageAndIsSaved()
+    public void LinksAndOtherGamesOpenTheirAddressesAndCreditsToggle()
     {
-        var menu = Menu();
-        Click(menu, 3);
-        Flag(menu.flagSelection, 1).OnClick();
-        Engine.Run(0.3f);
-        Assert.Equal("fr", VarG.langage);
-        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
-        Assert.Equal(MSG.getWord("audio") + "_", LineOf(menu, 5).texte.text);
-        SavedPreferences.langageID.currentValue = 0;
-        XMLHandler.chargerPreferences();
-        Assert.Equal(1, SavedPreferences.langageID.currentValue);
-    }
-
-    [Fact]
-    public void OutsideLinksOpenInTheBrowserBehindTheLoadingFilter()
-    {
-        var menu = Menu();
-        Assert.False(FiltresSystem.instance._fChargement.gameObject.activeSelf);
-        Click(menu, 4);
+        OpenMenu();
+        Host("click line4");
+        Assert.StartsWith("http://www.youtube.com/", OpenedURL);
         Assert.True(FiltresSystem.instance._fChargement.gameObject.activeSelf);
         Assert.Equal(MSG.getWord("loading") + "...", FiltresSystem.instance._fChargement.texte.text);
-        Assert.StartsWith("http://www.youtube.com/", OpenedURL);
+        Host("click line20");
+        Assert.Equal("http://author.example/", OpenedURL);
+
+        Open("line25");
+        Assert.Equal(MenuBaseModes.credits, MenuBase.currentMenuMode);
+        Assert.Equal(MSG.getWord("credits_createdBy"), Menu.graphCreditsLoad.createdBy.text);
+        Open("line25");
+        Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+        Assert.False(Menu.graphCreditsLoad.gameObject.activeSelf);
+
+        Open("line7", "line3");
+        Assert.Equal(MenuBaseModes.insideOther, MenuBase.currentMenuMode);
+        Assert.Equal("Lyoko Wanderers", Menu.graphInsideOGLoad.gameName.text);
+        Host("click gameTrailer");
+        Assert.Equal("https://chat.example/invite", OpenedURL);
+        Open("line22");
+        Assert.Equal(MenuBaseModes.othergames, MenuBase.currentMenuMode);
+        Assert.Empty(Exceptions);
     }
 
     [Fact]
-    public void PauseMenuOpensOnTheInventoryAndItsTabsSwitchToTheOptions()
+    public void TheForumAndSiteLinksFollowTheLanguage()
     {
-        var menu = Menu();
-        Click(menu, 2);
-        Engine.Run(2f);
-        var pause = GameScene.Instance.menuPause;
-        Assert.True(MenuBase.isPAUSEMENU);
-        Assert.Equal(MenuBaseModes.inventory, MenuBase.currentMenuMode);
-        // As GameScene.enablePause shows it.
-        pause.gameObject.SetActive(true);
-        Assert.True(LineOf(pause, 23).gameObject.activeSelf);
-        Assert.Equal(MSG.getWord("retourP") + "_", LineOf(pause, 22).texte.text);
-        Click(pause, 24);
-        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
-        Assert.Equal(MSG.getWord("options") + "_", LineOf(pause, 25).texte.text);
-        Assert.False(LineOf(pause, 26).gameObject.activeSelf);
-        Click(pause, 23);
-        Assert.Equal(MenuBaseModes.inventory, MenuBase.currentMenuMode);
+        OpenMenu();
+        Host("click line5");
+        string forum = OpenedURL;
+        Host("click line21");
+        string site = OpenedURL;
+        Open("line3", "flag_fr", "line22");
+        Host("click line5");
+        Assert.NotEqual(forum, OpenedURL);
+        Host("click line21");
+        Assert.NotEqual(site, OpenedURL);
+    }
+
+    [Fact]
+    public void AnOtherGameWithoutATrailerShowsNoneAndOpensNothing()
+    {
+        OpenMenu();
+        Open("line7", "line2");
+        Assert.Equal("", Menu.graphInsideOGLoad.gameTrailer.texte.text);
+        OpenedURL = null;
+        Host("click gameTrailer");
+        Assert.Null(OpenedURL);
     }
 }

@@ -43,7 +43,7 @@ public abstract class SceneFlowTest : GameTest, IDisposable
     protected string OpenedURL;
     void OnOpenURL(string kind, string text) { if (kind == "OpenURL") OpenedURL = text; }
 
-    /// <summary>As a scene file would: the filters' canvas and fading group; each menu's faded layout, its text lines, setting blocs and 0-100 volume sliders.</summary>
+    /// <summary>As a scene file would: the filters' canvas and fading group.</summary>
     void Arrange(Scene scene, LoadSceneMode mode)
     {
         if (scene.name == "IntroScene")
@@ -52,45 +52,6 @@ public abstract class SceneFlowTest : GameTest, IDisposable
             filters.gameObject.AddComponent<Canvas>();
             filters._fTransition.canvasGroup = filters._fTransition.gameObject.AddComponent<CanvasGroup>();
         }
-        if (scene.name == "MenuScene") ArrangeMenu(Live<MenuBase>());
-        if (scene.name == "GameScene")
-        {
-            // The game scene's object carries the graphics settings that the pause menu's options apply.
-            GameScene.Instance.gameObject.AddComponent<OptimizationManager>();
-            ArrangeMenu(GameScene.Instance.menuPause);
-        }
-    }
-
-    static readonly int[] LineIds = Enumerable.Range(0, 14).Concat(Enumerable.Range(20, 8)).ToArray();
-
-    static void ArrangeMenu(MenuBase menu)
-    {
-        // MenuBase.Awake took the layout's CanvasGroup, which the scene's layout carries.
-        typeof(MenuBase).GetField("layoutCanvasGroup", BindingFlags.NonPublic | BindingFlags.Instance)
-            .SetValue(menu, menu.layout.AddComponent<CanvasGroup>());
-        Line(menu.audioLayout.buttonLine50.gameObject);
-        foreach (var slider in new[] { menu.audioLayout.musicSlider, menu.audioLayout.sfxSlider, menu.audioLayout.voiceSlider }) slider.maxValue = 100;
-        // The custom game's settings are blocs, each with its picture, level, button and text (the prefab's), on an image.
-        for (int i = 0; i < 14; i++)
-        {
-            var bloc = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ButtonBloc"), menu.layout.transform)).GetComponent<ButtonBloc>();
-            bloc.name = "bloc";
-            bloc.gameObject.AddComponent<Image>();
-            menu.listeButtonBlocs.Add(bloc);
-        }
-        foreach (int id in LineIds)
-        {
-            var go = new GameObject("line" + id);
-            go.transform.SetParent(menu.layout.transform, false);
-            menu.listeButtonLines.Add(Line(go));
-        }
-    }
-
-    static ButtonLine Line(GameObject go)
-    {
-        go.AddComponent<Text>();
-        go.AddComponent<Button>();
-        return go.GetComponent<ButtonLine>() ?? go.AddComponent<ButtonLine>();
     }
 
     protected IntroScene Intro()
@@ -109,39 +70,7 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         return flag;
     }
 
-    /// <summary>Through the intro to the main menu, as a later launch does.</summary>
-    protected MenuBase Menu()
-    {
-        SavedPreferences.firstlaunchFinished.currentValue = 1;
-        XMLHandler.sauvegarderPreferences();
-        var intro = Intro();
-        intro.clickScreen();
-        intro.clickButton();
-        Engine.Run(1.5f);
-        Assert.Equal("MenuScene", Scene());
-        return Live<MenuBase>();
-    }
-
-    protected static ButtonLine LineOf(MenuBase menu, int id) { return menu.listeButtonLines.First(l => l.id == id); }
-
-    /// <summary>A click on a menu line, and the time the page takes to change.</summary>
-    protected static void Click(MenuBase menu, int id)
-    {
-        LineOf(menu, id).OnPointerClick();
-        Engine.Run(0.3f);
-    }
-
-    protected static ButtonBloc BlocOf(MenuBase menu, int id) { return menu.listeButtonBlocs.First(b => b.id == id); }
-
-    protected static void Press(string key)
-    {
-        Engine.PressKey(key);
-        Engine.Run(0.3f);
-    }
-
     protected static string Scene() { return SceneManager.GetActiveScene().name; }
-
-    protected static FiltreTransition Transition() { return FiltresSystem.instance._fTransition; }
 }
 
 /// <summary>The intro: the language on the first launch, the disclaimer, then the transition into the menu.</summary>
