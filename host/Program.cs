@@ -1,6 +1,7 @@
 // The host: does Unity's part and no more. It registers the scene table, loads the launcher's scene, runs frames
 // at a fixed step and reads commands from standard input, one a line:
-//   click NAME              a pointer click on the active object of that name (or path parent/child)
+//   click NAME              a pointer click on the active object of that name (or path parent/child), or on the
+//                           button or toggle whose label shows that text (buttons that a script builds)
 //   hover NAME              the pointer moves onto that object
 //   type NAME text ...      types the text into that object's InputField
 //   Type.Method arg ...     calls a public method on the live object of that type (or a static one)
@@ -57,8 +58,8 @@ public static class Program
             case "wait": Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture)); return;
             case "key": Engine.PressKey(words[1]); Engine.Step(); return;
             case "print": Console.WriteLine(words[1] + " = " + Show(Resolve(words[1]))); return;
-            case "click": PointerInput.Click(PointerInput.Find(words[1])); Engine.Step(); return;
-            case "hover": PointerInput.Hover(PointerInput.Find(words[1])); Engine.Step(); return;
+            case "click": PointerInput.Click(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;
+            case "hover": PointerInput.Hover(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;
             case "type": PointerInput.Type(PointerInput.Find(words[1]), string.Join(" ", words.Skip(2))); Engine.Step(); return;
         }
         int dot = words[0].LastIndexOf('.');

@@ -1,54 +1,42 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
-using UnityStub;
 using Xunit;
 
-/// <summary>The launcher: the chosen quality is saved and comes back at the next start; Start leads to the intro.</summary>
-public class LauncherTests : GameTest
+/// <summary>The launcher: one button per screen mode and quality level; the choices are saved and shown again at the next start; Start opens the intro.</summary>
+public class LauncherTests : SceneFlowTest
 {
-    LauncherScene Open()
+    [Fact]
+    public void ChoicesAreSavedShownAgainAndStartOpensTheIntro()
     {
-        Engine.LoadNow("LauncherScene");
+        StartProgram();
+        Host("click 1600x900", "click High", "click windowedMode");
+        Assert.Equal(3, QualitySettings.GetQualityLevel());
+
+        Relaunch();
         var launcher = Live<LauncherScene>();
-        // The scene's button prefab holds a label and a toggle.
-        new GameObject("label", typeof(Text)).transform.SetParent(launcher.launcherButtonPrefab.transform, false);
-        launcher.launcherButtonPrefab.AddComponent<Toggle>();
-        Engine.Step();
-        return launcher;
-    }
-
-    [Fact]
-    public void ChosenQualityIsSavedAndRestoredAtTheNextStart()
-    {
-        var launcher = Open();
-        launcher.SetQuality(2);
-        Assert.Equal(2, PlayerPrefs.GetInt("graphicsSelected"));
-
-        Restart();
-        SceneTable.Register();
-        QualitySettings.SetQualityLevel(5);
-        launcher = Open();
-        Assert.Equal(2, QualitySettings.GetQualityLevel());
-        Assert.Equal(QualitySettings.names[2], launcher.currentQualityText.text);
-    }
-
-    [Fact]
-    public void StartButtonAppliesTheResolutionAndOpensTheIntro()
-    {
-        var launcher = Open();
-        launcher.SetResolution(0);
-        launcher.BtnClicStart();
-        Engine.Step();
+        Assert.Equal("1600x900", launcher.currentResolutionText.text);
+        Assert.Equal("High", launcher.currentQualityText.text);
+        Assert.True(launcher.windowedModeToggle.isOn);
+        Host("click start");
         Assert.Equal("IntroScene", SceneManager.GetActiveScene().name);
-        Assert.Equal(Screen.resolutions[0].width, Screen.width);
+        Assert.Equal(1600, Screen.width);
+        Assert.Empty(Exceptions);
     }
 
     [Fact]
-    public void ResolutionButtonsAreBuiltFromTheScreenModes()
+    public void FirstStartListsEveryModeAndStartsAtTheDisplaysOwnResolution()
     {
-        var launcher = Open();
+        StartProgram();
+        var launcher = Live<LauncherScene>();
         Assert.Equal(Screen.resolutions.Length, launcher.resolutionScrollContent.transform.childCount);
         Assert.Equal(QualitySettings.names.Length, launcher.qualityPanel.transform.childCount);
+        Assert.Equal(QualitySettings.names[QualitySettings.GetQualityLevel()], launcher.currentQualityText.text);
+        Assert.False(launcher.windowedModeToggle.isOn);
+        Assert.Equal(350, Screen.width);
+
+        // Nothing chosen: Start takes the display's own resolution.
+        Host("click start");
+        Assert.Equal(Screen.currentResolution.width, Screen.width);
+        Assert.Equal(Screen.currentResolution.height, Screen.height);
     }
 }

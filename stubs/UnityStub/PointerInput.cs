@@ -12,10 +12,11 @@ namespace UnityStub
     {
         static GameObject over;
 
-        /// <summary>The active object of that name or path (parent/child).</summary>
+        /// <summary>The active object of that name or path (parent/child); else the active button or toggle whose label shows that text.</summary>
         public static GameObject Find(string name)
         {
-            var go = Engine.FindByName(name);
+            var go = Engine.FindByName(name) ?? Engine.LiveObjects(false).FirstOrDefault(g => g.GetComponent<Selectable>() != null
+                && g.GetComponentsInChildren<Text>().Any(t => t.text == name));
             if (go == null) throw new ArgumentException("no active object " + name);
             return go;
         }
