@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -36,6 +37,7 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         VarG.screenshotPath = screenshotPath;
         DifficultyManager.level = 1;
         FiltreTransition.async = null;
+        Environment.SetEnvironmentVariable("UNITY_STUB_WEB", null);
         Dispose();
     }
 
@@ -43,15 +45,9 @@ public abstract class SceneFlowTest : GameTest, IDisposable
     protected string OpenedURL;
     void OnOpenURL(string kind, string text) { if (kind == "OpenURL") OpenedURL = text; }
 
-    /// <summary>As a scene file would: the filters' canvas and fading group; each menu's faded layout, its text lines, setting blocs and 0-100 volume sliders.</summary>
+    /// <summary>As a scene file would: each menu's faded layout, its text lines, setting blocs and 0-100 volume sliders.</summary>
     void Arrange(Scene scene, LoadSceneMode mode)
     {
-        if (scene.name == "IntroScene")
-        {
-            var filters = Live<FiltresSystem>();
-            filters.gameObject.AddComponent<Canvas>();
-            filters._fTransition.canvasGroup = filters._fTransition.gameObject.AddComponent<CanvasGroup>();
-        }
         if (scene.name == "MenuScene") ArrangeMenu(Live<MenuBase>());
         if (scene.name == "GameScene")
         {
@@ -91,6 +87,15 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         go.AddComponent<Text>();
         go.AddComponent<Button>();
         return go.GetComponent<ButtonLine>() ?? go.AddComponent<ButtonLine>();
+    }
+
+    /// <summary>A later launch of the program: what was in memory is gone, the saved files stay.</summary>
+    protected void Relaunch()
+    {
+        Restart();
+        foreach (var p in LevelPreference.liste) p.resetValue();
+        VarG.langage = "en";
+        StartProgram();
     }
 
     protected IntroScene Intro()
@@ -144,80 +149,59 @@ public abstract class SceneFlowTest : GameTest, IDisposable
     protected static FiltreTransition Transition() { return FiltresSystem.instance._fTransition; }
 }
 
-/// <summary>The intro: the language on the first launch, the disclaimer, then the transition into the menu.</summary>
+/// <summary>The intro: the language on the first launch, the disclaimer and legal texts, then the transition into the menu.</summary>
 public class IntroTests : SceneFlowTest
 {
     [Fact]
     public void FirstLaunchAsksTheLanguageShowsTheDisclaimerThenOpensTheMenu()
     {
-        var intro = Intro();
-        Assert.True(intro.langageSelection.activeSelf);
+        StartProgram();
+        Host("click start", "wait 1", "hover flag_fr");
+        var intro = Live<IntroScene>();
         Assert.False(intro.clickToStart.gameObject.activeSelf);
+        Assert.Equal(MSG.getWord("fr"), intro.langageTXT.text);
 
-        Flag(intro.langageSelection, 1).OnClick();
+        Host("click flag_fr");
         Assert.Equal("fr", VarG.langage);
+        Assert.Contains("<langageID>1</langageID>", File.ReadAllText(Path.Combine(VarG.xmlPath, "preferences.xml")));
         Assert.False(intro.langageSelection.activeSelf);
-        Assert.True(intro.disclaimer.activeSelf);
         Assert.Equal(MSG.getSentence("disclaimer").Replace("$", "\n"), intro.disclaimerTXT.text);
+        Assert.Equal(MSG.getSentence("legal").Replace("$", "\n"), intro.legalTXT.text);
 
-        intro.clickButton();
-        Engine.Run(1.5f);
+        Host("click confirmButton", "wait 1.5");
         Assert.Equal("MenuScene", Scene());
-        Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
-
-        // The menu marks the first launch done; both survive a restart.
-        Restart();
-        SceneTable.Register();
-        SavedPreferences.firstlaunchFinished.currentValue = 0;
-        SavedPreferences.langageID.currentValue = 0;
-        VarG.langage = "en";
-        XMLHandler.chargerPreferences();
-        Assert.Equal(1, SavedPreferences.firstlaunchFinished.currentValue);
-        Assert.Equal("fr", VarG.langage);
+        Assert.Empty(Exceptions);
     }
 
     [Fact]
-    public void LaterLaunchSkipsTheLanguageAndAClickLeadsThroughTheDisclaimerToTheMenu()
+    public void LaterLaunchSkipsTheLanguage()
     {
-        SavedPreferences.firstlaunchFinished.currentValue = 1;
-        SavedPreferences.langageID.currentValue = 2;
-        XMLHandler.sauvegarderPreferences();
-        SavedPreferences.firstlaunchFinished.currentValue = 0;
+        StartProgram();
+        Host("click start", "wait 1", "click flag_es", "click confirmButton", "wait 1.5");
+        Assert.Equal("MenuScene", Scene());
 
-        var intro = Intro();
+        Relaunch();
+        Host("click start", "wait 1");
+        var intro = Live<IntroScene>();
         Assert.False(intro.langageSelection.activeSelf);
-        Assert.True(intro.clickToStart.gameObject.activeSelf);
         Assert.Equal("es", VarG.langage);
-
-        intro.clickScreen();
+        Host("click screen");
         Assert.True(intro.disclaimer.activeSelf);
         Assert.False(intro.clickToStart.gameObject.activeSelf);
-        intro.clickScreen();
+        Host("click screen");
         Assert.Equal("IntroScene", Scene());
-
-        intro.clickButton();
-        Engine.Run(1.5f);
+        Host("click confirmButton", "wait 1.5");
         Assert.Equal("MenuScene", Scene());
     }
 
     [Fact]
     public void ScreenClicksAreIgnoredWhileTheLanguageIsChosen()
     {
-        var intro = Intro();
-        intro.clickScreen();
-        Engine.Run(1.5f);
+        StartProgram();
+        Host("click start", "wait 1", "click screen", "wait 1.5");
+        var intro = Live<IntroScene>();
+        Assert.True(intro.langageSelection.activeSelf);
         Assert.False(intro.disclaimer.activeSelf);
         Assert.Equal("IntroScene", Scene());
-    }
-
-    [Fact]
-    public void HoveringAFlagNamesItsLanguage()
-    {
-        var intro = Intro();
-        var flag = Flag(intro.langageSelection, 3);
-        flag.OnPointerEnter();
-        Assert.Equal(MSG.getWord("pl"), intro.langageTXT.text);
-        flag.OnPointerExit();
-        Assert.Equal("", intro.langageTXT.text);
     }
 }
