@@ -1,4 +1,5 @@
 // Stand-in for UnityEngine.WWW: a real HTTP GET of the address, run on a background task; yield it to wait for the answer.
+// With the UNITY_STUB_WEB setting, this machine answers from a folder instead (stubs/WebFolder).
 using System;
 using System.Net.Http;
 using System.Text;
@@ -16,6 +17,7 @@ namespace UnityEngine
 
         public WWW(string url)
         {
+            if (UnityStub.WebFolder.Answer(url, out body, out failure)) { done = true; return; }
             Task.Run(async () =>
             {
                 try
