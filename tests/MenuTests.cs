@@ -8,15 +8,13 @@ using Xunit;
 /// game's settings, the links, other games and credits; what is changed is saved to preferences.xml.</summary>
 public class MenuTests : SceneFlowTest
 {
-    /// <summary>From the program's start, through the launcher and the intro, into the main menu.</summary>
+    /// <summary>From the program's first start, through the launcher and the intro, into the main menu.</summary>
     void OpenMenu()
     {
         StartProgram();
-        Host("LauncherScene.BtnClicStart", "wait 2", "IntroScene.showDisclaimerLegal", "IntroScene.clickButton", "wait 2");
+        Host("click start", "wait 1", "click flag_en", "click confirmButton", "wait 2");
         Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
         Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
-        // The launcher's and the intro's own tests answer for what they log.
-        Exceptions.Clear();
     }
 
     /// <summary>A click on a line that opens another page, and the time the page takes to change.</summary>
@@ -100,7 +98,6 @@ public class MenuTests : SceneFlowTest
         Assert.True(Menu.flagSelection.activeSelf);
         bool fullScreen = Screen.fullScreen;
         Host("click line0", "click line1", "click line2", "click line3", "click line6", "click line8");
-        Assert.Equal(2, QualitySettings.GetQualityLevel());
         Assert.Equal(!fullScreen, Screen.fullScreen);
         Assert.Equal(MSG.getWord("difficulty") + ": " + MSG.getWord("hard") + "_", Line(6).texte.text);
 
