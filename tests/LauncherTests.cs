@@ -10,7 +10,7 @@ public class LauncherTests : SceneFlowTest
     {
         StartProgram();
         Host("click 1600x900", "click High", "click windowedMode");
-        Assert.Equal(3, QualitySettings.GetQualityLevel());
+        Assert.Equal(2, QualitySettings.GetQualityLevel());
 
         // A new process starts at the last quality level.
         QualitySettings.SetQualityLevel(QualitySettings.names.Length - 1);
@@ -18,7 +18,7 @@ public class LauncherTests : SceneFlowTest
         var launcher = Live<LauncherScene>();
         Assert.Equal("1600x900", launcher.currentResolutionText.text);
         Assert.Equal("High", launcher.currentQualityText.text);
-        Assert.Equal(3, QualitySettings.GetQualityLevel());
+        Assert.Equal(2, QualitySettings.GetQualityLevel());
         Assert.True(launcher.windowedModeToggle.isOn);
         Host("click start");
         Assert.Equal("IntroScene", SceneManager.GetActiveScene().name);

@@ -97,13 +97,16 @@ public class MenuTests : SceneFlowTest
         Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
         Assert.True(Menu.flagSelection.activeSelf);
         bool fullScreen = Screen.fullScreen;
+        int quality = QualitySettings.GetQualityLevel();
         Host("click line0", "click line1", "click line2", "click line3", "click line6", "click line8");
+        Assert.Equal((quality + 1) % (SavedPreferences.quality.maxValue + 1), QualitySettings.GetQualityLevel());
         Assert.Equal(!fullScreen, Screen.fullScreen);
         Assert.Equal(MSG.getWord("difficulty") + ": " + MSG.getWord("hard") + "_", Line(6).texte.text);
 
         Open("line22");
         Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
         Assert.False(Menu.flagSelection.activeSelf);
+        Assert.Contains("<quality>" + QualitySettings.GetQualityLevel() + "</quality>", File.ReadAllText(Path.Combine(VarG.xmlPath, "preferences.xml")));
         ReloadPreferences();
         Assert.Equal(new[] { 1, 0, 2, 1 }, new[] { SavedPreferences.motionBlur, SavedPreferences.subtitles, SavedPreferences.difficultyLevel, SavedPreferences.countdownDesign }.Select(p => p.currentValue));
         Assert.Empty(Exceptions);

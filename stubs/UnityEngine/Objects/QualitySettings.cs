@@ -1,9 +1,10 @@
-// Stand-in for UnityEngine.QualitySettings: the six default quality levels by name, and the current level, which SetQualityLevel changes.
+// Stand-in for UnityEngine.QualitySettings: the game's quality levels by name (its options and OptimizationManager know four,
+// 0-3: low, normal, high, very high), and the current level, which SetQualityLevel changes.
 namespace UnityEngine
 {
     public static class QualitySettings
     {
-        private static readonly string[] levels = { "Very Low", "Low", "Medium", "High", "Very High", "Ultra" };
+        private static readonly string[] levels = { "Low", "Normal", "High", "Very High" };
 
         private static int current = levels.Length - 1;
 
