@@ -486,6 +486,19 @@ namespace UnityStub
 
         /// <summary>Registers what a prefab file holds beyond its script's references, by the path that Resources.Load is given.</summary>
         public static void RegisterPrefab(string path, Action<GameObject> content) { prefabTable[path] = content; }
+        static readonly Dictionary<string, Action<Object>> assetTable = new Dictionary<string, Action<Object>>();
+        /// <summary>Registers what an asset file holds (a ScriptableObject's values) by its path; Resources.LoadAll finds it in its folder.</summary>
+        public static void RegisterAsset(string path, Action<Object> content) { assetTable[path] = content; }
+        internal static void AssetContent(string path, Object asset)
+        {
+            Action<Object> content;
+            if (assetTable.TryGetValue(path, out content)) content(asset);
+        }
+        /// <summary>The paths of the registered assets and prefabs that lie directly in that folder.</summary>
+        internal static IEnumerable<string> AssetsIn(string folder)
+        {
+            return assetTable.Keys.Concat(prefabTable.Keys).Where(p => p.StartsWith(folder + "/", StringComparison.Ordinal) && p.IndexOf('/', folder.Length + 1) < 0).ToList();
+        }
         internal static void PrefabContent(string path, GameObject prefab)
         {
             Action<GameObject> content;

@@ -6,7 +6,8 @@
 //   instantiates the prefab and reads that component; a name that no class bears gives an empty prefab. A prefab is in no scene
 //   and its scripts never run; Instantiate makes the live copy.
 // - What the prefab file holds beyond those references comes from the host's scene table (Engine.RegisterPrefab), by path.
-// - The same path and type give the same object each time. LoadAll finds nothing.
+// - An asset's values (a ScriptableObject) come from the table too (Engine.RegisterAsset), by path.
+// - The same path and type give the same object each time. LoadAll finds what the table holds in that folder.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,6 +54,7 @@ namespace UnityEngine
             {
                 asset = (Object)Activator.CreateInstance(systemTypeInstance, true);
                 asset.name = name;
+                Engine.AssetContent(path, asset);
             }
             loaded[key] = asset;
             return asset;
@@ -60,12 +62,12 @@ namespace UnityEngine
 
         public static T[] LoadAll<T>(string path) where T : Object
         {
-            return new T[0];
+            return LoadAll(path, typeof(T)).Cast<T>().ToArray();
         }
 
         public static Object[] LoadAll(string path, Type systemTypeInstance)
         {
-            return new Object[0];
+            return Engine.AssetsIn(path).Select(p => Load(p, systemTypeInstance)).Where(a => a != null && systemTypeInstance.IsInstanceOfType(a)).ToArray();
         }
 
         private static GameObject Prefab(string path, string name)
