@@ -3,7 +3,7 @@ using UnityStub;
 
 /// <summary>
 /// The virtual world as the game scene holds it: the four sides set up as GameScene.end does on a
-/// first run, and sectors built from scene objects with their towers below them.
+/// first run, and the scene's sectors built by VarG.OnGameInit.
 /// </summary>
 public abstract class LyokoTest : GameTest, System.IDisposable
 {
@@ -53,15 +53,6 @@ public abstract class LyokoTest : GameTest, System.IDisposable
         ActionsF.carteVirtuelle.camStrategicRTS = new GameObject("strategyCam").AddComponent<CamStrategicRTS>();
         ActionsF.terminal.graph = SceneObject<FTerminalPrefab>();
         ActionsF.terminal.graph.gameObject.SetActive(false);
-        // The no-virtualisation zone's effect is animated.
-        var zone = ((GameObject)Resources.Load("Autres/NoVirtZone_Prefab")).GetComponent<NoVirtZone>();
-        if (zone.FxNoVirt.GetComponent<Animator>() == null) zone.FxNoVirt.gameObject.AddComponent<Animator>();
-        // The map's effect prefabs carry their script and animation.
-        foreach (string fx in new[] { "Attack", "BlipTower", "ChuteColumn", "TowerAttacked", "TowerRgen" })
-        {
-            var prefab = (GameObject)Resources.Load("FX/Fx_" + fx + "_Prefab");
-            if (prefab.GetComponent<Fx_Vmap>() == null) prefab.AddComponent<Animator>().gameObject.AddComponent<Fx_Vmap>();
-        }
 
         // The sides are set up anew (and left set up, as the game leaves them).
         VarG.campNames.Clear();
@@ -131,74 +122,18 @@ public abstract class LyokoTest : GameTest, System.IDisposable
         return go.GetComponent<T>();
     }
 
-    /// <summary>A sector object named as the scene names it, with its towers below it.</summary>
-    protected static Territoire SectorObject(string name, int towers)
+    /// <summary>A surface sector of the lyoko world, as the game scene's sectors are built at the start.</summary>
+    protected static Territoire Sector(string nom)
     {
-        var t = SceneObject<Territoire>();
-        t.name = name;
-        for (int i = 0; i < towers; i++)
-        {
-            var tour = SceneObject<Tour>(t.transform);
-            tour.transform.localPosition = new Vector3(40f * i, 0f, 0f);
-            // The tower prefab has its mesh on the tower and a sprite on its map marker.
-            tour.gameObject.AddComponent<MeshRenderer>();
-            tour.gameObject.AddComponent<MeshFilter>();
-            tour.miniCarteT.gameObject.AddComponent<SpriteRenderer>();
-        }
-        return t;
-    }
-
-    /// <summary>A built surface sector of the lyoko world, its towers initialised by Creer.</summary>
-    protected static Territoire Sector(string nom, int id, int towers, MondeVirtuel mv = null)
-    {
-        var t = SectorObject("GetTerritoire" + nom, towers);
-        t.initialisation(nom, id, mv, TerritoireType.surface, false, true);
-        t.Creer(true);
-        Engine.Step();
-        return t;
-    }
-
-    /// <summary>
-    /// The guide prefab as its file holds it: path follower, avoidance and smoothing on the guide
-    /// itself, sprites on its map markers; and the reference sheet of each name (DatabaseRef).
-    /// </summary>
-    protected static void GuideAssets(params string[] noms)
-    {
-        var prefab = (GameObject)Resources.Load("Autres/LyokoGuidePrefab");
-        var lg = prefab.GetComponent<LyokoGuide>();
-        if (lg.AI.gameObject != prefab)
-        {
-            lg.AI = prefab.AddComponent<AIPath>();
-            lg.rvoController = prefab.AddComponent<Pathfinding.RVO.RVOController>();
-            lg.simpleSmoothModifier = prefab.AddComponent<Pathfinding.SimpleSmoothModifier>();
-            lg.Mpoint.AddComponent<SpriteRenderer>();
-            lg.Mcarte.gameObject.AddComponent<SpriteRenderer>();
-            lg.McarteSYMB.AddComponent<SpriteRenderer>();
-            // What the guide points at while it lives is not part of its file: it starts with none.
-            lg.objectif = lg.objectifAlternatif = lg.carthageObjective = lg.closestJump = null;
-            lg.nestedIN = lg._currentVehicule = null;
-            lg.insideTunnel = null;
-            lg.waitForElevator = null;
-            lg.currentCombatScene = null;
-            lg.mazeTarget = null;
-            lg.territoire = null;
-        }
-        RefLyokoLife.refListe.Clear();
-        foreach (string nom in noms)
-        {
-            var reference = Resources.Load<RefLyokoLife>("DatabaseRef/" + nom);
-            reference.nom = nom;
-            reference.attack = 20;
-            reference.defense = 10;
-            RefLyokoLife.refListe.Add(reference);
-        }
+        World();
+        return Territoire.getByName(nom);
     }
 
     /// <summary>
     /// The game scene with its worlds built by VarG.OnGameInit, as GameScene.end does once the
     /// windows exist. The scene's own loop is left off: tests run the game's timer passes themselves.
     /// </summary>
-    protected static void World(int towersPerSector = 2)
+    protected static void World()
     {
         Engine.LoadNow("GameScene");
         var stage = Live<GameScene>();
@@ -212,6 +147,8 @@ public abstract class LyokoTest : GameTest, System.IDisposable
         VarG.kolosseFonction = stage.gameObject.AddComponent<KolosseFonctions>();
         VarG.franzFonction = stage.gameObject.AddComponent<FranzFonctions>();
         GameScene.gProcedures = new GestionnaireProcedures();
+        // The life forms' reference sheets, which GameScene.startGame loads.
+        RefLyokoLife.Initialiser();
         GameScene.SetupFictionalTime(new System.DateTime(2024, 5, 1, 12, 0, 0), true);
         // As LyokoGuerrier.initialiser leaves them: each warrior may be virtualised at once.
         foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste)
@@ -237,10 +174,6 @@ public abstract class LyokoTest : GameTest, System.IDisposable
                 frame.gameObject.SetActive(false);
                 Field(action, "fenetre").SetValue(action, frame);
             }
-        }
-        foreach (string nom in new[] { "Montagne", "Desert", "Foret", "Banquise", "Carthage" })
-        {
-            SectorObject("GetTerritoire" + nom, towersPerSector);
         }
         VarG.OnGameInit();
         // The scene's three scanner models, which GameScene.startGame hands on.
@@ -280,7 +213,6 @@ public abstract class LyokoTest : GameTest, System.IDisposable
     /// <summary>A warrior virtualised by the game's own creation of guides, at a tower of a sector.</summary>
     protected static LyokoGuide Virtualise(LyokoGuerrier guerrier, Territoire t, int tourNum)
     {
-        GuideAssets(guerrier.nom);
         guerrier.missionDisponible = true;
         return LyokoGuide.create(guerrier.nom, CRDManager.c(t, tourNum));
     }

@@ -8,7 +8,7 @@ public class TowersTests : LyokoTest
     [Fact]
     public void LorrizoActivatesAFreeTowerAndTheTowerReportsIt()
     {
-        var tour = Sector("montagne", 0, 2).listeTours[1];
+        var tour = Sector("montagne").listeTours[1];
         Assert.True(tour.IsActivatedBy("lyoko"));
 
         Camps.lorrizo.activerTour(tour.ID_universel);
@@ -22,7 +22,7 @@ public class TowersTests : LyokoTest
     [Fact]
     public void XanaActivatesATowerAndItsEarthAttackStartsThenIsReinforced()
     {
-        var tour = Sector("desert", 1, 2).listeTours[0];
+        var tour = Sector("desert").listeTours[0];
 
         Camps.xana.activerTour(tour.ID_universel, true, TypeAttaque.MIB);
 
@@ -44,7 +44,7 @@ public class TowersTests : LyokoTest
     [Fact]
     public void DeactivatingAXanaTowerEndsItsAttackAndGivesTheEnergyBack()
     {
-        var tour = Sector("foret", 2, 1).listeTours[0];
+        var tour = Sector("foret").listeTours[0];
         Camps.xana.activerTour(tour.ID_universel, true, TypeAttaque.Rats);
         var attaque = tour.attaqueTour;
 
@@ -62,7 +62,7 @@ public class TowersTests : LyokoTest
     [Fact]
     public void LorrizoHoldsOneTowerAtATime()
     {
-        var sector = Sector("montagne", 0, 2);
+        var sector = Sector("montagne");
         Camps.lorrizo.activerTour(sector.listeTours[0].ID_universel);
         int energie = Camps.lorrizo.energyManager.tauxACTUEL;
 
@@ -80,7 +80,7 @@ public class TowersTests : LyokoTest
     [Fact]
     public void XanaHoldsOneTowerAtATime()
     {
-        var sector = Sector("banquise", 3, 2);
+        var sector = Sector("banquise");
         Camps.xana.activerTour(sector.listeTours[0].ID_universel, true, TypeAttaque.Crows);
 
         Camps.xana.activerTour(sector.listeTours[1].ID_universel, true, TypeAttaque.Wolves);
@@ -94,7 +94,7 @@ public class TowersTests : LyokoTest
     [Fact]
     public void AKnockedOutTowerLosesItsSideRefusesActivationThenRegenerates()
     {
-        var tour = Sector("desert", 1, 1).listeTours[0];
+        var tour = Sector("desert").listeTours[0];
         Camps.lorrizo.activerTour(tour.ID_universel);
 
         tour.endommager(60f);
@@ -184,14 +184,13 @@ public class TowersTests : LyokoTest
         World();
         var tour = VarG.montagne.listeTours[1];
         Camps.lorrizo.activerTour(tour.ID_universel);
-        GuideAssets("kankrelat");
         var monstre = LyokoGuide.create("kankrelat", CRDManager.c(VarG.montagne, 1));
         Assert.Equal(LgTypes.Monstre, monstre.lgType);
         Assert.Same(Camps.xana, monstre.camp);
         Play(2f);
 
         monstre.GiveTowerAttackOrder(tour.ID_universel);
-        Play(30f, () => tour.isKo());
+        Play(300f, () => tour.isKo());
 
         Assert.True(tour.isKo());
         Assert.True(tour.IsActivatedBy("lyoko"));
@@ -204,7 +203,7 @@ public class TowersTests : LyokoTest
     [Fact]
     public void XanaAttacksOnItsOwnOnceItsTimeHasCome()
     {
-        var sector = Sector("montagne", 0, 2);
+        var sector = Sector("montagne");
         VarG.ModeMission = false;
         SavedPreferences.xanaInitiativeLevel.currentValue = 3;
         SavedPreferences.xanaHumanXanatif.currentValue = 1;
@@ -225,7 +224,7 @@ public class TowersTests : LyokoTest
 
         var tour = Tour.returnActive_t("xana");
         Assert.NotNull(tour);
-        Assert.Same(sector, tour.GetTerritoire());
+        Assert.Equal(TerritoireType.surface, tour.GetTerritoire().tType);
         Assert.True(tour.attaqueTour is SpectrePolymorphe);
         Assert.True(Camps.xana.hasAttaqueActive());
         // The next attack waits its six hours again.

@@ -443,7 +443,10 @@ public class WindowsEnergyTests : WindowTest
         VarG.virtliste.Clear();
         VarG.virtliste.Add(rider.nom);
         rider.controleXana = false;
-        rider.setGuide(((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still())).GetComponent<LyokoGuide>());
+        LyokoGuide guide = ((GameObject)Object.Instantiate(Resources.Load("Autres/LyokoGuidePrefab"), Still())).GetComponent<LyokoGuide>();
+        // on a surface sector (a guide's file holds none: it is set where it is virtualised)
+        guide.SetTerritoire(Sector("foret", 2));
+        rider.setGuide(guide);
         return w;
     }
 

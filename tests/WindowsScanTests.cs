@@ -385,22 +385,9 @@ public class WindowsScanTests : WindowTest
         Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
 
-    /// <summary>An effect prefab of the virtual map (FX/...): its Fx_Vmap script and animator.</summary>
-    static void EffectPrefab(string path, string anim)
-    {
-        GameObject prefab = (GameObject)Resources.Load(path);
-        if (prefab.GetComponent<Fx_Vmap>() == null)
-        {
-            prefab.AddComponent<Animator>();
-            prefab.AddComponent<Fx_Vmap>().animName = anim;
-        }
-    }
-
     [Fact]
     public void VirtualMapEffectsArePlacedOnTheirSectorAndReusedOnceEnded()
     {
-        EffectPrefab("FX/Fx_TowerAttacked_Prefab", "towerAttacked");
-        EffectPrefab("FX/Fx_Attack_Prefab", "attack");
         Territoire desert = Sector("desert", 1);
         VirtualMap();
 

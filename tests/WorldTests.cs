@@ -8,7 +8,7 @@ public class WorldTests : LyokoTest
     [Fact]
     public void TheGameBuildsTheWorldsAndTheirSectorsWithNumberedTowers()
     {
-        World(towersPerSector: 2);
+        World();
 
         Assert.Equal(7, MondeVirtuel.liste.Count);
         Assert.Equal(new[] { VarG.montagne, VarG.desert, VarG.foret, VarG.banquise, VarG.carthage }, VarG.MV_lyoko.listeTerritoires);
@@ -18,10 +18,12 @@ public class WorldTests : LyokoTest
             Assert.False(t.getIndispo());
         }
         // Towers are numbered across the world in the order the sectors are created: montagne, banquise, desert...
-        Assert.Equal(10, Tour.liste.Count);
-        Assert.Equal(2, VarG.banquise.listeTours[0].ID_universel);
-        Assert.Equal(4, VarG.desert.listeTours[0].ID_universel);
-        Assert.Same(VarG.desert.listeTours[0], Tour.getByID(4));
+        // ten in each surface sector, Carthage's two last.
+        Assert.Equal(42, Tour.liste.Count);
+        Assert.Equal(10, VarG.banquise.listeTours[0].ID_universel);
+        Assert.Equal(20, VarG.desert.listeTours[0].ID_universel);
+        Assert.Same(VarG.desert.listeTours[0], Tour.getByID(20));
+        Assert.Equal(40, VarG.carthage.listeTours[0].ID_universel);
         Assert.Equal("tour2", VarG.desert.listeTours[1].nom);
         Assert.Same(VarG.desert, VarG.desert.listeTours[1].GetTerritoire());
         Assert.Same(VarG.carthage.listeTours[1], LyokoElement.unique_towerCarthage);
@@ -67,7 +69,7 @@ public class WorldTests : LyokoTest
         Play(5f);
 
         // Sector 0's passage leads to the last tower of the next sector of the ring.
-        var arrivee = VarG.desert.listeTours[1];
+        var arrivee = VarG.desert.listeTours[9];
         Assert.Same(arrivee, passage.getPassage());
         Assert.Same(VarG.desert, aelita.GetTerritoire());
         Assert.Same(VarG.desert.graph.transform, aelita.transform.parent);
@@ -143,9 +145,6 @@ public class WorldTests : LyokoTest
     {
         World();
         var aelita = Virtualise(VarG.aelita, VarG.foret, 1);
-        GuideAssets("aelita", "overbike");
-        // The vehicle's model (its reference sheet's UhdRef, which RefLyokoLife.Initialiser hands on).
-        VarG.overbike.SetUHD(new GameObject("overbikeUHD", typeof(Animator)));
         // The vehicle windows, initialised with their views in the order ActionsF.createAll takes them
         // (the view's animation carries its link to the window).
         ActionsOvervehicule.razAll();
@@ -209,7 +208,6 @@ public class WorldTests : LyokoTest
         // The memory window, which shows the seized warrior, initialised with its view.
         ActionsF.memoireLG.initialisation(ActionsF.memoireLG.graph);
         var aelita = Virtualise(VarG.aelita, VarG.banquise, 1);
-        GuideAssets("aelita", "meduse");
         var meduse = LyokoGuide.create("meduse", CRDManager.c(VarG.banquise, 1));
         Assert.True(VarG.meduseFonction.uniqueCree);
         VarG.aelita.memoire = 60;
@@ -251,7 +249,6 @@ public class WorldTests : LyokoTest
     public void ADevirtualisedGuideWaitsInThePoolAndTheNextCreationReusesIt()
     {
         World();
-        GuideAssets("kankrelat", "krabe");
         var kankrelat = LyokoGuide.create("kankrelat", CRDManager.c(VarG.foret, 1));
         int premier = kankrelat.idUnique;
         Play(2f);
