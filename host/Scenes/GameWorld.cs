@@ -69,9 +69,87 @@ public static partial class SceneTable
         return element;
     }
 
+    /// <summary>Carthage's rooms and passages, each as the scripts look it up: by its element type, its name or its kind.</summary>
     static void CarthageContent(Transform carthage)
     {
-        Element<CarthageElement>("arena", carthage, new Vector3(0f, 0f, 80f)).elementType = ElementTypes.Arena;
+        // The places whose element type registers them (CarthageElement.Init): the arena, the core and the room below it,
+        // the south pole, the Skid's garage, the dome's bridge and void, the interface (its animated screen below it),
+        // the ring that shows how far the closing maze has come (its mesh below it).
+        var places = new (string name, ElementTypes type, Vector3 position)[]
+        {
+            ("arena", ElementTypes.Arena, new Vector3(0f, 0f, 80f)), ("core", ElementTypes.Core, new Vector3(0f, -168f, 0f)),
+            ("coreDown", ElementTypes.CoreDown, new Vector3(0f, -200f, 0f)), ("southPole", ElementTypes.SouthPole, new Vector3(0f, -240f, 0f)),
+            ("garageSkid", ElementTypes.GarageSkid, new Vector3(80f, -40f, 0f)), ("domeBridge", ElementTypes.DomeBridge, new Vector3(0f, 40f, 0f)),
+            ("domeVoid", ElementTypes.DomeVoid, new Vector3(0f, 60f, 0f)), ("interface", ElementTypes.InterfaceCarthage, new Vector3(-80f, 0f, 0f)),
+            ("mazeClosingRadius", ElementTypes.MazeClosingRadius, new Vector3(0f, 0f, 160f)),
+        };
+        foreach (var place in places) Element<CarthageElement>(place.name, carthage, place.position).elementType = place.type;
+        Obj("screen", carthage.Find("interface"), typeof(Animator));
+        Obj("ring", carthage.Find("mazeClosingRadius"), typeof(MeshRenderer));
         Element<CarthageElement>("MazeEntry", carthage, new Vector3(0f, 0f, 160f));
+
+        // The tunnels from Carthage to the four sectors, each closed by its mesh until opened along its path.
+        var tunnels = new[] { ElementTypes.TunnelMontagne, ElementTypes.TunnelDesert, ElementTypes.TunnelForet, ElementTypes.TunnelBanquise };
+        for (int i = 0; i < tunnels.Length; i++)
+        {
+            var tunnel = Element<CarthageTunnelElement>("tunnel" + SurfaceSectors[i], carthage, new Vector3(-200f + 100f * i, 0f, -80f));
+            tunnel.elementType = tunnels[i];
+            tunnel.relatedSector = GameObject.Find("GetTerritoire" + SurfaceSectors[i]).GetComponent<Territoire>();
+            tunnel.mesh = Obj("mesh", tunnel.transform, typeof(MeshRenderer));
+            tunnel.meshPath = Obj("meshPath", tunnel.transform, typeof(MeshRenderer));
+            tunnel.exit = Obj("exit", tunnel.transform).transform;
+            tunnel.exitEnd = Obj("exitEnd", tunnel.transform).transform;
+        }
+
+        // The dome's and the garage's elevators: animated, with the spot guides wait on and the two levels they serve.
+        foreach (var type in new[] { ElementTypes.AscenseurDome, ElementTypes.AscenseurGarage })
+        {
+            var elevator = Element<CarthageAscenseur>(type.ToString(), carthage, new Vector3(type == ElementTypes.AscenseurDome ? 40f : 80f, 0f, 40f));
+            elevator.elementType = type;
+            elevator.animator = Need<Animator>(elevator);
+            elevator.objectiveTarget = Obj("objectiveTarget", elevator.transform).transform;
+            elevator.outTarget_Primary = Obj("outTarget_Primary", elevator.transform).transform;
+            elevator.outTarget_Secondary = Obj("outTarget_Secondary", elevator.transform).transform;
+        }
+
+        // The bridges between the rooms, one of each kind (the tower room's is named as CarthageBridge.Awake keeps it shown).
+        foreach (CarthageBridgeType type in System.Enum.GetValues(typeof(CarthageBridgeType)))
+        {
+            var bridge = Obj("carthageBridge_" + type, carthage, typeof(CarthageBridge)).GetComponent<CarthageBridge>();
+            bridge.bridgeType = type;
+            bridge.exit = Obj("exit", bridge.transform).transform;
+        }
+
+        // Where monsters and vehicles appear, in the fortress and at the south pole.
+        foreach (AppearPointType type in System.Enum.GetValues(typeof(AppearPointType)))
+        {
+            foreach (bool south in new[] { false, true })
+            {
+                var point = Element<CarthageAppearPointElement>("appear_" + type + (south ? "_south" : ""), carthage, new Vector3(0f, south ? -240f : 0f, -40f));
+                point.type = type;
+                point.isSouthPole_Point = south;
+            }
+        }
+
+        // The maze: its floor's tiles (MazeGenerator), and its special tiles, hidden until it opens.
+        var maze = Obj("maze", carthage, typeof(MazeGenerator));
+        maze.transform.localPosition = new Vector3(0f, 0f, 200f);
+        for (int x = 0; x < MazeSize; x++)
+        {
+            for (int z = 0; z < MazeSize; z++)
+            {
+                var tile = Obj("mazeTile", maze.transform, typeof(MeshRenderer), typeof(Collider));
+                tile.transform.localPosition = new Vector3(LyokoGuide.tileDistance * x, 0f, LyokoGuide.tileDistance * z);
+            }
+        }
+        for (int i = 0; i < MazeSpecialTiles; i++)
+        {
+            var special = Obj("mazeSpecialTile" + i, carthage, typeof(MazeSpecialTile));
+            special.transform.localPosition = maze.transform.localPosition + new Vector3(LyokoGuide.tileDistance * i, 0f, LyokoGuide.tileDistance * (MazeSize - 1));
+            special.SetActive(false);
+        }
     }
+
+    /// <summary>The maze's floor is a square of tiles; four of its tiles hold a key or a monster when it opens.</summary>
+    const int MazeSize = 4, MazeSpecialTiles = 4;
 }
