@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityStub;
 using Xunit;
@@ -6,7 +7,7 @@ using Xunit;
 public class WorldTests : LyokoTest
 {
     [Fact]
-    public void TheGameBuildsTheWorldsAndTheirSectorsWithNumberedTowers()
+    public void TheGameBuildsLyokoWithNumberedTowersTheNetworkAndTheReplikasAndTheirTimersRun()
     {
         World();
 
@@ -32,6 +33,20 @@ public class WorldTests : LyokoTest
         Assert.Null(VarG.montagne.GetMaze());
         Assert.Same(VarG.MV_lyoko, VarG.MV_lyoko.core.linkedMV);
         Assert.Null(VarG.MV_reseau.core);
+        // The network is neutral; the five Replikas are XANA's, each a world of its own.
+        Assert.Same(Camps.neutre, VarG.MV_reseau.camp);
+        var replikas = new[] { VarG.MV_replika_montagne, VarG.MV_replika_desert, VarG.MV_replika_foret, VarG.MV_replika_banquise, VarG.MV_replika_carthage };
+        Assert.Equal(5, replikas.Distinct().Count());
+        foreach (MondeVirtuel replika in replikas)
+        {
+            Assert.Same(Camps.xana, replika.camp);
+        }
+
+        // Two minutes of the world's timers, a tower of XANA's active, without a fault.
+        Exceptions.Clear();
+        Camps.xana.activerTour(VarG.foret.listeTours[4].ID_universel, true, TypeAttaque.Rats);
+        Play(120f);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
 
     [Fact]
