@@ -74,7 +74,7 @@ public static partial class SceneTable
     {
         // The places whose element type registers them (CarthageElement.Init): the arena, the core and the room below it,
         // the south pole, the Skid's garage, the dome's bridge and void, the interface (its animated screen below it),
-        // the ring that shows how far the closing maze has come (its mesh below it).
+        // the ring that shows how far the closing maze has come (its mesh on itself: it is hidden when its mesh is looked up).
         var places = new (string name, ElementTypes type, Vector3 position)[]
         {
             ("arena", ElementTypes.Arena, new Vector3(0f, 0f, 80f)), ("core", ElementTypes.Core, new Vector3(0f, -168f, 0f)),
@@ -85,7 +85,7 @@ public static partial class SceneTable
         };
         foreach (var place in places) Element<CarthageElement>(place.name, carthage, place.position).elementType = place.type;
         Obj("screen", carthage.Find("interface"), typeof(Animator));
-        Obj("ring", carthage.Find("mazeClosingRadius"), typeof(MeshRenderer));
+        Need<MeshRenderer>(carthage.Find("mazeClosingRadius"));
         Element<CarthageElement>("MazeEntry", carthage, new Vector3(0f, 0f, 160f));
 
         // The tunnels from Carthage to the four sectors, each closed by its mesh until opened along its path.
