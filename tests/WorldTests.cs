@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityStub;
 using Xunit;
@@ -6,9 +7,9 @@ using Xunit;
 public class WorldTests : LyokoTest
 {
     [Fact]
-    public void TheGameBuildsTheWorldsAndTheirSectorsWithNumberedTowers()
+    public void TheGameBuildsLyokoWithNumberedTowersTheNetworkAndTheReplikasAndTheirTimersRun()
     {
-        World(towersPerSector: 2);
+        World();
 
         Assert.Equal(7, MondeVirtuel.liste.Count);
         Assert.Equal(new[] { VarG.montagne, VarG.desert, VarG.foret, VarG.banquise, VarG.carthage }, VarG.MV_lyoko.listeTerritoires);
@@ -18,10 +19,12 @@ public class WorldTests : LyokoTest
             Assert.False(t.getIndispo());
         }
         // Towers are numbered across the world in the order the sectors are created: montagne, banquise, desert...
-        Assert.Equal(10, Tour.liste.Count);
-        Assert.Equal(2, VarG.banquise.listeTours[0].ID_universel);
-        Assert.Equal(4, VarG.desert.listeTours[0].ID_universel);
-        Assert.Same(VarG.desert.listeTours[0], Tour.getByID(4));
+        // ten in each surface sector, Carthage's two last.
+        Assert.Equal(42, Tour.liste.Count);
+        Assert.Equal(10, VarG.banquise.listeTours[0].ID_universel);
+        Assert.Equal(20, VarG.desert.listeTours[0].ID_universel);
+        Assert.Same(VarG.desert.listeTours[0], Tour.getByID(20));
+        Assert.Equal(40, VarG.carthage.listeTours[0].ID_universel);
         Assert.Equal("tour2", VarG.desert.listeTours[1].nom);
         Assert.Same(VarG.desert, VarG.desert.listeTours[1].GetTerritoire());
         Assert.Same(VarG.carthage.listeTours[1], LyokoElement.unique_towerCarthage);
@@ -30,6 +33,20 @@ public class WorldTests : LyokoTest
         Assert.Null(VarG.montagne.GetMaze());
         Assert.Same(VarG.MV_lyoko, VarG.MV_lyoko.core.linkedMV);
         Assert.Null(VarG.MV_reseau.core);
+        // The network is neutral; the five Replikas are XANA's, each a world of its own.
+        Assert.Same(Camps.neutre, VarG.MV_reseau.camp);
+        var replikas = new[] { VarG.MV_replika_montagne, VarG.MV_replika_desert, VarG.MV_replika_foret, VarG.MV_replika_banquise, VarG.MV_replika_carthage };
+        Assert.Equal(5, replikas.Distinct().Count());
+        foreach (MondeVirtuel replika in replikas)
+        {
+            Assert.Same(Camps.xana, replika.camp);
+        }
+
+        // Two minutes of the world's timers, a tower of XANA's active, without a fault.
+        Exceptions.Clear();
+        Camps.xana.activerTour(VarG.foret.listeTours[4].ID_universel, true, TypeAttaque.Rats);
+        Play(120f);
+        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
     }
 
     [Fact]
@@ -67,7 +84,7 @@ public class WorldTests : LyokoTest
         Play(5f);
 
         // Sector 0's passage leads to the last tower of the next sector of the ring.
-        var arrivee = VarG.desert.listeTours[1];
+        var arrivee = VarG.desert.listeTours[9];
         Assert.Same(arrivee, passage.getPassage());
         Assert.Same(VarG.desert, aelita.GetTerritoire());
         Assert.Same(VarG.desert.graph.transform, aelita.transform.parent);
@@ -143,9 +160,6 @@ public class WorldTests : LyokoTest
     {
         World();
         var aelita = Virtualise(VarG.aelita, VarG.foret, 1);
-        GuideAssets("aelita", "overbike");
-        // The vehicle's model (its reference sheet's UhdRef, which RefLyokoLife.Initialiser hands on).
-        VarG.overbike.SetUHD(new GameObject("overbikeUHD", typeof(Animator)));
         // The vehicle windows, initialised with their views in the order ActionsF.createAll takes them
         // (the view's animation carries its link to the window).
         ActionsOvervehicule.razAll();
@@ -209,7 +223,6 @@ public class WorldTests : LyokoTest
         // The memory window, which shows the seized warrior, initialised with its view.
         ActionsF.memoireLG.initialisation(ActionsF.memoireLG.graph);
         var aelita = Virtualise(VarG.aelita, VarG.banquise, 1);
-        GuideAssets("aelita", "meduse");
         var meduse = LyokoGuide.create("meduse", CRDManager.c(VarG.banquise, 1));
         Assert.True(VarG.meduseFonction.uniqueCree);
         VarG.aelita.memoire = 60;
@@ -251,7 +264,6 @@ public class WorldTests : LyokoTest
     public void ADevirtualisedGuideWaitsInThePoolAndTheNextCreationReusesIt()
     {
         World();
-        GuideAssets("kankrelat", "krabe");
         var kankrelat = LyokoGuide.create("kankrelat", CRDManager.c(VarG.foret, 1));
         int premier = kankrelat.idUnique;
         Play(2f);
