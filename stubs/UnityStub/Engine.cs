@@ -389,8 +389,10 @@ namespace UnityStub
                 if (position.HasValue) { rt.position = position.Value; rt.rotation = rotation.Value; }
             }
             finally { loading--; }
-            foreach (var g in Subtree(root, false).ToList())
-                foreach (var c in g.components.ToList()) Activate(c);
+            // A copy made while a scene loads is one of its objects: it wakes with the scene.
+            if (loading == 0)
+                foreach (var g in Subtree(root, false).ToList())
+                    foreach (var c in g.components.ToList()) Activate(c);
             return original is GameObject ? root : (Object)map[original];
         }
         static GameObject CloneTree(GameObject src, Dictionary<object, object> map)

@@ -34,9 +34,12 @@ namespace UnityStub
             Trigger(go, EventTriggerType.PointerEnter, Data(go));
         }
 
-        /// <summary>A left click on the object as the event system delivers it: enter, down, up, then the click (Button, Toggle, trigger).</summary>
+        /// <summary>A left click on the object: a frame in which the left button goes down (Input.GetMouseButtonDown(0)), then
+        /// what the event system delivers: enter, down, up, then the click (Button, Toggle, trigger).</summary>
         public static void Click(GameObject go)
         {
+            Engine.PressKey("Mouse0");
+            Engine.Step();
             Hover(go);
             var data = Data(go);
             data.pointerPress = go;

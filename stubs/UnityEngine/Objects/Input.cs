@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Input: keys come from the host (UnityStub.Engine key state); there is no mouse, touch screen, axis or accelerometer, so those report nothing.
+// Stand-in for UnityEngine.Input: keys come from the host (UnityStub.Engine key state), and so do the mouse buttons
+// (KeyCode.Mouse0..2: a host click presses Mouse0); there is no pointer position, touch screen, axis or accelerometer, so those report nothing.
 using System;
 
 namespace UnityEngine
@@ -66,17 +67,17 @@ namespace UnityEngine
 
         public static bool GetMouseButton(int button)
         {
-            return false;
+            return UnityStub.Engine.IsKeyHeld("Mouse" + button);
         }
 
         public static bool GetMouseButtonDown(int button)
         {
-            return false;
+            return UnityStub.Engine.IsKeyDown("Mouse" + button);
         }
 
         public static bool GetMouseButtonUp(int button)
         {
-            return false;
+            return UnityStub.Engine.IsKeyUp("Mouse" + button);
         }
 
         public static Vector3 mousePosition

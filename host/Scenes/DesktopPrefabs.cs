@@ -1,0 +1,114 @@
+// The desktop's prefabs: the window (Autres/Fenetre), the windows' contents (FContentPrefab/F*Prefab) with their cards
+// and rows, the battle scene and the help overlay's category button: what their files hold beyond their scripts' references.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+public static partial class SceneTable
+{
+    static partial void DesktopPrefabs()
+    {
+        // The window: its trigger, pointer check and sound on its root, its title, its highlights, bars and corners as
+        // images; its top-left icon minimises or restores it, its top-right icon closes it.
+        Prefab("Autres/Fenetre", go =>
+        {
+            var fenetre = go.GetComponent<Fenetre>();
+            Need<EventTrigger>(go);
+            Need<OverCheck>(go);
+            Need<AudioSource>(go);
+            Need<Text>(fenetre.txtf);
+            foreach (var g in new[] { fenetre.surbrillance, fenetre.surbrillanceInterne, fenetre.barreh, fenetre.barreb, fenetre.cbd, fenetre.cbg, fenetre.chg, fenetre.chd })
+                Need<Image>(g);
+            OnClick(fenetre.ihg, fenetre, "bhg_btn01");
+            OnClick(fenetre.ihd, fenetre, "bhd_btn02");
+        });
+
+        // What some windows' contents hold beyond their cards.
+        var contents = new Dictionary<Type, Action<GameObject>>
+        {
+            [typeof(FClimScPrefab)] = go => Need<Image>(go.GetComponent<FClimScPrefab>().lumiere),
+            [typeof(FRvlpPrefab)] = go =>
+            {
+                var rvlp = go.GetComponent<FRvlpPrefab>();
+                foreach (var t in new[] { rvlp.date, rvlp.decomptesec, rvlp.decomptemsec, rvlp.pointsTXT }) Need<Outline>(t);
+            },
+            // The clock's rows: a portrait for each warrior, the danger and waiting programs' tiles.
+            [typeof(FHorlogePrefab)] = go =>
+            {
+                var clock = go.GetComponent<FHorlogePrefab>();
+                for (int i = 0; i < 9; i++)
+                {
+                    clock.clockPortraits.Add(Piece<ClockPortrait>("portrait" + i, go.transform));
+                    clock.dangerBlock.Add(Piece<ClockDanger>("danger" + i, go.transform));
+                    clock.programWait.Add(Piece<ClockWaitProgram>("program" + i, go.transform));
+                }
+            },
+            // The web connection's four buttons, each with its label.
+            [typeof(FConnexionWebPrefab)] = go =>
+            {
+                var web = go.GetComponent<FConnexionWebPrefab>();
+                for (int i = 0; i < 4; i++)
+                {
+                    var button = Obj("button" + i, go.transform, typeof(Button));
+                    web.buttons.Add(button.GetComponent<Button>());
+                    web.textButtons.Add(Obj("text", button.transform, typeof(Text)).GetComponent<Text>());
+                }
+            },
+            [typeof(FOvervehiculePrefab)] = go => Need<CurrentActionLink>(go.GetComponent<FOvervehiculePrefab>().overvAnm),
+            [typeof(FTransitionPrefab)] = go =>
+            {
+                var transition = go.GetComponent<FTransitionPrefab>();
+                Need<RawImage>(transition.choiceLG);
+                Need<Animator>(transition.virtFond);
+                Need<Image>(transition.virtFond.barretteVerteSector);
+            },
+            [typeof(FVisuelUHDPrefab)] = go => Need<CanvasGroup>(go.GetComponent<FVisuelUHDPrefab>().unstableBox),
+        };
+        // Each window's content (named after its window's class), with its cards.
+        foreach (var field in typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static))
+        {
+            if (!typeof(ActionsF).IsAssignableFrom(field.FieldType)) continue;
+            string name = "F" + field.FieldType.Name.Substring("Actions".Length) + "Prefab";
+            Prefab("FContentPrefab/" + name, go =>
+            {
+                Card(go.transform);
+                var content = go.GetComponent<FContentPrefab>();
+                if (content != null && contents.TryGetValue(content.GetType(), out var more)) more(go);
+            });
+        }
+
+        // The battle scene: its cards, and the two sides' big position markers.
+        Prefab("Autres/CombatScenePrefab", go =>
+        {
+            var combat = go.GetComponent<CombatScene>();
+            Card(go.transform);
+            Need<Image>(combat.LorrizoPosBig);
+            Need<Image>(combat.XanaPosBig);
+        });
+
+        // The help overlay's category button: its name, and its background button.
+        Prefab("UI/CategoryReadmeBtn", go =>
+        {
+            Obj("label", go.transform, typeof(Text));
+            Obj("bg", go.transform, typeof(Image), typeof(Button));
+        });
+    }
+
+    /// <summary>The game cards under that object: each shows itself through its own image and animator, and links to a
+    /// guide only while it shows one (its file links none).</summary>
+    static void Card(Component holder)
+    {
+        foreach (var card in holder.GetComponentsInChildren<CarteGraph>(true))
+        {
+            Need<Image>(card);
+            Need<Animator>(card);
+            if (card.GUIDEref == null) continue;
+            Object.DestroyImmediate(card.GUIDEref.gameObject);
+            card.GUIDEref = null;
+        }
+    }
+}

@@ -1,0 +1,94 @@
+// The game scene's file, its desktop side: the objects that GameScene.startGame and the windows look up by name (the
+// interface's canvas pieces, the cameras, the 3D pieces that some windows show), the components that its scripts get
+// from their objects, and the scene's instances of prefabs (the transfer bar, the diaries' 3D, the factory doors).
+// The virtual world's sectors are in GameWorld.cs, the pause menu's lines in the menu's file.
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using UnityStub;
+
+public static partial class SceneTable
+{
+    static partial void GameScene()
+    {
+        var game = (GameScene)Engine.FindLive(typeof(GameScene));
+        // The stage carries its colours; its main camera is animated (Awake takes the Animator).
+        Need<ColorParameters>(game.gameObject);
+        Need<Animator>(game.mainCam);
+        Obj("RTCam_IFSCL", null, typeof(Camera));
+        Obj("MainCameraMENU", null, typeof(Camera));
+        Obj("EventSystem", null, typeof(EventSystem));
+
+        // The interface: the windows' container, the background with its bars, the top buttons.
+        Obj("fenetresContainer", null);
+        var background = Obj("BackgroundInGame", null, typeof(Image), typeof(FondInterface));
+        background.GetComponent<FondInterface>().barres = Obj("barres", background.transform);
+        var top = Obj("InterfaceBoutonsHaut", null, typeof(CanvasGroup), typeof(InterfaceBoutonsHaut)).GetComponent<InterfaceBoutonsHaut>();
+        foreach (var name in new[] { "menu", "terminal", "shortcut1" })
+        {
+            var button = Obj(name, top.transform, typeof(Button), typeof(UpperButton)).GetComponent<UpperButton>();
+            button.texte = Obj("texte", button.transform, typeof(Text)).GetComponent<Text>();
+            OnClick(button.gameObject, button, "Clic");
+            top.buttons.Add(button);
+        }
+        Piece<Barretransfgraph>("BarreTransfert");
+        // The loading animation (shown by LancerInterface): its running numbers; its clip's events call its script.
+        var chargeur = Need<ChargeurCLP>(game.chargeurLoad);
+        chargeur.texte = Obj("texte", chargeur.transform, typeof(Text)).GetComponent<Text>();
+        // The 3D stage (inactive until startGame shows it) holds the guide's objective line and Lyoko's 3D model: its
+        // sectors' meshes (Carthage's is tinted at Awake), and the reboot sphere's animation.
+        var stage3D = game.stage3D_LOAD.transform;
+        Obj("ObjectiveLineLoad", stage3D, typeof(ObjectiveLine));
+        var lyoko = Piece<Lyoko3D>("lyoko3D", stage3D);
+        Need<MeshRenderer>(lyoko.carthage);
+        Need<Animator>(lyoko.rebootSphere);
+        Card(game.cgPrefabLoad);
+
+        // The factory's lift serves five floors, from the top down, each with its door.
+        var stage = (RealWorldStage)Engine.FindLive(typeof(RealWorldStage));
+        // The tower interior's falling programs are a particle system.
+        Need<ParticleSystem>(((TowerInterior3D)Engine.FindLive(typeof(TowerInterior3D))).systemeParticules);
+        for (int i = 0; i < 5; i++)
+        {
+            var floor = Obj("floor" + i, stage.elevator3D.transform);
+            floor.transform.localPosition = new Vector3(0f, -10f * i, 0f);
+            stage.elevator3D.elevatorHeights.Add(floor.transform);
+            stage.factoryDoorsList.Add(Piece<FactoryDoorController>("door" + i, stage.transform));
+        }
+
+        // The 3D pieces that windows show, found by name.
+        Obj("grillesConnexion3D", null);
+        Obj("Camera_GrilleConnexion", null, typeof(Camera));
+        // The virtual map's camera rig, and the core object of its input (H_core).
+        Obj("RTCam_LyokoMap", null, typeof(Camera), typeof(H_camera));
+        Obj("H_core", null, typeof(H_input));
+        foreach (var name in new[] { "SeparatedSectorElements", "3D_sectorCarthage", "3D_sectorSkid", "RTCam_LG_virt", "RTCam_LG_virtComplete",
+            "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D", "analysisFusion3D" }) Obj(name, null);
+        Obj("3D_sectorMeshSeparated", null, typeof(MeshFilter));
+        Piece<VideoFranz3D>("journalVideoFranz3D");
+        Piece<Lorrizo3D>("journalVideoLorrizo3D");
+        Piece<TourSuperscan>("TourSuperscan");
+        var transLG = Piece<TransLG>("transLG");
+        Need<Animator>(transLG);
+        Need<MeshFilter>(transLG.LGModel);
+        Need<MeshRenderer>(transLG.LGModel);
+        Need<Camera>(game.clonage3dCamLOAD);
+        Need<Camera>(game.journalFranz3D_LOAD);
+
+        // The lift's 2D lock map sits in its shaft, beside its cabin.
+        var shaft = Obj("shaft", null).transform;
+        game.elevator2DLOAD.transform.SetParent(shaft, false);
+        var lockMap = Need<ElevatorLockMap2D>(game.elevator2DLOAD);
+        lockMap.cam = Obj("cam", shaft, typeof(Camera)).GetComponent<Camera>();
+        lockMap.miniBoxAnimator = Obj("miniBox", shaft, typeof(Animator)).GetComponent<Animator>();
+        lockMap.miniBox = lockMap.miniBoxAnimator.gameObject;
+    }
+
+    /// <summary>An object of the scene that is an instance of the prefab carrying T, with that prefab's references.</summary>
+    static T Piece<T>(string name, Transform parent = null) where T : Component
+    {
+        var copy = (GameObject)Object.Instantiate(Resources.Load(typeof(T).Name), parent);
+        copy.name = name;
+        return copy.GetComponent<T>();
+    }
+}
