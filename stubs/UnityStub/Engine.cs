@@ -92,7 +92,7 @@ namespace UnityStub
             var mb = c as MonoBehaviour;
             if (mb == null || mb.destroyed) return;
             if (!mb.awoken) { mb.awoken = true; Message(mb, "Awake"); }
-            if (mb.enabledFlag && !mb.destroyed && mb.gameObject.activeInHierarchy) Message(mb, "OnEnable");
+            if (mb.enabledFlag && !mb.destroyed && mb.gameObject.activeInHierarchy) { mb.enabledInPass = pass; Message(mb, "OnEnable"); }
         }
         static void Deactivate(Component c)
         {
@@ -132,6 +132,7 @@ namespace UnityStub
             var mb = b as MonoBehaviour;
             if (mb == null || loading > 0 || mb.owner == null || !mb.gameObject.activeInHierarchy) return;
             if (!mb.awoken) { Activate(mb); return; }
+            if (value) mb.enabledInPass = pass;
             Message(mb, value ? "OnEnable" : "OnDisable");
         }
 
@@ -676,13 +677,20 @@ namespace UnityStub
             foreach (var r in sceneRequests.ToList())
                 if (r()) sceneRequests.Remove(r);
         }
+        // A behaviour enabled while a pass (Update, ...) runs is called from the next pass on, as in Unity.
+        static int passes, pass;
         static void Each(string message)
         {
-            foreach (var mb in behaviours.ToList())
+            pass = ++passes;
+            try
             {
-                if (!mb.started || mb.destroyed || !mb.isActiveAndEnabled) continue;
-                if (FindMethod(mb.GetType(), message, 0) != null) Message(mb, message);
+                foreach (var mb in behaviours.ToList())
+                {
+                    if (!mb.started || mb.destroyed || !mb.isActiveAndEnabled || mb.enabledInPass == pass) continue;
+                    if (FindMethod(mb.GetType(), message, 0) != null) Message(mb, message);
+                }
             }
+            finally { pass = 0; }
         }
         /// <summary>Runs frames for the given seconds of game time (unscaled), or until Application.Quit.</summary>
         public static void Run(float seconds)

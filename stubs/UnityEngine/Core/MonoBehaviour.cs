@@ -8,6 +8,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken, started;
+        internal int enabledInPass;
 
         public bool useGUILayout { get; set; } = true;
 
