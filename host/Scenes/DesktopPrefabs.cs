@@ -66,6 +66,17 @@ public static partial class SceneTable
                 Need<Animator>(transition.virtFond);
                 Need<Image>(transition.virtFond.barretteVerteSector);
             },
+            // The video diary: a click on its panel shows the next step; its quit panel asks yes (forget the tutorial and
+            // close) or no.
+            [typeof(FJournalVideoLorrizoPrefab)] = go =>
+            {
+                var diary = go.GetComponent<FJournalVideoLorrizoPrefab>();
+                OnClick(diary.panelClick, diary, "suite1");
+                diary.panelQuitYesTXT.transform.SetParent(diary.panelQuit.transform, false);
+                diary.panelQuitNoTXT.transform.SetParent(diary.panelQuit.transform, false);
+                OnClick(diary.panelQuitYesTXT.gameObject, diary, "forgetTutoFermer1");
+                OnClick(diary.panelQuitNoTXT.gameObject, diary, "cachePopupQuit1");
+            },
             [typeof(FVisuelUHDPrefab)] = go => Need<CanvasGroup>(go.GetComponent<FVisuelUHDPrefab>().unstableBox),
         };
         // Each window's content (named after its window's class), with its cards.

@@ -56,6 +56,26 @@ public static partial class SceneTable
             stage.factoryDoorsList.Add(Piece<FactoryDoorController>("door" + i, stage.transform));
         }
 
+        // The city's 3D map (an instance of its prefab): the plane that carries the phones' markers, its cameras.
+        Object.DestroyImmediate(game.cityMap3DLOAD);
+        game.cityMap3DLOAD = Piece<CityMapObjects>("cityMap3D").gameObject;
+
+        // The places that the warriors walk to on Earth, named as the scripts look them up: the factory's floors from the
+        // top down, each with its lift stop, the arrival in the cathedral, the lift's cabin; the places of the city.
+        foreach (var floor in new[] { RoSousGroupes.cathedrale, RoSousGroupes.labo, RoSousGroupes.scanners, RoSousGroupes.superc, RoSousGroupes.immusroom })
+        {
+            Place("obj_" + floor, stage.transform, floor);
+            Place("obj_Ascenseur_" + floor, stage.transform, floor).isAscenseur = true;
+        }
+        Place("obj_cathedrale_arrivee", stage.transform, RoSousGroupes.cathedrale);
+        Place("obj_ElevatorPos0", stage.transform, RoSousGroupes.cathedrale);
+        foreach (var name in new[] { "obj_Factory", "obj_Bridge", "obj_City", "obj_Kadic", "obj_RoomJ", "obj_Classroom", "obj_Canteen", "obj_Gym",
+            "obj_Dorm", "obj_Administration", "obj_Park", "obj_Forest", "obj_ForestRoad", "obj_Cliffs", "obj_Sewers", "obj_Hermitage", "obj_Yumishouse" })
+            Place(name, stage.transform, RoSousGroupes.nothing);
+
+        // The factory's three scanners, which GameScene.startGame hands on to Scanner.
+        for (int i = 0; i < 3; i++) game.scanographes3D_LOAD.Add(Piece<Scanographe3D>("scanographe" + i, stage.transform));
+
         // The 3D pieces that windows show, found by name.
         Obj("grillesConnexion3D", null);
         Obj("Camera_GrilleConnexion", null, typeof(Camera));
@@ -65,8 +85,12 @@ public static partial class SceneTable
         foreach (var name in new[] { "SeparatedSectorElements", "3D_sectorCarthage", "3D_sectorSkid", "RTCam_LG_virt", "RTCam_LG_virtComplete",
             "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D", "analysisFusion3D" }) Obj(name, null);
         Obj("3D_sectorMeshSeparated", null, typeof(MeshFilter));
-        Piece<VideoFranz3D>("journalVideoFranz3D");
-        Piece<Lorrizo3D>("journalVideoLorrizo3D");
+        // Franz's video diary: its 3D model is animated and speaks.
+        var franz = Piece<VideoFranz3D>("journalVideoFranz3D");
+        Need<Animator>(franz);
+        Need<PlayVoice>(franz).audioSource = Need<AudioSource>(franz);
+        // The video diary's 3D intro is animated.
+        Need<Animator>(Piece<Lorrizo3D>("journalVideoLorrizo3D"));
         Piece<TourSuperscan>("TourSuperscan");
         var transLG = Piece<TransLG>("transLG");
         Need<Animator>(transLG);
@@ -82,6 +106,23 @@ public static partial class SceneTable
         lockMap.cam = Obj("cam", shaft, typeof(Camera)).GetComponent<Camera>();
         lockMap.miniBoxAnimator = Obj("miniBox", shaft, typeof(Animator)).GetComponent<Animator>();
         lockMap.miniBox = lockMap.miniBoxAnimator.gameObject;
+        // Its life forms: the player and each warrior, a sprite each (and one below it).
+        foreach (var name in new[] { "player", "aelita", "odd", "ulrich", "yumi", "william", "franz" })
+        {
+            var lifeForm = Obj("lifeForm_" + name, shaft, typeof(SpriteRenderer), typeof(LifeFormElevator2D));
+            Obj("sprite", lifeForm.transform, typeof(SpriteRenderer));
+            lockMap.lifeFormLOAD.Add(lifeForm.GetComponent<LifeFormElevator2D>());
+        }
+    }
+
+    /// <summary>A place on Earth (the factory's floors are in the factory, other places are not).</summary>
+    static RealObjectif Place(string name, Transform parent, RoSousGroupes floor)
+    {
+        var place = Obj(name, parent, typeof(RealObjectif)).GetComponent<RealObjectif>();
+        place.inUsine = floor != RoSousGroupes.nothing;
+        place.sousGroupe = floor;
+        place.worldType = place.inUsine ? WorldType.factory : WorldType.city;
+        return place;
     }
 
     /// <summary>An object of the scene that is an instance of the prefab carrying T, with that prefab's references.</summary>
