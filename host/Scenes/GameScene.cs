@@ -19,12 +19,14 @@ public static partial class SceneTable
         Obj("MainCameraMENU", null, typeof(Camera));
         Obj("EventSystem", null, typeof(EventSystem));
 
-        // The interface: the windows' container, the background with its bars, the top buttons.
+        // The interface: the windows' container, the background with its bars, the top bar's buttons (named as UpperButton
+        // tells them apart), each calling its Clic.
         Obj("fenetresContainer", null);
         var background = Obj("BackgroundInGame", null, typeof(Image), typeof(FondInterface));
         background.GetComponent<FondInterface>().barres = Obj("barres", background.transform);
         var top = Obj("InterfaceBoutonsHaut", null, typeof(CanvasGroup), typeof(InterfaceBoutonsHaut)).GetComponent<InterfaceBoutonsHaut>();
-        foreach (var name in new[] { "menu", "terminal", "shortcut1" })
+        foreach (var name in new[] { "menu", "fullscreen", "search", "sound", "screen", "terminal",
+            "shortcut1", "shortcut2", "shortcut3", "shortcut4", "shortcut5", "shortcut6", "shortcut7", "shortcut8" })
         {
             var button = Obj(name, top.transform, typeof(Button), typeof(UpperButton)).GetComponent<UpperButton>();
             button.texte = Obj("texte", button.transform, typeof(Text)).GetComponent<Text>();
