@@ -1,4 +1,4 @@
-// The stand-in's event system for the host's `click`, `hover` and `type` commands: what Unity's EventSystem delivers
+// The stand-in's event system for the host's `click`, `hover`, `drag` and `type` commands: what Unity's EventSystem delivers
 // when the pointer moves over an object and clicks it, or when text is typed into a focused InputField.
 using System;
 using System.Linq;
@@ -12,10 +12,11 @@ namespace UnityStub
     {
         static GameObject over;
 
-        /// <summary>The active object of that name or path (parent/child).</summary>
+        /// <summary>The active object of that name or path (parent/child); else the active button or toggle whose label shows that text.</summary>
         public static GameObject Find(string name)
         {
-            var go = Engine.FindByName(name);
+            var go = Engine.FindByName(name) ?? Engine.LiveObjects(false).FirstOrDefault(g => g.GetComponent<Selectable>() != null
+                && g.GetComponentsInChildren<Text>().Any(t => t.text == name));
             if (go == null) throw new ArgumentException("no active object " + name);
             return go;
         }
@@ -55,6 +56,15 @@ namespace UnityStub
                 else if (c is InputField f) f.ActivateInputField();
             }
             Trigger(go, EventTriggerType.PointerClick, data);
+        }
+
+        /// <summary>The pointer drags the object's Slider to that value (a slider that is not interactable does not move).</summary>
+        public static void Drag(GameObject go, float value)
+        {
+            var slider = go.GetComponent<Slider>();
+            if (slider == null || !slider.isActiveAndEnabled) throw new ArgumentException(go.name + " holds no active Slider");
+            Hover(go);
+            if (slider.interactable) slider.value = value;
         }
 
         /// <summary>Text typed into the object's InputField, which has the focus.</summary>
