@@ -77,6 +77,8 @@ public static partial class SceneTable
                 OnClick(diary.panelQuitYesTXT.gameObject, diary, "forgetTutoFermer1");
                 OnClick(diary.panelQuitNoTXT.gameObject, diary, "cachePopupQuit1");
             },
+            // The television's pictures: the first is the one it shows when it has no news (blank here, as all art).
+            [typeof(FTelevisionPrefab)] = go => go.GetComponent<FTelevisionPrefab>().ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo")),
             [typeof(FVisuelUHDPrefab)] = go => Need<CanvasGroup>(go.GetComponent<FVisuelUHDPrefab>().unstableBox),
         };
         // Each window's content (named after its window's class), with its cards.

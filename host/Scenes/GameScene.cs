@@ -12,12 +12,17 @@ public static partial class SceneTable
     static partial void GameScene()
     {
         var game = (GameScene)Engine.FindLive(typeof(GameScene));
-        // The stage carries its colours; its main camera is animated (Awake takes the Animator).
+        // The stage carries its colours; its main camera is animated (Awake takes the Animator). Its graphics settings
+        // (OptimizationManager, which the menus' options call) are switched off in the file: their Start reads the windows'
+        // views, which exist only once the player has clicked to continue, after the scene's first frame.
         Need<ColorParameters>(game.gameObject);
+        Need<OptimizationManager>(game.gameObject).enabled = false;
         Need<Animator>(game.mainCam);
         Obj("RTCam_IFSCL", null, typeof(Camera));
         Obj("MainCameraMENU", null, typeof(Camera));
         Obj("EventSystem", null, typeof(EventSystem));
+        // Where the pause menu's inventory shows the previews of the owned items (MenuBase finds it by name).
+        Obj("previewItemContainer", null);
 
         // The interface: the windows' container, the background with its bars, the top bar's buttons (named as UpperButton
         // tells them apart), each calling its Clic.
