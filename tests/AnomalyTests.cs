@@ -3,12 +3,12 @@ using UnityStub;
 using Xunit;
 
 /// <summary>Anomaly reports: each pops up in a free anomaly window, shows its text and closes itself.</summary>
-public class AnomalyTests : DesktopTest
+public class AnomalyTests : GameStart
 {
     [Fact]
     public void AReportPopsUpInTheFirstFreeAnomalyWindowAndClosesItself()
     {
-        Boot();
+        NewGame();
         ActionsAnomalie.executionMultiple("indispo");
         ActionsAnomalie.executionMultiple("deja");
         Assert.Equal(2u, ActionsF.anomalie0.etat);
@@ -30,7 +30,7 @@ public class AnomalyTests : DesktopTest
     [Fact]
     public void AClickedReportStaysOpen()
     {
-        Boot();
+        NewGame();
         ActionsAnomalie.executionMultiple("indispo");
         Engine.Run(3);
         ActionsF.anomalie0.graph.OnWindowClick();
@@ -42,7 +42,7 @@ public class AnomalyTests : DesktopTest
     [Fact]
     public void AReportWithTimeLeftShowsItAsHoursMinutesSeconds()
     {
-        Boot();
+        NewGame();
         ActionsAnomalie.executionMultiple("indispo", AnomalieInfo.TimeLeft, new TimeSpan(1, 5, 9));
         Assert.Equal(MSG.getWord("indispo") + "\n" + MSG.getWord("timeleft") + " 01:05:09", ActionsF.anomalie0.graph.descriptionTXT.text);
         NoFault();
@@ -51,7 +51,7 @@ public class AnomalyTests : DesktopTest
     [Fact]
     public void TheTransferBarSwitchStopsTheReportsAndBringsThemBack()
     {
-        Boot();
+        NewGame();
         ActionsAnomalie.activation = true;
         BarreTransfert.transfbtn2();
         ActionsAnomalie.executionMultiple("indispo");

@@ -5,28 +5,20 @@ using UnityStub;
 using Xunit;
 
 /// <summary>The game scene's own jobs once the desktop runs: pause with Escape, the clocks, focus and game over.</summary>
-public class GameSceneTests : DesktopTest
+public class GameSceneTests : GameStart
 {
-    /// <summary>The interface's loading animation ends (its last event runs GameScene.end, which needs the virtual world): Escape is then allowed.</summary>
-    void Loaded()
-    {
-        Boot();
-        GameScene.initEnd = true;
-    }
-
     [Fact]
     public void EscapePausesTheGameAndResumingRestoresTheSpeed()
     {
-        Loaded();
-        Engine.PressKey("Escape");
-        Engine.Step();
+        NewGame();
+        Host("key Escape");
         Assert.True(VarG.modePause);
         Assert.Equal(0f, Time.timeScale);
         Assert.True(Game.menuPause.gameObject.activeSelf);
         Assert.True(Game.mainCamMENU.enabled);
         Assert.False(Game.mainCam.enabled);
 
-        GameScene.disablePause();
+        Host("key Escape");
         Assert.False(VarG.modePause);
         Assert.Equal(1f, Time.timeScale);
         Assert.False(Game.menuPause.gameObject.activeSelf);
@@ -37,43 +29,43 @@ public class GameSceneTests : DesktopTest
     [Fact]
     public void EscapeIsIgnoredBeforeTheInterfaceHasLoadedOrOverADetailScreen()
     {
-        Boot();
-        Engine.PressKey("Escape");
-        Engine.Step();
+        GameStarting();
+        Host("key Escape");
         Assert.False(VarG.modePause);
 
-        GameScene.initEnd = true;
+        Loading();
         RealWorldStage.instance.realInfoScreen.currentScreen = RealInfoScreenType.tabInfo;
-        Engine.PressKey("Escape");
-        Engine.Step();
+        Host("key Escape");
         Assert.False(VarG.modePause);
         Assert.Equal(1f, Time.timeScale);
+        RealWorldStage.instance.realInfoScreen.currentScreen = RealInfoScreenType.nothing;
         NoFault();
     }
 
     [Fact]
     public void TheFictionalClockFollowsTheGameSpeedWhileGameTimeRunsOn()
     {
-        Loaded();
+        NewGame();
         DateTime before = VarG.fictionalTime;
         float gameTime = VarG.gameTime;
         Engine.Run(1);
         Assert.Equal(1.0, (VarG.fictionalTime - before).TotalSeconds, 1);
 
-        // The speed that the pause sets.
-        GameSpeedControl.AdjustSpeedFromCode(0);
+        // The pause sets the game speed to 0.
+        Host("key Escape");
         before = VarG.fictionalTime;
         gameTime = VarG.gameTime;
         Engine.Run(1);
         Assert.Equal(before, VarG.fictionalTime);
         Assert.Equal(1f, VarG.gameTime - gameTime, 1);
+        Host("key Escape");
         NoFault();
     }
 
     [Fact]
     public void AGameOverStopsTheTimerLoopsAndStartsTheTransition()
     {
-        Loaded();
+        NewGame();
         Engine.Run(0.1f);
         int fast = Game.fastLoop, slow = Game.slowLoop;
         Engine.Step();

@@ -23,6 +23,18 @@ public abstract class GameTest : IDisposable
         Engine.Logged += OnLogged;
     }
 
+    /// <summary>A test that goes on with the program that the test before it left running, in that program's folder.</summary>
+    protected GameTest(string root)
+    {
+        Root = root;
+        goesOn = true;
+        Environment.SetEnvironmentVariable("UNITY_STUB_ROOT", Root);
+        UnityEngine.Random.InitState(1);
+        Engine.Logged += OnLogged;
+    }
+
+    readonly bool goesOn;
+
     void OnLogged(string kind, string text) { if (kind == "Exception") Exceptions.Add(text); }
 
     /// <summary>A restart of the game: every object is gone, what was saved on disk stays.</summary>
@@ -39,6 +51,7 @@ public abstract class GameTest : IDisposable
     public void Dispose()
     {
         Engine.Logged -= OnLogged;
+        if (goesOn) return;
         Engine.Reset();
         try { Directory.Delete(Root, true); } catch (IOException) { }
     }

@@ -4,24 +4,22 @@ using UnityStub;
 using Xunit;
 
 /// <summary>The interface around the windows: the loading animation, the top buttons and the transfer bar.</summary>
-public class InterfaceTests : DesktopTest
+public class InterfaceTests : GameStart
 {
     static UpperButton TopButton(string name) { return GameScene.interfaceHaute.buttons.Find(b => b.name == name); }
 
     [Fact]
     public void TheLoadingAnimationBringsInTheBackgroundTheBarsAndTheTopButtons()
     {
-        SavedPreferences.tutoOnboardingFinished.currentValue = 1;
-        Boot();
+        // A later game's loading (a first game shows the tutorial instead of the top buttons).
+        if (SavedPreferences.tutoOnboardingFinished.currentValue == 0) NewGame();
+        GameStarting();
         var background = GameScene.fondInterface;
         Assert.Equal(Color.black, background.GetComponent<Image>().color);
         Assert.Equal(0f, background.barres.transform.localScale.y);
         Assert.Equal(0f, GameScene.interfaceHaute.canvasGroup.alpha);
 
-        GameScene.callFromChargeurAnm(1);
-        GameScene.callFromChargeurAnm(2);
-        GameScene.callFromChargeurAnm(4);
-        Engine.Run(2.1f);
+        Host("ChargeurCLP.callFromChargeurAnm 1", "ChargeurCLP.callFromChargeurAnm 2", "ChargeurCLP.callFromChargeurAnm 4", "wait 2.1");
         Assert.Equal(Color.white, background.GetComponent<Image>().color);
         Assert.Equal(1f, background.barres.transform.localScale.y);
         Assert.True(BarreTransfert.graph.gameObject.activeSelf);
@@ -34,25 +32,27 @@ public class InterfaceTests : DesktopTest
     [Fact]
     public void TheTopButtonsAreNamedAtLaunchAndOpenTheTerminalOrPause()
     {
-        Boot();
+        NewGame();
         Assert.Equal("terminal", TopButton("terminal").texte.text);
         Assert.Equal("menu", TopButton("menu").texte.text);
 
-        TopButton("terminal").Clic();
+        Host("click Fenetre_console/ihd", "wait 2");
+        Assert.False(ActionsF.terminal.IsOpen());
+        Host("click InterfaceBoutonsHaut/terminal");
         Assert.Equal(2u, ActionsF.terminal.etat);
 
-        GameScene.initEnd = true;
-        TopButton("menu").Clic();
+        Host("click InterfaceBoutonsHaut/menu");
         Assert.True(VarG.modePause);
         Assert.Equal(0f, Time.timeScale);
-        GameScene.disablePause();
+        Host("key Escape");
+        Assert.False(VarG.modePause);
         NoFault();
     }
 
     [Fact]
     public void AShortcutButtonRunsItsCommandExceptDuringAFlashback()
     {
-        Boot();
+        NewGame();
         string legend = MSG.getWName("legend");
         // The player's first shortcut, as the preferences hold it.
         FKeyCommandes.F1command.nom = legend;
@@ -74,7 +74,7 @@ public class InterfaceTests : DesktopTest
     [Fact]
     public void TheTransferBarSlidesUpAndBackOnlyWithTheLyokoConnection()
     {
-        Boot();
+        NewGame();
         GameScene.DisplayTransfBar_UpperButtons();
         Engine.Run(1.1f);
         var bar = BarreTransfert.graph.GetComponent<RectTransform>();

@@ -3,17 +3,15 @@ using UnityStub;
 using Xunit;
 
 /// <summary>The supercomputer's reboot: black screen, windows closed and reopened, then a long cooldown.</summary>
-public class RebootTests : DesktopTest
+public class RebootTests : GameStart
 {
     [Fact]
     public void ARebootBlacksOutReopensTheWindowsAndCoolsDown()
     {
-        Boot();
-        Started();
-        ActionsF.connexionLyoko.etatConnexion = true;
-        ActionsF.terminal.Execution();
-        Engine.Run(2);
-        DateTime launched = VarG.fictionalTime;
+        NewGame();
+        // The quick game connects to Lyoko and opens the terminal by itself.
+        Assert.True(ActionsF.connexionLyoko.etatConnexion);
+        Assert.True(ActionsF.terminal.IsOpen(true));
 
         ActionsF.reboot.lancer();
         Assert.True(VarG.modePauseRebootRVLP);
@@ -37,7 +35,7 @@ public class RebootTests : DesktopTest
     [Fact]
     public void DuringTheCooldownARebootIsRefusedWithTheTimeLeft()
     {
-        Boot();
+        NewGame();
         ActionsF.reboot.SetReuseTime(VarG.fictionalTime.AddHours(2));
         ActionsF.reboot.lancer();
         Assert.False(VarG.modePauseRebootRVLP);

@@ -3,13 +3,12 @@ using UnityStub;
 using Xunit;
 
 /// <summary>The return to the past: its countdown runs down to zero, then the game freezes and the screen turns white.</summary>
-public class RvlpTests : DesktopTest
+public class RvlpTests : GameStart
 {
     [Fact]
     public void TheCountdownRunsDownThenFreezesTheGameAndFadesToWhite()
     {
-        Boot();
-        Started();
+        NewGame();
         var rvlp = ActionsF.rvlp;
         // As the code console launches it, with the seconds chosen there.
         rvlp.graph.secondes = 5;
@@ -31,8 +30,7 @@ public class RvlpTests : DesktopTest
     [Fact]
     public void TheCountdownHoldsWhileTheCoolingIsOffAndOnlyARunningOneForbidsAttacks()
     {
-        Boot();
-        Started();
+        NewGame();
         var rvlp = ActionsF.rvlp;
         rvlp.graph.secondes = 5;
         rvlp.ouvrir();

@@ -2,13 +2,12 @@ using UnityStub;
 using Xunit;
 
 /// <summary>The terminal: a typed command, validated with Enter, runs the window that it names.</summary>
-public class TerminalTests : DesktopTest
+public class TerminalTests : GameStart
 {
     ActionsTerminal OpenTerminal()
     {
-        Boot();
-        ActionsF.terminal.Execution();
-        Engine.Run(2);
+        // A later game opens the terminal by itself.
+        NewGame();
         return ActionsF.terminal;
     }
 

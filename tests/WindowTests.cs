@@ -2,48 +2,36 @@ using UnityEngine;
 using UnityStub;
 using Xunit;
 
-/// <summary>The desktop's windows: created at boot, opened, closed, minimised and resized through ActionsF and their Fenetre.</summary>
-public class WindowTests : DesktopTest
+/// <summary>The desktop's windows: opened, closed, minimised and resized through ActionsF and their Fenetre.</summary>
+public class WindowTests : GameStart
 {
-    [Fact]
-    public void BootCreatesEveryWindowClosedAndLaunchesTheInterface()
-    {
-        Boot();
-        Assert.True(ActionsF.allCreated);
-        Assert.Equal(ActionsF.xanaTerrestre.fGameObject, Fenetre.liste[Fenetre.liste.Count - 1]);
-        Assert.False(ActionsF.terminal.IsOpen());
-        Assert.False(ActionsF.terminal.fGameObject.activeSelf);
-        Assert.Same(GameScene.fenetresContainer.transform, ActionsF.terminal.fGameObject.transform.parent);
-        Assert.True(Game.chargeurLoad.activeSelf);
-        NoFault();
-    }
-
     [Fact]
     public void AWindowOpensThenClosesThroughItsFrame()
     {
-        Boot();
-        var terminal = ActionsF.terminal;
+        NewGame();
+        var legend = ActionsF.legend;
+        Assert.False(legend.fGameObject.activeSelf);
         int opened = (int)VarG.totalFenetresOuvertes;
-        terminal.Execution();
-        Assert.Equal(2u, terminal.etat);
-        Assert.True(terminal.fGameObject.activeSelf);
+        legend.Execution();
+        Assert.Equal(2u, legend.etat);
+        Assert.True(legend.fGameObject.activeSelf);
         Assert.Equal(opened + 1, (int)VarG.totalFenetresOuvertes);
         Engine.Run(2);
-        Assert.True(terminal.IsOpen(true));
-        Assert.True(terminal.isVisible());
+        Assert.True(legend.IsOpen(true));
+        Assert.True(legend.isVisible());
 
-        terminal.fermer();
-        Assert.Equal(3u, terminal.etat);
+        legend.fermer();
+        Assert.Equal(3u, legend.etat);
         Engine.Run(2);
-        Assert.False(terminal.IsOpen());
-        Assert.False(terminal.fGameObject.activeSelf);
+        Assert.False(legend.IsOpen());
+        Assert.False(legend.fGameObject.activeSelf);
         NoFault();
     }
 
     [Fact]
     public void AnOpenWindowIsNotOpenedAgainButSaidToBeOpen()
     {
-        Boot();
+        NewGame();
         var legend = ActionsF.legend;
         legend.Execution();
         Engine.Run(2);
@@ -58,7 +46,7 @@ public class WindowTests : DesktopTest
     [Fact]
     public void AWindowThatNeedsTheLyokoConnectionOpensOnlyOnceConnected()
     {
-        Boot();
+        NewGame();
         var window = ActionsF.jeremification;
         ActionsF.connexionLyoko.etatConnexion = false;
         window.Execution();
@@ -75,7 +63,7 @@ public class WindowTests : DesktopTest
     [Fact]
     public void MinimisingFoldsTheWindowAndMaximisingUnfoldsIt()
     {
-        Boot();
+        NewGame();
         var legend = ActionsF.legend;
         legend.Execution();
         Engine.Run(2);
@@ -100,7 +88,7 @@ public class WindowTests : DesktopTest
     [Fact]
     public void ReducingShrinksTheWindowToThreeQuartersAndEnlargingRestoresIt()
     {
-        Boot();
+        NewGame();
         var legend = ActionsF.legend;
         legend.Execution();
         Engine.Run(2);
@@ -126,7 +114,7 @@ public class WindowTests : DesktopTest
     [Fact]
     public void ALostConnectionClosesTheWindowsThatNeedItButTheTerminal()
     {
-        Boot();
+        NewGame();
         ActionsF.connexionLyoko.etatConnexion = true;
         ActionsF.jeremification.Execution();
         ActionsF.terminal.Execution();
@@ -144,7 +132,7 @@ public class WindowTests : DesktopTest
     [Fact]
     public void AfterARebootTheWindowsThatWereOpenComeBackOneByOne()
     {
-        Boot();
+        NewGame();
         ActionsF.terminal.Execution();
         ActionsF.legend.Execution();
         Engine.Run(2);
@@ -158,7 +146,8 @@ public class WindowTests : DesktopTest
         for (int frames = 0; frames < 500 && !ActionsF.terminal.IsOpen(); frames++) Engine.Step();
         Assert.True(ActionsF.terminal.IsOpen());
         Assert.False(ActionsF.legend.IsOpen());
-        Engine.Run(4);
+        // One window each half second of the timer, which the game's loop runs one frame in four (the clock and Kadikeon are open too).
+        Engine.Run(10);
         Assert.True(ActionsF.terminal.IsOpen(true));
         Assert.True(ActionsF.legend.IsOpen(true));
         NoFault();
