@@ -51,10 +51,11 @@ public static partial class SceneTable
         Need<Animator>(lyoko.rebootSphere);
         Card(game.cgPrefabLoad);
 
-        // The factory's lift serves five floors, from the top down, each with its door.
-        var stage = (RealWorldStage)Engine.FindLive(typeof(RealWorldStage));
         // The tower interior's falling programs are a particle system.
         Need<ParticleSystem>(((TowerInterior3D)Engine.FindLive(typeof(TowerInterior3D))).systemeParticules);
+
+        // The factory's lift serves five floors, from the top down, each with its door.
+        var stage = (RealWorldStage)Engine.FindLive(typeof(RealWorldStage));
         for (int i = 0; i < 5; i++)
         {
             var floor = Obj("floor" + i, stage.elevator3D.transform);
