@@ -133,6 +133,7 @@ public class ActionsF  {
     public static ActionsCarthageSensors carthageSensors = new ActionsCarthageSensors(0, 0, "carthageSensors", true, 0, 0);
     public static ActionsCarthageTunnel carthageTunnel = new ActionsCarthageTunnel(0, 0, "carthageTunnel", true, 0, 0);
     public static ActionsCarthageCoreStatus carthageCoreStatus = new ActionsCarthageCoreStatus(0, 0, "carthageCoreStatus", true, 0, 0);
+    public static ActionsCarthageKey carthageKey = new ActionsCarthageKey(0, 0, "carthageKey", true, 0, 0);
     public static ActionsVirtualBuilder virtualBuilder = new ActionsVirtualBuilder(0, 0, "virtualBuilder", true, 0, 0);
     public static ActionsVirtualHeart virtualHeart0 = new ActionsVirtualHeart(600, -20, "virtualHeart", true, 0, 0);
     public static ActionsVirtualHeart virtualHeart1 = new ActionsVirtualHeart(600, -25, "virtualHeart", true, 0, 0);
@@ -143,6 +144,8 @@ public class ActionsF  {
     public static ActionsSkidEmbarquement skidEmbarquement = new ActionsSkidEmbarquement(240, 310, "skidEnergyze", false, 0, 0);
     public static ActionsSkidCreation skidCreation = new ActionsSkidCreation(230, 250, "skidCreation", false, 0, 0);
     public static ActionsSkidControl skidControl = new ActionsSkidControl(200, 250, "skidControl", false, 0, 0);
+    public static ActionsSkidArrimage skidArrimage = new ActionsSkidArrimage(220, 280, "skidDocking", false, 0, 0);
+    public static ActionsSkidGarage skidGarage = new ActionsSkidGarage(210, 220, "skidGarage", false, 0, 0);
     public static ActionsTranslationMap translationMap = new ActionsTranslationMap(0, 0, "translationMap", true, 0, 0);
     public static ActionsReplikaMap replikaMap = new ActionsReplikaMap(0, 0, "replikaMap", true, 0, 0);
     public static ActionsReplikaFactory replikaFactory = new ActionsReplikaFactory(0, 0, "replikaFactory", true, 0, 0);

@@ -337,7 +337,10 @@ public partial class ActionsTerminal : ActionsF
 				}
 			}
 		}
-		if (choisie != null) choisie.actionLink.Execution(true);
+		// le paramètre (après le nom) : le lyoko guerrier pour qui un véhicule est matérialisé
+		string parametre = commande.Substring(longueur);
+		if (choisie != null && choisie.actionLink is ActionsOvervehicule && parametre != string.Empty) ((ActionsOvervehicule)choisie.actionLink).Execution(parametre, true);
+		else if (choisie != null) choisie.actionLink.Execution(true);
 		else MSG.affMultiple(saisie + " : " + MSG.getWord("indispo"), MSGcolor.grey);
 	}
 

@@ -85,7 +85,7 @@ public static partial class SceneTable
         for (int i = 0; i < 3; i++) game.scanographes3D_LOAD.Add(Piece<Scanographe3D>("scanographe" + i, stage.transform));
 
         // The 3D pieces that windows show, found by name.
-        Obj("grillesConnexion3D", null);
+        Obj("grillesConnexion3D", null, typeof(Animator));
         Obj("Camera_GrilleConnexion", null, typeof(Camera));
         // The virtual map's camera rig, and the core object of its input (H_core).
         Obj("RTCam_LyokoMap", null, typeof(Camera), typeof(H_camera));

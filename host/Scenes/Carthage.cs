@@ -1,0 +1,34 @@
+// Carthage's and the vehicles' windows and prefabs: what their files hold beyond their scripts' references (the objects
+// the scripts find by name, the components they get). Carthage's own elements and the maze are in GameWorld.cs.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class SceneTable
+{
+    static partial void CarthageContents(Dictionary<Type, Action<GameObject>> contents)
+    {
+        // The transporter's view: its dot's trips are animations of its own root.
+        More(contents, typeof(FTransporteurPrefab), go => Need<Animator>(go));
+    }
+
+    static partial void CarthageScene()
+    {
+        // The transporter's camera, animated along its trips.
+        Need<Animator>(((GameScene)UnityStub.Engine.FindLive(typeof(GameScene))).transporter3D_camLOAD);
+    }
+
+    static partial void CarthagePrefabs()
+    {
+        // The virtual heart's title above its window: the name of the world's core.
+        Prefab("Autres/ConnexionCoeur_UpperBar", go => Need<Text>(go));
+    }
+
+    /// <summary>What a window's content holds, added to what another family's file gives it.</summary>
+    static void More(Dictionary<Type, Action<GameObject>> contents, Type type, Action<GameObject> more)
+    {
+        contents.TryGetValue(type, out var before);
+        contents[type] = before + more;
+    }
+}
