@@ -11,6 +11,13 @@ public static partial class SceneTable
     {
         // The transporter's view: its dot's trips are animations of its own root.
         More(contents, typeof(FTransporteurPrefab), go => Need<Animator>(go));
+        // The virtual map's locator, which shows each warrior that arrives on Lyoko: its logo, an animated image.
+        More(contents, typeof(FCarteVirtuellePrefab), go =>
+        {
+            var logo = go.GetComponent<FCarteVirtuellePrefab>().rawLocator.logo;
+            Need<Image>(logo);
+            Need<Animator>(logo);
+        });
     }
 
     static partial void CarthageScene()
@@ -23,6 +30,9 @@ public static partial class SceneTable
     {
         // The virtual heart's title above its window: the name of the world's core.
         Prefab("Autres/ConnexionCoeur_UpperBar", go => Need<Text>(go));
+        // The blips that mark the maze's special tiles when it opens: the key and the monsters.
+        Prefab("FX/FX_BlipCarthageKey_Prefab", go => Need<Animator>(go));
+        Prefab("FX/FX_BlipCarthageEnemy_Prefab", go => Need<Animator>(go));
     }
 
     /// <summary>What a window's content holds, added to what another family's file gives it.</summary>

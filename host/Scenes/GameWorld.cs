@@ -17,29 +17,30 @@ public static partial class SceneTable
     /// <summary>Carthage has two: the tower room's (universal id 40, after the four sectors' forty) and the key room's.</summary>
     const int CarthageTowers = 2;
 
-    /// <summary>Space between two towers of a sector, and between two sectors.</summary>
-    const float TowerSpacing = 40f, SectorSpacing = 1000f;
+    /// <summary>Space between two towers of a sector.</summary>
+    const float TowerSpacing = 40f;
 
     static partial void GameWorld()
     {
         for (int i = 0; i < SurfaceSectors.Length; i++)
         {
-            var sector = SectorObject(SurfaceSectors[i], i, SurfaceTowers);
+            var sector = SectorObject(SurfaceSectors[i], SurfaceTowers);
             Element<Extremity>("limite", sector, new Vector3(-TowerSpacing, 0f, 0f));
             Element<LyokoElement>("jumpPoint", sector, new Vector3(0f, 0f, -TowerSpacing)).elementType = ElementTypes.JumpPoint;
         }
-        var carthage = SectorObject("Carthage", SurfaceSectors.Length, CarthageTowers);
+        var carthage = SectorObject("Carthage", CarthageTowers);
         CarthageContent(carthage);
 
         // The pathfinding object of the sectors, named as GameScene.tagAerianPaths looks it up.
         Engine.FindLive(typeof(AstarPath)).name = "A*Pathfinding";
     }
 
-    /// <summary>A sector object named as VarG looks it up, its towers below it, its digital sea under its plateau.</summary>
-    static Transform SectorObject(string name, int index, int towers)
+    /// <summary>A sector object named as VarG looks it up, its towers below it, its digital sea under its plateau. Every sector
+    /// lies at the scene's origin (each on its own layer): a place's coordinates are read in the world (LyokoElement.GetCrdToVirt)
+    /// and put back in the sector's own space (LyokoGuide.determiner).</summary>
+    static Transform SectorObject(string name, int towers)
     {
         var sector = Obj("GetTerritoire" + name, null, typeof(Territoire)).GetComponent<Territoire>();
-        sector.transform.position = new Vector3(SectorSpacing * index, 0f, 0f);
         sector.mer = Obj("mer", sector.transform);
         sector.mer.transform.localPosition = new Vector3(0f, -10f, 0f);
         sector.elementTerritoiresUHD = Obj("elementTerritoiresUHD", sector.transform).transform;

@@ -165,9 +165,18 @@ namespace UnityStub
                         if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
                     }
                 if (name.StartsWith("/")) return null;
-                return LiveObjects(false).Select(g => g.transformRef.Find(name)).FirstOrDefault(t => t != null && t.gameObject.activeInHierarchy)?.gameObject;
+                // The active object at the end of that path: of windows named alike, the one on screen.
+                var steps = name.Split('/');
+                return LiveObjects(false).FirstOrDefault(g => PathEndsWith(g.transformRef, steps));
             }
             return LiveObjects(false).FirstOrDefault(g => g.name == name);
+        }
+
+        static bool PathEndsWith(Transform t, string[] steps)
+        {
+            for (int i = steps.Length - 1; i >= 0; i--, t = t.parent)
+                if (t == null || t.name != steps[i]) return false;
+            return true;
         }
 
         // ---------- messages ----------
