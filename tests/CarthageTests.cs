@@ -1,9 +1,8 @@
 using UnityEngine;
-using UnityStub;
 using Xunit;
 
-/// <summary>Jobs 21 and 22: Carthage (its windows, the maze, the core) and the vehicles, the Skidbladnir's windows and the
-/// transporter.</summary>
+/// <summary>Jobs 21 and 22: Carthage (its windows, the maze, its interface, its tunnels, the core), the vehicles, the
+/// Skidbladnir's windows and the transporter.</summary>
 public class CarthageTests : GameStart
 {
     static int Energy { get { return Camps.lorrizo.energyManager.tauxACTUEL; } }
@@ -15,8 +14,9 @@ public class CarthageTests : GameStart
     /// materialisation codes obtained (line 11). A click switches each; leaving the page saves them.</summary>
     static void CarthageSettings() { Host("click line1", "wait 0.5", "click line0", "wait 0.5", "click bloc10", "click bloc11", "click line22", "wait 0.5"); }
 
-    /// <summary>A custom game with access to Carthage from its start, as a player sets it up on the general page.</summary>
-    static void CarthageGame()
+    /// <summary>A test in a custom game with access to Carthage from its start, as a player sets it up on the general page;
+    /// the settings are switched back after it for the games that follow (a failure of the test is the one reported).</summary>
+    static void InCarthageGame(System.Action test)
     {
         Menu();
         CarthageSettings();
@@ -24,9 +24,15 @@ public class CarthageTests : GameStart
         Loading();
         if (ActionsF.journalVideoLorrizo.currentTuto == -3) Tutorial();
         Assert.True(GameScene.initEnd);
+        try { test(); }
+        catch
+        {
+            try { QuickSettings(); } catch (System.Exception) { }
+            throw;
+        }
+        QuickSettings();
     }
 
-    /// <summary>The settings put back for the games after this one.</summary>
     static void QuickSettings()
     {
         Menu();
@@ -34,12 +40,20 @@ public class CarthageTests : GameStart
         Host("click line22", "wait 0.5");
     }
 
+    /// <summary>A warrior on Lyoko at that place, as the link's virtualisation puts it there at the end of its animation
+    /// (ActionsTransition.endAnimVirt): the transfer, scan and virtualisation that lead there are job 16's.</summary>
+    static LyokoGuide Virtualised(string warrior, CRDManager place)
+    {
+        LyokoGuide.create(warrior, place, 0, true);
+        Host("wait 2");
+        return LyokoGuerrier.getByName(warrior).GetGuide();
+    }
+
     [Fact]
     public void Job21_CarthagesWindowsOpenWithTheVirtualAccessAndCloseWithIt()
     {
-        try
+        InCarthageGame(() =>
         {
-            CarthageGame();
             Assert.True(GameScene.gProcedures.virtualAccess.etat);
             Assert.True(ActionsF.virtualHeart0.IsOpen(true));
             Assert.True(VarG.carthage.materCodesObtenus);
@@ -68,8 +82,7 @@ public class CarthageTests : GameStart
             Assert.False(ActionsF.carthageSensors.IsOpen());
             Assert.Contains(GameScene.gProcedures.virtualAccess.nom, LastMessage);
             NoFault();
-        }
-        finally { QuickSettings(); }
+        });
     }
 
     [Fact]
@@ -99,6 +112,151 @@ public class CarthageTests : GameStart
         Assert.False(ActionsF.overbike.IsOpen());
         Assert.Equal(energy, Energy);
         Assert.Contains("ulrich " + MSG.getWord("pasVirt") + ", overbike " + MSG.getWord("pasMater"), LastMessage);
+        NoFault();
+    }
+
+    [Fact]
+    public void AVehicleMaterialisesForAWarriorOnLyokoWhoRidesIt()
+    {
+        NewGame();
+        LyokoGuide odd = Virtualised("odd", CRDManager.c(VarG.desert, 1));
+        int energy = Energy;
+        Terminal("overbike.odd");
+        Assert.True(ActionsF.overbike.IsOpen());
+        Assert.Same(VarG.odd, ActionsF.overbike.LGRef);
+        Assert.True(Energy < energy);
+        // The end of the window's appear animation: the vehicle is on Lyoko, in the warrior's sector.
+        Host("FOvervehiculePrefab.anmOverVehicleEnd", "wait 1");
+        Assert.True(VarG.overbike.isMater());
+        LyokoGuide bike = VarG.overbike.GetGuide();
+        Assert.Same(VarG.desert, bike.GetTerritoire());
+
+        // The com card's order to ride it (ActionsComCarte.BTN, monterOverbike): the warrior goes onto it and drives it.
+        odd.setObjectif(bike, false);
+        odd.stopMove(true);
+        odd.monter_vehicule();
+        Host("wait 2");
+        Assert.Same(bike, odd._currentVehicule);
+        Assert.Equal("odd", ActionsF.overbike.getConducteur());
+        Assert.True(odd.isConducteur());
+        NoFault();
+    }
+
+    [Fact]
+    public void TheMazeOpensForAWarriorFromTheArenaAndClosesWhenItsCountdownEnds()
+    {
+        InCarthageGame(() =>
+        {
+            LyokoGuide odd = Virtualised("odd", CRDManager.c("carthage", "arena"));
+            Assert.Equal(CarthagePos.inArena, odd.carthagePos);
+            MazeKeyManager maze = VarG.carthage.GetMaze();
+            Assert.Equal(MazeStatus.closed, maze.status);
+
+            // The com card's order to enter the maze (ActionsComCarte.BTN, entrerLabyrinthe).
+            odd.deleteObjectif();
+            odd.enterMaze(false);
+            Host("wait 3");
+            Assert.Equal(MazeStatus.opened, maze.status);
+            Assert.Equal(CarthagePos.inMaze, odd.carthagePos);
+            // One of its special tiles holds the key, the others a monster each; the sensors and the countdown open.
+            Assert.Single(maze.mazeSpecialTiles, tile => tile.isKey);
+            Assert.All(maze.mazeSpecialTiles, tile => Assert.True(tile.gameObject.activeSelf));
+            Assert.True(ActionsF.carthageSensors.IsOpen(true));
+            Assert.Equal(MSG.getWord("mazeStarted"), ActionsF.carthageSensors.graph.statutTXT.text);
+            Assert.True(ActionsF.carthageCountdown.IsOpen(true));
+            Assert.True(ActionsF.carthageCountdown.graph.GetCountdownObj().timer.y < 30);
+
+            // At zero (then the closing ring's shrinking) the maze closes under the warrior in it, who falls and is devirtualised.
+            Host("wait 235");
+            Assert.Equal(MazeStatus.closed, maze.status);
+            Assert.False(VarG.odd.isVirt());
+            Assert.False(ActionsF.carthageCountdown.IsOpen());
+            Assert.Equal(MSG.getName("maze"), ActionsF.carthageSensors.graph.statutTXT.text);
+            NoFault();
+        });
+    }
+
+    [Fact]
+    public void CarthagesInterfaceGivesTheMaterialisationCodesToAWarriorWhoStaysAtIt()
+    {
+        NewGame();
+        Assert.False(VarG.carthage.materCodesObtenus);
+        LyokoGuide odd = Virtualised("odd", CRDManager.c("carthage", "arena"));
+        // The dome's elevator takes the warrior up to the dome's bridge, as it ends the com card's order to go there: the
+        // warrior in it, its ride, the end of its animation.
+        CarthageAscenseur elevator = CarthageAscenseur.ascenseurDome;
+        odd.EnterCarthageElevator_END(true, elevator);
+        elevator.MoveToSecondaryPosition();
+        elevator.AnmEvent_EndMoveToSecondary();
+        Host("wait 3");
+        Assert.True(odd.hasInterfaceProximity());
+
+        // The com card's order to use the interface (ActionsComCarte.BTN, approachInterface): the data window opens and fills
+        // (its timer counts only the frames it is called on, one in four), then the warrior steps back.
+        odd.approcher_interface();
+        Host("wait 4");
+        Assert.Same(odd, LyokoElement.carthageInterfaceUser);
+        Assert.True(ActionsF.carthageDataFlux.IsOpen());
+        Host("wait 50");
+        Assert.True(VarG.carthage.materCodesObtenus);
+        Assert.Null(LyokoElement.carthageInterfaceUser);
+        Assert.False(ActionsF.carthageDataFlux.IsOpen());
+        NoFault();
+    }
+
+    [Fact]
+    public void TheKeysTileReachedInTheMazeResolvesIt()
+    {
+        InCarthageGame(() =>
+        {
+            LyokoGuide odd = Virtualised("odd", CRDManager.c("carthage", "arena"));
+            odd.deleteObjectif();
+            odd.enterMaze(false);
+            Host("wait 3");
+            MazeKeyManager maze = VarG.carthage.GetMaze();
+            // The warrior's arrival on the key's tile calls it (MazeSpecialTile.CallAction); no monster guards the key room.
+            maze.GetKeyTile().GetComponent<MazeSpecialTile>().CallAction();
+            Host("wait 1");
+            Assert.Equal(MazeStatus.resolved, maze.status);
+            Assert.False(maze.T_countdown.IsRunning());
+            Assert.Equal(MSG.getWord("mazeResolved"), ActionsF.carthageSensors.graph.statutTXT.text);
+            Assert.All(maze.mazeSpecialTiles, tile => Assert.False(tile.gameObject.activeSelf));
+            NoFault();
+        });
+    }
+
+    [Fact]
+    public void TheCoreLosesItsShieldsFirstAndShowsItsStatus()
+    {
+        InCarthageGame(() =>
+        {
+            VirtualCore core = VarG.MV_lyoko.core;
+            // A monster's attack on the core (LyokoGuide's attackCore order) strikes it so; its status window opens by itself.
+            core.DoDamage(100, true);
+            Host("wait 2");
+            Assert.Equal(25, core.shield0_Hp);
+            Assert.Equal(VirtualCore.shield_HpMAX, core.shield1_Hp);
+            Assert.True(ActionsF.carthageCoreStatus.IsOpen());
+            Assert.Equal(0.2f, ActionsF.carthageCoreStatus.graph.jaugeBouclier0.fillAmount, 3);
+            // A shield takes a whole blow: what is left of the blow is lost.
+            core.DoDamage(100, true);
+            Assert.Equal(0, core.shield0_Hp);
+            Assert.Equal(VirtualCore.shield_HpMAX, core.shield1_Hp);
+            Assert.Equal(VirtualCore.core_HpMAX, core.core_Hp);
+            NoFault();
+        });
+    }
+
+    [Fact]
+    public void TheTransporterFetchesAWarriorWaitingAtASectorsLimitAndBringsItToCarthage()
+    {
+        NewGame();
+        Virtualised("odd", CRDManager.c(VarG.desert, "limite"));
+        Assert.True(VarG.odd.isReadyForTransporteur());
+        Terminal("transporter");
+        Host("wait 10");
+        Assert.Same(VarG.carthage, VarG.odd.GetGuide().GetTerritoire());
+        Assert.False(VarG.odd.isInTransporteur());
         NoFault();
     }
 }

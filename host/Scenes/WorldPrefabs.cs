@@ -41,6 +41,8 @@ public static partial class SceneTable
             Need<SpriteRenderer>(lg.McarteSYMB);
             Need<SpriteRenderer>(lg.Mcarte);
             Unset(lg.Mcarte, "linkedPoint", "linkedGuide");
+            // Its marker on the map points at the guide itself.
+            lg.Mcarte.linkedPoint = lg;
         });
         // The zone around a tower where nobody is virtualised: its effect is animated.
         Prefab("Autres/NoVirtZone_Prefab", go =>
