@@ -177,6 +177,32 @@ public class CarthageTests : GameStart
     }
 
     [Fact]
+    public void AWarriorInTheMazeMovesTileByTileAndStopsAtItsEdge()
+    {
+        NewGame();
+        LyokoGuide odd = Virtualised("odd", CRDManager.c("carthage", "arena"));
+        odd.deleteObjectif();
+        odd.enterMaze(false);
+        Host("wait 3");
+        Vector3 entry = odd.mazeTarget.transform.position;
+
+        // The com card's maze buttons (FComCartePrefab.MazeAction): forward one tile, then stop.
+        odd.SetMazeMove(MazeMoveAction.forward);
+        Host("wait 1");
+        odd.SetMazeMove(MazeMoveAction.stop);
+        Host("wait 3");
+        Assert.Equal(entry + Vector3.right * LyokoGuide.tileDistance, odd.mazeTarget.transform.position);
+        Assert.Equal(odd.mazeTarget.transform.position, odd.transform.position);
+        // Back to the first tile, then no tile behind it: the warrior stops there.
+        odd.SetMazeMove(MazeMoveAction.back);
+        Host("wait 7");
+        Assert.Equal(entry, odd.mazeTarget.transform.position);
+        Assert.Equal(MazeMoveAction.stop, odd.GetNextMazeAction());
+        Assert.Equal(CarthagePos.inMaze, odd.carthagePos);
+        NoFault();
+    }
+
+    [Fact]
     public void CarthagesInterfaceGivesTheMaterialisationCodesToAWarriorWhoStaysAtIt()
     {
         NewGame();

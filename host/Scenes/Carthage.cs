@@ -28,8 +28,14 @@ public static partial class SceneTable
 
     static partial void CarthagePrefabs()
     {
+        // The project's layers that the maze's tiles are put on (MazeGenerator: 25, LyokoGuide.SetmazeTarget: 9): floors that
+        // the rays looking for the next tile find.
+        LayerMask.Define("terrainSurvol", 9);
+        LayerMask.Define("cryptoCube", 25);
         // The virtual heart's title above its window: the name of the world's core.
         Prefab("Autres/ConnexionCoeur_UpperBar", go => Need<Text>(go));
+        // The mark of the tile a warrior in the maze goes to: an element of its sector.
+        Prefab("Autres/MazeTargetPrefab", go => Need<LyokoElement>(go));
         // The blips that mark the maze's special tiles when it opens: the key and the monsters.
         Prefab("FX/FX_BlipCarthageKey_Prefab", go => Need<Animator>(go));
         Prefab("FX/FX_BlipCarthageEnemy_Prefab", go => Need<Animator>(go));

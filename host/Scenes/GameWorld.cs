@@ -132,21 +132,24 @@ public static partial class SceneTable
             }
         }
 
-        // The maze: its floor's tiles (MazeGenerator), and its special tiles, hidden until it opens.
+        // The maze: its floor's tiles (MazeGenerator), and its special tiles, hidden until it opens. Its first tile lies under
+        // its entry; each tile is a box as wide as a step, whose top is where a warrior in the maze stands (1.5 below the
+        // entry): the rays that find the next tile and the tile under a place hit it.
         var maze = Obj("maze", carthage, typeof(MazeGenerator));
-        maze.transform.localPosition = new Vector3(0f, 0f, 200f);
+        maze.transform.localPosition = new Vector3(0f, -2f, 160f);
         for (int x = 0; x < MazeSize; x++)
         {
             for (int z = 0; z < MazeSize; z++)
             {
-                var tile = Obj("mazeTile", maze.transform, typeof(MeshRenderer), typeof(Collider));
+                var tile = Obj("mazeTile", maze.transform, typeof(MeshRenderer), typeof(BoxCollider));
                 tile.transform.localPosition = new Vector3(LyokoGuide.tileDistance * x, 0f, LyokoGuide.tileDistance * z);
+                tile.transform.localScale = new Vector3(LyokoGuide.tileDistance, 1f, LyokoGuide.tileDistance);
             }
         }
         for (int i = 0; i < MazeSpecialTiles; i++)
         {
             var special = Obj("mazeSpecialTile" + i, carthage, typeof(MazeSpecialTile));
-            special.transform.localPosition = maze.transform.localPosition + new Vector3(LyokoGuide.tileDistance * i, 0f, LyokoGuide.tileDistance * (MazeSize - 1));
+            special.transform.localPosition = new Vector3(LyokoGuide.tileDistance * i, -1.5f, maze.transform.localPosition.z + LyokoGuide.tileDistance * (MazeSize - 1));
             special.SetActive(false);
         }
     }

@@ -1,5 +1,5 @@
-// Stands in for Unity's LayerMask: a bit per layer. With no project settings to read, a layer name
-// that is not built in takes the next free user layer (8..31) the first time it is named.
+// Stands in for Unity's LayerMask: a bit per layer. The project's own layers are named by the host's table (Define); any
+// other name that is not built in takes the next free user layer (8..31) the first time it is named.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -28,11 +28,18 @@ namespace UnityEngine
 			lock (layers)
 			{
 				if (layers.TryGetValue(layerName, out int layer)) return layer;
-				int next = 8 + layers.Count - (names.Length - 1);
+				int next = 8;
+				while (layers.ContainsValue(next)) next++;
 				if (next > 31) return -1;
 				layers[layerName] = next;
 				return next;
 			}
+		}
+
+		/// <summary>A layer that the project's settings (its tag manager) name; the host's table gives them.</summary>
+		public static void Define(string layerName, int layer)
+		{
+			lock (layers) layers[layerName] = layer;
 		}
 
 		public static int GetMask(params string[] layerNames)
