@@ -166,10 +166,12 @@ public class CarthageTests : GameStart
             Assert.True(ActionsF.carthageCountdown.IsOpen(true));
             Assert.True(ActionsF.carthageCountdown.graph.GetCountdownObj().timer.y < 30);
 
-            // At zero (then the closing ring's shrinking) the maze closes under the warrior in it, who falls and is devirtualised.
+            // Back out onto the arena (the maze's back button): at zero (then the closing ring's shrinking) the maze closes.
+            odd.SetMazeMove(MazeMoveAction.back);
             Host("wait 235");
             Assert.Equal(MazeStatus.closed, maze.status);
-            Assert.False(VarG.odd.isVirt());
+            Assert.True(VarG.odd.isVirt());
+            Assert.Equal(CarthagePos.inArena, odd.carthagePos);
             Assert.False(ActionsF.carthageCountdown.IsOpen());
             Assert.Equal(MSG.getName("maze"), ActionsF.carthageSensors.graph.statutTXT.text);
             NoFault();
@@ -177,7 +179,7 @@ public class CarthageTests : GameStart
     }
 
     [Fact]
-    public void AWarriorInTheMazeMovesTileByTileAndStopsAtItsEdge()
+    public void AWarriorInTheMazeMovesTileByTileStopsAtItsEdgeAndStepsBackOutOfIt()
     {
         NewGame();
         LyokoGuide odd = Virtualised("odd", CRDManager.c("carthage", "arena"));
@@ -193,12 +195,15 @@ public class CarthageTests : GameStart
         Host("wait 3");
         Assert.Equal(entry + Vector3.right * LyokoGuide.tileDistance, odd.mazeTarget.transform.position);
         Assert.Equal(odd.mazeTarget.transform.position, odd.transform.position);
-        // Back to the first tile, then no tile behind it: the warrior stops there.
-        odd.SetMazeMove(MazeMoveAction.back);
-        Host("wait 7");
-        Assert.Equal(entry, odd.mazeTarget.transform.position);
+        // No tile on its right: it stays.
+        odd.SetMazeMove(MazeMoveAction.right);
+        Host("wait 1");
+        Assert.Equal(entry + Vector3.right * LyokoGuide.tileDistance, odd.mazeTarget.transform.position);
         Assert.Equal(MazeMoveAction.stop, odd.GetNextMazeAction());
-        Assert.Equal(CarthagePos.inMaze, odd.carthagePos);
+        // Back to the first tile, and on back onto the arena: out of the maze.
+        odd.SetMazeMove(MazeMoveAction.back);
+        Host("wait 10");
+        Assert.Equal(CarthagePos.inArena, odd.carthagePos);
         NoFault();
     }
 

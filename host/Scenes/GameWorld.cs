@@ -146,6 +146,11 @@ public static partial class SceneTable
                 tile.transform.localScale = new Vector3(LyokoGuide.tileDistance, 1f, LyokoGuide.tileDistance);
             }
         }
+        // The arena's floor, behind the maze's first tile: a step back onto it leads out of the maze.
+        var arenaFloor = Obj("arenaFloor", carthage, typeof(BoxCollider));
+        arenaFloor.transform.localPosition = maze.transform.localPosition - new Vector3(LyokoGuide.tileDistance, 0f, 0f);
+        arenaFloor.transform.localScale = new Vector3(LyokoGuide.tileDistance, 1f, LyokoGuide.tileDistance);
+        arenaFloor.layer = LayerMask.NameToLayer("terrainSurvol");
         for (int i = 0; i < MazeSpecialTiles; i++)
         {
             var special = Obj("mazeSpecialTile" + i, carthage, typeof(MazeSpecialTile));
