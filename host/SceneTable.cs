@@ -17,7 +17,7 @@ public static partial class SceneTable
         Engine.RegisterScene("LauncherScene", () => LauncherScene(), "LauncherScene");
         Engine.RegisterScene("IntroScene", () => IntroScene(), "IntroScene", "FiltresSystem", "BanqueSonore");
         Engine.RegisterScene("MenuScene", () => { MenuScene(); NewsfeedScene(); }, "MenuBase", "Newsfeed", "BanqueSonore");
-        Engine.RegisterScene("GameScene", () => { GameScene(); GameWorld(); PauseMenu(); }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
+        Engine.RegisterScene("GameScene", () => { GameScene(); GameWorld(); PauseMenu(); MapsJournals(); }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", () => ReadmeScene(), "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", () => DbgScene(), "DbgOverlay");
         Engine.RegisterScene("Results", () => Results(), "Results", "BanqueSonore");
@@ -41,6 +41,8 @@ public static partial class SceneTable
     static partial void GamePrefabs();
     static partial void DesktopPrefabs();
     static partial void WorldPrefabs();
+    static partial void MapsJournals();
+    static partial void MapsJournalsPrefabs(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
 
     // ---------- what the scene files are made of ----------
 
@@ -56,10 +58,10 @@ public static partial class SceneTable
     static T Need<T>(GameObject go) where T : Component { return go.GetComponent<T>() ?? go.AddComponent<T>(); }
     static T Need<T>(Component c) where T : Component { return Need<T>(c.gameObject); }
 
-    /// <summary>A button's call that the file holds: a click calls that public method of the target.</summary>
-    static void OnClick(GameObject go, Object target, string method)
+    /// <summary>A button's call that the file holds: a click calls that public method of the target (with the file's argument, if any).</summary>
+    static void OnClick(GameObject go, Object target, string method, object argument = null)
     {
-        Need<UnityEngine.UI.Button>(go).onClick.AddPersistentCall(target, method);
+        Need<UnityEngine.UI.Button>(go).onClick.AddPersistentCall(target, method, argument);
     }
 
     /// <summary>An event trigger's entry that the file holds: the pointer event calls that public method of the target.</summary>

@@ -447,7 +447,8 @@ namespace UnityStub
             if (v is UnityEngine.Events.UnityEventBase ev)
             {
                 var fresh = (UnityEngine.Events.UnityEventBase)Activator.CreateInstance(type);
-                foreach (var call in ev.persistent) fresh.AddPersistentCall((Object)Remap(call.Key, map), call.Value);
+                for (int i = 0; i < ev.persistent.Count; i++)
+                    fresh.AddPersistentCall((Object)Remap(ev.persistent[i].Key, map), ev.persistent[i].Value, Remap(ev.arguments[i], map));
                 return fresh;
             }
             if (v is UnityEngine.EventSystems.EventTrigger.Entry entry)

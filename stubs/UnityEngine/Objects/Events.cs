@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Events: UnityAction delegates and UnityEvent lists of listeners, invoked in order; a listener that throws is reported and the others still run.
-// The calls that a scene or prefab file holds (persistent calls: an object and a method name, set by the host's scene table) run first,
-// and a copy made by Instantiate keeps them, pointed at the copy's objects.
+// The calls that a scene or prefab file holds (persistent calls: an object, a method name and the argument that the file gives it, if any,
+// set by the host's scene table) run first, and a copy made by Instantiate keeps them, pointed at the copy's objects.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -14,25 +14,31 @@ namespace UnityEngine.Events
     public abstract class UnityEventBase
     {
         internal readonly List<KeyValuePair<Object, string>> persistent = new List<KeyValuePair<Object, string>>();
+        internal readonly List<object> arguments = new List<object>();
 
-        /// <summary>A call that the scene file holds: the public method of that name on the target, given the event's argument if it takes one.</summary>
-        public void AddPersistentCall(Object target, string method)
+        /// <summary>A call that the scene file holds: the public method of that name on the target, given the file's argument
+        /// (an int, float, string, bool or object, as Unity's inspector sets it) or else the event's argument if it takes one.</summary>
+        public void AddPersistentCall(Object target, string method, object argument = null)
         {
             persistent.Add(new KeyValuePair<Object, string>(target, method));
+            arguments.Add(argument);
         }
 
         protected void InvokePersistent(object arg)
         {
-            foreach (var call in persistent.ToArray())
+            var calls = persistent.ToArray();
+            var given = arguments.ToArray();
+            for (int index = 0; index < calls.Length; index++)
             {
+                var call = calls[index];
                 if (call.Key == null) continue;
                 MethodInfo m = null;
                 foreach (var candidate in call.Key.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance))
-                    if (candidate.Name == call.Value && candidate.GetParameters().Length <= 1 && (m == null || candidate.GetParameters().Length == 0)) m = candidate;
+                    if (candidate.Name == call.Value && candidate.GetParameters().Length <= 1 && (m == null || candidate.GetParameters().Length == (given[index] == null ? 0 : 1))) m = candidate;
                 if (m == null) { UnityStub.Engine.Report(new MissingMethodException(call.Key.GetType().Name, call.Value)); continue; }
                 try
                 {
-                    m.Invoke(call.Key, m.GetParameters().Length == 0 ? null : new[] { arg });
+                    m.Invoke(call.Key, m.GetParameters().Length == 0 ? null : new[] { given[index] ?? arg });
                 }
                 catch (Exception e)
                 {
