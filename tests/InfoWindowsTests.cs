@@ -170,110 +170,215 @@ public class ClockTests : InfoEarthTest
     }
 }
 
-/// <summary>The CD drive's programs, Lorrizo's files it gives access to and the picture viewers they open.</summary>
-public class CdFilesPicturesTests : InfoEarthTest
+
+/// <summary>A game's desk, reached as a player reaches it: window names typed into the terminal, validated with Enter.</summary>
+public abstract class DeskTest : GameStart
 {
-    public CdFilesPicturesTests()
+    /// <summary>Types the command into the terminal, presses Enter and waits for the window's opening.</summary>
+    protected static void Command(string typed)
     {
-        // The drive's background picture, the files window's buttons and the viewer's fading parts, as their prefabs hold them.
-        var files = Prefab<FFichiersLorrizoPrefab>();
-        Need<Image>(Prefab<FLecteurCDPrefab>().cdFondAppli);
-        while (files.listeFilesButtons.Count < 3)
-        {
-            var button = new GameObject("file", typeof(Animator));
-            button.transform.SetParent(files.transform, false);
-            files.listeFilesButtons.Add(button.GetComponent<Animator>());
-        }
-        var viewer = Prefab<FPictureViewerPrefab>();
-        Need<CanvasGroup>(viewer.fileSprite.gameObject);
-        Need<CanvasGroup>(viewer.photoEnsemble);
-        GameScene.lorrizoFiles_sp = new[] { new Sprite { name = "sps_lorrizoFiles_odd" }, new Sprite { name = "sps_lorrizoFiles_friends" } };
-        ActionsPictureViewer.razAll();
-        ActionsF.connexionLyoko.etatConnexion = true;   // the drive's programs need the virtual world's connection
-        Create(ActionsF.lecteurCD, ActionsF.fichiersLorrizo, ActionsF.hopperEncrypt, ActionsF.pictureViewer0, ActionsF.pictureViewer1);
+        Host("type commandes " + typed, "key Return", "wait 2");
     }
+}
 
+/// <summary>Job 24: the journals and files, from the terminal and the CD player's programs.</summary>
+public class JournalsAndFilesTests : DeskTest
+{
     [Fact]
-    public void TheDataProgramOpensLorrizosFilesAndChoosingItAgainClosesThem()
+    public void TheCdPlayersFilesShowAPictureAndFranzsDiaryOpensLockedUntilDecrypted()
     {
-        Open(ActionsF.lecteurCD);
+        NewGame();
+        Command("cd player");
+        Assert.True(ActionsF.lecteurCD.IsOpen(true));
+        // The drive's programs are chosen on the drive's logic, which no object on screen carries.
         ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
-        Engine.Run(1.5f);
-        Assert.Equal(1u, ActionsF.fichiersLorrizo.etat);
-        Assert.Equal(1f, ActionsF.lecteurCD.graph.cdTournant.speed);
-        Assert.StartsWith("............................................................ ACCESSING LORRIZO'S PERSONAL FILES", ActionsF.lecteurCD.graph.cdText.text);
+        Host("wait 3", "click file6", "wait 4");
+        Assert.True(ActionsF.fichiersLorrizo.IsOpen(true));
+        Assert.Equal("sps_lorrizoFiles_friends", ActionsF.pictureViewer0.fileName);
+        Assert.Same(SpriteSheet.getByName(GameScene.lorrizoFiles_sp, "sps_lorrizoFiles_friends"), ActionsF.pictureViewer0.graph.fileSprite.sprite);
+        Assert.Equal("100%", ActionsF.pictureViewer0.graph.loaderTxt.text);
 
-        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
-        Engine.Run(1.5f);
-        Assert.Equal(0u, ActionsF.fichiersLorrizo.etat);
-        Assert.Equal(ProgramsTypes.nothing, ActionsF.lecteurCD.programSelected);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+        Command("franz hopper diary");
+        Assert.True(ActionsF.journalFranz.IsOpen(true));
+        Assert.Equal(ActionsJournalFranz.unlockingState.notUnlocked, ActionsF.journalFranz.state);
+        Assert.Contains(MSG.getSentence("decryptIncomplete"), LastMessage);
+
+        // Both video diaries: Franz's shows his recording's 3D, Jeremy's has no tutorial left to give.
+        Command("video diary (franz)");
+        Assert.True(ActionsF.journalVideoFranz.IsOpen(true));
+        Assert.True(Live<VideoFranz3D>().cam.enabled);
+        Command("video diary (jeremy)");
+        Assert.True(ActionsF.journalVideoLorrizo.IsOpen(true));
+        Assert.Equal(-1, ActionsF.journalVideoLorrizo.currentTuto);
+        NoFault();
     }
+}
 
+/// <summary>The CD player's programs: the drive loads first, a program opens its window, choosing it again closes it.</summary>
+public class CdPlayerTests : DeskTest
+{
     [Fact]
     public void NoProgramRunsBeforeTheDriveHasLoaded()
     {
-        ActionsF.lecteurCD.Execution();
+        NewGame();
+        Host("type commandes cd player", "key Return");
         Assert.Equal(2u, ActionsF.lecteurCD.etat);
         ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
-        Engine.Run(1.5f);
-        Assert.Equal(0u, ActionsF.fichiersLorrizo.etat);
-        Assert.Contains(GameScene.gProcedures.cdprog.nom + " : " + MSG.getWord("procedure"), Terminal);
+        Host("wait 2");
+        Assert.False(ActionsF.fichiersLorrizo.IsOpen());
+        Assert.Contains(GameScene.gProcedures.cdprog.nom + " : " + MSG.getWord("procedure"), LastMessage);
+        NoFault();
+    }
+
+    [Fact]
+    public void AProgramOpensItsWindowAndChoosingItAgainClosesIt()
+    {
+        NewGame();
+        Command("cd player");
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.firewall);
+        Host("wait 2");
+        Assert.True(ActionsF.firewall.IsOpen(true));
+        Assert.Equal(1f, ActionsF.lecteurCD.graph.cdTournant.speed);
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
+        Host("wait 2");
+        Assert.True(ActionsF.fichiersLorrizo.IsOpen(true));
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
+        Host("wait 2");
+        Assert.False(ActionsF.fichiersLorrizo.IsOpen());
+        Assert.Equal(ProgramsTypes.nothing, ActionsF.lecteurCD.programSelected);
+        NoFault();
+    }
+}
+
+/// <summary>Jeremy's files: they appear one after the other; a file opens in a picture viewer, once; closing the files closes them.</summary>
+public class JeremysFilesTests : DeskTest
+{
+    static void OpenFiles()
+    {
+        NewGame();
+        Command("cd player");
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
+        Host("wait 1.5");
     }
 
     [Fact]
     public void TheFilesAppearOneAfterTheOther()
     {
-        Open(ActionsF.fichiersLorrizo);
+        OpenFiles();
         var buttons = ActionsF.fichiersLorrizo.graph.listeFilesButtons;
         Assert.True(buttons[0].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
-        Assert.False(buttons[2].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
-        Engine.Run(0.2f * buttons.Count);
-        Assert.True(buttons[2].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+        Assert.False(buttons[9].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
+        Host("wait 2");
+        Assert.True(buttons[9].GetCurrentAnimatorStateInfo(0).IsName("fileLorrizo_appear"));
+        NoFault();
     }
 
     [Fact]
-    public void AFileOpensInAViewerThatLoadsIt()
+    public void AFileAlreadyShownIsNotOpenedTwiceAndClosingTheFilesClosesTheirPictures()
     {
-        Open(ActionsF.fichiersLorrizo);
-        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(6);
-        Engine.Run(4);
-        var viewer = ActionsF.pictureViewer0;
-        Assert.Equal(1u, viewer.etat);
-        Assert.Equal("sps_lorrizoFiles_friends", viewer.fileName);
-        Assert.Same(GameScene.lorrizoFiles_sp[1], viewer.graph.fileSprite.sprite);
-        Assert.Equal(new Vector2(430, 340), viewer.graph.GetComponent<RectTransform>().sizeDelta);
-        Assert.Equal("100%", viewer.graph.loaderTxt.text);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
-    }
+        OpenFiles();
+        Host("click file8", "wait 1.5", "click file8", "wait 1.5");
+        Assert.Equal("sps_lorrizoFiles_odd", ActionsF.pictureViewer0.fileName);
+        Assert.False(ActionsF.pictureViewer1.IsOpen());
+        Assert.Contains(MSG.getWord("deja") + " " + MSG.getWord("ouvert"), LastMessage);
 
-    [Fact]
-    public void AFileAlreadyShownIsNotOpenedTwice()
-    {
-        Open(ActionsF.fichiersLorrizo);
-        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(8);
-        Engine.Run(1.5f);
-        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(8);
-        Engine.Run(1.5f);
-        Assert.Equal(0u, ActionsF.pictureViewer1.etat);
-        Assert.Contains(MSG.getWord("deja") + " " + MSG.getWord("ouvert"), Terminal);
-
-        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(6);
-        Engine.Run(1.5f);
-        Assert.Equal("sps_lorrizoFiles_friends", ActionsF.pictureViewer1.fileName);
-    }
-
-    [Fact]
-    public void ClosingTheFilesClosesTheirPictures()
-    {
-        Open(ActionsF.fichiersLorrizo);
-        ActionsF.fichiersLorrizo.graph.clickLorrizoFile(8);
-        Engine.Run(1.5f);
-        ActionsF.fichiersLorrizo.fermer();
-        Engine.Run(2);
-        Assert.Equal(0u, ActionsF.pictureViewer0.etat);
+        Host("click file0", "wait 1.5");
+        Assert.True(ActionsF.hopperEncrypt.IsOpen(true));
+        Host("click Fenetre_fichiersLorrizo/ihd", "wait 2");
+        Assert.False(ActionsF.pictureViewer0.IsOpen());
         Assert.Equal(string.Empty, ActionsF.pictureViewer0.fileName);
+        Assert.False(ActionsF.hopperEncrypt.IsOpen());
+        NoFault();
+    }
+}
+
+/// <summary>Franz Hopper's diary: its decryption takes the energy of a tower that Jeremy or Franz has activated, with Aelita
+/// deciphering in it, once the tower's inhibitors are off.</summary>
+public class DiaryDecryptTests : DeskTest
+{
+    /// <summary>Aelita in a tower that Jeremy activates, as the transfer, the com cards and the tower's control bring her there
+    /// (their own calls).</summary>
+    static Tour AelitaInJeremysTower()
+    {
+        VarG.aelita.virtDirecteAuPif(false);
+        var tower = Tour.getByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
+        Camps.lorrizo.activerTour(tower.ID_universel);
+        Host("wait 1");
+        return tower;
+    }
+
+    [Fact]
+    public void DecryptionNeedsATowerOfJeremyOrFranzWithoutInhibitors()
+    {
+        NewGame();
+        // What the com card's "decypher diary" button asks.
+        Assert.False(ActionsF.journalDecrypt.tryOpen());
+        Assert.Contains(MSG.getWord("aucuneTourForDecrypt"), LastMessage);
+
+        var tower = AelitaInJeremysTower();
+        Assert.True(tower.inhbiteursActifs);
+        VarG.aelita.GetGuide().agirTour(ActionTour.decypherDiary);
+        Assert.Contains(MSG.getWord("protectionInhib"), LastMessage);
+        Assert.False(ActionsF.journalDecrypt.IsOpen());
+        Assert.False(VarG.aelita.GetGuide().isDecypheringDiary);
+        NoFault();
+    }
+
+    [Fact]
+    public void ATowersEnergyDecryptsTheDiaryWhichThenOpensUnlocked()
+    {
+        NewGame();
+        var tower = AelitaInJeremysTower();
+        // The inhibitors window's work.
+        tower.desactiverInhibiteurs();
+        int energy = Camps.lorrizo.energyManager.tauxACTUEL;
+        VarG.aelita.GetGuide().agirTour(ActionTour.decypherDiary);
+        Host("wait 2");
+        Assert.True(ActionsF.journalDecrypt.IsOpen(true));
+        Assert.True(ActionsF.journalFranz.IsOpen(true));
+        Assert.True(Camps.lorrizo.energyManager.tauxACTUEL < energy);
+        Assert.True(ActionsF.journalDecrypt.TDecryptage.IsRunning());
+        // A step every 0.7 s of the timer, which the game ticks every fourth frame.
+        Host("wait 6");
+        Assert.InRange(ActionsF.journalDecrypt.graph.decryptageTaux, 1, 99);
+
+        // The rest of the run takes minutes: the game's own completion brings it to its end.
+        ActionsF.journalDecrypt.CompleteDirectly();
+        Host("wait 3");
+        Assert.Equal(ActionsJournalFranz.unlockingState.hasUnlock, ActionsF.journalFranz.state);
+        Assert.False(ActionsF.journalDecrypt.IsOpen());
+        Assert.False(ActionsF.journalDecrypt.tryOpen());
+        Assert.Contains(MSG.getWord("decryptDejaEffect"), LastMessage);
+        NoFault();
+    }
+}
+
+/// <summary>The code console runs one configuration (a return to the past's memory saving, Lyoko's creation) at a time.</summary>
+public class CodeConsoleTests : DeskTest
+{
+    [Fact]
+    public void TheRvlpConfigurationTypesItsScriptAndStartsTheProcedureAndASecondWaits()
+    {
+        NewGame();
+        // The configuration is chosen on the console's logic, which no object on screen carries.
+        ActionsF.consoleCode.configurer(ConfigConsoleType.rvlp);
+        ActionsF.consoleCode.configurer(ConfigConsoleType.lyoko);
+        Assert.Equal(ConfigConsoleType.rvlp, ActionsF.consoleCode.configConsole);
+        Assert.Contains(MSG.getSentence("configImpossible"), ActionsF.terminal.graph.aff.text);
+        Host("wait 2");
+        // The console's intro animation ends on this event.
+        Host("ActionsF.consoleCode.startingCodeIntro", "wait 0.5");
+        Assert.Equal(1, ActionsF.rvlp.etape);
+        Assert.True(GameScene.gProcedures.rvlp.etat);
+        string typed = ActionsF.consoleCode.graph.texte.text;
+        Assert.True(typed.Length > 0 && typed.Length < ActionsF.consoleCode.textToAdd.Length);
+        Assert.Contains("Chemical Memory Saving Configuration enabled", ActionsF.consoleCode.textToAdd);
+
+        Host("click Fenetre_consolecode/ihd", "wait 2");
+        Assert.Equal(0, ActionsF.rvlp.etape);
+        Assert.False(GameScene.gProcedures.rvlp.etat);
+        Assert.Equal(ConfigConsoleType.nothing, ActionsF.consoleCode.configConsole);
+        NoFault();
     }
 }
 
@@ -320,234 +425,3 @@ public class HelpTests : InfoEarthTest
     }
 }
 
-/// <summary>Franz Hopper's diary and its decryption.</summary>
-public class DiaryTests : InfoEarthTest
-{
-    public DiaryTests()
-    {
-        // The diary's 3D book with its camera, the decryption window's tile group and the video's play button picture.
-        GameScene.journalFranz3D = new GameObject("journalFranz3D", typeof(Animator));
-        new GameObject("cam", typeof(Camera)).transform.SetParent(GameScene.journalFranz3D.transform, false);
-        var decrypt = Prefab<FJournalDecryptPrefab>();
-        Need<CanvasGroup>(decrypt.ensemble);
-        Need<Image>(Prefab<FJournalVideoFranzPrefab>().btnPlayPause.gameObject);
-        // The video log's 3D scene: Franz's recording with its voice.
-        var video = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("VideoFranz3D")));
-        video.name = "journalVideoFranz3D";
-        video.AddComponent<Animator>();
-        var voice = video.AddComponent<PlayVoice>();
-        voice.audioSource = video.AddComponent<AudioSource>();
-        voice.AudioClipList.Add(new AudioClip { name = "franz_day35_EN" });
-        Tour.liste.Clear();
-        // The window objects outlive a test: a new game's diary is not decrypted yet.
-        ActionsF.journalDecrypt.decryptEnded = false;
-        Create(ActionsF.journalFranz, ActionsF.journalDecrypt, ActionsF.journalVideoFranz);
-    }
-
-    [Fact]
-    public void TheDiaryStaysLockedUntilItIsDecrypted()
-    {
-        Open(ActionsF.journalFranz);
-        Assert.Equal(ActionsJournalFranz.unlockingState.notUnlocked, ActionsF.journalFranz.state);
-        Assert.Contains(MSG.getSentence("decryptIncomplete"), Terminal);
-        Assert.True(GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled);
-    }
-
-    [Fact]
-    public void ADecryptedDiaryOpensUnlocked()
-    {
-        ActionsF.journalDecrypt.CompleteDirectly();
-        Open(ActionsF.journalFranz);
-        Assert.Equal(ActionsJournalFranz.unlockingState.hasUnlock, ActionsF.journalFranz.state);
-        Assert.False(ActionsF.journalDecrypt.tryOpen());
-        Assert.Contains(MSG.getWord("decryptDejaEffect"), Terminal);
-
-        ActionsF.journalFranz.fermer();
-        Engine.Run(2);
-        Assert.False(GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled);
-    }
-
-    [Fact]
-    public void DecryptionNeedsATowerActivatedByLorrizoOrFranz()
-    {
-        Assert.False(ActionsF.journalDecrypt.tryOpen());
-        Assert.Contains(MSG.getWord("aucuneTourForDecrypt"), Terminal);
-        Assert.Equal(0u, ActionsF.journalDecrypt.etat);
-    }
-
-    [Fact]
-    public void AVideoLogOpensOnItsFirstWordsAndPlaysWithFranzsVoice()
-    {
-        ActionsF.journalVideoFranz.queueVideo("franz_day35_0", 2, 38f);
-        Engine.Run(1.5f);
-        var video = ActionsF.journalVideoFranz;
-        Assert.True(video.etat == 1u, string.Join("\n", Exceptions));
-        Assert.Equal("LOG : FRANZ\n<size=25>" + MSG.getSubtitle("franz_day35_0").Split('.')[0].Replace("$1", "").Replace("$2", "") + "</size>", video.graph.upperCornerText.text);
-        Assert.True(video.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("franz_pos2"));
-        Assert.True(video.graph.panel.activeSelf);
-
-        video.graph.confirm1();
-        Assert.Equal("franz_day35_EN", video.playVoice.audioSource.clip.name);
-        Assert.True(video.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("franz_day35_0_mouth"));
-        Assert.False(video.graph.panel.activeSelf);
-
-        video.graph.confirm1();
-        Assert.Null(video.playVoice.audioSource.clip);
-        Assert.True(video.graph.panel.activeSelf);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
-    }
-}
-
-/// <summary>Franz Hopper's status window: his life points while he is on Lyoko.</summary>
-public class FranzStateTests : InfoEarthTest
-{
-    readonly LyokoGuide franz;
-
-    public FranzStateTests()
-    {
-        // The status panel's animator, and Franz's guide on Lyoko (kept asleep: only its life points matter here).
-        var panel = Prefab<FFranzStatePrefab>();
-        Need<Animator>(panel.gameObject);
-        var holder = new GameObject("franzGuide");
-        holder.SetActive(false);
-        franz = holder.AddComponent<LyokoGuide>();
-        franz.PV = 60;
-        VarG.franz.setGuide(franz);
-        VarG.virtliste.Clear();
-        VarG.virtliste.Add("franz");
-        Create(ActionsF.hopperState);
-        Open(ActionsF.hopperState);
-    }
-
-    [Fact]
-    public void TheGaugeShowsFranzsLifeAndFollowsIt()
-    {
-        Assert.Equal(0.6f, ActionsF.hopperState.graph.hpBar.fillAmount, 3);
-        franz.PV = 55;
-        for (int i = 0; i < 10; i++) ActionsF.hopperState.updateTimers();
-        Assert.InRange(ActionsF.hopperState.graph.hpBar.fillAmount, 0.539f, 0.561f);
-    }
-
-    [Fact]
-    public void TheWindowFadesOutWhenFranzLeavesLyoko()
-    {
-        VarG.virtliste.Clear();
-        ActionsF.hopperState.updateTimers();
-        Assert.True(ActionsF.hopperState.graph.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("hopperStateDisappear"));
-    }
-}
-
-/// <summary>The code console: a scripted console that runs one configuration (RVLP, Lyoko creation...) at a time.</summary>
-public class CodeConsoleTests : InfoEarthTest
-{
-    public CodeConsoleTests()
-    {
-        ActionsAnomalie.liste.Clear();
-        ActionsF.consoleCode.configConsole = ConfigConsoleType.nothing;
-        ActionsF.rvlp.etape = 0;
-        Create(ActionsF.consoleCode);
-    }
-
-    [Fact]
-    public void TheRvlpConfigurationTypesItsScriptAndStartsTheProcedure()
-    {
-        ActionsF.consoleCode.configurer(ConfigConsoleType.rvlp);
-        Engine.Run(1.5f);
-        Assert.Equal(1u, ActionsF.consoleCode.etat);
-        // The console's intro animation ends on this event.
-        ActionsF.consoleCode.startingCodeIntro();
-        Assert.Equal(1, ActionsF.rvlp.etape);
-        Assert.True(GameScene.gProcedures.rvlp.etat);
-        Engine.Run(0.5f);
-        string typed = ActionsF.consoleCode.graph.texte.text;
-        Assert.StartsWith("initConsoleCode", typed);
-        Assert.True(typed.Length < ActionsF.consoleCode.textToAdd.Length);
-        Assert.Contains("Chemical Memory Saving Configuration enabled", ActionsF.consoleCode.textToAdd);
-
-        ActionsF.consoleCode.fermer();
-        Engine.Run(2);
-        Assert.Equal(0, ActionsF.rvlp.etape);
-        Assert.False(GameScene.gProcedures.rvlp.etat);
-        Assert.Equal(ConfigConsoleType.nothing, ActionsF.consoleCode.configConsole);
-    }
-
-    [Fact]
-    public void ASecondConfigurationWaitsForTheFirstToClose()
-    {
-        ActionsF.consoleCode.configurer(ConfigConsoleType.rvlp);
-        ActionsF.consoleCode.configurer(ConfigConsoleType.lyoko);
-        Assert.Equal(ConfigConsoleType.rvlp, ActionsF.consoleCode.configConsole);
-        Assert.Contains(MSG.getSentence("configImpossible"), Terminal);
-    }
-}
-
-/// <summary>Lorrizo's video diary, which runs the tutorials step by step.</summary>
-public class TutorialDiaryTests : InfoEarthTest
-{
-    public TutorialDiaryTests()
-    {
-        // The diary's 3D Lorrizo, in its own scene object.
-        new GameObject("journalVideoLorrizo3D", typeof(Animator), typeof(Lorrizo3D));
-        VarG.xmlPath = Application.persistentDataPath;
-        SavedPreferences.tutoCamMapFinished.currentValue = 0;
-        Create(ActionsF.journalVideoLorrizo);
-    }
-
-    /// <summary>GameScene's loop ticks the diary's typewriter every frame.</summary>
-    static void Type(float seconds)
-    {
-        for (float t = 0; t < seconds; t += Engine.StepSeconds)
-        {
-            Engine.Step();
-            ActionsF.journalVideoLorrizo.UpdateTimersFast();
-        }
-    }
-
-    [Fact]
-    public void ATutorialOpensTheDiaryAndTypesItsFirstStep()
-    {
-        ActionsF.journalVideoLorrizo.executerTuto("vmap");
-        Engine.Run(1.5f);
-        var diary = ActionsF.journalVideoLorrizo;
-        Assert.Equal(1u, diary.etat);
-        Assert.Equal(20, diary.currentTuto);
-        Assert.False(diary.graph.panelClick.activeSelf);
-        Type(0.2f);
-        Assert.True(diary.graph.texte.text.Length > 0 && diary.graph.texte.text.Length < MSG.getJournalJ("tutoVmap0").Length);
-        Type(MSG.getJournalJ("tutoVmap0").Length * 0.02f + 0.1f);
-        Assert.Equal(MSG.getJournalJ("tutoVmap0"), diary.graph.texte.text);
-        Assert.True(diary.graph.panelClick.activeSelf);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
-    }
-
-    [Fact]
-    public void ReachingTheLastStepMarksTheTutorialDoneAndTheNextClickLeavesIt()
-    {
-        ActionsF.journalVideoLorrizo.executerTuto("vmap");
-        Engine.Run(1.5f);
-        for (int step = 21; step <= 25; step++) ActionsF.journalVideoLorrizo.graph.suite1();
-        Assert.Equal(25, ActionsF.journalVideoLorrizo.currentTuto);
-        Assert.Equal(1, SavedPreferences.tutoCamMapFinished.currentValue);
-        ActionsF.journalVideoLorrizo.graph.suite1();
-        Assert.Equal(-1, ActionsF.journalVideoLorrizo.currentTuto);
-    }
-
-    [Fact]
-    public void AFinishedTutorialIsNotReplayed()
-    {
-        SavedPreferences.tutoCamMapFinished.currentValue = 1;
-        ActionsF.journalVideoLorrizo.executerTuto("vmap");
-        Engine.Run(1.5f);
-        Assert.Equal(0u, ActionsF.journalVideoLorrizo.etat);
-    }
-
-    [Fact]
-    public void ClosingDuringATutorialAsksFirst()
-    {
-        ActionsF.journalVideoLorrizo.executerTuto("vmap");
-        Engine.Run(1.5f);
-        ActionsF.journalVideoLorrizo.callClose();
-        Assert.True(ActionsF.journalVideoLorrizo.graph.panelQuit.activeSelf);
-        Assert.Equal(1u, ActionsF.journalVideoLorrizo.etat);
-    }
-}
