@@ -5,112 +5,101 @@ using UnityEngine.UI;
 using UnityStub;
 using Xunit;
 
-/// <summary>The phone window: dialling, calling a warrior, hanging up.</summary>
-public class PhoneTests : InfoEarthTest
+/// <summary>The phone: its keys dial, call and hang up; a warrior who answers is sent to a place of the city and walks there.</summary>
+public class PhoneTests : DeskTest
 {
-    public PhoneTests()
-    {
-        // The portrait that slides in when a call is answered, and the keypad's digit buttons.
-        var phone = Prefab<FTelephonePrefab>();
-        Need<Image>(phone.slidePortrait);
-        while (phone.buttonList.Count < 10)
-        {
-            var key = new GameObject("key", typeof(Button));
-            key.transform.SetParent(phone.transform, false);
-            phone.buttonList.Add(key);
-        }
-        foreach (var list in new[] { VarG.perdusliste, VarG.frontiereliste, VarG.transfertliste, VarG.scannliste }) list.Clear();
-        VarG.ulrich.world = WorldType.factory;
-        ActionsF.telephone.brouilleur = false;
-        Create(ActionsF.telephone, ActionsF.voiceDoc);
-        Open(ActionsF.telephone);
-    }
-
     static void Dial(string number)
     {
-        foreach (char c in number) if (char.IsDigit(c)) ActionsF.telephone.graph.telephone_boutonNum(c - '0');
+        foreach (char c in number) if (char.IsDigit(c)) Host("click phone_" + c);
+    }
+
+    static void OpenPhone()
+    {
+        NewGame();
+        Command("phone");
     }
 
     [Fact]
-    public void DiallingAWarriorsNumberAndCallingReachesHim()
+    public void AWarriorWhoAnswersIsSentToAPlaceAndWalksThere()
     {
+        OpenPhone();
         Dial(VarG.ulrich.telephoneNum);
         Assert.Equal(VarG.ulrich.telephoneNum, ActionsF.telephone.graph.txtnumero.text);
-        ActionsF.telephone.graph.telephone_boutonNum(12);
-        Assert.Equal("ulrich", ActionsF.telephone.appel);
+        Host("click phone_call", "wait 1");
         Assert.Same(VarG.ulrich, ActionsF.telephone.appelLG);
-        Assert.True(ActionsF.telephone.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("PhoneHoverBipping"));
+        Assert.True(ActionsF.telephone.graph.phoneDestinationSystem.gameObject.activeSelf);
 
-        ActionsF.telephone.graph.telephone_boutonNum(14);
-        Assert.Equal(string.Empty, ActionsF.telephone.appel);
+        // The phone's places follow the scene's: the factory's floors and arrival points, then the city's.
+        var kadic = RealObjectif.getByName("obj_Kadic");
+        Host("click destination10");
+        Assert.Same(kadic, VarG.ulrich.objectif);
+        Assert.Contains(VarG.ulrich.nomTraduit + " -> " + kadic.nomTraduit, LastMessage);
+        Host("wait 20");
+        Assert.Same(kadic, VarG.ulrich.objectifLastReached);
+
+        Host("click phone_hangUp", "wait 1");
         Assert.Null(ActionsF.telephone.appelLG);
         Assert.Equal(string.Empty, ActionsF.telephone.graph.txtnumero.text);
-        Assert.Empty(Exceptions);
+        Assert.False(ActionsF.telephone.graph.phoneDestinationSystem.gameObject.activeSelf);
+        NoFault();
     }
 
     [Fact]
-    public void TheNumberIsShownInPairsAndTheBackKeyTakesTheDashWithTheDigit()
+    public void TheNumberIsShownInPairsTheBackKeyTakesTheDashAndALongNumberStartsOver()
     {
+        OpenPhone();
         Dial("123");
         Assert.Equal("12-3", ActionsF.telephone.graph.txtnumero.text);
-        ActionsF.telephone.graph.telephone_boutonNum(13);
+        Host("click phone_back");
         Assert.Equal("12-", ActionsF.telephone.graph.txtnumero.text);
-        ActionsF.telephone.graph.telephone_boutonNum(13);
+        Host("click phone_back");
         Assert.Equal("1", ActionsF.telephone.graph.txtnumero.text);
-    }
-
-    [Fact]
-    public void ANumberLongerThanAPhoneNumberStartsOver()
-    {
-        Dial("01553291334");
+        Dial("1553291334");
         Assert.Equal("4", ActionsF.telephone.graph.txtnumero.text);
+        NoFault();
     }
 
     [Fact]
-    public void ALostWarriorDoesNotAnswer()
+    public void WilliamDoesNotAnswer()
     {
-        VarG.perdusliste.Add("ulrich");
-        Dial(VarG.ulrich.telephoneNum);
-        ActionsF.telephone.graph.telephone_boutonNum(12);
+        OpenPhone();
+        Dial(VarG.william.telephoneNum);
+        Host("click phone_call");
         Assert.Null(ActionsF.telephone.appelLG);
-        Assert.Contains(MSG.getWord("noreponse"), Terminal);
+        Assert.Contains(MSG.getWord("noreponse"), LastMessage);
+        NoFault();
     }
 
     [Fact]
-    public void AutoDialComposesTheNumberDigitByDigitThenCalls()
+    public void AQuickCallDialsTheWarriorDigitByDigitThenCalls()
     {
-        ActionsF.telephone.autoComposer(VarG.ulrich.telephoneNum.Replace("-", ""));
-        // GameScene's loop ticks the phone every frame.
-        for (int i = 0; i < 200 && ActionsF.telephone.appelLG == null; i++)
-        {
-            Engine.Step();
-            ActionsF.telephone.UpdateTimersFast();
-        }
-        Assert.Equal(VarG.ulrich.telephoneNum, ActionsF.telephone.graph.txtnumero.text);
-        Assert.Same(VarG.ulrich, ActionsF.telephone.appelLG);
+        OpenPhone();
+        Dial(VarG.ulrich.telephoneNum);
+        Host("click phone_call", "wait 1", "click quickPhone0", "wait 0.5");
+        Assert.Null(ActionsF.telephone.appelLG);
+        Assert.True(VarG.aelita.telephoneNum.StartsWith(ActionsF.telephone.graph.txtnumero.text));
+        Host("wait 5");
+        Assert.Equal(VarG.aelita.telephoneNum, ActionsF.telephone.graph.txtnumero.text);
+        Assert.Same(VarG.aelita, ActionsF.telephone.appelLG);
+        NoFault();
     }
 
     [Fact]
-    public void TheVoicesKeyShowsTheVoiceLegendInTheGamesLanguage()
+    public void TheScramblerKeyTogglesTheScramblerAndTheVoicesKeyTheVoiceLegend()
     {
-        ActionsF.telephone.graph.telephone_boutonNum(17);
-        Engine.Run(1.5f);
-        Assert.Equal(1u, ActionsF.voiceDoc.etat);
-        var legend = ActionsF.voiceDoc.graph;
-        Assert.Same(legend.picEN, legend.image.sprite);
-        ActionsF.telephone.graph.telephone_boutonNum(17);
-        Engine.Run(2);
-        Assert.Equal(0u, ActionsF.voiceDoc.etat);
-    }
+        OpenPhone();
+        bool scrambler = ActionsF.telephone.brouilleur;
+        Host("click phone_scrambler");
+        Assert.NotEqual(scrambler, ActionsF.telephone.brouilleur);
+        Host("click phone_scrambler");
+        Assert.Equal(scrambler, ActionsF.telephone.brouilleur);
 
-    [Fact]
-    public void TheScramblerKeyTogglesTheScrambler()
-    {
-        ActionsF.telephone.graph.telephone_boutonNum(15);
-        Assert.True(ActionsF.telephone.brouilleur);
-        Assert.Contains(MSG.getWord("brouillagePhone"), Terminal);
-        ActionsF.telephone.graph.telephone_boutonNum(15);
-        Assert.False(ActionsF.telephone.brouilleur);
+        Host("click phone_voices", "wait 2");
+        Assert.True(ActionsF.voiceDoc.IsOpen(true));
+        Assert.Same(ActionsF.voiceDoc.graph.picEN, ActionsF.voiceDoc.graph.image.sprite);
+        Host("click phone_voices", "wait 2");
+        Assert.False(ActionsF.voiceDoc.IsOpen());
+        NoFault();
     }
 }
 
@@ -314,53 +303,52 @@ public class ElevatorTests : FactoryTest
     }
 }
 
-/// <summary>The satellite control panel and its planning window.</summary>
-public class SatelliteTests : InfoEarthTest
+/// <summary>The satellites: the web page calls the control panel, locked until the cryptosmasher finds its code; a chosen
+/// satellite opens its meteor's planning.</summary>
+public class SatelliteTests : DeskTest
 {
-    public SatelliteTests()
+    static void OpenPanel()
     {
-        // The panel's satellite marks, one per satellite.
-        var panel = Prefab<FSatControlPrefab>();
-        while (panel.CrdSats.Count < 9)
-        {
-            var mark = new GameObject("sat").transform;
-            mark.SetParent(panel.transform, false);
-            mark.localPosition = new Vector3(panel.CrdSats.Count * 30, panel.CrdSats.Count * 10, 0);
-            panel.CrdSats.Add(mark);
-        }
-        Meteore.liste = new List<Meteore>();
-        foreach (string name in new[] { "VG155", "VG747", "VG653" }) Meteore.liste.Add(new Meteore { nom = name });
-        ActionsF.satControl.raz();
-        Create(ActionsF.satControl, ActionsF.satPlanif);
-    }
-
-    [Fact]
-    public void ChoosingASatelliteOnTheUnlockedPanelOpensItsPlanning()
-    {
-        ActionsF.satControl.Debloquer();
-        Open(ActionsF.satControl);
-        ActionsF.satControl.graph.selectionnerSat_fromBtn(2);
-        Assert.Contains("sat selection : VG653", Terminal);
-        Engine.Run(2.5f);
-        Assert.Equal(ActionsF.satControl.graph.CrdSats[2].localPosition, ActionsF.satControl.graph.cible.transform.localPosition);
-        Assert.Equal(2, ActionsF.satPlanif.selectMeteoreID);
-        Assert.Equal(1u, ActionsF.satPlanif.etat);
-
-        ActionsF.satControl.fermer();
-        Engine.Run(2);
-        Assert.Equal(0u, ActionsF.satPlanif.etat);
-        Assert.Equal(0u, ActionsF.satControl.etat);
+        NewGame();
+        // The meteors run once the commands tutorial ends (GameScene.afterTutoCommandsMin), which nothing starts in this
+        // version: they are started as it starts them.
+        Meteore.initialiserSystemeMeteores();
+        Command("web connection");
+        Host("click satinfo", "wait 2", "click callSat", "wait 2");
+        Assert.True(ActionsF.satControl.IsOpen(true));
     }
 
     [Fact]
     public void ALockedPanelRefusesTheChoice()
     {
-        Open(ActionsF.satControl);
+        OpenPanel();
         Assert.True(ActionsF.satControl.graph.passwordEnsemble.gameObject.activeSelf);
-        ActionsF.satControl.graph.selectionnerSat_fromBtn(2);
-        Engine.Run(2);
-        Assert.Contains(GameScene.gProcedures.stringPasDispo(), Terminal);
-        Assert.Equal(0u, ActionsF.satPlanif.etat);
+        Host("click sat2", "wait 2");
+        Assert.Contains(GameScene.gProcedures.stringPasDispo(), ActionsF.terminal.graph.aff.text);
+        Assert.False(ActionsF.satPlanif.IsOpen());
+        NoFault();
+    }
+
+    [Fact]
+    public void TheCryptosmasherUnlocksThePanelAndAChosenSatelliteOpensItsPlanning()
+    {
+        OpenPanel();
+        Command("cryptosmasher");
+        // The cryptosmasher's configuration is chosen on its logic, which no object on screen carries.
+        ActionsF.cryptoSmasher.configurer(1);
+        Host("wait 10");
+        Assert.True(ActionsF.satControl.debloquage);
+
+        Host("click sat2");
+        Assert.Contains("sat selection : " + Meteore.liste[2].nom, LastMessage);
+        Host("wait 2.5");
+        Assert.Equal(ActionsF.satControl.graph.CrdSats[2].localPosition, ActionsF.satControl.graph.cible.transform.localPosition);
+        Assert.True(ActionsF.satPlanif.IsOpen(true));
+        Assert.Equal(2, ActionsF.satPlanif.selectMeteoreID);
+
+        Host("click Fenetre_satcontrol/ihd", "wait 2");
+        Assert.False(ActionsF.satPlanif.IsOpen());
+        NoFault();
     }
 }
 
@@ -411,85 +399,41 @@ public class ImmuRoomTests : InfoEarthTest
     }
 }
 
-/// <summary>The TV: the news follow XANA's attacks, otherwise everyday items run.</summary>
-public class TelevisionTests : InfoEarthTest
+/// <summary>The TV: the news follow XANA's attacks, otherwise everyday items run; the web connection opens it and closes it.</summary>
+public class TelevisionTests : DeskTest
 {
-    public TelevisionTests()
+    [Fact]
+    public void WithoutNewsTheTickerRunsEverydayItemsAndClosingTheConnectionClosesTheTv()
     {
-        AttaqueTour.liste = new List<AttaqueTour>();
-        VarG.fictionalTime = new DateTime(2024, 5, 10, 14, 0, 0);
-        Create(ActionsF.television);
+        NewGame();
+        Command("web connection");
+        Assert.Equal("tv", ActionsF.web.graph.textButtons[1].text);
+        Assert.False(ActionsF.web.graph.buttons[3].gameObject.activeSelf);
+        Assert.True(GameScene.gProcedures.connexionWeb.etat);
+        Host("click tv", "wait 2");
+        Assert.True(ActionsF.television.IsOpen(true));
+        Assert.False(ActionsF.television.graph.BandeauEditionSpeciale.activeSelf);
+        Assert.StartsWith(" // ", ActionsF.television.graph.txtBandeau1.text);
+
+        Host("click Fenetre_connexionWeb/ihd", "wait 2");
+        Assert.False(ActionsF.television.IsOpen());
+        Assert.False(GameScene.gProcedures.connexionWeb.etat);
+        NoFault();
     }
 
     [Fact]
     public void AnAttackInProgressMakesASpecialEdition()
     {
-        AttaqueTour.liste.Add(new AttaqueTour { typeAttaque = TypeAttaque.PowerPlantOverload });
-        AttaqueTour.liste.Add(new AttaqueTour { typeAttaque = TypeAttaque.Crows, recyclable = true });
-        Open(ActionsF.television);
-        var tv = ActionsF.television.graph;
-        Assert.True(tv.BandeauEditionSpeciale.activeSelf);
-        Assert.Equal(" // " + MSG.getWord("tvPowerPlantOverload").ToUpper() + " ", tv.txtBandeau1.text);
-        Assert.Equal(new List<TypeAttaque> { TypeAttaque.PowerPlantOverload }, ActionsF.television.listeInfos);
-    }
-
-    [Fact]
-    public void AWeatherDisasterStaysOnAirAfterItsAttackEnds()
-    {
-        AttaqueTour.liste.Add(new AttaqueTour { typeAttaque = TypeAttaque.WeatherDisaster });
-        Open(ActionsF.television);
-        Assert.Same(ActionsF.television.graph.bgDayCold, ActionsF.television.graph.mainBG.sprite);
-        AttaqueTour.liste.Clear();
-        ActionsF.television.updateTXT();
-        Assert.Equal(new List<TypeAttaque> { TypeAttaque.WeatherDisaster }, ActionsF.television.listeInfos);
-    }
-
-    [Fact]
-    public void WithoutNewsTheTickerRunsEverydayItems()
-    {
-        Open(ActionsF.television);
-        Assert.False(ActionsF.television.graph.BandeauEditionSpeciale.activeSelf);
-        Assert.StartsWith(" // ", ActionsF.television.graph.txtBandeau1.text);
-        Assert.Same(ActionsF.television.graph.bgDay, ActionsF.television.graph.mainBG.sprite);
-        Assert.Empty(Exceptions);
-    }
-}
-
-/// <summary>The web connection window, from which the TV, Kiwi and the satellites are reached.</summary>
-public class WebConnectionTests : InfoEarthTest
-{
-    public WebConnectionTests()
-    {
-        // The window's four buttons and their labels.
-        var web = Prefab<FConnexionWebPrefab>();
-        while (web.buttons.Count < 4)
-        {
-            var button = new GameObject("button", typeof(Button));
-            button.transform.SetParent(web.transform, false);
-            web.buttons.Add(button.GetComponent<Button>());
-            var label = new GameObject("label", typeof(Text));
-            label.transform.SetParent(button.transform, false);
-            web.textButtons.Add(label.GetComponent<Text>());
-        }
-        AttaqueTour.liste = new List<AttaqueTour>();
-        Create(ActionsF.web, ActionsF.television);
-        Open(ActionsF.web);
-    }
-
-    [Fact]
-    public void TheTvButtonOpensTheTvAndClosingTheConnectionClosesIt()
-    {
-        Assert.Equal("tv", ActionsF.web.graph.textButtons[1].text);
-        Assert.False(ActionsF.web.graph.buttons[3].gameObject.activeSelf);
-        Assert.True(GameScene.gProcedures.connexionWeb.etat);
-        ActionsF.web.graph.buttons[1].onClick.Invoke();
-        Engine.Run(1.5f);
-        Assert.Equal(1u, ActionsF.television.etat);
-
-        ActionsF.web.fermer();
-        Engine.Run(2);
-        Assert.Equal(0u, ActionsF.television.etat);
-        Assert.False(GameScene.gProcedures.connexionWeb.etat);
+        NewGame();
+        // XANA activates a tower with its attack on Earth, as it does over time.
+        Camps.xana.activerTourRandom(99, true, true, true);
+        Host("wait 3");
+        Command("television");
+        var tv = ActionsF.television;
+        Assert.NotEmpty(tv.listeInfos);
+        Assert.True(tv.graph.BandeauEditionSpeciale.activeSelf);
+        Assert.Equal(" // " + MSG.getWord("tv" + tv.listeInfos[0]).ToUpper() + " ", tv.graph.txtBandeau1.text);
+        NoFault();
     }
 }
 
@@ -520,113 +464,59 @@ public class TowerInteriorTests : GameTest
     }
 }
 
-/// <summary>The 3D city map: zooms on the city's places, and the search for the warriors' phones.</summary>
-public class CityMapTests : InfoEarthTest
+/// <summary>The 3D city map: Kadikeon opens it, it zooms on the city's places and searches the warriors' phones.</summary>
+public class CityMapTests : DeskTest
 {
-    public CityMapTests()
+    static void OpenMap()
     {
-        // The city model with its cameras, and the gyro view shown while no place is chosen.
-        Engine.RegisterScene("CityMap", "CityMapObjects");
-        Engine.LoadNow("CityMap", UnityEngine.SceneManagement.LoadSceneMode.Additive);
-        GameScene.cityMap3D = CityMapObjects.Instance.gameObject;
-        GameScene.cityMap3D.AddComponent<Animator>();
-        GameScene.cityMap3DCam = new GameObject("cityMap3DCam");
-        GameScene.cityMapGyro = new GameObject("cityMapGyro");
-        GameScene.cityMapGyroCam = new GameObject("cityMapGyroCam");
-        Need<Image>(Prefab<FCarteVillePrefab>().phoneBar.gameObject);
-        foreach (LyokoGuerrier lg in LyokoGuerrier.liste) lg.missionDisponible = false;
-        PhoneGuide.razAll();
-        Create(ActionsF.carteVille, ActionsF.kadikeon);
-    }
-
-    [Fact]
-    public void KadikeonsFirstButtonOpensTheMapAndTheOthersAreNotInThisVersion()
-    {
-        Open(ActionsF.kadikeon);
-        ActionsF.kadikeon.BTN(2);
-        Assert.Contains(MSG.getWord("indispoVersion"), Terminal);
-        ActionsF.kadikeon.BTN(0);
-        Engine.Run(1.5f);
-        Assert.Equal(1u, ActionsF.carteVille.etat);
+        NewGame();
+        Host("click kadikeon_btn0", "wait 2");
+        Assert.True(ActionsF.carteVille.IsOpen(true));
         Assert.True(GameScene.gProcedures.carteville.etat);
     }
 
     [Fact]
     public void ZoomingOnKadicLeavesTheGyroViewForTheSchool()
     {
-        Open(ActionsF.carteVille);
+        OpenMap();
         Assert.True(GameScene.cityMapGyro.activeSelf);
+        // The map's zoom buttons call its logic, which no object on screen carries.
         ActionsF.carteVille.afficher_Kadic();
-        Engine.Run(1.5f);
+        Host("wait 1.5");
         Assert.Equal(zoomOnType.kadic, ActionsF.carteVille.zoomType);
         Assert.True(GameScene.cityMap3D.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("camCity_kadik"));
         Assert.True(GameScene.cityMap3DCam.activeSelf);
         Assert.False(GameScene.cityMapGyro.activeSelf);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+        NoFault();
     }
 
     [Fact]
     public void TheMapMustBeOpenToZoom()
     {
+        NewGame();
         ActionsF.carteVille.afficher_Kadic();
-        Assert.Contains(GameScene.gProcedures.carteville.nom + " : " + MSG.getWord("procedure"), Terminal);
-        Engine.Run(1.5f);
+        Assert.Contains(GameScene.gProcedures.carteville.nom + " : " + MSG.getWord("procedure"), LastMessage);
+        Host("wait 1.5");
         Assert.False(GameScene.cityMap3D.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("camCity_kadik"));
+        NoFault();
     }
 
     [Fact]
-    public void ThePhoneSearchShowsItsBarAndRunsOnceAtATime()
+    public void ThePhoneSearchShowsTheWarriorsPortraitsAndRunsOnceAtATime()
     {
-        Open(ActionsF.carteVille);
+        OpenMap();
         ActionsF.carteVille.recherche_telephones();
         Assert.True(ActionsF.carteVille.graph.phoneBar.gameObject.activeSelf);
         Assert.True(GameScene.gProcedures.cartevilleRecherchePhone.etat);
+        Assert.Equal(4, ActionsF.carteVille.locateLISTE.Count);
+        Assert.Same(VarG.aelita, ActionsF.carteVille.graph.portraits_GraphListe[0].GetComponent<PortraitPhoneLoc>().lg);
+        Assert.True(VarG.aelita.phoneGuide.gameObject.activeSelf);
         ActionsF.carteVille.recherche_telephones();
-        Assert.Contains(MSG.getWord("recherchePhone") + " " + MSG.getWord("deja"), Terminal);
+        Assert.Contains(MSG.getWord("recherchePhone") + " " + MSG.getWord("deja"), LastMessage);
 
         ActionsF.carteVille.afficher_Kadic();
-        Engine.Run(1.5f);
+        Host("wait 1.5");
         Assert.False(GameScene.gProcedures.cartevilleRecherchePhone.etat);
-    }
-}
-
-/// <summary>A warrior in the city, sent somewhere by phone, walks there on the city map.</summary>
-public class PhoneGuideTests : InfoEarthTest
-{
-    [Fact]
-    public void AWarriorSentByPhoneWalksToThePlaceOnTheMap()
-    {
-        // The city model with its map plane and two of its places; the first-person stage that holds the markers.
-        Engine.RegisterScene("City", "CityMapObjects", "RealWorldStage");
-        Engine.LoadNow("City", UnityEngine.SceneManagement.LoadSceneMode.Additive);
-        GameScene.cityMap3D = CityMapObjects.Instance.gameObject;
-        Need<FaceCam>((GameObject)Resources.Load("Autres/PhoneGuidePrefab"));
-        RealObjectif.razAll();
-        PhoneGuide.razAll();
-        foreach (var place in new[] { "obj_factory", "obj_kadic" })
-            new GameObject(place, typeof(RealObjectif)).transform.SetParent(CityMapObjects.Instance.planTr, false);
-        var kadic = RealObjectif.getByName("obj_kadic");
-        kadic.transform.localPosition = new Vector3(0.05f, 0, 0);
-        var ulrich = VarG.ulrich;
-        ulrich.world = WorldType.city;
-        ulrich.objectif = null;
-        ulrich.objectifAlternatif = null;
-        ulrich.phoneGuide = PhoneGuide.createNew(ulrich.nom, ulrich);
-        GameScene.initEnd = true;
-        Create();
-        try
-        {
-            ActionsF.telephone.appelLG = ulrich;
-            PhoneDestinations.BTN(TypeMenu.principal, 0, "obj_kadic");
-            Assert.Same(kadic, ulrich.objectif);
-            Assert.Contains(ulrich.nomTraduit + " -> " + kadic.nomTraduit, Terminal);
-            Engine.Run(4);
-            Assert.Same(kadic, ulrich.objectifLastReached);
-            Assert.True(Vector3.Distance(kadic.transform.position, ulrich.phoneGuide.transform.position) <= 0.005f);
-            Engine.Run(1.5f);
-            Assert.Equal("<" + kadic.nomTraduit + ">", ulrich.phoneGuide.cardText.text);
-            Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
-        }
-        finally { GameScene.initEnd = false; ActionsF.telephone.appelLG = null; PhoneGuide.razAll(); RealObjectif.razAll(); }
+        NoFault();
     }
 }

@@ -181,6 +181,64 @@ public abstract class DeskTest : GameStart
     }
 }
 
+/// <summary>Job 23: the maps and communications, reached from the terminal, Kadikeon's buttons, the phone's keys and the web.</summary>
+public class MapsAndCommunicationsTests : DeskTest
+{
+    [Fact]
+    public void TheMapsThePhoneAndTheWebOpenFromTheDesk()
+    {
+        NewGame();
+        Command("virtual map");
+        Assert.True(ActionsF.carteVirtuelle.IsOpen(true));
+        Assert.Same(VarG.carthage, ActionsF.carteVirtuelle.secteurAff);
+
+        Command("phone");
+        foreach (char digit in VarG.ulrich.telephoneNum.Replace("-", "")) Host("click phone_" + digit);
+        Host("click phone_call", "wait 1");
+        Assert.Same(VarG.ulrich, ActionsF.telephone.appelLG);
+
+        // Kadikeon's first button opens the city map; its third is not in this version.
+        Host("click kadikeon_btn0", "wait 2");
+        Assert.True(ActionsF.carteVille.IsOpen(true));
+        Host("click kadikeon_btn2");
+        Assert.Contains(MSG.getWord("indispoVersion"), LastMessage);
+
+        Command("web connection");
+        Host("click tv", "wait 2");
+        Assert.True(ActionsF.television.IsOpen(true));
+        Command("chat");
+        Command("virtual map legend");
+        Command("help");
+        Command("kiwi search");
+        Assert.True(ActionsF.chat.IsOpen(true) && ActionsF.legend.IsOpen(true) && ActionsF.help.IsOpen(true) && ActionsF.kiwi.IsOpen(true));
+        // Kiwi's FAQ opens its page in the browser.
+        Host("click faq");
+        Assert.Equal("http://en.game-site.example/faq", ActionsF.kiwi.graph.listeBTN.Find(b => b.name == "faq").lien);
+        NoFault();
+    }
+}
+
+/// <summary>The virtual map: a warrior arriving on Lyoko is located, the map shows his sector and follows him.</summary>
+public class VirtualMapTests : DeskTest
+{
+    [Fact]
+    public void AWarriorArrivingOnLyokoIsLocatedThenShownAndFollowed()
+    {
+        NewGame();
+        Command("virtual map");
+        // Aelita virtualised straight into a tower, as the game does it with the Earth code (its own call).
+        VarG.aelita.virtDirecteAuPif(false);
+        var map = ActionsF.carteVirtuelle;
+        Assert.True(map.localisation_en_cours);
+        Assert.Equal("aelita", map.graph.rawLocator.nomTarget.text);
+        Host("wait 4");
+        Assert.False(map.localisation_en_cours);
+        Assert.Same(VarG.aelita.GetGuide().GetTerritoire(), map.secteurAff);
+        Assert.Same(VarG.aelita.GetGuide().transform, map.camStrategicRTS.FollowTarget);
+        NoFault();
+    }
+}
+
 /// <summary>Job 24: the journals and files, from the terminal and the CD player's programs.</summary>
 public class JournalsAndFilesTests : DeskTest
 {

@@ -26,12 +26,14 @@ public static partial class SceneTable
             Need<Image>(map.rawLocator.logo);
             Need<Animator>(map.rawLocator.logo);
         });
-        // The phone: the portrait that slides in when a call is answered, and its keys, each giving its code to the keypad
+        // The phone: the portrait that slides in when a call is answered, its keys, each giving its code to the keypad
         // (0-9 the digits, 10 '#', 11 '*', 12 call, 13 back, 14 hang up, 15 scrambler, 16-18 the lists, 20 locate); the
         // digits are the keypad's list of buttons.
         Holds<FTelephonePrefab>(contents, phone =>
         {
             Need<Image>(phone.slidePortrait);
+            // The voice changer's web is animated.
+            Need<Animator>(phone.mvoix_toile);
             var keys = new[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "hash", "star", "call", "back", "hangUp", "scrambler", "numbers", "voices", "hideList", null, "locate" };
             for (int code = 0; code < keys.Length; code++)
             {
@@ -39,6 +41,22 @@ public static partial class SceneTable
                 var key = Obj("phone_" + keys[code], phone.transform);
                 OnClick(key, phone, "telephone_boutonNum", code);
                 if (code < 10) phone.buttonList.Add(key);
+            }
+            // Once a warrior answers: a button for each place he can be sent to (the factory's floors, its arrival points and
+            // the city's places, in the scene's order), and a quick call button for each warrior.
+            var destinations = phone.phoneDestinationSystem;
+            for (int i = 0; i < 24; i++)
+            {
+                var button = Piece<BtnComPhone>("destination" + i, destinations.transform);
+                OnClick(button.gameObject, button, "Btn");
+                destinations.boutonsDestinations.Add(button);
+            }
+            for (int i = 0; i < 7; i++)
+            {
+                var button = Piece<BtnQuickPhone>("quickPhone" + i, destinations.transform);
+                Need<Image>(button.colorBg);
+                OnClick(button.gameObject, button, "OnClick");
+                destinations.boutonsRapides.Add(button);
             }
         });
         // Kadikeon's buttons: each tells its number by its name.
@@ -72,6 +90,8 @@ public static partial class SceneTable
                 panel.CrdSats.Add(mark.transform);
             }
         });
+        // The satellites' web page: its button that calls the control panel.
+        Holds<FSatWebPrefab>(contents, web => OnClick(Obj("callSat", web.transform), web, "btnCallSat"));
         // The cryptosmasher that unlocks the panel: the five digits of the code it finds.
         Holds<FCryptoSmasherPrefab>(contents, crypto =>
         {
