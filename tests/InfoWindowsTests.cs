@@ -293,9 +293,9 @@ public class CdPlayerTests : DeskTest
     {
         NewGame();
         Command("cd player");
-        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.firewall);
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.mataelita);
         Host("wait 2");
-        Assert.True(ActionsF.firewall.IsOpen(true));
+        Assert.True(ActionsF.matAelita.IsOpen(true));
         Assert.Equal(1f, ActionsF.lecteurCD.graph.cdTournant.speed);
         ActionsF.lecteurCD.switchprogramme(ProgramsTypes.data);
         Host("wait 2");
@@ -304,6 +304,66 @@ public class CdPlayerTests : DeskTest
         Host("wait 2");
         Assert.False(ActionsF.fichiersLorrizo.IsOpen());
         Assert.Equal(ProgramsTypes.nothing, ActionsF.lecteurCD.programSelected);
+        NoFault();
+    }
+
+    [Fact]
+    public void TheFirewallHoldsTheKeyboardUntilItsPadlockOpensThenEnterClosesIt()
+    {
+        NewGame();
+        Command("cd player");
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.firewall);
+        Host("wait 2");
+        Assert.True(ActionsF.firewall.IsOpen(true));
+        Assert.Same(ActionsF.firewall, GameScene.focusOn);
+        // Typed commands and Enter do nothing while the padlock turns.
+        Command("phone");
+        Assert.False(ActionsF.telephone.IsOpen());
+        Assert.True(ActionsF.firewall.IsOpen(true));
+
+        // The padlock's animation ends on this event.
+        Host("FFirewallPrefab.setCanCloseTrue", "key Return", "wait 2");
+        Assert.False(ActionsF.firewall.IsOpen());
+        Assert.Same(ActionsF.terminal, GameScene.focusOn);
+        NoFault();
+    }
+}
+
+/// <summary>A virtual heart: a wrong code scrolls away, "scipio" connects it and opens the
+/// virtual access; its centre locates the core's arena.</summary>
+public class VirtualHeartTests : DeskTest
+{
+    [Fact]
+    public void AWrongCodeScrollsAwayAndScipioOpensTheVirtualAccess()
+    {
+        NewGame();
+        Command("virtual heart");
+        var heart = ActionsF.virtualHeart0;
+        Assert.True(heart.IsOpen(true));
+        // The heart's animations call its view's events: the end of a scroll (the opening's first), of the confirmation and of
+        // the big opening. The code field takes the keyboard once the scroll has ended.
+        Assert.True(heart.isScrolling);
+        heart.graph.EndScroll();
+        Assert.Same(heart, GameScene.focusOn);
+        Host("type inputField abcdef", "key Return");
+        Assert.True(heart.isScrolling);
+        Assert.False(heart.isConnected);
+        heart.graph.EndScroll();
+        Assert.Equal("\nabcdef\n\n______\n______", heart.graph.textField.text);
+
+        Host("type inputField SCIPIO", "key Return", "wait 1");
+        Assert.True(heart.isConnected);
+        Assert.Same(ActionsF.terminal, GameScene.focusOn);
+        heart.graph.EndConfirm();
+        Host("wait 1");
+        heart.graph.OnBigAnimDone();
+        Assert.True(GameScene.gProcedures.virtualAccess.etat);
+
+        Host("click heartCentre");
+        Assert.True(ActionsF.carteVirtuelle.localisation_en_cours);
+        Host("wait 4");
+        Assert.False(ActionsF.carteVirtuelle.localisation_en_cours);
+        Assert.Same(VarG.carthage, ActionsF.carteVirtuelle.secteurAff);
         NoFault();
     }
 }
