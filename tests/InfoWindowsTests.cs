@@ -239,6 +239,28 @@ public class VirtualMapTests : DeskTest
     }
 }
 
+/// <summary>Franz Hopper's status while he is on Lyoko: his life's gauge, and a button that locates him on the virtual map.</summary>
+public class FranzStatusTests : DeskTest
+{
+    [Fact]
+    public void TheGaugeFollowsFranzsLifeAndItsButtonLocatesHim()
+    {
+        NewGame();
+        // Franz on Lyoko, as the game brings him there to save Aelita from the digital sea (its own call).
+        var franz = LyokoGuide.create("franz", CRDManager.c("montagne", 1), 0, true);
+        Command("franz hopper status");
+        Assert.True(ActionsF.hopperState.IsOpen(true));
+        Assert.Equal(franz.PV / 100f, ActionsF.hopperState.graph.hpBar.fillAmount, 3);
+
+        Host("click locateFranz");
+        Assert.True(ActionsF.carteVirtuelle.localisation_en_cours);
+        Host("wait 4");
+        Assert.Same(VarG.montagne, ActionsF.carteVirtuelle.secteurAff);
+        Assert.Same(franz.transform, ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget);
+        NoFault();
+    }
+}
+
 /// <summary>Job 24: the journals and files, from the terminal and the CD player's programs.</summary>
 public class JournalsAndFilesTests : DeskTest
 {

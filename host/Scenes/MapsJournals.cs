@@ -16,6 +16,8 @@ public static partial class SceneTable
         Need<Animator>(game.journalFranz3D_LOAD);
         Need<Animator>(game.crypto3D_LOAD);
         Need<Animator>(game.cityMap3DLOAD);
+        // Franz Hopper's sphere on Lyoko faces the map's camera.
+        Obj("faceCam", game.hopperSpherePrefab.transform, typeof(FaceCam));
     }
 
     static partial void MapsJournalsPrefabs(Dictionary<Type, Action<GameObject>> contents)
@@ -25,6 +27,12 @@ public static partial class SceneTable
         {
             Need<Image>(map.rawLocator.logo);
             Need<Animator>(map.rawLocator.logo);
+        });
+        // Franz Hopper's status: it shows itself by its animation; its button locates him on the virtual map.
+        Holds<FFranzStatePrefab>(contents, state =>
+        {
+            Need<Animator>(state);
+            OnClick(Obj("locateFranz", state.transform), state, "BTN_locateHopper");
         });
         // The phone: the portrait that slides in when a call is answered, its keys, each giving its code to the keypad
         // (0-9 the digits, 10 '#', 11 '*', 12 call, 13 back, 14 hang up, 15 scrambler, 16-18 the lists, 20 locate); the
