@@ -34,6 +34,7 @@ public static partial class SceneTable
     static partial void GameScene();
     static partial void GameWorld();
     static partial void PauseMenu();
+    static partial void PauseInventory();
     static partial void ReadmeScene();
     static partial void DbgScene();
     static partial void Results();

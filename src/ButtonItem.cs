@@ -43,13 +43,13 @@ public class ButtonItem : MenuButton
 			{
 				SetUnderline(true);
 			}
-			if (blAction == BtnLineAction.Click || blAction == BtnLineAction.Refresh)
+			if (blAction == BtnLineAction.Click || blAction == BtnLineAction.Init || blAction == BtnLineAction.Refresh)
 			{
 				setText(blAction, string.Empty, inventoryItem.nom, false, true, inventoryItem.nom, null);
 				setToOn();
 			}
 		}
-		else if (blAction == BtnLineAction.Refresh)
+		else if (blAction == BtnLineAction.Init || blAction == BtnLineAction.Refresh)
 		{
 			setOnOff();
 			setText(blAction, string.Empty, string.Empty, false, false, string.Empty, null);

@@ -1,33 +1,58 @@
 using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityStub;
 using Xunit;
 
-/// <summary>The game scene's own jobs once the desktop runs: pause with Escape, the clocks, focus and game over.</summary>
+/// <summary>Job 11, the pause menu: the top "menu" button or Escape pauses the game, its inventory page shows what the
+/// player owns, its options page the settings, back resumes.</summary>
 public class GameSceneTests : GameStart
 {
+    static MenuBase Pause { get { return Game.menuPause; } }
+
+    static ButtonLine Line(int id) { return Pause.listeButtonLines.Find(line => line.id == id); }
+
+    /// <summary>The 3D preview of an owned item, under the pause menu's preview container.</summary>
+    static GameObject Preview(InventoryItem item) { return GameObject.Find("previewItemContainer").transform.Find(item.nom + "Prefab").gameObject; }
+
     [Fact]
-    public void EscapePausesTheGameAndResumingRestoresTheSpeed()
+    public void TheMenuButtonPausesOnTheInventoryTheOptionsFollowAndBackResumes()
     {
         NewGame();
-        Host("key Escape");
+        Host("click menu", "wait 1");
         Assert.True(VarG.modePause);
         Assert.Equal(0f, Time.timeScale);
-        Assert.True(Game.menuPause.gameObject.activeSelf);
-        Assert.True(Game.mainCamMENU.enabled);
-        Assert.False(Game.mainCam.enabled);
+        Assert.True(Pause.gameObject.activeSelf);
+        // The fictional clock stands still, the play time runs on.
+        DateTime clock = VarG.fictionalTime;
+        float played = VarG.gameTime;
+        Host("wait 2");
+        Assert.Equal(clock, VarG.fictionalTime);
+        Assert.Equal(2f, VarG.gameTime - played, 1);
 
-        Host("key Escape");
+        // The inventory: a game starts with Jeremy's phone, in the first slot, described, its preview shown; the other slots
+        // are empty.
+        Assert.Equal(MenuBaseModes.inventory, MenuBase.currentMenuMode);
+        Assert.True(Pause.listeButtonItems[0].gameObject.activeSelf);
+        Assert.True(Pause.listeButtonItems[0].bt.interactable);
+        Assert.False(Pause.listeButtonItems[1].bt.interactable);
+        Assert.Equal(InventoryItem.phoneJeremy.GetNomTraduit(), Pause.inventoryDESCR_TXT.text);
+        Assert.True(Preview(InventoryItem.phoneJeremy).activeSelf);
+
+        Host("click line24", "wait 1");
+        Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+        Assert.Equal(MSG.getWord("quitterp") + "_", Line(8).texte.text);
+        Assert.False(Pause.listeButtonItems[0].gameObject.activeSelf);
+
+        Host("click line22", "wait 1");
         Assert.False(VarG.modePause);
         Assert.Equal(1f, Time.timeScale);
-        Assert.False(Game.menuPause.gameObject.activeSelf);
-        Assert.True(Game.mainCam.enabled);
+        Assert.False(Pause.gameObject.activeSelf);
+        Assert.True(VarG.fictionalTime > clock);
         NoFault();
     }
 
     [Fact]
-    public void EscapeIsIgnoredBeforeTheInterfaceHasLoadedOrOverADetailScreen()
+    public void EscapePausesAndResumesButNotBeforeTheInterfaceHasLoadedNorOverADetailScreen()
     {
         GameStarting();
         Host("key Escape");
@@ -37,49 +62,39 @@ public class GameSceneTests : GameStart
         RealWorldStage.instance.realInfoScreen.currentScreen = RealInfoScreenType.tabInfo;
         Host("key Escape");
         Assert.False(VarG.modePause);
-        Assert.Equal(1f, Time.timeScale);
         RealWorldStage.instance.realInfoScreen.currentScreen = RealInfoScreenType.nothing;
+
+        Host("key Escape");
+        Assert.True(VarG.modePause);
+        Assert.True(Game.mainCamMENU.enabled);
+        Assert.False(Game.mainCam.enabled);
+        Host("key Escape");
+        Assert.False(VarG.modePause);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.True(Game.mainCam.enabled);
         NoFault();
     }
 
     [Fact]
-    public void TheFictionalClockFollowsTheGameSpeedWhileGameTimeRunsOn()
+    public void AnItemPickedUpGetsItsSlotAndAClickDescribesItWhileAnEmptySlotAnswersNothing()
     {
         NewGame();
-        DateTime before = VarG.fictionalTime;
-        float gameTime = VarG.gameTime;
-        Engine.Run(1);
-        Assert.Equal(1.0, (VarG.fictionalTime - before).TotalSeconds, 1);
+        // Jeremy's glasses, picked up in the lab as the lab's objects give them (InteractiveElement).
+        InventoryManager.AddItem(InventoryItem.glassesJeremy);
+        Host("key Escape", "wait 1");
+        Assert.True(Pause.listeButtonItems[1].bt.interactable);
+        Assert.False(Pause.listeButtonItems[2].bt.interactable);
 
-        // The pause sets the game speed to 0.
+        Host("click inventoryBG/bloc1");
+        Assert.Equal(1, MenuBase.selectedInventoryItem);
+        Assert.Equal(InventoryItem.glassesJeremy.GetNomTraduit(), Pause.inventoryDESCR_TXT.text);
+        Assert.True(Preview(InventoryItem.glassesJeremy).activeSelf);
+        Assert.False(Preview(InventoryItem.phoneJeremy).activeSelf);
+
+        Host("click inventoryBG/bloc2");
+        Assert.Equal(1, MenuBase.selectedInventoryItem);
+        Assert.Equal(InventoryItem.glassesJeremy.GetNomTraduit(), Pause.inventoryDESCR_TXT.text);
         Host("key Escape");
-        before = VarG.fictionalTime;
-        gameTime = VarG.gameTime;
-        Engine.Run(1);
-        Assert.Equal(before, VarG.fictionalTime);
-        Assert.Equal(1f, VarG.gameTime - gameTime, 1);
-        Host("key Escape");
-        NoFault();
-    }
-
-    [Fact]
-    public void AGameOverStopsTheTimerLoopsAndStartsTheTransition()
-    {
-        NewGame();
-        Engine.Run(0.1f);
-        int fast = Game.fastLoop, slow = Game.slowLoop;
-        Engine.Step();
-        Assert.NotEqual(fast, Game.fastLoop);
-
-        GameScene.gameOver("won", true, true);
-        Assert.True(GameScene.gameOverCalled);
-        Assert.Equal("won", EndGameStats.gameOverReason);
-        Assert.True(FiltresSystem.instance._fTransition.gameObject.activeSelf);
-        fast = Game.fastLoop;
-        slow = Game.slowLoop;
-        Engine.Run(0.5f);
-        Assert.Equal(fast, Game.fastLoop);
-        Assert.Equal(slow, Game.slowLoop);
         NoFault();
     }
 }

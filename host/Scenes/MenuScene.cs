@@ -39,6 +39,7 @@ public static partial class SceneTable
         // The game scene's object carries the graphics settings that the pause menu's options apply.
         Need<OptimizationManager>(game.gameObject);
         MenuContent(game.menuPause);
+        PauseInventory();
     }
 
     /// <summary>What the menu's file holds, for the main menu and the pause menu alike.</summary>
