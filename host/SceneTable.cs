@@ -17,7 +17,7 @@ public static partial class SceneTable
         Engine.RegisterScene("LauncherScene", () => LauncherScene(), "LauncherScene");
         Engine.RegisterScene("IntroScene", () => IntroScene(), "IntroScene", "FiltresSystem", "BanqueSonore");
         Engine.RegisterScene("MenuScene", () => { MenuScene(); NewsfeedScene(); }, "MenuBase", "Newsfeed", "BanqueSonore");
-        Engine.RegisterScene("GameScene", () => { GameScene(); GameWorld(); PauseMenu(); }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
+        Engine.RegisterScene("GameScene", () => { GameScene(); GameWorld(); PauseMenu(); EndOfGame(); }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", () => ReadmeScene(), "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", () => DbgScene(), "DbgOverlay");
         Engine.RegisterScene("Results", () => Results(), "Results", "BanqueSonore");
@@ -35,6 +35,7 @@ public static partial class SceneTable
     static partial void GameWorld();
     static partial void PauseMenu();
     static partial void PauseInventory();
+    static partial void EndOfGame();
     static partial void ReadmeScene();
     static partial void DbgScene();
     static partial void Results();

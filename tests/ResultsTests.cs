@@ -1,55 +1,131 @@
+using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityStub;
 using Xunit;
 
-/// <summary>The results screen after a game: the game's stats, then back to the menu or into a new game.</summary>
-public class ResultsTests : SceneFlowTest
+/// <summary>Job 12: a game ends (the player quits, or a game-over cause that the code has comes), the results show the
+/// game's statistics and the reason, then lead into a new game through the restart path, or back to the main menu.</summary>
+public class ResultsTests : GameStart
 {
-    Results Open(string reason)
+    static Results Results { get { return Live<Results>(); } }
+
+    /// <summary>A line of the results' statistics, as Results writes it.</summary>
+    static string Line(string word, object value) { return MSG.getWord(word) + ": " + value + "\n"; }
+
+    /// <summary>A lost game: the main camera's game-over animation runs to its end, whose event (AnimationEvents, no object
+    /// on screen carries it) takes the transition on to the results, which show the reason.</summary>
+    static void LostWith(string reason)
     {
-        Intro();
-        EndGameStats.raz();
-        EndGameStats.nbReboots = 2;
-        EndGameStats.anomalyCaused = 3;
-        EndGameStats.gameOverReason = reason;
-        VarG.gameTime = 125.7f;
-        VarG.gameType_Untranslated = "quickgame";
-        VarG.ModeMission = false;
-        Engine.LoadNow("Results");
-        Engine.Step();
-        return Live<Results>();
+        Assert.True(GameScene.gameOverCalled);
+        Host("wait 2", "AnimationEvents.anmEndGameEnd", "wait 3");
+        Assert.Equal("Results", Scene());
+        Assert.Equal(MSG.getWord("mission_resultats") + ": " + MSG.getWord(reason), Results.gameOverReason.text);
+        Assert.True(Results.gameOverBg.activeSelf);
     }
 
     [Fact]
-    public void ResultsShowTheGameThenLeadBackToTheMenu()
+    public void QuittingShowsTheResultsThenRestartStartsANewGameAndTheMenuLeadsBackToTheMainMenu()
     {
-        var results = Open("xana");
-        Assert.Equal(MSG.getWord("quickgame") + "_", results.partieType.text);
-        Assert.Contains(MSG.getWord("totalTime") + ": 2:05\n", results.resultats.text);
-        Assert.Contains(MSG.getWord("rebootCaused") + ": 2\n", results.resultats.text);
-        Assert.Contains(MSG.getWord("anomalyCaused") + ": 3\n", results.resultats.text);
-        Assert.True(results.gameOverBg.activeSelf);
-        Assert.Equal(MSG.getWord("mission_resultats") + ": xana", results.gameOverReason.text);
-        Assert.False(results.nextMission.enabled);
+        NewGame();
+        Host("wait 5", "key Escape", "click line24", "wait 1", "click line8", "wait 3");
+        Assert.Equal("Results", Scene());
+        Assert.Equal(MSG.getWord("quickgame") + "_", Results.partieType.text);
+        int played = (int)VarG.gameTime;
+        TimeSpan fictional = VarG.fictionalTime - VarG.fictionalTimeStart;
+        Assert.InRange(fictional.TotalSeconds, 5, 60);
+        Assert.StartsWith(Line("totalTime", string.Format("{0}:{1:00}", played / 60, played % 60))
+            + Line("totalFictionalTime", string.Format("{0}:{1:00}:{2:00}", fictional.Hours, fictional.Minutes, fictional.Seconds)), Results.resultats.text);
+        foreach (var line in new[] { Line("timelineCreated", 0), Line("rebootCaused", 0), Line("virtTotal", 0), Line("lostLG", 0), Line("anomalyCaused", 0) })
+            Assert.Contains(line, Results.resultats.text);
+        // Quitting gives no reason; the next mission is offered in a mission only.
+        Assert.False(Results.gameOverReason.enabled);
+        Assert.False(Results.gameOverBg.activeSelf);
+        Assert.False(Results.nextMission.enabled);
 
-        results.btnToMenu();
-        Assert.Equal(0, EndGameStats.nbReboots);
-        Assert.Equal("", EndGameStats.gameOverReason);
-        Engine.Run(1.5f);
-        Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
+        Host("click recommencer", "wait 3", "click confirmStart", "wait 2");
+        Assert.Equal("GameScene", Scene());
+        Assert.True(VarG.jeuRestart);
+        Loading();
+        Assert.True(GameScene.initEnd);
+        Assert.True(ActionsF.terminal.IsOpen());
+        Assert.True(VarG.gameTime < 10f);
+
+        Host("key Escape", "click line24", "wait 1", "click line8", "wait 3", "click retourMenu", "wait 3");
+        Assert.Equal("MenuScene", Scene());
         Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+        NoFault();
     }
 
     [Fact]
-    public void WithoutAReasonTheReasonIsHiddenAndRestartLoadsANewGame()
+    public void LyokosCoreDestroyedEndsTheGameAndItsLoopsStop()
     {
-        var results = Open("");
-        Assert.False(results.gameOverReason.enabled);
-        Assert.False(results.gameOverBg.activeSelf);
+        NewGame();
+        // Monsters in Carthage's core hit it (LyokoGuide's attack calls DoDamage): each hit takes a shield, then the core.
+        var core = VarG.MV_lyoko.core;
+        core.DoDamage(200);
+        core.DoDamage(200);
+        Host("wait 1");
+        Assert.Equal(0f, core.shield1_Hp);
+        Assert.False(GameScene.gameOverCalled);
+        core.DoDamage(200);
+        Host("wait 1");
+        int fast = Game.fastLoop, slow = Game.slowLoop;
+        Host("wait 1");
+        Assert.Equal(fast, Game.fastLoop);
+        Assert.Equal(slow, Game.slowLoop);
+        LostWith("gameOver_lyokoCore");
+        NoFault();
+    }
 
-        results.btnToRestart();
-        Engine.Run(2.5f);
-        Assert.Equal("GameScene", SceneManager.GetActiveScene().name);
+    [Fact]
+    public void AMeteorAimedAtTheFactoryEndsTheGameWhenItsCountdownRunsOutWhileOneAimedElsewhereStartsAgain()
+    {
+        NewGame();
+        // The satellites' meteors, as the end of the commands tutorial sets them (GameScene.afterTutoCommandsMin); XANA's
+        // meteor attack aims the second at the factory (AttaqueTour.init). The game runs fifty times faster (GameSpeedControl).
+        Meteore.initialiserSystemeMeteores();
+        Meteore.confirmAttack();
+        Assert.Equal(0u, Meteore.m1.cibleID);
+        Assert.Equal(15 - Mathf.FloorToInt(DifficultyManager.level * 1.5f), Meteore.m1.comptereboursminute);
+        GameSpeedControl.AdjustSpeed(50);
+        Host("wait 4");
+        // The first ran out after three minutes; aimed elsewhere, it only starts again.
+        Assert.Equal(90f, Meteore.m0.comptereboursminute);
+        Assert.False(GameScene.gameOverCalled);
+        for (int second = 0; second < 20 && !GameScene.gameOverCalled; second++) Host("wait 1");
+        LostWith("gameOver_meteorite");
+        NoFault();
+    }
+
+    [Fact]
+    public void TheSpectresLastChanceRunsOutAndEndsTheGame()
+    {
+        NewGame();
+        // XANA's Earth attack has done its worst to a supercomputer (AttaqueTour: damages at 100): a last chance of 60:99.
+        ActionsF.xanaTerrestre.launchLastChance();
+        Host("wait 30");
+        Assert.True(ActionsF.xanaTerrestre.IsOpen());
+        Assert.Equal("31", ActionsF.xanaTerrestre.graph.crbSec.text);
+        Assert.False(GameScene.gameOverCalled);
+        Host("wait 33");
+        LostWith("gameOver_spectre");
+        NoFault();
+    }
+
+    [Fact]
+    public void AWarriorLostOutsideAMissionIsAnAnomalyAndTheGameGoesOnToTheResultsCount()
+    {
+        NewGame();
+        // Odd's data lost in the digital frontier (FrontiereProfile's erasure ends in frontiereGameOver).
+        VarG.odd.frontiereGameOver();
+        Host("wait 1");
+        Assert.True(VarG.odd.isPerdu());
+        Assert.False(GameScene.gameOverCalled);
+        Assert.True(ActionsF.anomalie0.IsOpen());
+
+        Host("key Escape", "click line24", "wait 1", "click line8", "wait 3");
+        Assert.Contains(Line("anomalyCaused", 1), Results.resultats.text);
+        Assert.False(Results.gameOverReason.enabled);
+        NoFault();
     }
 }
