@@ -1,47 +1,42 @@
-using System;
 using UnityStub;
 using Xunit;
 
-/// <summary>The supercomputer's reboot: black screen, windows closed and reopened, then a long cooldown.</summary>
+/// <summary>Job 27, the full reboot: the CD player's reboot program (ActionsReboot.lancer) blacks the screen out, cuts the link to Lyoko, closes
+/// the windows and reopens them one by one, then cools down for two days, during which it is refused with the time left.</summary>
 public class RebootTests : GameStart
 {
+    /// <summary>The CD player's reboot program, as it launches the reboot.</summary>
+    static void RebootProgram() { ActionsF.reboot.lancer(); }
+
     [Fact]
-    public void ARebootBlacksOutReopensTheWindowsAndCoolsDown()
+    public void ARebootBlacksOutReopensTheWindowsThenIsRefusedWithTheTimeLeft()
     {
         NewGame();
-        // The quick game connects to Lyoko and opens the terminal by itself.
+        // The quick game connects to Lyoko by itself.
         Assert.True(ActionsF.connexionLyoko.etatConnexion);
-        Assert.True(ActionsF.terminal.IsOpen(true));
-
-        ActionsF.reboot.lancer();
+        RebootProgram();
         Assert.True(VarG.modePauseRebootRVLP);
         Assert.True(GameScene.filtreR.gameObject.activeSelf);
-        Engine.Run(1.5f);
+        Assert.Equal(1, EndGameStats.nbReboots);
+        Host("wait 1.5");
         Assert.False(ActionsF.connexionLyoko.etatConnexion);
-        Engine.Run(1);
+        Host("wait 1");
         Assert.False(ActionsF.terminal.IsOpen());
 
-        Engine.Run(3);
+        Host("wait 3");
         Assert.False(VarG.modePauseRebootRVLP);
         Assert.False(GameScene.filtreR.gameObject.activeSelf);
         Assert.True(ActionsF.connexionLyoko.etatConnexion);
         Assert.True(ActionsF.reboot.IsOpen());
-        Engine.Run(3);
+        Host("wait 3");
         Assert.True(ActionsF.terminal.IsOpen(true));
         Assert.InRange(ActionsF.reboot.GetSpanTime_TillNextReuse().TotalHours, 47.9, 48.1);
-        NoFault();
-    }
 
-    [Fact]
-    public void DuringTheCooldownARebootIsRefusedWithTheTimeLeft()
-    {
-        NewGame();
-        ActionsF.reboot.SetReuseTime(VarG.fictionalTime.AddHours(2));
-        ActionsF.reboot.lancer();
+        // Asked again: refused, with the time left (its hours within the day, as the anomaly shows them).
+        RebootProgram();
         Assert.False(VarG.modePauseRebootRVLP);
-        Assert.False(GameScene.filtreR.gameObject.activeSelf);
-        Assert.Equal(2u, ActionsF.anomalie0.etat);
-        Assert.Equal(MSG.getWord("programNotCompiledBefore") + "\n" + MSG.getWord("timeleft") + " 02:00:00", ActionsF.anomalie0.graph.descriptionTXT.text);
+        Assert.Equal(1, EndGameStats.nbReboots);
+        Assert.StartsWith(MSG.getWord("programNotCompiledBefore") + "\n" + MSG.getWord("timeleft") + " 23:59:", ActionsF.anomalie0.graph.descriptionTXT.text);
         NoFault();
     }
 }

@@ -1,16 +1,52 @@
+using System;
 using UnityEngine;
 using UnityStub;
 using Xunit;
 
-/// <summary>The return to the past: its countdown runs down to zero, then the game freezes and the screen turns white.</summary>
+/// <summary>Job 27, the return to the past: its countdown runs down, the game freezes and the screen turns white, the
+/// windows close and the clock goes twelve hours back, then the white fades out and the game goes on; in a flashback it
+/// goes back to its date.</summary>
 public class RvlpTests : GameStart
 {
     [Fact]
-    public void TheCountdownRunsDownThenFreezesTheGameAndFadesToWhite()
+    public void AReturnToThePastTypedInTheTerminalTurnsWhiteAndTakesTheGameTwelveHoursBack()
+    {
+        NewGame();
+        DateTime clock = VarG.fictionalTime;
+        Host("type commandes " + MSG.getWName("legend"), "key Return", "wait 1", "type commandes " + MSG.getWName("rvlpMIN"), "key Return", "wait 0.5");
+        Assert.True(ActionsF.legend.IsOpen());
+        var rvlp = ActionsF.rvlp;
+        Assert.True(rvlp.IsOpen());
+        Assert.Equal(string.Format("{0:00} / {1:00} / {2:00}", clock.Day, clock.Month, clock.Year), rvlp.graph.date.text);
+
+        // No seconds chosen (the code console chooses them): the countdown is over at once.
+        Host("wait 1");
+        Assert.Equal("00", rvlp.graph.decomptesec.text);
+        Assert.True(VarG.modePause);
+        Assert.True(GameScene.filtreR.gameObject.activeSelf);
+        Assert.Equal(Color.white, new Color(GameScene.filtreR.color.r, GameScene.filtreR.color.g, GameScene.filtreR.color.b));
+
+        // All white: a new timeline, the windows closed but the terminal, Kadikeon and the clock, twelve hours back.
+        Host("wait 2");
+        Assert.Equal(1, EndGameStats.timelineCreated);
+        Assert.InRange((clock - VarG.fictionalTime).TotalHours, 11.99, 12);
+        Assert.False(ActionsF.legend.IsOpen());
+        Assert.True(ActionsF.terminal.IsOpen());
+        Assert.InRange(rvlp.GetSpanTime_TillNextReuse().TotalHours, 5.99, 6.01);
+
+        Host("wait 4");
+        Assert.False(VarG.modePause);
+        Assert.False(GameScene.filtreR.gameObject.activeSelf);
+        Assert.False(rvlp.IsOpen());
+        NoFault();
+    }
+
+    [Fact]
+    public void TheCountdownOfTheChosenSecondsRunsDownThenFreezesTheGameAndFadesToWhite()
     {
         NewGame();
         var rvlp = ActionsF.rvlp;
-        // As the code console launches it, with the seconds chosen there.
+        // As the code console launches it (part3), with the seconds chosen there.
         rvlp.graph.secondes = 5;
         rvlp.ouvrir();
         rvlp.gestionRetour(false, rvlp.graph.secondes);
@@ -46,6 +82,34 @@ public class RvlpTests : GameStart
         Assert.False(rvlp.isFreezed);
         Assert.Equal(3f, rvlp.graph.secondes);
         Assert.False(rvlp.canAttack());
+        NoFault();
+    }
+
+    [Fact]
+    public void InAFlashbackTheWindowsRefuseAndTheReturnToThePastGoesBackToItsDateUntilARestart()
+    {
+        NewGame();
+        // The flashback's cutscene, as the lab's demo warning starts it (RealInfoScreen.NextStep).
+        FlashbackManager.StartCine();
+        Assert.True(VarG.isFl);
+        Assert.Same(BanqueSonore.Instance.musicFlashback, BanqueSonore.Instance.sourceMusic.clip);
+        Host("type commandes " + MSG.getWName("rvlpMIN"), "key Return", "wait 1");
+        Assert.False(ActionsF.rvlp.IsOpen());
+
+        // The code console's launch opens it all the same, orange, dated in the past.
+        var rvlp = ActionsF.rvlp;
+        rvlp.graph.secondes = 5;
+        rvlp.ouvrir();
+        rvlp.gestionRetour(false, rvlp.graph.secondes);
+        Host("wait 1");
+        Assert.Equal("06 / 06 / 1994", rvlp.graph.date.text);
+        Host("wait 12");
+        Assert.Equal(new DateTime(1994, 6, 6), VarG.fictionalTime.Date);
+        Assert.False(VarG.modePause);
+
+        // The restart ends the flashback.
+        Host("key Escape", "click line24", "wait 1", "click line8", "wait 3");
+        Assert.False(VarG.isFl);
         NoFault();
     }
 }
