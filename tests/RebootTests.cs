@@ -1,8 +1,9 @@
 using UnityStub;
 using Xunit;
 
-/// <summary>Job 27, the full reboot: the CD player's reboot program (ActionsReboot.lancer) blacks the screen out, cuts the link to Lyoko, closes
-/// the windows and reopens them one by one, then cools down for two days, during which it is refused with the time left.</summary>
+/// <summary>Job 27, the full reboot: the CD player's reboot program (ActionsReboot.lancer) blacks the screen out, cuts the
+/// link to Lyoko, closes the windows and reopens them one by one, then cools down for two days, during which it is refused
+/// with the time left.</summary>
 public class RebootTests : GameStart
 {
     /// <summary>The CD player's reboot program, as it launches the reboot.</summary>
