@@ -128,4 +128,26 @@ public class ResultsTests : GameStart
         Assert.False(Results.gameOverReason.enabled);
         NoFault();
     }
+
+    [Fact]
+    public void TheEndOfTheDemoAskedInTheLiftEndsTheGameWonOnYesAndGoesOnOnNo()
+    {
+        NewGame();
+        // The lift's button pressed inside its cab (Elevator3D.PushBoxAction) asks whether to end the demo; the screen's two
+        // buttons answer (RealInfoScreen.DoClick_Btn1 / DoClick_Btn0).
+        var screen = RealWorldStage.instance.realInfoScreen;
+        screen.Display(RealInfoScreenType.warningEndDemo);
+        Assert.Equal(MSG.getSentence("immusRoom_quit"), screen.TXT.text);
+        screen.DoClick_Btn1();
+        Assert.False(screen.gameObject.activeSelf);
+        Assert.False(GameScene.gameOverCalled);
+
+        screen.Display(RealInfoScreenType.warningEndDemo);
+        screen.DoClick_Btn0();
+        Assert.True(GameScene.gameOverCalled);
+        Host("wait 3");
+        Assert.Equal("Results", Scene());
+        Assert.False(Results.gameOverReason.enabled);
+        NoFault();
+    }
 }
