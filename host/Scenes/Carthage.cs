@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 
 public static partial class SceneTable
 {
@@ -11,13 +10,6 @@ public static partial class SceneTable
     {
         // The transporter's view: its dot's trips are animations of its own root.
         More(contents, typeof(FTransporteurPrefab), go => Need<Animator>(go));
-        // The virtual map's locator, which shows each warrior that arrives on Lyoko: its logo, an animated image.
-        More(contents, typeof(FCarteVirtuellePrefab), go =>
-        {
-            var logo = go.GetComponent<FCarteVirtuellePrefab>().rawLocator.logo;
-            Need<Image>(logo);
-            Need<Animator>(logo);
-        });
     }
 
     static partial void CarthageScene()
@@ -32,8 +24,6 @@ public static partial class SceneTable
         // the rays looking for the next tile find.
         LayerMask.Define("terrainSurvol", 9);
         LayerMask.Define("cryptoCube", 25);
-        // The virtual heart's title above its window: the name of the world's core.
-        Prefab("Autres/ConnexionCoeur_UpperBar", go => Need<Text>(go));
         // The mark of the tile a warrior in the maze goes to: an element of its sector.
         Prefab("Autres/MazeTargetPrefab", go => Need<LyokoElement>(go));
         // The blips that mark the maze's special tiles when it opens: the key and the monsters.

@@ -82,6 +82,7 @@ public static partial class SceneTable
             [typeof(FVisuelUHDPrefab)] = go => Need<CanvasGroup>(go.GetComponent<FVisuelUHDPrefab>().unstableBox),
         };
         CarthageContents(contents);
+        MapsJournalsPrefabs(contents);
         // Each window's content (named after its window's class), with its cards.
         foreach (var field in typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static))
         {
