@@ -7,7 +7,8 @@
 //   drag NAME value         drags that object's Slider to the value
 //   Type.Method arg ...     calls a public method on the live object of that type (or a static one)
 //   wait S                  runs S seconds of game time
-//   key K                   presses key K for one frame
+//   key K [S]               presses key K for one frame (or holds it for S seconds of game time)
+//   mouse DX DY             moves the mouse by DX, DY for one frame (the Mouse X and Mouse Y axes)
 //   print Type.member...    prints a value of the live object or a static one
 //   quit                    ends the run (so does the end of input)
 using System;
@@ -57,7 +58,13 @@ public static class Program
         {
             case "quit": return;
             case "wait": Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture)); return;
-            case "key": Engine.PressKey(words[1]); Engine.Step(); return;
+            case "key":
+                if (words.Length < 3) { Engine.PressKey(words[1]); Engine.Step(); return; }
+                float held = float.Parse(words[2], CultureInfo.InvariantCulture);
+                Engine.PressKey(words[1], (int)Math.Round(held / Engine.StepSeconds)); Engine.Run(held); return;
+            case "mouse":
+                Engine.MouseMove = new UnityEngine.Vector2(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture));
+                Engine.Step(); return;
             case "print": Console.WriteLine(words[1] + " = " + Show(Resolve(words[1]))); return;
             case "click": PointerInput.Click(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;
             case "hover": PointerInput.Hover(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;

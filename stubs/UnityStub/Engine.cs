@@ -662,17 +662,28 @@ namespace UnityStub
         static HashSet<string> pending = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         static HashSet<string> down = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         static HashSet<string> up = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-        public static void PressKey(string key) { pending.Add(key); }
+        // Keys held down, with the frames they stay down for: down on the first frame, held on each, up on the frame after.
+        static Dictionary<string, int> holding = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+        static HashSet<string> held = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>Presses the key at the next frame and holds it for that many frames (one: a tap).</summary>
+        public static void PressKey(string key, int frames = 1) { pending.Add(key); holding[key] = Math.Max(1, frames); }
         public static bool IsKeyDown(string key) { return down.Contains(key); }
-        public static bool IsKeyHeld(string key) { return down.Contains(key); }
+        public static bool IsKeyHeld(string key) { return held.Contains(key); }
         public static bool IsKeyUp(string key) { return up.Contains(key); }
+        /// <summary>How far the mouse moved at the next frame (the Mouse X and Mouse Y axes for that frame).</summary>
+        public static Vector2 MouseMove;
+        internal static Vector2 mouseDelta;
 
         // ---------- the frame loop ----------
         /// <summary>Runs one frame: Start, FixedUpdate, Update, coroutines, Invoke, LateUpdate, OnFrame, end of frame, destruction, scene loads.</summary>
         public static void Step()
         {
             Frame++;
-            up = down; down = pending; pending = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            down = pending; pending = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            up = new HashSet<string>(held.Where(k => !holding.ContainsKey(k)), StringComparer.OrdinalIgnoreCase);
+            held = new HashSet<string>(holding.Keys, StringComparer.OrdinalIgnoreCase);
+            foreach (var k in held) if (--holding[k] == 0) holding.Remove(k);
+            mouseDelta = MouseMove; MouseMove = Vector2.zero;
             float dt = StepSeconds;
             Time.unscaledDeltaTime = dt; Time.unscaledTime += dt;
             Time.deltaTime = dt * Time.timeScale; Time.time += Time.deltaTime;
@@ -724,7 +735,7 @@ namespace UnityStub
             foreach (var r in roots.ToList()) DestroyNow(r);
             roots.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); doomed.Clear(); sceneRequests.Clear();
             loadedScenes.Clear(); activeScene = 0; creatingScene = 0; loading = 0;
-            pending.Clear(); down.Clear(); up.Clear();
+            pending.Clear(); down.Clear(); up.Clear(); holding.Clear(); held.Clear(); MouseMove = mouseDelta = Vector2.zero;
             Frame = 0; Time.time = 0f; Time.unscaledTime = 0f; Time.deltaTime = 0f; Time.unscaledDeltaTime = 0f; Time.timeScale = 1f;
             QuitRequested = false; LevelLoadTime = 0f;
             PlayerPrefs.Forget();

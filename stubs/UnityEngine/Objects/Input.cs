@@ -1,5 +1,7 @@
 // Stand-in for UnityEngine.Input: keys come from the host (UnityStub.Engine key state), and so do the mouse buttons
-// (KeyCode.Mouse0..2: a host click presses Mouse0); there is no pointer position, touch screen, axis or accelerometer, so those report nothing.
+// (KeyCode.Mouse0..2: a host click presses Mouse0), the mouse's moves (the Mouse X and Mouse Y axes) and the project's
+// virtual buttons (Input.Buttons, the keys its input settings give each); there is no pointer position, touch screen,
+// other axis or accelerometer, so those report nothing.
 using System;
 
 namespace UnityEngine
@@ -54,15 +56,20 @@ namespace UnityEngine
             return UnityStub.Engine.IsKeyUp(name);
         }
 
-        /// <summary>No axis is moved: there is no mouse or joystick.</summary>
+        /// <summary>The mouse's move of this frame for the Mouse X and Mouse Y axes; no other axis moves (no joystick).</summary>
         public static float GetAxis(string axisName)
         {
-            return 0f;
+            return axisName == "Mouse X" ? UnityStub.Engine.mouseDelta.x : axisName == "Mouse Y" ? UnityStub.Engine.mouseDelta.y : 0f;
         }
 
+        /// <summary>The project's virtual buttons (its input settings), each with the keys that press it.</summary>
+        public static readonly System.Collections.Generic.Dictionary<string, KeyCode[]> Buttons = new System.Collections.Generic.Dictionary<string, KeyCode[]>();
+
+        /// <summary>One of the button's keys went down this frame; a button the settings do not name throws, as in Unity.</summary>
         public static bool GetButtonDown(string buttonName)
         {
-            return false;
+            if (!Buttons.TryGetValue(buttonName, out var keys)) throw new ArgumentException("Input Button " + buttonName + " is not setup.");
+            return Array.Exists(keys, GetKeyDown);
         }
 
         public static bool GetMouseButton(int button)
