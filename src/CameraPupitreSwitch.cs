@@ -84,6 +84,17 @@ public class CameraPupitreSwitch : MonoBehaviour
 		Instance = this;
 	}
 
+	// The Leave key ("use TAB key to change mode") switches view while the game runs and no pause,
+	// wait screen, info screen or popup has the keyboard.
+	public void Update()
+	{
+		if (Input.GetKeyDown(CustomFpsController.keyLeave) && GameScene.initEnd && !VarG.modePause && !FiltresSystem.instance._fWaitTime.updating
+			&& RealWorldStage.instance.realInfoScreen.currentScreen == RealInfoScreenType.nothing && !RealWorldStage.instance.popupImpossible.activated)
+		{
+			SwitchCamera();
+		}
+	}
+
     public int format = 16;
 
 	public void FixedUpdate()

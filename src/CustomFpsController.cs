@@ -3,8 +3,10 @@ using UnityEngine;
 
 /// <summary>
 /// First-person controller of the player walking in the real world (the factory). It walks with
-/// the four keys chosen in the keyboard settings (PlayerPrefs keyboardInput_*) and looks around
-/// with the mouse; it is disabled while the player sits at the desk or a popup is shown.
+/// the four keys chosen in the keyboard settings (PlayerPrefs keyboardInput_*), through the
+/// player's CharacterController (switched off on the chair, so a seated player stays put), and
+/// looks around with the mouse; it is disabled while the player sits at the desk or a popup is
+/// shown. The Leave key (TAB) switches between the desk and the lab (CameraPupitreSwitch).
 /// </summary>
 public class CustomFpsController : MonoBehaviour
 {
@@ -12,13 +14,16 @@ public class CustomFpsController : MonoBehaviour
     public static KeyCode keyLeft = KeyCode.A;
     public static KeyCode keyDown = KeyCode.S;
     public static KeyCode keyRight = KeyCode.D;
+    public static KeyCode keyLeave = KeyCode.Tab;
 
     public float vitesse = 3f;
     public float sensibilite = 2f;
 
     private float pitch;
 
-    void Awake()
+    // the keys are read once the game has saved them (startGame writes the default layout), the first time the player
+    // walks
+    void Start()
     {
         UpdateControlStrings();
     }
@@ -30,6 +35,7 @@ public class CustomFpsController : MonoBehaviour
         keyLeft = lireTouche("keyboardInput_Left", KeyCode.A);
         keyDown = lireTouche("keyboardInput_Down", KeyCode.S);
         keyRight = lireTouche("keyboardInput_Right", KeyCode.D);
+        keyLeave = lireTouche("keyboardInput_Leave", KeyCode.Tab);
     }
 
     public static void RefreshControls()
@@ -66,9 +72,10 @@ public class CustomFpsController : MonoBehaviour
         if (Input.GetKey(keyDown)) deplacement += Vector3.back;
         if (Input.GetKey(keyLeft)) deplacement += Vector3.left;
         if (Input.GetKey(keyRight)) deplacement += Vector3.right;
-        if (deplacement != Vector3.zero)
+        CharacterController corps = GetComponent<CharacterController>();
+        if (deplacement != Vector3.zero && corps != null)
         {
-            transform.Translate(deplacement.normalized * vitesse * Time.deltaTime, Space.Self);
+            corps.Move(transform.rotation * deplacement.normalized * vitesse * Time.deltaTime);
         }
 
         transform.Rotate(0f, Input.GetAxis("Mouse X") * sensibilite, 0f, Space.Self);
