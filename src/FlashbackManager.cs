@@ -10,13 +10,18 @@ public static class FlashbackManager
 		EntrerFlashback();
 	}
 
-	// séquence lancée une fois la salle de liaison ouverte
+	// séquence lancée une fois la salle de liaison ouverte : le joueur passe au labo, où l'écran
+	// d'information enchaîne choix du clavier, contrôles et présentation, puis lance StartCine
 	public static void CallCat()
 	{
-		EntrerFlashback();
+		if (VarG.useInterfaceCam)
+		{
+			CameraPupitreSwitch.Instance.SwitchCamera();
+		}
+		RealWorldStage.instance.realInfoScreen.Display(RealInfoScreenType.keyboardChoice);
 	}
 
-	// séquence lancée depuis l'écran d'information du monde réel
+	// séquence lancée à la fin de la chaîne de l'écran d'information du monde réel
 	public static void StartCine()
 	{
 		EntrerFlashback();
