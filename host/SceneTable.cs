@@ -17,7 +17,7 @@ public static partial class SceneTable
         Engine.RegisterScene("LauncherScene", () => LauncherScene(), "LauncherScene");
         Engine.RegisterScene("IntroScene", () => IntroScene(), "IntroScene", "FiltresSystem", "BanqueSonore");
         Engine.RegisterScene("MenuScene", () => { MenuScene(); NewsfeedScene(); }, "MenuBase", "Newsfeed", "BanqueSonore");
-        Engine.RegisterScene("GameScene", () => { GameScene(); GameWorld(); PauseMenu(); }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
+        Engine.RegisterScene("GameScene", () => { GameScene(); GameWorld(); PauseMenu(); FactoryStage(); }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", () => ReadmeScene(), "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", () => DbgScene(), "DbgOverlay");
         Engine.RegisterScene("Results", () => Results(), "Results", "BanqueSonore");
@@ -25,6 +25,7 @@ public static partial class SceneTable
         GamePrefabs();
         DesktopPrefabs();
         WorldPrefabs();
+        InputManager();
     }
 
     static partial void LauncherScene();
@@ -41,6 +42,8 @@ public static partial class SceneTable
     static partial void GamePrefabs();
     static partial void DesktopPrefabs();
     static partial void WorldPrefabs();
+    static partial void FactoryStage();
+    static partial void InputManager();
 
     // ---------- what the scene files are made of ----------
 

@@ -54,14 +54,22 @@ public static partial class SceneTable
         // The tower interior's falling programs are a particle system.
         Need<ParticleSystem>(((TowerInterior3D)Engine.FindLive(typeof(TowerInterior3D))).systemeParticules);
 
-        // The factory's lift serves five floors, from the top down, each with its door.
+        // The factory's lift serves five floors, from the top down, each with its door beside the shaft (x 1432, the line
+        // that guides walk over to get in and out); the cab is the lift's own object, which it raises or lowers to a floor's
+        // height (the heights are those the player's floor is told by, RealPlayerParameters.GetCurrentLevel).
         var stage = (RealWorldStage)Engine.FindLive(typeof(RealWorldStage));
+        var lift = stage.elevator3D;
+        var heights = new[] { 120f, 20f, -60f, -160f, -250f };
+        Object.DestroyImmediate(lift.elevatorExtBox);
+        lift.elevatorExtBox = lift.gameObject;
+        lift.transform.localPosition = new Vector3(1436f, 0f, 0f);
         for (int i = 0; i < 5; i++)
         {
-            var floor = Obj("floor" + i, stage.elevator3D.transform);
-            floor.transform.localPosition = new Vector3(0f, -10f * i, 0f);
-            stage.elevator3D.elevatorHeights.Add(floor.transform);
+            var floor = Obj("floor" + i, lift.transform);
+            floor.transform.localPosition = new Vector3(0f, heights[i], 0f);
+            lift.elevatorHeights.Add(floor.transform);
             stage.factoryDoorsList.Add(Piece<FactoryDoorController>("door" + i, stage.transform));
+            stage.factoryDoorsList[i].transform.localPosition = new Vector3(1433f, heights[i], 0f);
         }
 
         // The city's 3D map (an instance of its prefab): the plane that carries the phones' markers, its cameras.
@@ -69,14 +77,19 @@ public static partial class SceneTable
         game.cityMap3DLOAD = Piece<CityMapObjects>("cityMap3D").gameObject;
 
         // The places that the warriors walk to on Earth, named as the scripts look them up: the factory's floors from the
-        // top down, each with its lift stop, the arrival in the cathedral, the lift's cabin; the places of the city.
-        foreach (var floor in new[] { RoSousGroupes.cathedrale, RoSousGroupes.labo, RoSousGroupes.scanners, RoSousGroupes.superc, RoSousGroupes.immusroom })
+        // top down, each with its lift stop facing the shaft, the arrival in the cathedral, the cab's inside facing out;
+        // the places of the city.
+        var floors = new[] { RoSousGroupes.cathedrale, RoSousGroupes.labo, RoSousGroupes.scanners, RoSousGroupes.superc, RoSousGroupes.immusroom };
+        for (int i = 0; i < 5; i++)
         {
-            Place("obj_" + floor, stage.transform, floor);
-            Place("obj_Ascenseur_" + floor, stage.transform, floor).isAscenseur = true;
+            Place("obj_" + floors[i], stage.transform, floors[i]).transform.localPosition = new Vector3(1420f, heights[i], 10f);
+            var stop = Place("obj_Ascenseur_" + floors[i], stage.transform, floors[i]);
+            stop.isAscenseur = true;
+            stop.transform.localPosition = new Vector3(1430f, heights[i], 0f);
+            stop.transform.localRotation = Quaternion.Euler(0f, 90f, 0f);
         }
-        Place("obj_cathedrale_arrivee", stage.transform, RoSousGroupes.cathedrale);
-        Place("obj_ElevatorPos0", stage.transform, RoSousGroupes.cathedrale);
+        Place("obj_cathedrale_arrivee", stage.transform, RoSousGroupes.cathedrale).transform.localPosition = new Vector3(1420f, heights[0], -10f);
+        Place("obj_ElevatorPos0", lift.transform, RoSousGroupes.cathedrale).transform.localRotation = Quaternion.Euler(0f, -90f, 0f);
         foreach (var name in new[] { "obj_Factory", "obj_Bridge", "obj_City", "obj_Kadic", "obj_RoomJ", "obj_Classroom", "obj_Canteen", "obj_Gym",
             "obj_Dorm", "obj_Administration", "obj_Park", "obj_Forest", "obj_ForestRoad", "obj_Cliffs", "obj_Sewers", "obj_Hermitage", "obj_Yumishouse" })
             Place(name, stage.transform, RoSousGroupes.nothing);
