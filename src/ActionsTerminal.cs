@@ -311,10 +311,10 @@ public partial class ActionsTerminal : ActionsF
 		return new string(saisie.Where(c => !char.IsWhiteSpace(c)).ToArray());
 	}
 
-	// nom de fenêtre tel qu'il se tape : minuscules, sans espaces, sans points ni accents
+	// nom de fenêtre tel qu'il se tape : minuscules, sans espaces, sans points, apostrophes (la saisie les change en points) ni accents
 	static string nomCommande(string nom)
 	{
-		return RemoveWhitespace(nom.ToLower()).Replace(".", string.Empty).Replace("é", "e").Replace("è", "e").Replace("ê", "e").Replace("ë", "e");
+		return RemoveWhitespace(nom.ToLower()).Replace(".", string.Empty).Replace("'", string.Empty).Replace("é", "e").Replace("è", "e").Replace("ê", "e").Replace("ë", "e");
 	}
 
 	// commande clavier : le nom complet ou court d'une fenêtre, suivi ou non d'un paramètre après un point, exécute cette fenêtre
