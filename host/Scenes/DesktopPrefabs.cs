@@ -58,6 +58,15 @@ public static partial class SceneTable
                     web.textButtons.Add(Obj("text", button.transform, typeof(Text)).GetComponent<Text>());
                 }
             },
+            // The lift's direction arrow (hidden until the cab moves) fades and turns; Immu's room opens from its circle.
+            [typeof(FElevatorPrefab)] = go =>
+            {
+                var arrow = go.GetComponent<FElevatorPrefab>().arrow;
+                Need<Image>(arrow);
+                Need<Animator>(arrow);
+                arrow.SetActive(false);
+            },
+            [typeof(FLiaisonPrefab)] = go => OnClick(go.GetComponent<FLiaisonPrefab>().circlePress, go.GetComponent<FLiaisonPrefab>(), "DoPressCircle"),
             [typeof(FOvervehiculePrefab)] = go => Need<CurrentActionLink>(go.GetComponent<FOvervehiculePrefab>().overvAnm),
             [typeof(FTransitionPrefab)] = go =>
             {

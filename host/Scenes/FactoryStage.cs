@@ -67,6 +67,12 @@ public static partial class SceneTable
         cameras.eventStage = Obj("eventStage", null, typeof(Canvas)).GetComponent<Canvas>();
         cameras.musicObject = Obj("musicObject", null);
         Need<Canvas>(game);
+
+        // Immu's room's two clues on the virtual map: a hidden tower in a sector (its model animated), a mark in a tower.
+        var hiddenTower = Need<EasterEgg3D>(game.room3DLOAD);
+        hiddenTower.anm = Need<Animator>(game.room3DLOAD);
+        hiddenTower.towerMesh = Obj("towerMesh", game.room3DLOAD.transform, typeof(MeshRenderer)).GetComponent<MeshRenderer>();
+        Need<Animator>(game.room3D2LOAD);
     }
 
     /// <summary>An object that the player's look ray hits (a box collider on that layer), handled by its name.</summary>

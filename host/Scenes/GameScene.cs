@@ -127,6 +127,8 @@ public static partial class SceneTable
         lockMap.cam = Obj("cam", shaft, typeof(Camera)).GetComponent<Camera>();
         lockMap.miniBoxAnimator = Obj("miniBox", shaft, typeof(Animator)).GetComponent<Animator>();
         lockMap.miniBox = lockMap.miniBoxAnimator.gameObject;
+        // A door for each floor, the cathedral's shutter first.
+        for (int i = 0; i < 5; i++) lockMap.doors2D.Add(Obj("door2D_" + i, shaft, typeof(Animator)).GetComponent<Animator>());
         // Its life forms: the player and each warrior, a sprite each (and one below it).
         foreach (var name in new[] { "player", "aelita", "odd", "ulrich", "yumi", "william", "franz" })
         {
