@@ -114,203 +114,174 @@ public class PhoneTests : InfoEarthTest
     }
 }
 
-/// <summary>The factory as GameScene starts it (RealWorldStage.Initialisation), with the elevator window.</summary>
-public abstract class FactoryTest : InfoEarthTest
+/// <summary>The factory's first-person side in a started game: the lab, its lift, what the player reaches there.</summary>
+public abstract class FactoryTest : GameStart
 {
-    protected RealWorldStage Stage;
-    protected Elevator3D Elevator;
+    protected static RealWorldStage Stage { get { return RealWorldStage.instance; } }
+    protected static Elevator3D Lift { get { return Elevator3D.Instance; } }
+    protected static Vector3 Player { get { return Stage.playerControls.transform.position; } }
+    protected static string Key(string name) { return PlayerPrefs.GetString("keyboardInput_" + name); }
 
-    protected FactoryTest()
+    /// <summary>From the console's screen to the lab (TAB), a look aside and a click on nothing: the player stands up.</summary>
+    protected static void StandUp() { Host("key Tab", "mouse 45 0", "key E"); }
+
+    /// <summary>A few steps forward, then left: in front of the lab's call button for the lift.</summary>
+    protected static void ToTheCallButton() { Host("key " + Key("Up") + " 1", "key " + Key("Left") + " 1"); }
+
+    /// <summary>Runs until the condition holds (at most that long) as the doors' clips run: each ends with its event (which no
+    /// object on screen carries): an opening door is then open, a closing one has the cab's sliding door close.</summary>
+    protected static void WithDoors(float seconds, Func<bool> until)
     {
-        Engine.RegisterScene("Factory", "RealWorldStage", "Elevator3D", "HoloManager", "RealInfoScreen", "CameraPupitreSwitch");
-        Engine.LoadNow("Factory", UnityEngine.SceneManagement.LoadSceneMode.Additive);
-        Stage = Live<RealWorldStage>();
-        Elevator = Live<Elevator3D>();
-        // What the factory's scene file holds: the five landings from the cathedral (0) down, one door each, the shutter's collider.
-        for (int level = 0; level < 5; level++)
+        bool closing = false;
+        for (float t = 0; t < seconds && !until(); t += 0.5f)
         {
-            var height = new GameObject("height" + level).transform;
-            height.SetParent(Elevator.transform, false);
-            height.localPosition = new Vector3(0, -10 * level, 0);
-            Elevator.elevatorHeights.Add(height);
-            Stage.factoryDoorsList.Add(((GameObject)UnityEngine.Object.Instantiate(Resources.Load("FactoryDoorController"))).GetComponent<FactoryDoorController>());
+            Host("wait 0.5");
+            var status = Lift.dc.currentStatus;
+            if (status == DoorStatus.Opening && !Lift.delayedOpenDoor) Host("Elevator3D.OnOpenDoorEnded");
+            if (status == DoorStatus.Closing && !closing) Host("Elevator3D.CallClose_PorteCoulissante");
+            closing = status == DoorStatus.Closing;
         }
-        Stage.shutterCollider = Stage.gameObject.AddComponent<BoxCollider>();
-        // The info screen's button labels sit in their buttons.
-        foreach (Text label in new[] { Stage.realInfoScreen.Btn0_txt, Stage.realInfoScreen.Btn1_txt })
-        {
-            var button = new GameObject(label.name + "Button");
-            button.transform.SetParent(Stage.realInfoScreen.transform, false);
-            label.transform.SetParent(button.transform, false);
-        }
-        // The window's 2D shaft: the map sits beside the cab it follows, in the shaft, with a door per landing.
-        var shaft = new GameObject("shaft");
-        var map = new GameObject("elevator2D");
-        map.SetActive(false);
-        var map2D = map.AddComponent<ElevatorLockMap2D>();
-        map2D.cam = new GameObject("cam").AddComponent<Camera>();
-        map2D.miniBox = new GameObject("miniBox", typeof(Animator));
-        map2D.miniBox.transform.SetParent(shaft.transform, false);
-        map2D.miniBoxAnimator = map2D.miniBox.GetComponent<Animator>();
-        for (int level = 0; level < 5; level++) map2D.doors2D.Add(new GameObject("door2D", typeof(Animator)).GetComponent<Animator>());
-        map.SetActive(true);
-        GameScene.elevator2D = map;
-        // The window's direction arrow, hidden until the cab moves.
-        var arrow = Prefab<FElevatorPrefab>().arrow;
-        if (arrow.GetComponent<Image>() == null) arrow.SetActive(false);
-        Need<Image>(arrow);
-        Need<Animator>(arrow);
-        Elevator3D.locked = false;
-        FactoryGuide.liste.Clear();
-        Create(ActionsF.elevator);
-        Stage.Initialisation();
     }
 }
 
-/// <summary>The lab: the player starts at the console and uses the lab's objects.</summary>
+/// <summary>Job 25: the lab, reached from the console's screen and walked with the saved keys.</summary>
 public class LabTests : FactoryTest
 {
     [Fact]
-    public void TheGameStartsSeatedAtTheConsoleWithTheCabAtTheLab()
+    public void FromTheConsoleThePlayerWalksTheLabWithTheSavedKeysAndUsesWhatIsThere()
     {
-        Assert.True(VarG.useInterfaceCam);
-        Assert.True(Stage.playerControls.onChair);
-        Assert.False(Stage.realPlayer_fpsController.enabled);
-        Assert.Equal(1, Elevator.positionIndex);
-        Assert.False(Elevator3D.locked);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
-    }
-
-    [Fact]
-    public void TheChairLetsThePlayerStandUpAndSitBack()
-    {
-        var chair = new GameObject("chairBox").AddComponent<InteractiveElement>();
-        chair.OnClick();
-        Assert.False(Stage.playerControls.onChair);
-        Assert.True(Stage.playerControls.charaController.enabled);
-        Assert.Equal(Stage.posLeaveChair.transform.position, Stage.playerControls.transform.position);
-        chair.OnClick();
-        Assert.True(Stage.playerControls.onChair);
-        Assert.False(Stage.playerControls.charaController.enabled);
-    }
-
-    [Fact]
-    public void AChestOpensAndClosesOnEachClick()
-    {
-        var chest = new GameObject("chest", typeof(Animator), typeof(BoxCollider)).AddComponent<InteractiveElement>();
-        Engine.Step();
-        chest.OnClick();
-        Assert.True(chest.isOpen);
-        Assert.True(chest.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("ChestOpen"));
-        Assert.False(chest.GetComponent<BoxCollider>().enabled);
-        chest.OnClick();
-        Assert.False(chest.isOpen);
-        Assert.True(chest.GetComponent<BoxCollider>().enabled);
-    }
-
-    [Fact]
-    public void TheConsoleBoxFirstExplainsHowToSwitchView()
-    {
-        RealWorldStage.tutoSwitchTAB = true;
-        new GameObject("pupitreBox").AddComponent<InteractiveElement>().OnClick();
-        Assert.False(RealWorldStage.tutoSwitchTAB);
-        Assert.Equal(RealInfoScreenType.tabInfo, Stage.realInfoScreen.currentScreen);
-        Assert.True(Stage.realInfoScreen.gameObject.activeSelf);
-    }
-
-    [Fact]
-    public void TheConsoleBoxSwitchesBetweenTheScreenAndTheLab()
-    {
-        // The scene's event system and the game's interface canvas.
-        new GameObject("EventSystem").AddComponent<UnityEngine.EventSystems.EventSystem>();
-        GameScene.stageRef = new GameObject("GameScene", typeof(Canvas));
-        RealWorldStage.tutoSwitchTAB = true;
-        var box = new GameObject("pupitreBox").AddComponent<InteractiveElement>();
-        box.OnClick();
-        Stage.realInfoScreen.DoClick_Btn0();
-        var cameras = CameraPupitreSwitch.Instance;
+        NewGame();
+        Host("key Tab");
         Assert.False(VarG.useInterfaceCam);
-        Assert.False(Stage.realInfoScreen.gameObject.activeSelf);
-        Assert.Same(cameras.rt_ecran, cameras.mainCamera.targetTexture);
-        Assert.True(cameras.playerCamera.enabled);
-        Assert.True(Stage.canvasRealStage.activeSelf);
-        Assert.Equal(RenderMode.WorldSpace, GameScene.stageRef.GetComponent<Canvas>().renderMode);
+        Assert.True(Stage.playerControls.onChair);
+        Host("mouse 45 0", "key E");
+        Assert.False(Stage.playerControls.onChair);
+        Assert.Equal(Stage.posLeaveChair.transform.position, Player);
 
-        box.OnClick();
+        // The saved layout's forward key walks, 3 units a second; the other layout's does nothing.
+        var start = Player;
+        Host("key " + (Key("Up") == "W" ? "Z" : "W") + " 1");
+        Assert.Equal(start, Player);
+        Host("key " + Key("Up") + " 1");
+        Assert.Equal(3f, Vector3.Distance(start, Player), 1);
+
+        Host("key E");
+        Assert.True(GameObject.Find("chest").GetComponent<InteractiveElement>().isOpen);
+        // The lift's call button: the cab is on this floor, so its door opens.
+        Host("key " + Key("Left") + " 1", "key E");
+        Assert.Same(Stage.factoryDoorsList[1], Lift.dc);
+        Assert.Equal(DoorStatus.Opening, Lift.dc.currentStatus);
+        // The ladder is not in this version.
+        Host("key " + Key("Right") + " 2", "key E");
+        Assert.True(Stage.popupImpossible.activated);
+        Assert.Equal(MSG.getWord("indispoVersion"), Stage.popupImpossible.TXT.text);
+        Host("click buttonConfirm", "key Tab");
+        Assert.False(Stage.popupImpossible.activated);
         Assert.True(VarG.useInterfaceCam);
-        Assert.Null(cameras.mainCamera.targetTexture);
-        Assert.False(cameras.playerCamera.gameObject.activeSelf);
-        Assert.False(Stage.canvasRealStage.activeSelf);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+        NoFault();
+    }
+
+    [Fact]
+    public void TheConsolesScreenFirstTellsTheTabKeyThenSwitchesAtOnce()
+    {
+        NewGame();
+        // Seated, the player faces the console's screen.
+        Host("key Tab", "key E");
+        Assert.Equal(MSG.getSentence("tabToChangeMode"), Stage.realInfoScreen.TXT.text);
+        Host("key Tab");
+        Assert.False(VarG.useInterfaceCam);
+        Host("click Btn0");
+        Assert.True(VarG.useInterfaceCam);
+        Assert.False(Stage.realInfoScreen.gameObject.activeSelf);
+
+        Host("key Tab", "key E");
+        Assert.True(VarG.useInterfaceCam);
+        Assert.Equal(RealInfoScreenType.nothing, Stage.realInfoScreen.currentScreen);
+        NoFault();
+    }
+
+    [Fact]
+    public void TheChairHoldsThePlayerWhoSitsBackFacingTheConsole()
+    {
+        NewGame();
+        Host("key Tab");
+        var seat = Player;
+        Host("key " + Key("Up") + " 1");
+        Assert.Equal(seat, Player);
+        Host("mouse 45 0", "key E");
+        Assert.NotEqual(seat, Player);
+        // Turned round, the console's screen ahead.
+        Host("mouse 90 0", "key E");
+        Assert.True(Stage.playerControls.onChair);
+        Assert.Equal(seat, Player);
+        Assert.False(Stage.playerControls.charaController.enabled);
+        NoFault();
     }
 }
 
-/// <summary>The factory elevator and its window.</summary>
+/// <summary>The factory's lift serves its floors: a warrior rides it, the player calls it, its window's lock holds it.</summary>
 public class ElevatorTests : FactoryTest
 {
     [Fact]
-    public void TheElevatorGoesDownToTheRequestedLevel()
+    public void AWarriorSentToTheLabCallsTheLiftDownToTheScannersAndRidesItUp()
     {
-        Open(ActionsF.elevator);
-        Assert.Equal(1, Elevator.positionIndex);
+        NewGame();
+        Host("type commandes elevator", "key Return", "wait 2");
         Assert.Equal("-1", ActionsF.elevator.graph.levelNum.text);
-
-        ActionsF.elevator.StackNewMoveCall(3);
-        Engine.Run(5);
-        Assert.Equal(3, Elevator.positionIndex);
-        Assert.False(Elevator.isMoving);
-        Assert.Equal(-30f, Elevator.elevatorExtBox.transform.localPosition.y);
-        Assert.Equal("-3", ActionsF.elevator.graph.levelNum.text);
-        Assert.Equal(DoorStatus.Opening, Elevator.dc.currentStatus);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+        var ulrich = VarG.ulrich;
+        var lab = RealObjectif.getByName("obj_labo");
+        Assert.Equal(RoSousGroupes.scanners, ulrich.factoryGuide.sousGroupe);
+        // What the phone's destination button does (PhoneDestinations.BTN).
+        ulrich.setObjectif(lab);
+        WithDoors(30, () => Lift.positionIndex == 2 && Lift.isOpened());
+        Assert.Equal("-2", ActionsF.elevator.graph.levelNum.text);
+        WithDoors(60, () => ulrich.objectifLastReached == lab);
+        Assert.Same(lab, ulrich.objectifLastReached);
+        Assert.Equal(1, Lift.positionIndex);
+        Assert.Equal(RoSousGroupes.labo, ulrich.factoryGuide.sousGroupe);
+        Assert.False(ulrich.factoryGuide.isInsideElevator);
+        NoFault();
     }
 
     [Fact]
-    public void ALockedElevatorStaysWhereItIs()
+    public void TheCallButtonBringsTheCabBackUpToThePlayersFloor()
     {
-        Open(ActionsF.elevator);
+        NewGame();
+        // A warrior on the supercomputer's floor calls it (FactoryGuide's call).
+        Lift.StackNewMoveCall(3);
+        WithDoors(30, () => Lift.positionIndex == 3 && Lift.isOpened());
+        StandUp();
+        ToTheCallButton();
+        Host("key E");
+        WithDoors(60, () => Lift.positionIndex == 1 && Lift.isOpened());
+        Assert.Equal(1, Lift.positionIndex);
+        Assert.Same(Stage.factoryDoorsList[1], Lift.dc);
+        Assert.True(Lift.isOpened());
+        NoFault();
+    }
+
+    [Fact]
+    public void ALockedLiftIgnoresCallsAndOnlyAShutDoorLocks()
+    {
+        NewGame();
+        Host("type commandes elevator", "key Return", "wait 2");
+        // The window's lock and unlock (its commands; no object on screen carries them in this version).
         ActionsF.elevator.LockFromCommand();
         Assert.True(Elevator3D.locked);
         Assert.True(ActionsF.elevator.graph3D.doors2D[0].GetCurrentAnimatorStateInfo(0).IsName("2D_doorShutterLock"));
-
-        ActionsF.elevator.StackNewMoveCall(3);
-        Engine.Run(2);
-        Assert.Equal(1, Elevator.positionIndex);
-        Assert.Contains(MSG.getWord("elevatorLocked"), Terminal);
+        StandUp();
+        ToTheCallButton();
+        Host("key E");
+        Assert.Equal(DoorStatus.Closed, Lift.dc.currentStatus);
+        Assert.Empty(Lift.calledLevels);
 
         ActionsF.elevator.UnlockFromCommand();
-        Assert.False(Elevator3D.locked);
-    }
-
-    [Fact]
-    public void AskingForTheLevelTheCabIsAtIsRefused()
-    {
-        Open(ActionsF.elevator);
-        ActionsF.elevator.StackNewMoveCall(1);
-        Assert.Contains(MSG.getWord("elevatorAlreadyAtLevel"), Terminal);
-        Assert.Empty(Elevator.calledLevels);
-    }
-
-    [Fact]
-    public void TheCallButtonOnALandingBringsTheCabToThePlayer()
-    {
-        Stage.playerControls.transform.position = new Vector3(0, -160, 0);
-        var button = new GameObject("elevatorPushBoxUp").AddComponent<InteractiveElement>();
-        button.OnClick();
-        Engine.Run(5);
-        Assert.Equal(3, Elevator.positionIndex);
-        Assert.Same(Stage.factoryDoorsList[3], Elevator.dc);
-    }
-
-    [Fact]
-    public void TheElevatorCannotBeLockedWhileItsDoorOpens()
-    {
-        Open(ActionsF.elevator);
-        ActionsF.elevator.CallOpenFromCommand();
-        Assert.Equal(DoorStatus.Opening, Elevator.dc.currentStatus);
+        Host("key E");
+        Assert.Equal(DoorStatus.Opening, Lift.dc.currentStatus);
         ActionsF.elevator.LockFromCommand();
         Assert.False(Elevator3D.locked);
-        Assert.Contains(MSG.getWord("doorAreOpened"), Terminal);
+        Assert.Contains(MSG.getWord("doorAreOpened"), LastMessage);
+        NoFault();
     }
 }
 
@@ -364,50 +335,36 @@ public class SatelliteTests : InfoEarthTest
     }
 }
 
-/// <summary>Immu's room: two clues to find, then the room opens on the past.</summary>
-public class ImmuRoomTests : InfoEarthTest
+/// <summary>Immu's room: its two clues found, the room opens; the player goes to the lab, chooses the keyboard, then the past.</summary>
+public class ImmuRoomTests : GameStart
 {
-    public ImmuRoomTests()
-    {
-        GameScene.room3D = new GameObject("room3D");
-        GameScene.room3D2 = new GameObject("room3D2");
-        ActionsF.liaison.raz();
-        Create(ActionsF.liaison);
-        Open(ActionsF.liaison);
-    }
-
     [Fact]
-    public void FindingBothCluesOpensTheRoomOnAFlashback()
+    public void TheOpenedRoomLeadsToTheLabsKeyboardChoiceThenIntoThePast()
     {
+        NewGame();
+        Host("type commandes immu's room", "key Return", "wait 2");
         var liaison = ActionsF.liaison;
-        Assert.Equal(liaison.posEnigma.x + ":" + liaison.posEnigma.y + " . " + liaison.territoireID, liaison.graph.enigma.text);
-        Assert.Equal((liaison.towerNum + 1) + " . " + liaison.territoireID_2, liaison.graph.enigma2.text);
-        Assert.Same(liaison.graph.enigmaLockYellow, liaison.graph.enigmaLock.sprite);
-
-        var hiddenTower = GameScene.room3D.AddComponent<EasterEgg3D>();
-        hiddenTower.anm = GameScene.room3D.AddComponent<Animator>();
-        hiddenTower.OnMouseDownRaycast();
-        Assert.True(liaison.enigma_unlocked);
+        Assert.True(liaison.IsOpen());
+        // The clues as a player finds them: the hidden tower clicked on the virtual map, then the mark seen from inside its
+        // tower (the window's own unlock when Aelita stands there). With one clue the room stays shut.
+        GameScene.room3D.GetComponent<EasterEgg3D>().OnMouseDownRaycast();
         Assert.Same(liaison.graph.enigmaLockGreen, liaison.graph.enigmaLock.sprite);
         Assert.False(liaison.graph.circlePress.activeSelf);
-
         liaison.UnlockEnigma_2();
-        Assert.True(liaison.graph.circlePress.activeSelf);
-        liaison.graph.openRoom1();
-        Engine.Run(2);
-        Assert.Equal(0u, liaison.etat);
+        Host("click circlePress", "wait 2");
+        Assert.False(liaison.IsOpen());
+        Assert.False(VarG.useInterfaceCam);
+        Assert.Equal(MSG.getSentence("quickControlAsk"), RealWorldStage.instance.realInfoScreen.TXT.text);
+
+        // QWERTY, saved; then the controls' help and the room's presentation lead into the past.
+        Host("click Btn1");
+        Assert.Equal("W", PlayerPrefs.GetString("keyboardInput_Up"));
+        Assert.Equal(KeyCode.W, CustomFpsController.keyUp);
+        Host("click Btn0", "click Btn0");
         Assert.True((bool)VarG.isFl);
         Assert.False(liaison.isFlEnabled);
-    }
-
-    [Fact]
-    public void TheRoomStaysShutWithOneClue()
-    {
-        ActionsF.liaison.UnlockEnigma();
-        ActionsF.liaison.graph.openRoom1();
-        Engine.Run(2);
-        Assert.Equal(1u, ActionsF.liaison.etat);
-        Assert.False((bool)VarG.isFl);
+        Assert.True(RealWorldStage.instance.realPlayer_fpsController.enabled);
+        NoFault();
     }
 }
 
@@ -494,22 +451,15 @@ public class WebConnectionTests : InfoEarthTest
 }
 
 /// <summary>Inside a tower: the interface comes up after the climb, and the Earth code succeeds or fails on it.</summary>
-public class TowerInteriorTests : GameTest
+public class TowerInteriorTests : GameStart
 {
     [Fact]
     public void TheInterfaceComesUpAfterTheClimbAndShowsTheEarthCodesOutcome()
     {
-        // The tower interior as its scene holds it: falling programs, interface, animator.
-        var tower = new GameObject("TowerInterior3D");
-        tower.SetActive(false);
-        var interior = tower.AddComponent<TowerInterior3D>();
-        interior.systemeParticules = new GameObject("particles", typeof(ParticleSystem));
-        interior.interfaceObject = new GameObject("interface");
-        interior.animator = tower.AddComponent<Animator>();
-        tower.SetActive(true);
-        TowerInterior3D.initialisation();
+        NewGame();
+        var interior = Live<TowerInterior3D>();
         Assert.False(interior.interfaceObject.activeSelf);
-
+        // What a guide's climb and its code call (LyokoGuide, ActionsMatAelita).
         TowerInterior3D.afterOp();
         Assert.True(interior.interfaceObject.activeSelf);
         Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Appear"));
@@ -517,6 +467,7 @@ public class TowerInteriorTests : GameTest
         Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Error"));
         TowerInterior3D.action_codeTerre(true);
         Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Disappear"));
+        NoFault();
     }
 }
 

@@ -50,9 +50,8 @@ public static partial class SceneTable
         OnClick(screen.Btn1.gameObject, screen, "DoClick_Btn1");
         screen.gameObject.SetActive(false);
         stage.canvasRealStage.SetActive(false);
-        // The lab's popup: its text, its animation, its ok button.
+        // The stage's popup (over either view): its ok button.
         var popup = stage.popupImpossible;
-        popup.transform.SetParent(stage.canvasRealStage.transform, false);
         OnClick(Obj("buttonConfirm", popup.transform, typeof(Image)), popup, "Confirm");
         popup.gameObject.SetActive(false);
 
