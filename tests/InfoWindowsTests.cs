@@ -91,82 +91,116 @@ public abstract class InfoEarthTest : GameTest, IDisposable
     }
 }
 
-/// <summary>The clock window.</summary>
-public class ClockTests : InfoEarthTest
+/// <summary>Job 26: the fictional clock, its alarm and the wait screen, which runs time fast until something stops it.</summary>
+public class ClockTests : GameStart
 {
-    public ClockTests()
+    static FiltreWaitTime Wait { get { return FiltresSystem.instance._fWaitTime; } }
+
+    /// <summary>A new game with the automatic superscan, which waiting needs. A restart turns it off and only the end of the
+    /// commands tutorial turns it on again (GameScene.afterTutoCommandsMin), a tutorial that nothing in this build starts
+    /// (ActionsJournalVideoLorrizo.executerTuto "commandes" has no caller): the superscan's own call stands in.</summary>
+    static void NewGameWithTheAutoSuperscan()
     {
-        // The clock's tiles: the danger tile and the five program tiles (no warrior is on a mission, so no portrait is needed).
-        var horloge = Prefab<FHorlogePrefab>();
-        foreach (LyokoGuerrier lg in LyokoGuerrier.liste) lg.missionDisponible = false;
-        while (horloge.dangerBlock.Count < 1) horloge.dangerBlock.Add(Child<ClockDanger>(horloge));
-        while (horloge.programWait.Count < 5) horloge.programWait.Add(Child<ClockWaitProgram>(horloge));
-        VarG.fictionalTime = new DateTime(2024, 5, 10, 14, 30, 0);
-        Create(ActionsF.horloge);
-        // The tiles' countdowns are other windows' business.
-        foreach (var tile in ActionsF.horloge.graph.GetComponentsInChildren<MonoBehaviour>(true))
-            if (tile is ClockDanger || tile is ClockWaitProgram || tile is ClockPortrait) tile.enabled = false;
+        NewGame();
+        ActionsF.superscan.autoSuperscanner(true, true);
     }
 
     [Fact]
-    public void SettingTheAlarmGivesTheTimeLeftUntilIt()
+    public void TheClocksWaitButtonRunsTimeFastUntilEnter()
     {
-        ActionsF.horloge.SetAlarmTime(16, 45);
-        Assert.Equal(new TimeSpan(2, 15, 0), ActionsF.horloge.GetSpanTime_TillNextAlarm());
-        Assert.True(ActionsF.horloge.graph.alarmEnabled);
-        Assert.Contains("16:45", Terminal);
+        NewGameWithTheAutoSuperscan();
+        Assert.True(ActionsF.horloge.IsOpen());
+        var before = VarG.fictionalTime;
+        Host("click waitButton", "wait 2");
+        Assert.True(Wait.updating);
+        Assert.True(VarG.fictionalTime - before > TimeSpan.FromHours(1));
+        Assert.Equal(string.Format("{0:00}.{1:00}.{2:0000}_", VarG.fictionalTime.Day, VarG.fictionalTime.Month, VarG.fictionalTime.Year), Wait.dateTXT.text);
+
+        Host("key KeypadEnter");
+        Assert.False(Wait.updating);
+        var stopped = VarG.fictionalTime;
+        Host("wait 1");
+        Assert.InRange((VarG.fictionalTime - stopped).TotalSeconds, 0.9, 1.1);
+        Host("wait 1");
+        Assert.False(Wait.gameObject.activeSelf);
+        NoFault();
     }
 
     [Fact]
-    public void AnAlarmAlreadyPassedTodayRingsTomorrow()
+    public void EscapeOrTheAlarmStopsTheWaitAndTheAlarmMovesToTheNextDay()
     {
-        ActionsF.horloge.SetAlarmTime(9, 0);
-        Assert.Equal(new TimeSpan(18, 30, 0), ActionsF.horloge.GetSpanTime_TillNextAlarm());
+        NewGameWithTheAutoSuperscan();
+        Host("click waitButton", "wait 1", "key Escape");
+        Assert.False(Wait.updating);
+        // The same Escape opens the pause menu when the wait screen's frame comes first; the screen fades out.
+        if (VarG.modePause) Host("key Escape");
+        Host("wait 2");
+
+        // The alarm three hours ahead (the window's own call: nothing on screen sets it in this version).
+        var alarm = VarG.fictionalTime.AddHours(3);
+        ActionsF.horloge.SetAlarmTime(alarm.Hour, alarm.Minute);
+        Host("click waitButton", "wait 5");
+        Assert.False(Wait.updating);
+        Assert.InRange(VarG.fictionalTime - ActionsF.horloge.graph.alarmTime.AddDays(-1), TimeSpan.Zero, TimeSpan.FromMinutes(2));
+        Assert.True(ActionsF.horloge.graph.alarmTime > VarG.fictionalTime.AddHours(23));
+        NoFault();
     }
 
     [Fact]
-    public void AnAlarmPastMidnightStopsAtTwentyThreeFiftyNine()
+    public void XanasAttackStopsTheWaitWhichIsThenRefusedWhileItsTowerIsActive()
     {
+        NewGameWithTheAutoSuperscan();
+        // XANA, which the same tutorial's end starts: it may attack once a day has passed.
+        Camps.xana.initialisation();
+        Host("click waitButton", "wait 20");
+        Assert.False(Wait.updating);
+        Assert.True(Camps.xana.isOrAimsTo_Attack(true, true, true));
+        // The XANA code window comes up; once it is closed, its tower is active.
+        if (ActionsF.xanaCode.IsOpen(false)) Host("click Fenetre_xanac/ihd", "wait 3");
+        Host("click waitButton");
+        Assert.False(Wait.updating);
+        Assert.True(RealWorldStage.instance.popupImpossible.activated);
+        Assert.Contains(MSG.getWord("indispo") + ": ", RealWorldStage.instance.popupImpossible.TXT.text);
+        NoFault();
+    }
+
+    [Fact]
+    public void TheAlarmIsSetForItsNextTimeAndHeldWithinTheDay()
+    {
+        NewGame();
+        var now = VarG.fictionalTime;
+        var passed = now.AddMinutes(-30);
+        ActionsF.horloge.SetAlarmTime(passed.Hour, passed.Minute);
+        Assert.InRange(ActionsF.horloge.GetSpanTime_TillNextAlarm(), TimeSpan.FromHours(23), TimeSpan.FromHours(24));
+        Assert.Contains(string.Format("{0:00}:{1:00}", passed.Hour, passed.Minute), LastMessage);
+
         ActionsF.horloge.SetAlarmTime(25, 10);
-        Assert.Equal(new DateTime(2024, 5, 10, 23, 59, 0), ActionsF.horloge.graph.alarmTime);
-        Assert.Contains(MSG.getWord("alarmCanNotBeOver"), Terminal);
+        Assert.Equal(23, ActionsF.horloge.graph.alarmTime.Hour);
+        Assert.Equal(59, ActionsF.horloge.graph.alarmTime.Minute);
+        NoFault();
     }
 
     [Fact]
-    public void TheClockFaceShowsTheAlarmAndTurnsRedWhenItsMinuteComes()
+    public void TheFaceTurnsRedAtTheAlarmsMinuteAndItsButtonsSilenceAndUnfoldIt()
     {
-        Open(ActionsF.horloge);
+        NewGame();
         var graph = ActionsF.horloge.graph;
         Assert.Equal("--:--:<size=50>--</size>", graph.alarmTimeTXT.text);
-        Assert.Equal("14:30:<size=50>00</size>", graph.timeTXT.text);
-
-        ActionsF.horloge.SetAlarmTime(14, 31);
-        Engine.Step();
-        Assert.Equal("14:31:<size=50>00</size>", graph.alarmTimeTXT.text);
-        Assert.True(graph.alarmTimeAnimator.GetCurrentAnimatorStateInfo(0).IsName("crbTXT_idle"));
-
-        VarG.fictionalTime = VarG.fictionalTime.AddMinutes(1);
-        Engine.Step();
+        var next = VarG.fictionalTime.AddMinutes(1);
+        ActionsF.horloge.SetAlarmTime(next.Hour, next.Minute);
+        Host("wait 0.1");
+        Assert.Equal(string.Format("{0:00}:{1:00}:<size=50>00</size>", next.Hour, next.Minute), graph.alarmTimeTXT.text);
+        Host("wait 61");
         Assert.True(graph.alarmTimeAnimator.GetCurrentAnimatorStateInfo(0).IsName("crbTXT_end"));
-
-        graph.DisableAlarmClick();
-        Engine.Step();
-        Assert.Equal("--:--:<size=50>--</size>", graph.alarmTimeTXT.text);
+        Host("click alarmTimeTXT", "wait 0.1");
         Assert.False(graph.alarmEnabled);
-    }
+        Assert.Equal("--:--:<size=50>--</size>", graph.alarmTimeTXT.text);
 
-    [Fact]
-    public void TheArrowButtonUnfoldsAndFoldsTheClock()
-    {
-        Open(ActionsF.horloge);
-        var content = ActionsF.horloge.graph.GetComponent<RectTransform>();
-        ActionsF.horloge.graph.OnClickGoDown();
+        Host("click buttonScale", "wait 1");
         Assert.True(ActionsF.horloge.isExpanded);
-        Assert.Equal(new Vector2(335, 320), content.sizeDelta);
-        ActionsF.horloge.graph.OnClickGoDown();
+        Host("click buttonScale", "wait 1");
         Assert.False(ActionsF.horloge.isExpanded);
-        Assert.Equal(new Vector2(335, 160), content.sizeDelta);
-        Assert.Empty(Exceptions);
+        NoFault();
     }
 }
 

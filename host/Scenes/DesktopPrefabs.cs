@@ -36,10 +36,14 @@ public static partial class SceneTable
                 var rvlp = go.GetComponent<FRvlpPrefab>();
                 foreach (var t in new[] { rvlp.date, rvlp.decomptesec, rvlp.decomptemsec, rvlp.pointsTXT }) Need<Outline>(t);
             },
-            // The clock's rows: a portrait for each warrior, the danger and waiting programs' tiles.
+            // The clock's rows: a portrait for each warrior, the danger and waiting programs' tiles; its buttons: wait, the
+            // arrow that unfolds it, the alarm's time that turns it off.
             [typeof(FHorlogePrefab)] = go =>
             {
                 var clock = go.GetComponent<FHorlogePrefab>();
+                OnClick(Obj("waitButton", go.transform), clock, "TempWaitButtonClick");
+                OnClick(clock.buttonScale, clock, "OnClickGoDown");
+                OnClick(clock.alarmTimeTXT.gameObject, clock, "DisableAlarmClick");
                 for (int i = 0; i < 9; i++)
                 {
                     clock.clockPortraits.Add(Piece<ClockPortrait>("portrait" + i, go.transform));
@@ -67,6 +71,8 @@ public static partial class SceneTable
                 arrow.SetActive(false);
             },
             [typeof(FLiaisonPrefab)] = go => OnClick(go.GetComponent<FLiaisonPrefab>().circlePress, go.GetComponent<FLiaisonPrefab>(), "DoPressCircle"),
+            // The superscan's XANA sign, animated when XANA's tower shows.
+            [typeof(FSuperscanPrefab)] = go => Need<Animator>(go.GetComponent<FSuperscanPrefab>().xanasigle),
             [typeof(FOvervehiculePrefab)] = go => Need<CurrentActionLink>(go.GetComponent<FOvervehiculePrefab>().overvAnm),
             [typeof(FTransitionPrefab)] = go =>
             {
