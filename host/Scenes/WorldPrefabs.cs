@@ -61,6 +61,8 @@ public static partial class SceneTable
             });
         }
         Prefab("FX/FX_BlipChute_Prefab", go => Need<Animator>(go));
+        // The blips that Carthage's maze puts on its key's tile and its enemies' tiles (MazeKeyManager.OpenMaze_Start).
+        foreach (var blip in new[] { "FX/FX_BlipCarthageKey_Prefab", "FX/FX_BlipCarthageEnemy_Prefab" }) Prefab(blip, go => Need<Animator>(go));
         // Each sheet is named as its life form. The fighting values are the guide's own before it reads a sheet (1). A
         // vehicle's sheet holds its animated model, which the vehicle shows when ridden (Overvehicule.SetUHD).
         foreach (string nom in LyokoLives)
