@@ -161,6 +161,8 @@ public class ClockTests : GameStart
         Assert.False(Wait.updating);
         Assert.True(RealWorldStage.instance.popupImpossible.activated);
         Assert.Contains(MSG.getWord("indispo") + ": ", RealWorldStage.instance.popupImpossible.TXT.text);
+        Host("click buttonConfirm");
+        Assert.False(RealWorldStage.instance.popupImpossible.activated);
         NoFault();
     }
 

@@ -112,7 +112,9 @@ public static partial class SceneTable
         Need<PlayVoice>(franz).audioSource = Need<AudioSource>(franz);
         // The video diary's 3D intro is animated.
         Need<Animator>(Piece<Lorrizo3D>("journalVideoLorrizo3D"));
-        Piece<TourSuperscan>("TourSuperscan");
+        // The superscan's tower: its model and its two colour rings are drawn (their materials are tinted).
+        var superscanTower = Piece<TourSuperscan>("TourSuperscan");
+        foreach (var part in new[] { superscanTower.FxNew, superscanTower.FxCurrent, superscanTower.Modele }) Need<MeshRenderer>(part);
         var transLG = Piece<TransLG>("transLG");
         Need<Animator>(transLG);
         Need<MeshFilter>(transLG.LGModel);
