@@ -61,8 +61,8 @@ public static class Program
             case "wait": Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture)); return;
             case "key":
                 if (words.Length < 3) { Engine.PressKey(words[1]); Engine.Step(); return; }
-                float held = float.Parse(words[2], CultureInfo.InvariantCulture);
-                Engine.PressKey(words[1], (int)Math.Round(held / Engine.StepSeconds)); Engine.Run(held); return;
+                float seconds = float.Parse(words[2], CultureInfo.InvariantCulture);
+                Engine.PressKey(words[1], (int)Math.Round(seconds / Engine.StepSeconds)); Engine.Run(seconds); return;
             case "mouse":
                 Engine.MouseMove = new UnityEngine.Vector2(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture));
                 Engine.Step(); return;
