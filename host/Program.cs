@@ -5,7 +5,8 @@
 //   hover NAME              the pointer moves onto that object
 //   type NAME text ...      types the text into that object's InputField
 //   drag NAME value         drags that object's Slider to the value
-//   Type.Method arg ...     calls a public method on the live object of that type (or a static one)
+//   Type.Method arg ...     calls a public method on the live object of that type (or a static one); Type.member.Method
+//                           calls it on the object that the static member holds
 //   wait S                  runs S seconds of game time
 //   key K                   presses key K for one frame
 //   print Type.member...    prints a value of the live object or a static one
@@ -66,13 +67,16 @@ public static class Program
         }
         int dot = words[0].LastIndexOf('.');
         if (dot < 0) throw new ArgumentException("unknown command");
-        var type = FindType(words[0].Substring(0, dot));
+        // Type.member.Method: the method of the object that a static member holds (a window that is no scene object).
+        string owner = words[0].Substring(0, dot);
+        object held = owner.Contains('.') ? Resolve(owner) : null;
+        var type = held?.GetType() ?? FindType(owner);
         string name = words[0].Substring(dot + 1);
         var argv = words.Skip(1).ToArray();
         var method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
             .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == argv.Length)
             ?? throw new MissingMethodException(type.Name, name);
-        object target = method.IsStatic ? null : Live(type);
+        object target = method.IsStatic ? null : held ?? Live(type);
         var ps = method.GetParameters();
         var values = argv.Select((a, i) => Parse(a, ps[i].ParameterType)).ToArray();
         var result = method.Invoke(target, values);

@@ -59,13 +59,6 @@ public static partial class SceneTable
                 }
             },
             [typeof(FOvervehiculePrefab)] = go => Need<CurrentActionLink>(go.GetComponent<FOvervehiculePrefab>().overvAnm),
-            [typeof(FTransitionPrefab)] = go =>
-            {
-                var transition = go.GetComponent<FTransitionPrefab>();
-                Need<RawImage>(transition.choiceLG);
-                Need<Animator>(transition.virtFond);
-                Need<Image>(transition.virtFond.barretteVerteSector);
-            },
             // The video diary: a click on its panel shows the next step; its quit panel asks yes (forget the tutorial and
             // close) or no.
             [typeof(FJournalVideoLorrizoPrefab)] = go =>
@@ -81,6 +74,7 @@ public static partial class SceneTable
             [typeof(FTelevisionPrefab)] = go => go.GetComponent<FTelevisionPrefab>().ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo")),
             [typeof(FVisuelUHDPrefab)] = go => Need<CanvasGroup>(go.GetComponent<FVisuelUHDPrefab>().unstableBox),
         };
+        ConnectionScanEnergyViews(contents);
         // Each window's content (named after its window's class), with its cards.
         foreach (var field in typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static))
         {

@@ -1,0 +1,97 @@
+// The game scene's file and the windows' contents, for the Lyoko connection, the transfer bar, scanning, virtualisation and
+// energy: the objects that those windows find by name, the components their scripts get, the rows of their lists, and
+// the calls their buttons make.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class SceneTable
+{
+    static partial void ConnectionScanEnergy()
+    {
+        // The connection's 3D grid is animated.
+        Need<Animator>(GameObject.Find("grillesConnexion3D"));
+
+        // The models that the link shows swap their warrior's mesh: the scanned warrior's, and the DNA analyses' (one or two).
+        var transLG = GameObject.Find("transLG").GetComponent<TransLG>();
+        var swap = Need<LG_3dSwap>(transLG);
+        swap.LGModel_mf = Need<MeshFilter>(transLG.LGModel);
+        swap.LGModel_mr = Need<MeshRenderer>(transLG.LGModel);
+        foreach (var name in new[] { "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D", "analysisFusion3D" })
+        {
+            var analysis = Need<LG_3dSwap>(GameObject.Find(name));
+            analysis.LGModel_mf = Obj("model", analysis.transform, typeof(MeshFilter), typeof(MeshRenderer)).GetComponent<MeshFilter>();
+            analysis.LGModel_mr = analysis.LGModel_mf.GetComponent<MeshRenderer>();
+            analysis.LGModel2_mf = Obj("model2", analysis.transform, typeof(MeshFilter), typeof(MeshRenderer)).GetComponent<MeshFilter>();
+            analysis.LGModel2_mr = analysis.LGModel2_mf.GetComponent<MeshRenderer>();
+        }
+
+        // The transfer bar's four buttons, named as BtnTransf tells them apart: the bar slides in or out, the anomaly pop-ups
+        // and the link's automatic closing are switched, the connection window opens or closes.
+        var bar = GameObject.Find("BarreTransfert").transform;
+        foreach (var name in new[] { "barreTransfert_btn", "barreTransfert_btn1", "barreTransfert_btn2", "barreTransfert_btn3" })
+        {
+            var button = Obj(name, bar, typeof(Button), typeof(BtnTransf));
+            OnClick(button, button.GetComponent<BtnTransf>(), "Activer");
+        }
+    }
+
+    /// <summary>What those windows' contents hold beyond their cards.</summary>
+    static partial void ConnectionScanEnergyViews(Dictionary<Type, Action<GameObject>> contents)
+    {
+        // The connection's seven squares, lit one after the other.
+        contents[typeof(FConnexionLyokoPrefab)] = go => Squares(go.GetComponent<FConnexionLyokoPrefab>().carreaux);
+        // The link: its nine cases (five for the warriors, then the sectors, devirtualisation, deferred virtualisation and
+        // virtualisation tabs), each a button that shows its tab, the last one virtualising; the three scanners' cameras and
+        // gauges; the squares of the frontier and of the virtualisation's background.
+        contents[typeof(FTransitionPrefab)] = go =>
+        {
+            var link = go.GetComponent<FTransitionPrefab>();
+            Need<RawImage>(link.choiceLG);
+            Need<Animator>(link.virtFond);
+            Need<Image>(link.virtFond.barretteVerteSector);
+            foreach (var part in new GameObject[] { link.tableauxBleus.gameObject, link.analysisDoneLight, link.analysisEnsemble.abase }) Need<Animator>(part);
+            foreach (var part in new GameObject[] { link.anomalie, link.blob.gameObject, link.carrevert.gameObject, link.analysisEnsemble.grey }) Need<Image>(part);
+            for (int i = 0; i < 9; i++)
+            {
+                var tab = Piece<TransfCase>("case" + i, go.transform);
+                tab.num = i;
+                Need<Image>(tab);
+                OnClick(tab.gameObject, tab, i == 8 ? "caseVirtualizer" : "caseNumberVirt");
+                link.transfcases.Add(tab);
+            }
+            for (int i = 0; i < 3; i++)
+            {
+                link.camListe.Add(Obj("scanCam" + i, go.transform, typeof(Image), typeof(Animator)));
+                link.scanJaugesListe.Add(Obj("scanJauge" + i, go.transform, typeof(Animator)).GetComponent<Animator>());
+            }
+            for (int i = 0; i < 4; i++)
+                link.tableauxJauges.tableauListe.Add(Obj("tableauJauge" + i, link.tableauxJauges.transform, typeof(Animator)).GetComponent<Animator>());
+            // The virtualisation's background animation calls the link back through its events.
+            Need<AnimationEvents>(link.virtFond);
+            Squares(link.frontiereCarreauxSept);
+            Squares(link.virtFond.carreauxSept);
+        };
+
+        // The virtual map's locator shows the located sector's logo, animated (a new guide is located at once).
+        contents[typeof(FCarteVirtuellePrefab)] = go =>
+        {
+            var logo = go.GetComponent<FCarteVirtuellePrefab>().rawLocator.logo;
+            Need<Image>(logo);
+            Need<Animator>(logo);
+        };
+
+        // The scanners window: a panel for each of the three scanners.
+        contents[typeof(FScannersPrefab)] = go =>
+        {
+            for (int i = 0; i < 3; i++) go.GetComponent<FScannersPrefab>().scannersListe.Add(Piece<ScannerObject>("scanner" + i, go.transform));
+        };
+    }
+
+    /// <summary>The seven animated squares of a CarreauxSept.</summary>
+    static void Squares(CarreauxSept squares)
+    {
+        for (int i = 0; i < 7; i++) squares.listeAnimsCarreaux.Add(Obj("carreau" + i, squares.transform, typeof(Animator)).GetComponent<Animator>());
+    }
+}
