@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityStub;
 using Xunit;
@@ -10,6 +11,12 @@ public class WindowsEnergyTests : GameStart
 
     /// <summary>A window's name typed in the terminal, validated with Enter.</summary>
     static void Terminal(string name) { Host("type commandes " + name, "key Return", "wait 2"); }
+
+    /// <summary>Runs frames until the window is closed.</summary>
+    static void UntilClosed(ActionsF window)
+    {
+        for (int i = 0; i < 500 && window.etat != 0; i++) Engine.Step();
+    }
 
     [Fact]
     public void TheEnergyWindowsShowThePoolAndTheCoolingGivesItsBonusBack()
@@ -35,6 +42,218 @@ public class WindowsEnergyTests : GameStart
         Host("ActionsF.climSc.desactiver", "wait 1", "FClimScPrefab.animEnd");
         Assert.False(ActionsF.climSc.etatclim);
         Assert.Equal(energy - DepensesEnergy.climsc.bonus, Energy);
+        NoFault();
+    }
+
+    [Fact]
+    public void CoolingCannotBeSwitchedAgainWhileItsAnimationRuns()
+    {
+        NewGame();
+        Terminal("s.c. cooldown");
+        int energy = Energy;
+        Host("ActionsF.climSc.desactiver", "ActionsF.climSc.activer true");
+        Assert.False(ActionsF.climSc.etatclim);
+        Assert.Equal(energy - DepensesEnergy.climsc.bonus, Energy);
+        Assert.Contains(MSG.getWord("inversClim") + " " + MSG.getWord("indispo"), LastMessage);
+        // Once its animation has ended, it switches again.
+        Host("FClimScPrefab.animEnd", "ActionsF.climSc.activer true");
+        Assert.True(ActionsF.climSc.etatclim);
+        Assert.Equal(energy, Energy);
+        NoFault();
+    }
+
+    [Fact]
+    public void EnergyTransferTargetsATowerAndSendsToItButDropsAnyOtherTarget()
+    {
+        NewGame();
+        Terminal("energy transfer");
+        var transfer = ActionsF.energieTransfert;
+        // What the virtual map's selection hands to it: a tower, then a place of the sector.
+        Tour tower = VarG.desert.listeTours[3];
+        transfer.cibler(tower);
+        Assert.Same(tower, transfer.cibleTransfert);
+        Assert.EndsWith(" " + (tower.ID_de_secteur + 1), transfer.graph.TXTcible.text);
+        Assert.Equal(MSG.getName(VarG.desert.getBasicName()), transfer.graph.TXTsector.text);
+        transfer.envoyer();
+        Assert.True(transfer.graph.fondTour.GetCurrentAnimatorStateInfo(0).IsName("energieTourSend"));
+
+        LyokoElement place = VarG.desert.listeJumps[0];
+        transfer.cibler(place);
+        Assert.Equal(string.Empty, transfer.graph.TXTcible.text);
+        transfer.envoyer();
+        Assert.Null(transfer.cibleTransfert);
+        NoFault();
+    }
+
+    [Fact]
+    public void PowerNetworkChargesDuringAPowerPlantOverloadThenDrainsAndCloses()
+    {
+        NewGame();
+        Terminal("electricity network");
+        var network = ActionsF.reseauElectrique;
+        // XANA's systems start as the commands tutorial's last step starts them; it overloads a power plant from a tower it
+        // activates (what its attacks do in time).
+        GameScene.afterTutoCommandsMin();
+        Camps.xana.lancerAttaque(5, true, TypeAttaque.PowerPlantOverload);
+        AttaqueTour overload = AttaqueTour.liste.First(a => !a.recyclable && a.typeAttaque == TypeAttaque.PowerPlantOverload);
+        Engine.Run(30.5f);
+        Assert.Equal(3, network.decompte);
+        Assert.Equal("03", network.graph.chargeTXT.text);
+        Assert.Equal(0.03f, network.graph.chargeJauge.transform.localScale.y, 3);
+
+        // The attack is over: the next charge step hands over to the drain, one point each 0.1 s.
+        overload.raz();
+        Engine.Run(10.5f);
+        Assert.Equal(0, network.decompte);
+        UntilClosed(network);
+        Assert.False(network.IsOpen());
+        NoFault();
+    }
+
+    [Fact]
+    public void FirewallHoldsTheFocusUntilUnlockedThenClosesOnEnter()
+    {
+        NewGame();
+        Terminal("firewall");
+        var firewall = ActionsF.firewall;
+        Assert.True(firewall.bloquage);
+        Assert.Same(firewall, GameScene.focusOn);
+
+        // Enter is ignored while the padlock animation runs.
+        Host("key Return", "wait 0.5");
+        Assert.True(firewall.IsOpen(true));
+
+        // The end of the padlock animation lets Enter close it, and the focus goes back.
+        firewall.graph.setCanCloseTrue();
+        Host("key Return");
+        Assert.True(firewall.graph.mainAnm.GetCurrentAnimatorStateInfo(0).IsName("cadenasCloseAnm"));
+        UntilClosed(firewall);
+        Assert.False(firewall.bloquage);
+        Assert.NotSame(firewall, GameScene.focusOn);
+        NoFault();
+    }
+
+    /// <summary>A tower of the forest that the player's side activated (what a warrior deactivating it does in time).</summary>
+    static Tour PlayersTower()
+    {
+        Tour tower = VarG.foret.listeTours[2];
+        Camps.lorrizo.activerTour(tower.ID_universel);
+        Assert.Equal("lorrizo", tower.activation);
+        return tower;
+    }
+
+    [Fact]
+    public void InhibitorsOfThePlayersTowerAreUnlockedThenTheWindowCloses()
+    {
+        NewGame();
+        Tour tower = PlayersTower();
+        tower.inhbiteursActifs = true;
+        var inhibitors = ActionsF.inhibiteurs;
+        inhibitors.setTowerAndExecute(tower);
+        Host("wait 2");
+        Assert.Same(tower, inhibitors.t);
+        Assert.True(inhibitors.IsOpen(true));
+
+        inhibitors.unlockCurrent();
+        inhibitors.closeIfPossible();
+        Assert.True(inhibitors.IsOpen(true));
+        // The end of the unlock animation.
+        Host("FInhibiteursPrefab.callEndObj");
+        Assert.False(tower.inhbiteursActifs);
+        UntilClosed(inhibitors);
+        Assert.Null(inhibitors.t);
+        NoFault();
+    }
+
+    [Fact]
+    public void InhibitorsOpenOnlyForATowerThePlayerActivated()
+    {
+        NewGame();
+        Tour tower = VarG.foret.listeTours[2];
+        ActionsF.inhibiteurs.setTowerAndExecute(tower);
+        Host("wait 1");
+        Assert.False(ActionsF.inhibiteurs.IsOpen());
+        Assert.Contains(MSG.getWord("towerActivationNeeded"), LastMessage);
+        NoFault();
+    }
+
+    [Fact]
+    public void CryptoSmasherBreaksTheInhibitorsLockWithReservedEnergyAndNeedsTheirProcedure()
+    {
+        NewGame();
+        Terminal("cryptosmasher");
+        var crypto = ActionsF.cryptoSmasher;
+        int energy = Energy;
+        // Without the inhibitors' procedure it is refused.
+        crypto.configurer(2);
+        Assert.Equal(energy, Energy);
+        Assert.False(GameScene.gProcedures.cryptosmasher.isActivated());
+        Assert.Contains(GameScene.gProcedures.inhibiteurs.nom, LastMessage);
+
+        Tour tower = PlayersTower();
+        tower.inhbiteursActifs = true;
+        ActionsF.inhibiteurs.setTowerAndExecute(tower);
+        Host("wait 2");
+        energy = Energy;
+        crypto.configurer(2);
+        Assert.Equal(energy - DepensesEnergy.cryptoSmasher.maintien, Energy);
+        Assert.True(GameScene.gProcedures.cryptosmasher.isActivated());
+        // A digit about every ten ticks of 0.09 s: the code is found, the energy given back, the unlock under way.
+        Host("wait 6");
+        Assert.False(GameScene.gProcedures.cryptosmasher.isActivated());
+        Assert.Equal(energy, Energy);
+        Assert.True(ActionsInhibiteurs.unlockInProgress);
+        NoFault();
+    }
+
+    [Fact]
+    public void XanaCodeShowsThePreparedAttackAndTheEarthLinkCountsTheLastChance()
+    {
+        NewGame();
+        // XANA prepares an attack on a tower: the code window shows it until its animation ends, then it is launched.
+        Camps.xana.lancerAttaque(12);
+        Host("wait 2");
+        var code = ActionsF.xanaCode;
+        Assert.True(code.graph.anm.GetCurrentAnimatorStateInfo(0).IsName("xanaCodeAnm"));
+        Assert.True(Camps.xana.isOrAimsTo_Attack(true, false, false));
+        Host("FXanaCodePrefab.callEndAnim");
+        UntilClosed(code);
+        Assert.False(Camps.xana.isOrAimsTo_Attack(true, false, false));
+        Assert.Equal("xana", Tour.getByID(12).activation);
+
+        // The Earth link's last chance: sixty seconds counted down.
+        var link = ActionsF.xanaTerrestre;
+        link.launchLastChance();
+        Host("wait 2.2");
+        Assert.True(link.IsOpen());
+        Assert.Equal(58, link.cR_secondes);
+        Assert.Equal("58", link.graph.crbSec.text);
+        Assert.Equal(MSG.getWord("objLastChanceRTTP").ToUpper(), link.graph.objectif.text);
+        link.raz();
+        NoFault();
+    }
+
+    // ---------- the Carthage, vehicle and transporter windows (jobs 21 and 22) ----------
+
+    [Fact]
+    public void CarthageCountdownOpensOnlyWithTheVirtualAccessThenCountsDown()
+    {
+        NewGame();
+        var countdown = ActionsF.carthageCountdown;
+        Terminal("key chrono");
+        Assert.False(countdown.IsOpen());
+        Assert.Contains(GameScene.gProcedures.virtualAccess.nom, LastMessage);
+
+        // The virtual access (the virtual heart's code) and the maze's countdown started.
+        GameScene.gProcedures.virtualAccess.initialiser();
+        VarG.MV_lyoko.mazeManager.T_countdown.Start();
+        Vector3 start = countdown.graph.GetCountdownObj().timer;
+        Terminal("key chrono");
+        Assert.True(countdown.IsOpen());
+        Assert.True(countdown.graph.GetBarretteJaune().activeSelf);
+        Host("wait 1");
+        Vector3 now = countdown.graph.GetCountdownObj().timer;
+        Assert.True(now.x * 60 + now.y < start.x * 60 + start.y);
         NoFault();
     }
 }

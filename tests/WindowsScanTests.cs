@@ -79,4 +79,207 @@ public class WindowsScanTests : GameStart
         Assert.Empty(VarG.scannliste);
         NoFault();
     }
+
+    /// <summary>A warrior transferred, scanned and virtualised at the desert's second tower, as the job above does it.</summary>
+    static void Virtualise(string warrior)
+    {
+        Host("click barreTransfert_btn", "wait 1.5", "BarreTransfert.transferer " + warrior, "wait 1");
+        Terminal("link");
+        Host("ActionsF.transition.scannexecut " + warrior + " false", "wait 2", "TransLG.EndAnimScan",
+            "ActionsF.transition.setVirtCRD_secteurTour desert 2", "click case8", "wait 2", "AnimationEvents.endAnimVirt", "wait 1");
+        Assert.True(LyokoGuerrier.getByName(warrior).isVirt());
+    }
+
+    [Fact]
+    public void VirtualisingWithoutAScannedWarriorIsRefused()
+    {
+        NewGame();
+        Terminal("link");
+        Host("ActionsF.transition.setVirtCRD_secteurTour desert 2", "click case8", "wait 1");
+        Assert.Contains(MSG.getWord("virt") + " " + MSG.getWord("indispo") + ": " + MSG.getWord("noScann"), ActionsF.terminal.graph.aff.text);
+        Assert.Empty(VarG.virtliste);
+        NoFault();
+    }
+
+    [Fact]
+    public void ScannersWindowSwitchesAScannerOffAndOnButNotAnOccupiedOne()
+    {
+        NewGame();
+        Terminal("scanners");
+        var scanners = ActionsF.scanners;
+        int upkeep = DepensesEnergy.scanner.maintien, energy = Energy;
+
+        scanners.selectionner(2);
+        scanners.selectionAction(false);
+        Assert.False(Scanner.getScanner(1).activable);
+        Assert.Equal(energy + upkeep, Energy);
+        Assert.Equal(2, scanners.GetTotalScannerLibres());
+        Host("wait 0.5");
+        Assert.True(scanners.graph.scannersListe[1].box.activeSelf);
+        scanners.selectionAction(true);
+        Assert.True(Scanner.getScanner(1).activable);
+        Assert.Equal(energy, Energy);
+
+        // A transferred warrior takes the first scanner: it stays on.
+        Host("click barreTransfert_btn", "wait 1.5", "BarreTransfert.transferer odd", "wait 1");
+        scanners.selectionner(1);
+        scanners.selectionAction(false);
+        Assert.True(Scanner.getScanner(0).activable);
+        Assert.Contains(MSG.getWord("depowerScannerImpoPeople"), LastMessage);
+
+        // Closing forgets the selection.
+        scanners.fermer();
+        Host("wait 2");
+        scanners.selectionAction(false);
+        Assert.Contains(MSG.getWord("noScannerSelected"), LastMessage);
+        NoFault();
+    }
+
+    [Fact]
+    public void DeferredVirtualisationCountsDownAChosenDelayOfTenToHundredEightySeconds()
+    {
+        NewGame();
+        // The deferred virtualisation's tab of the link.
+        Host("DiffVirtManager.call", "wait 2");
+        Assert.True(ActionsF.transition.IsOpen(true));
+        Assert.Equal(7, ActionsF.transition.caseAffichee);
+        var countdown = ActionsF.transition.graph.CRB;
+        Host("DiffVirtManager.setTimer 5");
+        Assert.Contains(MSG.getWord("countdownDiffVirtImpo"), LastMessage);
+        Host("DiffVirtManager.setTimer 181");
+        Assert.Equal(Vector3.zero, countdown.timer);
+
+        Host("DiffVirtManager.setTimer 12");
+        Assert.Equal(new Vector3(0, 12, 0), countdown.timer);
+        Host("DiffVirtManager.executer");
+        Assert.True(DiffVirtManager.T_diffVirt.IsRunning());
+        Host("wait 6");
+        Assert.Equal(6f, Mathf.Ceil(countdown.timer.y));
+        Host("wait 7");
+        Assert.False(DiffVirtManager.T_diffVirt.IsRunning());
+        Assert.Equal(Vector3.zero, countdown.timer);
+        Assert.Contains(MSG.getWord("upVcalibrage"), ActionsF.terminal.graph.aff.text);
+        NoFault();
+    }
+
+    [Fact]
+    public void AWarriorsWeaponsAreReloadedOncePerVirtualisationAndOnlyOnLyoko()
+    {
+        NewGame();
+        // The com card's reload order for a warrior still on Earth.
+        ActionsF.reloadLw.SetLW("odd");
+        ActionsF.reloadLw.executeOrClose();
+        Host("wait 1");
+        Assert.False(ActionsF.reloadLw.IsOpen());
+        Assert.Contains(VarG.odd.nomTraduit + " " + MSG.getWord("pasVirt"), LastMessage);
+
+        Virtualise("odd");
+        ActionsF.reloadLw.SetLW("odd");
+        ActionsF.reloadLw.executeOrClose();
+        Host("wait 2");
+        Assert.True(ActionsF.reloadLw.IsOpen(true));
+        Assert.True(GameScene.gProcedures.reloadLw.isActivated());
+        Assert.True(GameScene.flecheLaserAnm.GetCurrentAnimatorStateInfo(0).IsName("ammoLwReload"));
+        // The end of the reload's animation closes it.
+        Host("ReloadLwAnmScript.callEndAnim", "wait 2");
+        Assert.False(ActionsF.reloadLw.IsOpen());
+        Assert.False(GameScene.gProcedures.reloadLw.isActivated());
+
+        ActionsF.reloadLw.executeOrClose();
+        Host("wait 1");
+        Assert.False(ActionsF.reloadLw.IsOpen());
+        Assert.Contains(MSG.getWord("uneSeuleRechargeFleches"), LastMessage);
+        NoFault();
+    }
+
+    [Fact]
+    public void MemoryAnalysisShowsAVirtualisedWarriorsMemoryAndXanasHoldOnIt()
+    {
+        NewGame();
+        var memory = ActionsF.memoireLG;
+        memory.ExecuteFor(VarG.yumi);
+        Host("wait 1");
+        Assert.False(memory.IsOpen());
+        Assert.Contains("yumi " + MSG.getWord("noVirt"), LastMessage);
+
+        Virtualise("yumi");
+        memory.ExecuteFor(VarG.yumi);
+        Host("wait 2");
+        Assert.Same(VarG.yumi, memory.LwSelected);
+        Assert.Equal(string.Format("{0:0000}", VarG.yumi.memoire), memory.graph.memoryTextField.text);
+        Assert.Equal(2, memory.modeMemoire);
+
+        // XANA takes the warrior over: the next refresh shows it.
+        VarG.yumi.controleXana = true;
+        memory.maj();
+        Assert.Equal(3, memory.modeMemoire);
+        Assert.True(memory.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("memoryWindowXanafied"));
+        Assert.True(memory.graph.xanaLogo.activeSelf);
+        VarG.yumi.controleXana = false;
+        NoFault();
+    }
+
+    [Fact]
+    public void AutomaticSuperscanTakesItsUpkeepWhileOnAndSeesCarthageOnlyWithTheVirtualAccess()
+    {
+        NewGame();
+        var superscan = ActionsF.superscan;
+        bool on = superscan.autoSuperscann;
+        superscan.autoSuperscanner(false);
+        int energy = Energy;
+        superscan.autoSuperscanner(true);
+        Assert.True(superscan.autoSuperscann);
+        Assert.Equal(energy - DepensesEnergy.autoSuperscann.maintien, Energy);
+        superscan.autoSuperscanner(false);
+        Assert.Equal(energy, Energy);
+
+        Assert.True(superscan.IsTowerDetectable(VarG.desert));
+        Assert.False(superscan.IsTowerDetectable(VarG.carthage));
+        GameScene.gProcedures.virtualAccess.initialiser();
+        Assert.True(superscan.IsTowerDetectable(VarG.carthage));
+        superscan.autoSuperscanner(on);
+        NoFault();
+    }
+
+    [Fact]
+    public void VirtualMapLocatesATowerThenShowsItsSectorAndFollowsIt()
+    {
+        NewGame();
+        Terminal("virtual map");
+        var map = ActionsF.carteVirtuelle;
+        Tour tower = VarG.desert.listeTours[5];
+        map.locstart(CRDManager.c(VarG.desert, 6));
+        Assert.True(map.localisation_en_cours);
+        Assert.Equal(VarG.desert.getBasicName(), map.graph.rawLocator.nomTarget.text);
+        // The search lasts its duration, then the map shows the result.
+        Engine.Run(map.dureeLocalisation + 0.5f);
+        Assert.False(map.localisation_en_cours);
+        Assert.Same(VarG.desert, map.secteurAff);
+        Assert.Same(tower.transform, map.camStrategicRTS.FollowTarget);
+        NoFault();
+    }
+
+    [Fact]
+    public void VirtualMapEffectsArePlacedOnTheirSectorAndReusedOnceEnded()
+    {
+        NewGame();
+        Territoire desert = VarG.desert;
+        Fx_Vmap first = Fx_Vmap.create(FxType.towerAttacked, new Vector3(10, 0, 20), desert, 5);
+        Assert.Same(desert.graph.transform, first.transform.parent);
+        // Tower effects sit 21 units up.
+        Assert.Equal(new Vector3(10, 21, 20), first.transform.localPosition);
+        Assert.True(first.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("towerAttacked"));
+        // While it plays, another effect of its type is a new one.
+        Assert.NotSame(first, Fx_Vmap.create(FxType.towerAttacked, Vector3.zero, desert, 5));
+
+        first.EndAnim();
+        Assert.False(first.gameObject.activeSelf);
+        Fx_Vmap again = Fx_Vmap.create(FxType.towerAttacked, new Vector3(-5, 0, 5), desert, 5);
+        Assert.Same(first, again);
+        Assert.Equal(new Vector3(-5, 21, 5), again.transform.localPosition);
+        Fx_Vmap other = Fx_Vmap.create(FxType.attack, new Vector3(1, 0, 1), desert, 5);
+        Assert.NotSame(first, other);
+        Assert.Equal(new Vector3(1, 1, 1), other.transform.localPosition);
+        NoFault();
+    }
 }

@@ -19,13 +19,21 @@ public static partial class SceneTable
         swap.LGModel_mf = Need<MeshFilter>(transLG.LGModel);
         swap.LGModel_mr = Need<MeshRenderer>(transLG.LGModel);
         foreach (var name in new[] { "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D", "analysisFusion3D" })
-        {
-            var analysis = Need<LG_3dSwap>(GameObject.Find(name));
-            analysis.LGModel_mf = Obj("model", analysis.transform, typeof(MeshFilter), typeof(MeshRenderer)).GetComponent<MeshFilter>();
-            analysis.LGModel_mr = analysis.LGModel_mf.GetComponent<MeshRenderer>();
-            analysis.LGModel2_mf = Obj("model2", analysis.transform, typeof(MeshFilter), typeof(MeshRenderer)).GetComponent<MeshFilter>();
-            analysis.LGModel2_mr = analysis.LGModel2_mf.GetComponent<MeshRenderer>();
-        }
+            Model(Need<LG_3dSwap>(GameObject.Find(name)));
+
+        // The weapon reload's arrow animation carries the script of its card, which its events call.
+        var game = (GameScene)UnityStub.Engine.FindLive(typeof(GameScene));
+        UnityEngine.Object.DestroyImmediate(game.flecheLaserAnmLOAD.gameObject);
+        game.flecheLaserAnmLOAD = Need<Animator>(Piece<ReloadLwAnmScript>("flecheLaser"));
+
+        // The crypto-smasher's model and the memory analysis's camera are animated; the memory's model swaps its warrior.
+        Need<Animator>(game.crypto3D_LOAD);
+        Need<Animator>(game.memory3dCamLOAD);
+        Model(game.memory3dModelLOAD);
+
+        // The superscan's 3D tower: its two colour effects and its model are meshes.
+        var superscan = (TourSuperscan)UnityStub.Engine.FindLive(typeof(TourSuperscan));
+        foreach (var part in new[] { superscan.FxNew, superscan.FxCurrent, superscan.Modele }) Need<MeshRenderer>(part);
 
         // The transfer bar's four buttons, named as BtnTransf tells them apart: the bar slides in or out, the anomaly pop-ups
         // and the link's automatic closing are switched, the connection window opens or closes.
@@ -82,11 +90,30 @@ public static partial class SceneTable
             Need<Animator>(logo);
         };
 
+        // The crypto-smasher's five digits.
+        contents[typeof(FCryptoSmasherPrefab)] = go =>
+        {
+            for (int i = 0; i < 5; i++) go.GetComponent<FCryptoSmasherPrefab>().listeChiffres.Add(Obj("chiffre" + i, go.transform, typeof(Image)).GetComponent<Image>());
+        };
+
+        // The superscan's XANA sign is animated.
+        contents[typeof(FSuperscanPrefab)] = go => Need<Animator>(go.GetComponent<FSuperscanPrefab>().xanasigle);
+
         // The scanners window: a panel for each of the three scanners.
         contents[typeof(FScannersPrefab)] = go =>
         {
             for (int i = 0; i < 3; i++) go.GetComponent<FScannersPrefab>().scannersListe.Add(Piece<ScannerObject>("scanner" + i, go.transform));
         };
+    }
+
+    /// <summary>A model that swaps a warrior's mesh: its first and second meshes.</summary>
+    static void Model(LG_3dSwap model)
+    {
+        if (model.LGModel_mf != null) return;
+        model.LGModel_mf = Obj("model", model.transform, typeof(MeshFilter), typeof(MeshRenderer)).GetComponent<MeshFilter>();
+        model.LGModel_mr = model.LGModel_mf.GetComponent<MeshRenderer>();
+        model.LGModel2_mf = Obj("model2", model.transform, typeof(MeshFilter), typeof(MeshRenderer)).GetComponent<MeshFilter>();
+        model.LGModel2_mr = model.LGModel2_mf.GetComponent<MeshRenderer>();
     }
 
     /// <summary>The seven animated squares of a CarreauxSept.</summary>
