@@ -25,6 +25,7 @@ public static partial class SceneTable
         GamePrefabs();
         DesktopPrefabs();
         WorldPrefabs();
+        ConnectionScanEnergyPrefabs();
     }
 
     static partial void LauncherScene();
@@ -42,6 +43,7 @@ public static partial class SceneTable
     static partial void GamePrefabs();
     static partial void DesktopPrefabs();
     static partial void WorldPrefabs();
+    static partial void ConnectionScanEnergyPrefabs();
     static partial void ConnectionScanEnergyViews(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
 
     // ---------- what the scene files are made of ----------

@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using UnityStub;
 using Xunit;
 
@@ -254,6 +255,156 @@ public class WindowsEnergyTests : GameStart
         Host("wait 1");
         Vector3 now = countdown.graph.GetCountdownObj().timer;
         Assert.True(now.x * 60 + now.y < start.x * 60 + start.y);
+        NoFault();
+    }
+
+    [Fact]
+    public void VirtualHeartScrollsAWrongCodeAwayThenTakesScipioAndGivesTheVirtualAccess()
+    {
+        NewGame();
+        // The heart of Lyoko's window, opened on its world.
+        var heart = ActionsVirtualHeart.GetByMV(VarG.MV_lyoko);
+        int energy = Energy;
+        heart.Execution();
+        Host("wait 2");
+        Assert.Equal(energy - DepensesEnergy.connexionCarthage.maintien, Energy);
+        Assert.Equal(VarG.MV_lyoko.core.nom.ToUpper(), heart.upperTitle.GetComponentInChildren<Text>().text);
+
+        // A wrong code scrolls up into the history at the end of its animation.
+        heart.graph.inputField.text = "xanaaa";
+        heart.CallEnter();
+        Assert.False(heart.isConnected);
+        heart.graph.EndScroll();
+        Assert.StartsWith("\nxanaaa\n", heart.graph.textField.text);
+        Assert.Equal(string.Empty, heart.graph.inputField.text);
+
+        Host("type inputField Scipio", "key Return");
+        Assert.True(heart.isConnected);
+        Assert.True(heart.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("ScipioConfirm"));
+        // The confirm animation ends, the window grows, then shrinks back: the access is given.
+        heart.graph.EndConfirm();
+        Host("wait 0.5");
+        heart.graph.OnBigAnimDone();
+        Assert.True(GameScene.gProcedures.virtualAccess.etat);
+
+        // Closing gives the energy back and ends the access.
+        heart.fermer();
+        UntilClosed(heart);
+        Assert.Equal(energy, Energy);
+        Assert.False(GameScene.gProcedures.virtualAccess.etat);
+        NoFault();
+    }
+
+    [Fact]
+    public void AVehicleIsMaterialisedOnlyForAWarriorOnLyokoAndGivesItsEnergyBackWhenItGoes()
+    {
+        NewGame();
+        // The com card's order for a warrior still on Earth.
+        var bike = ActionsF.overbike;
+        int energy = Energy;
+        bike.Execution("ulrich");
+        Host("wait 1");
+        Assert.False(bike.IsOpen());
+        Assert.Equal(energy, Energy);
+        Assert.Contains("ulrich " + MSG.getWord("pasVirt") + ", overbike " + MSG.getWord("pasMater"), LastMessage);
+
+        WindowsScanTests.Virtualise("odd");
+        energy = Energy;
+        bike.Execution("odd");
+        Host("wait 2");
+        Assert.Same(VarG.odd, bike.LGRef);
+        Assert.True(bike.link.materialisation_en_cours);
+        Assert.True(Energy < energy);
+        Assert.Contains(MSG.getWord("Mmater") + " overbike", ActionsF.terminal.graph.aff.text);
+        // The vehicle vanishes (the end of its animation): the energy comes back, and it can be called again in 15 minutes.
+        bike.dematerSuite();
+        Assert.Equal(energy, Energy);
+        Assert.InRange(bike.GetSpanTime_TillNextReuse().TotalMinutes, 14.9, 15);
+        NoFault();
+    }
+
+    [Fact]
+    public void CarthageDataFluxFillsWhileAWarriorUsesTheInterfaceAndIsInterruptedWhenItIsLeft()
+    {
+        NewGame();
+        WindowsScanTests.Virtualise("aelita");
+        VarG.carthage.materCodesObtenus = false;
+        // A warrior at Carthage's interface calls it up (what its order at the interface does).
+        CarthageElement.SetCarthageInterface_User(VarG.aelita.GetGuide());
+        CarthageElement.CallCarthageInterface();
+        Host("wait 2");
+        var flux = ActionsF.carthageDataFlux;
+        Assert.True(flux.IsOpen(true));
+        // A little at each tick of its timer.
+        Host("wait 5");
+        Assert.InRange(flux.graph.fillBar.fillAmount, 0.1f, 0.9f);
+        Assert.False(VarG.carthage.materCodesObtenus);
+        for (int second = 0; second < 60 && flux.graph.fillBar.fillAmount < 1f; second++) Host("wait 1");
+        Assert.Equal(1f, flux.graph.fillBar.fillAmount);
+        Assert.True(VarG.carthage.materCodesObtenus);
+        // The warrior steps back from the interface, which closes the window.
+        Assert.Null(LyokoElement.carthageInterfaceUser);
+        UntilClosed(flux);
+
+        // Again, and the interface is left before the end.
+        VarG.carthage.materCodesObtenus = false;
+        CarthageElement.SetCarthageInterface_User(VarG.aelita.GetGuide());
+        CarthageElement.CallCarthageInterface();
+        Host("wait 3");
+        LyokoElement.carthageInterfaceUser = null;
+        Host("wait 0.2");
+        Assert.False(flux.T_Intervale.IsRunning());
+        Assert.Contains(MSG.getWord("interruptionInterface"), ActionsF.terminal.graph.aff.text);
+        UntilClosed(flux);
+        Assert.False(VarG.carthage.materCodesObtenus);
+        NoFault();
+    }
+
+    [Fact]
+    public void TransporterGoesToPickUpAWarriorWaitingAtASectorsLimitElseBackToCarthage()
+    {
+        NewGame();
+        WindowsScanTests.Virtualise("odd");
+        LyokoGuide guide = VarG.odd.GetGuide();
+        // The warrior walks to the desert's limit (its order to go there).
+        guide.setObjectif(VarG.desert.GetEmplacementByName("limite"));
+        Host("wait 20");
+        VarG.odd.justTransported = false;
+        var transporter = ActionsF.transporteur;
+        // From a surface stop where nobody waits, the next stop is the waiting warrior's sector.
+        transporter.current = VarG.foret;
+        Assert.Same(VarG.desert, transporter.GetNextDestination());
+        // Nobody waits any more: back to Carthage.
+        guide.setObjectif(VarG.desert.listeTours[5]);
+        Host("wait 20");
+        Assert.Same(VarG.carthage, transporter.GetNextDestination());
+        NoFault();
+    }
+
+    [Fact]
+    public void CarthageTunnelOpensAPassageForEnergyForAMinute()
+    {
+        NewGame();
+        GameScene.gProcedures.virtualAccess.initialiser();
+        Terminal("5th sector tunnel");
+        var tunnel = ActionsF.carthageTunnel;
+        Assert.True(tunnel.IsOpen(true));
+        int energy = Energy;
+        tunnel.SelectTunnel(VarG.desert);
+        Assert.Same(LyokoElement.unique_TunnelDesert, tunnel.tunnelTarget);
+        Assert.Equal(MSG.getName("desert").ToUpper(), tunnel.graph.sectorNameField.text);
+        tunnel.OpenSelectedTunnel();
+        Assert.Equal(energy - DepensesEnergy.activationTunnelLyoko.maintien, Energy);
+        // The end of the opening animation opens the passage and starts the minute.
+        tunnel.OnOpenAnimFinshed();
+        CarthageTunnelElement passage = (CarthageTunnelElement)LyokoElement.unique_TunnelDesert;
+        Assert.True(passage.isOpen);
+        Host("wait 30");
+        Assert.True(passage.isOpen);
+        Host("wait 33");
+        Assert.False(passage.isOpen);
+        Assert.Null(tunnel.tunnelTarget);
+        Assert.Equal(energy, Energy);
         NoFault();
     }
 }

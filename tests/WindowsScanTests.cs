@@ -81,7 +81,7 @@ public class WindowsScanTests : GameStart
     }
 
     /// <summary>A warrior transferred, scanned and virtualised at the desert's second tower, as the job above does it.</summary>
-    static void Virtualise(string warrior)
+    internal static void Virtualise(string warrior)
     {
         Host("click barreTransfert_btn", "wait 1.5", "BarreTransfert.transferer " + warrior, "wait 1");
         Terminal("link");

@@ -45,6 +45,13 @@ public static partial class SceneTable
         }
     }
 
+    /// <summary>The prefabs that those windows instantiate.</summary>
+    static partial void ConnectionScanEnergyPrefabs()
+    {
+        // The virtual heart's title, its world's name.
+        Prefab("Autres/ConnexionCoeur_UpperBar", go => Need<Text>(go));
+    }
+
     /// <summary>What those windows' contents hold beyond their cards.</summary>
     static partial void ConnectionScanEnergyViews(Dictionary<Type, Action<GameObject>> contents)
     {
