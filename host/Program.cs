@@ -6,7 +6,8 @@
 //   type NAME text ...      types the text into that object's InputField
 //   drag NAME value         drags that object's Slider to the value
 //   Type.Method arg ...     calls a public method on the live object of that type (or a static one); Type.member.Method
-//                           calls it on the object that the static member holds
+//                           calls it on the object that the static member holds; an object argument is named by
+//                           the static member that holds it (VarG.aelita)
 //   wait S                  runs S seconds of game time
 //   key K                   presses key K for one frame
 //   print Type.member...    prints a value of the live object or a static one
@@ -120,6 +121,8 @@ public static class Program
         if (type == typeof(string)) return text;
         if (type.IsEnum) return Enum.Parse(type, text, true);
         if (type == typeof(bool)) return bool.Parse(text);
+        // An object argument is named by the static member that holds it (VarG.aelita).
+        if (!typeof(IConvertible).IsAssignableFrom(type)) return Resolve(text);
         return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
     }
 

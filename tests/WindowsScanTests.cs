@@ -136,13 +136,14 @@ public class WindowsScanTests : GameStart
     }
 
     [Fact]
-    public void DeferredVirtualisationCountsDownAChosenDelayOfTenToHundredEightySeconds()
+    public void DeferredVirtualisationCountsDownADelayOfTenToHundredEightySecondsThenVirtualisesBesideTheLastWarrior()
     {
         NewGame();
-        // The deferred virtualisation's tab of the link.
-        Host("DiffVirtManager.call", "wait 2");
-        Assert.True(ActionsF.transition.IsOpen(true));
+        Virtualise("odd");
+        // The deferred virtualisation's tab of the link, a warrior added to it.
+        Host("DiffVirtManager.call", "wait 2", "DiffVirtManager.addLG ulrich", "wait 1");
         Assert.Equal(7, ActionsF.transition.caseAffichee);
+        Assert.True(VarG.transfertliste.Contains("ulrich"), ActionsF.terminal.graph.aff.text);
         var countdown = ActionsF.transition.graph.CRB;
         Host("DiffVirtManager.setTimer 5");
         Assert.Contains(MSG.getWord("countdownDiffVirtImpo"), LastMessage);
@@ -155,10 +156,91 @@ public class WindowsScanTests : GameStart
         Assert.True(DiffVirtManager.T_diffVirt.IsRunning());
         Host("wait 6");
         Assert.Equal(6f, Mathf.Ceil(countdown.timer.y));
-        Host("wait 7");
+        // At zero the cards are visited one a second and the warrior's scans him; at the end of his scan he is virtualised
+        // beside the last one.
+        Host("wait 10");
         Assert.False(DiffVirtManager.T_diffVirt.IsRunning());
-        Assert.Equal(Vector3.zero, countdown.timer);
         Assert.Contains(MSG.getWord("upVcalibrage"), ActionsF.terminal.graph.aff.text);
+        Assert.Contains("ulrich", VarG.scannliste);
+        ActionsF.carteScannDiffer0.graph.onScanEnded();
+        Host("wait 1");
+        Assert.True(VarG.ulrich.isVirt());
+        Assert.Same(VarG.odd.GetGuide().GetTerritoire(), VarG.ulrich.GetGuide().GetTerritoire());
+        NoFault();
+    }
+
+    [Fact]
+    public void AFallenWarriorIsDevirtualisedThroughHisScanCardBackToTheScanners()
+    {
+        NewGame();
+        Virtualise("odd");
+        // Its DNA sound (a virtualisation may alter it; a tower's repair leaves it so), the warrior falls, as a lost battle
+        // devirtualises him: a devirtualisation card opens for him.
+        VarG.odd.dna_setState(DnaModes.nothing);
+        VarG.odd.setInDevirt(false, false, false, false);
+        Host("wait 2");
+        var card = ActionsF.carteDevirt0;
+        Assert.True(card.IsOpen());
+        Assert.Same(VarG.odd, card.LGselect);
+        Assert.Contains("odd", VarG.devirtliste);
+        Assert.False(VarG.odd.isVirt());
+        // The end of its devirtualisation, then of its disappearance: the scanner is emptied, the card closes.
+        card.graph.onEndDevirt();
+        card.graph.onEndDisappear();
+        Host("wait 2");
+        Assert.Empty(VarG.devirtliste);
+        Assert.False(card.IsOpen());
+        Assert.All(Scanner.liste, scanner => Assert.Equal(string.Empty, scanner.id_int));
+        NoFault();
+    }
+
+    [Fact]
+    public void TwoWarriorsInATowerExchangeTheirDna()
+    {
+        NewGame();
+        Host("click barreTransfert_btn", "wait 1.5", "BarreTransfert.transferer odd", "wait 1", "BarreTransfert.transferer ulrich", "wait 1");
+        Terminal("link");
+        Host("ActionsF.transition.scannexecut odd false", "wait 2", "TransLG.EndAnimScan",
+            "ActionsF.transition.scannexecut ulrich false", "wait 2", "TransLG.EndAnimScan",
+            "ActionsF.transition.setVirtCRD_secteurTour desert 2", "click case8", "wait 2", "AnimationEvents.endAnimVirt", "wait 3");
+        // Their DNA sound (a tower's repair leaves it so), both enter the tower they stand at (their com cards' order).
+        foreach (var warrior in new[] { VarG.odd, VarG.ulrich })
+        {
+            warrior.dna_setState(DnaModes.nothing);
+            warrior.GetGuide().entrer_tour(false, true, false);
+        }
+        Host("wait 5");
+        Assert.True(VarG.odd.GetGuide().inTour);
+        // The first is ready and waits; the second in the same tower starts the exchange with him.
+        Assert.True(VarG.odd.dna_trySetReadyExchange());
+        Assert.Equal(DnaModes.nothing, VarG.odd.dna_getState());
+        Assert.True(VarG.ulrich.dna_trySetReadyExchange());
+        Assert.Equal(DnaModes.exchange, VarG.odd.dna_getState());
+        Assert.Equal(DnaModes.exchange, VarG.ulrich.dna_getState());
+        Assert.Same(VarG.ulrich, VarG.odd.dna_getCounterpart());
+        Host("wait 5");
+        Assert.True(VarG.odd.exchangeDNA_quantity > 0);
+        NoFault();
+    }
+
+    [Fact]
+    public void AelitaIsClonedThroughTheIndividualScannerBesideHer()
+    {
+        NewGame();
+        Virtualise("aelita");
+        // The com card's self-cloning order: the clone window opens, its individual scanner loads.
+        Host("ActionsF.clonageLG.PreSelectAndExecute VarG.aelita", "wait 2");
+        Assert.True(ActionsF.clonageLG.IsOpen(true));
+        Assert.Equal(1, ActionsF.clonageLG.cloneStatus);
+        Assert.True(ActionsF.scannerIndivClonage.IsOpen());
+        // The end of the scanner's loading animation: the clone appears where Aelita is.
+        Host("ActionsF.scannerIndivClonage.graph.OnCompleteAnim", "wait 2");
+        Assert.Equal(2, ActionsF.clonageLG.cloneStatus);
+        Assert.False(ActionsF.scannerIndivClonage.IsOpen());
+        Assert.Same(VarG.aelita.GetGuide().GetTerritoire(), ActionsF.clonageLG.lGuide.GetTerritoire());
+        // A second clone is refused while this one lives.
+        ActionsF.clonageLG.VirtClone();
+        Assert.Contains(MSG.getWord("cloneErreur2"), LastMessage);
         NoFault();
     }
 

@@ -35,6 +35,10 @@ public static partial class SceneTable
         var superscan = (TourSuperscan)UnityStub.Engine.FindLive(typeof(TourSuperscan));
         foreach (var part in new[] { superscan.FxNew, superscan.FxCurrent, superscan.Modele }) Need<MeshRenderer>(part);
 
+        // The surface sectors hold their materialisation codes (Carthage's come through its data flux): a warrior there is
+        // devirtualised back to the scanners.
+        foreach (var name in SurfaceSectors) GameObject.Find("GetTerritoire" + name).GetComponent<Territoire>().materCodesObtenus = true;
+
         // The transfer bar's four buttons, named as BtnTransf tells them apart: the bar slides in or out, the anomaly pop-ups
         // and the link's automatic closing are switched, the connection window opens or closes.
         var bar = GameObject.Find("BarreTransfert").transform;
@@ -50,6 +54,9 @@ public static partial class SceneTable
     {
         // The virtual heart's title, its world's name.
         Prefab("Autres/ConnexionCoeur_UpperBar", go => Need<Text>(go));
+        // A warrior's animated model on Lyoko, in each season's costume (the clone's window shows it).
+        foreach (var warrior in new[] { "aelita", "odd", "ulrich", "yumi", "william" })
+            for (int costume = 3; costume <= 4; costume++) Prefab("SkinnedMeshPrefabs/" + warrior + "_S" + costume + "_Lyoko", go => Need<Animator>(go));
     }
 
     /// <summary>What those windows' contents hold beyond their cards.</summary>
