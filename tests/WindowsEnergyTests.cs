@@ -211,7 +211,9 @@ public class WindowsEnergyTests : GameStart
     public void XanaCodeShowsThePreparedAttackAndTheEarthLinkCountsTheLastChance()
     {
         NewGame();
-        // XANA prepares an attack on a tower: the code window shows it until its animation ends, then it is launched.
+        // XANA's systems start as the commands tutorial's last step starts them; it prepares an attack on a tower: the code
+        // window shows it until its animation ends, then it is launched.
+        GameScene.afterTutoCommandsMin();
         Camps.xana.lancerAttaque(12);
         Host("wait 2");
         var code = ActionsF.xanaCode;
