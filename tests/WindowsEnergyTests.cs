@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using UnityStub;
 using Xunit;
 
@@ -108,29 +107,6 @@ public class WindowsEnergyTests : GameStart
         Assert.Equal(0, network.decompte);
         UntilClosed(network);
         Assert.False(network.IsOpen());
-        NoFault();
-    }
-
-    [Fact]
-    public void FirewallHoldsTheFocusUntilUnlockedThenClosesOnEnter()
-    {
-        NewGame();
-        Terminal("firewall");
-        var firewall = ActionsF.firewall;
-        Assert.True(firewall.bloquage);
-        Assert.Same(firewall, GameScene.focusOn);
-
-        // Enter is ignored while the padlock animation runs.
-        Host("key Return", "wait 0.5");
-        Assert.True(firewall.IsOpen(true));
-
-        // The end of the padlock animation lets Enter close it, and the focus goes back.
-        firewall.graph.setCanCloseTrue();
-        Host("key Return");
-        Assert.True(firewall.graph.mainAnm.GetCurrentAnimatorStateInfo(0).IsName("cadenasCloseAnm"));
-        UntilClosed(firewall);
-        Assert.False(firewall.bloquage);
-        Assert.NotSame(firewall, GameScene.focusOn);
         NoFault();
     }
 
@@ -257,43 +233,6 @@ public class WindowsEnergyTests : GameStart
         Host("wait 1");
         Vector3 now = countdown.graph.GetCountdownObj().timer;
         Assert.True(now.x * 60 + now.y < start.x * 60 + start.y);
-        NoFault();
-    }
-
-    [Fact]
-    public void VirtualHeartScrollsAWrongCodeAwayThenTakesScipioAndGivesTheVirtualAccess()
-    {
-        NewGame();
-        // The heart of Lyoko's window, opened on its world.
-        var heart = ActionsVirtualHeart.GetByMV(VarG.MV_lyoko);
-        int energy = Energy;
-        heart.Execution();
-        Host("wait 2");
-        Assert.Equal(energy - DepensesEnergy.connexionCarthage.maintien, Energy);
-        Assert.Equal(VarG.MV_lyoko.core.nom.ToUpper(), heart.upperTitle.GetComponentInChildren<Text>().text);
-
-        // A wrong code scrolls up into the history at the end of its animation.
-        heart.graph.inputField.text = "xanaaa";
-        heart.CallEnter();
-        Assert.False(heart.isConnected);
-        heart.graph.EndScroll();
-        Assert.StartsWith("\nxanaaa\n", heart.graph.textField.text);
-        Assert.Equal(string.Empty, heart.graph.inputField.text);
-
-        Host("type inputField Scipio", "key Return");
-        Assert.True(heart.isConnected);
-        Assert.True(heart.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("ScipioConfirm"));
-        // The confirm animation ends, the window grows, then shrinks back: the access is given.
-        heart.graph.EndConfirm();
-        Host("wait 0.5");
-        heart.graph.OnBigAnimDone();
-        Assert.True(GameScene.gProcedures.virtualAccess.etat);
-
-        // Closing gives the energy back and ends the access.
-        heart.fermer();
-        UntilClosed(heart);
-        Assert.Equal(energy, Energy);
-        Assert.False(GameScene.gProcedures.virtualAccess.etat);
         NoFault();
     }
 

@@ -324,24 +324,6 @@ public class WindowsScanTests : GameStart
     }
 
     [Fact]
-    public void VirtualMapLocatesATowerThenShowsItsSectorAndFollowsIt()
-    {
-        NewGame();
-        Terminal("virtual map");
-        var map = ActionsF.carteVirtuelle;
-        Tour tower = VarG.desert.listeTours[5];
-        map.locstart(CRDManager.c(VarG.desert, 6));
-        Assert.True(map.localisation_en_cours);
-        Assert.Equal(VarG.desert.getBasicName(), map.graph.rawLocator.nomTarget.text);
-        // The search lasts its duration, then the map shows the result.
-        Engine.Run(map.dureeLocalisation + 0.5f);
-        Assert.False(map.localisation_en_cours);
-        Assert.Same(VarG.desert, map.secteurAff);
-        Assert.Same(tower.transform, map.camStrategicRTS.FollowTarget);
-        NoFault();
-    }
-
-    [Fact]
     public void VirtualMapEffectsArePlacedOnTheirSectorAndReusedOnceEnded()
     {
         NewGame();

@@ -26,8 +26,7 @@ public static partial class SceneTable
         UnityEngine.Object.DestroyImmediate(game.flecheLaserAnmLOAD.gameObject);
         game.flecheLaserAnmLOAD = Need<Animator>(Piece<ReloadLwAnmScript>("flecheLaser"));
 
-        // The crypto-smasher's model and the memory analysis's camera are animated; the memory's model swaps its warrior.
-        Need<Animator>(game.crypto3D_LOAD);
+        // The memory analysis's camera is animated; its model swaps its warrior.
         Need<Animator>(game.memory3dCamLOAD);
         Model(game.memory3dModelLOAD);
 
@@ -52,8 +51,6 @@ public static partial class SceneTable
     /// <summary>The prefabs that those windows instantiate.</summary>
     static partial void ConnectionScanEnergyPrefabs()
     {
-        // The virtual heart's title, its world's name.
-        Prefab("Autres/ConnexionCoeur_UpperBar", go => Need<Text>(go));
         // A warrior's animated model on Lyoko, in each season's costume (the clone's window shows it).
         foreach (var warrior in new[] { "aelita", "odd", "ulrich", "yumi", "william" })
             for (int costume = 3; costume <= 4; costume++) Prefab("SkinnedMeshPrefabs/" + warrior + "_S" + costume + "_Lyoko", go => Need<Animator>(go));
@@ -63,13 +60,13 @@ public static partial class SceneTable
     static partial void ConnectionScanEnergyViews(Dictionary<Type, Action<GameObject>> contents)
     {
         // The connection's seven squares, lit one after the other.
-        contents[typeof(FConnexionLyokoPrefab)] = go => Squares(go.GetComponent<FConnexionLyokoPrefab>().carreaux);
+        Holds<FConnexionLyokoPrefab>(contents, connection => Squares(connection.carreaux));
         // The link: its nine cases (five for the warriors, then the sectors, devirtualisation, deferred virtualisation and
         // virtualisation tabs), each a button that shows its tab, the last one virtualising; the three scanners' cameras and
         // gauges; the squares of the frontier and of the virtualisation's background.
-        contents[typeof(FTransitionPrefab)] = go =>
+        Holds<FTransitionPrefab>(contents, link =>
         {
-            var link = go.GetComponent<FTransitionPrefab>();
+            var go = link.gameObject;
             Need<RawImage>(link.choiceLG);
             Need<Animator>(link.virtFond);
             Need<Image>(link.virtFond.barretteVerteSector);
@@ -94,30 +91,13 @@ public static partial class SceneTable
             Need<AnimationEvents>(link.virtFond);
             Squares(link.frontiereCarreauxSept);
             Squares(link.virtFond.carreauxSept);
-        };
-
-        // The virtual map's locator shows the located sector's logo, animated (a new guide is located at once).
-        contents[typeof(FCarteVirtuellePrefab)] = go =>
-        {
-            var logo = go.GetComponent<FCarteVirtuellePrefab>().rawLocator.logo;
-            Need<Image>(logo);
-            Need<Animator>(logo);
-        };
-
-        // The crypto-smasher's five digits.
-        contents[typeof(FCryptoSmasherPrefab)] = go =>
-        {
-            for (int i = 0; i < 5; i++) go.GetComponent<FCryptoSmasherPrefab>().listeChiffres.Add(Obj("chiffre" + i, go.transform, typeof(Image)).GetComponent<Image>());
-        };
-
-        // The superscan's XANA sign is animated.
-        contents[typeof(FSuperscanPrefab)] = go => Need<Animator>(go.GetComponent<FSuperscanPrefab>().xanasigle);
+        });
 
         // The scanners window: a panel for each of the three scanners.
-        contents[typeof(FScannersPrefab)] = go =>
+        Holds<FScannersPrefab>(contents, scanners =>
         {
-            for (int i = 0; i < 3; i++) go.GetComponent<FScannersPrefab>().scannersListe.Add(Piece<ScannerObject>("scanner" + i, go.transform));
-        };
+            for (int i = 0; i < 3; i++) scanners.scannersListe.Add(Piece<ScannerObject>("scanner" + i, scanners.transform));
+        });
     }
 
     /// <summary>A model that swaps a warrior's mesh: its first and second meshes.</summary>
