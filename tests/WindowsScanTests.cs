@@ -50,6 +50,10 @@ public class WindowsScanTests : GameStart
         Assert.Contains(BarreTransfert.cartes, card => card.LGref == VarG.odd);
         Assert.Contains("odd", VarG.transfertliste);
         Assert.True(VarG.odd.isTransf());
+        // The switches are the player's, kept from game to game: switched back.
+        Host("click barreTransfert_btn1", "click barreTransfert_btn2");
+        Assert.Equal(popups, ActionsAnomalie.activation);
+        Assert.Equal(autoClose, ActionsF.transition.autoCloseVirtDevirt);
         NoFault();
     }
 
