@@ -19,7 +19,7 @@ public static partial class SceneTable
         Engine.RegisterScene("MenuScene", () => { MenuScene(); NewsfeedScene(); }, "MenuBase", "Newsfeed", "BanqueSonore");
         Engine.RegisterScene("GameScene", () =>
         {
-            GameScene(); GameWorld(); PauseMenu(); MapsJournals(); EndOfGame(); FactoryStage();
+            GameScene(); GameWorld(); PauseMenu(); MapsJournals(); EndOfGame(); ConnectionScanEnergy(); FactoryStage();
         }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", () => ReadmeScene(), "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", () => DbgScene(), "DbgOverlay");
@@ -28,6 +28,7 @@ public static partial class SceneTable
         GamePrefabs();
         DesktopPrefabs();
         WorldPrefabs();
+        ConnectionScanEnergyPrefabs();
         InputManager();
     }
 
@@ -40,6 +41,7 @@ public static partial class SceneTable
     static partial void PauseMenu();
     static partial void PauseInventory();
     static partial void EndOfGame();
+    static partial void ConnectionScanEnergy();
     static partial void ReadmeScene();
     static partial void DbgScene();
     static partial void Results();
@@ -49,6 +51,8 @@ public static partial class SceneTable
     static partial void WorldPrefabs();
     static partial void MapsJournals();
     static partial void MapsJournalsPrefabs(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
+    static partial void ConnectionScanEnergyPrefabs();
+    static partial void ConnectionScanEnergyViews(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
     static partial void FactoryStage();
     static partial void InputManager();
 
