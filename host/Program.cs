@@ -6,9 +6,11 @@
 //   type NAME text ...      types the text into that object's InputField
 //   drag NAME value         drags that object's Slider to the value
 //   Type.Method arg ...     calls a public method on the live object of that type (or a static one); Type.member.Method
-//                           calls it on the object that the static member holds
+//                           calls it on the object that the static member holds; an object argument is named by
+//                           the static member that holds it (VarG.aelita)
 //   wait S                  runs S seconds of game time
-//   key K                   presses key K for one frame
+//   key K [S]               presses key K for one frame (or holds it for S seconds of game time)
+//   mouse DX DY             moves the mouse by DX, DY for one frame (the Mouse X and Mouse Y axes)
 //   print Type.member...    prints a value of the live object or a static one
 //   quit                    ends the run (so does the end of input)
 using System;
@@ -58,7 +60,13 @@ public static class Program
         {
             case "quit": return;
             case "wait": Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture)); return;
-            case "key": Engine.PressKey(words[1]); Engine.Step(); return;
+            case "key":
+                if (words.Length < 3) { Engine.PressKey(words[1]); Engine.Step(); return; }
+                float seconds = float.Parse(words[2], CultureInfo.InvariantCulture);
+                Engine.PressKey(words[1], (int)Math.Round(seconds / Engine.StepSeconds)); Engine.Run(seconds); return;
+            case "mouse":
+                Engine.MouseMove = new UnityEngine.Vector2(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture));
+                Engine.Step(); return;
             case "print": Console.WriteLine(words[1] + " = " + Show(Resolve(words[1]))); return;
             case "click": PointerInput.Click(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;
             case "hover": PointerInput.Hover(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;
@@ -120,6 +128,8 @@ public static class Program
         if (type == typeof(string)) return text;
         if (type.IsEnum) return Enum.Parse(type, text, true);
         if (type == typeof(bool)) return bool.Parse(text);
+        // An object argument is named by the static member that holds it (VarG.aelita).
+        if (!typeof(IConvertible).IsAssignableFrom(type)) return Resolve(text);
         return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
     }
 

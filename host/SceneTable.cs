@@ -19,7 +19,7 @@ public static partial class SceneTable
         Engine.RegisterScene("MenuScene", () => { MenuScene(); NewsfeedScene(); }, "MenuBase", "Newsfeed", "BanqueSonore");
         Engine.RegisterScene("GameScene", () =>
         {
-            GameScene(); GameWorld(); PauseMenu(); MapsJournals(); EndOfGame(); CarthageScene();
+            GameScene(); GameWorld(); PauseMenu(); MapsJournals(); EndOfGame(); ConnectionScanEnergy(); FactoryStage(); CarthageScene();
         }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", () => ReadmeScene(), "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", () => DbgScene(), "DbgOverlay");
@@ -29,6 +29,8 @@ public static partial class SceneTable
         DesktopPrefabs();
         WorldPrefabs();
         CarthagePrefabs();
+        ConnectionScanEnergyPrefabs();
+        InputManager();
     }
 
     static partial void LauncherScene();
@@ -40,6 +42,7 @@ public static partial class SceneTable
     static partial void PauseMenu();
     static partial void PauseInventory();
     static partial void EndOfGame();
+    static partial void ConnectionScanEnergy();
     static partial void ReadmeScene();
     static partial void DbgScene();
     static partial void Results();
@@ -52,6 +55,10 @@ public static partial class SceneTable
     static partial void CarthageContents(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
     static partial void MapsJournals();
     static partial void MapsJournalsPrefabs(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
+    static partial void ConnectionScanEnergyPrefabs();
+    static partial void ConnectionScanEnergyViews(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
+    static partial void FactoryStage();
+    static partial void InputManager();
 
     // ---------- what the scene files are made of ----------
 

@@ -26,9 +26,6 @@ public static partial class SceneTable
         LayerMask.Define("cryptoCube", 25);
         // The mark of the tile a warrior in the maze goes to: an element of its sector.
         Prefab("Autres/MazeTargetPrefab", go => Need<LyokoElement>(go));
-        // The blips that mark the maze's special tiles when it opens: the key and the monsters.
-        Prefab("FX/FX_BlipCarthageKey_Prefab", go => Need<Animator>(go));
-        Prefab("FX/FX_BlipCarthageEnemy_Prefab", go => Need<Animator>(go));
     }
 
     /// <summary>What a window's content holds, added to what another family's file gives it.</summary>
