@@ -17,7 +17,7 @@ public static partial class SceneTable
         Engine.RegisterScene("LauncherScene", () => LauncherScene(), "LauncherScene");
         Engine.RegisterScene("IntroScene", () => IntroScene(), "IntroScene", "FiltresSystem", "BanqueSonore");
         Engine.RegisterScene("MenuScene", () => { MenuScene(); NewsfeedScene(); }, "MenuBase", "Newsfeed", "BanqueSonore");
-        Engine.RegisterScene("GameScene", () => { GameScene(); GameWorld(); PauseMenu(); }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
+        Engine.RegisterScene("GameScene", () => { GameScene(); GameWorld(); PauseMenu(); DesktopScene(); }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", () => ReadmeScene(), "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", () => DbgScene(), "DbgOverlay");
         Engine.RegisterScene("Results", () => Results(), "Results", "BanqueSonore");
@@ -34,6 +34,7 @@ public static partial class SceneTable
     static partial void GameScene();
     static partial void GameWorld();
     static partial void PauseMenu();
+    static partial void DesktopScene();
     static partial void ReadmeScene();
     static partial void DbgScene();
     static partial void Results();
@@ -41,6 +42,7 @@ public static partial class SceneTable
     static partial void GamePrefabs();
     static partial void DesktopPrefabs();
     static partial void WorldPrefabs();
+    static partial void DesktopWindows(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
 
     // ---------- what the scene files are made of ----------
 

@@ -81,6 +81,7 @@ public static partial class SceneTable
             [typeof(FTelevisionPrefab)] = go => go.GetComponent<FTelevisionPrefab>().ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo")),
             [typeof(FVisuelUHDPrefab)] = go => Need<CanvasGroup>(go.GetComponent<FVisuelUHDPrefab>().unstableBox),
         };
+        DesktopWindows(contents);
         // Each window's content (named after its window's class), with its cards.
         foreach (var field in typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static))
         {
