@@ -311,10 +311,20 @@ public partial class ActionsTerminal : ActionsF
 		return new string(saisie.Where(c => !char.IsWhiteSpace(c)).ToArray());
 	}
 
-	// nom de fenêtre tel qu'il se tape : minuscules, sans espaces, sans points ni accents
+	// nom de fenêtre tel qu'il se tape : minuscules, sans espaces, sans accents ni séparateurs (que callEnter change en points)
 	static string nomCommande(string nom)
 	{
-		return RemoveWhitespace(nom.ToLower()).Replace(".", string.Empty).Replace("é", "e").Replace("è", "e").Replace("ê", "e").Replace("ë", "e");
+		nom = RemoveWhitespace(nom.ToLower()).Replace("é", "e").Replace("è", "e").Replace("ê", "e").Replace("ë", "e");
+		foreach (char separateur in "$;:,/|'.") nom = nom.Replace(separateur.ToString(), string.Empty);
+		return nom;
+	}
+
+	// fenêtres que le jeu n'ouvre que pour ce qu'elles montrent (un guerrier, une tour, un monde virtuel, les météores que
+	// vise le satellite) : leur ouverture le lit sans qu'un nom tapé le donne, le terminal ne les ouvre pas
+	static bool pourUnSujet(ActionsF a)
+	{
+		return (a is ActionsCarteScann && ((ActionsCarteScann)a).typeDevirtSansTransition) || a is ActionsReloadLw || a is ActionsFranzState
+			|| a is ActionsInhibiteurs || a is ActionsVirtualHeart || a is ActionsSatControl;
 	}
 
 	// commande clavier : le nom complet ou court d'une fenêtre, suivi ou non d'un paramètre après un point, exécute cette fenêtre
@@ -326,8 +336,11 @@ public partial class ActionsTerminal : ActionsF
 		foreach (GameObject g in Fenetre.liste)
 		{
 			Fenetre f = g.GetComponent<Fenetre>();
+			if (pourUnSujet(f.actionLink)) continue;
 			string cle = g.name.Substring("Fenetre_".Length);
-			foreach (string nom in new string[] { nomCommande(MSG.getWName(cle)), nomCommande(MSG.getWName(cle + "MIN")) })
+			// le nom court n'existe que pour certaines fenêtres (sa ligne suit celle du nom)
+			bool court = System.Array.IndexOf(MSG.windowNamesInstance.rowNames, cle + "MIN") >= 0;
+			foreach (string nom in new string[] { nomCommande(MSG.getWName(cle)), court ? nomCommande(MSG.getWName(cle + "MIN")) : string.Empty })
 			{
 				// le nom le plus long qui commence la commande l'emporte (com / combat)
 				if (nom.Length > longueur && commande.StartsWith(nom))
@@ -337,7 +350,9 @@ public partial class ActionsTerminal : ActionsF
 				}
 			}
 		}
-		if (choisie != null) choisie.actionLink.Execution(true);
+		// une fenêtre com s'ouvre pour le guerrier nommé après le point (com.aelita), comme CarteGraph nomme le sien après vmap.
+		if (choisie != null && choisie.actionLink is ActionsComCarte) ActionsComCarte.openFor(saisie.Substring(saisie.IndexOf('.') + 1));
+		else if (choisie != null) choisie.actionLink.Execution(true);
 		else MSG.affMultiple(saisie + " : " + MSG.getWord("indispo"), MSGcolor.grey);
 	}
 
