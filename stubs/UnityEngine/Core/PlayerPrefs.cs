@@ -84,6 +84,6 @@ namespace UnityEngine
         public static bool runInBackground { get; set; }
         public static void Quit() { Engine.QuitRequested = true; }
         public static void OpenURL(string url) { Engine.Log("OpenURL", url); }
-        public static void CaptureScreenshot(string filename) { }
+        public static void CaptureScreenshot(string filename) { ScreenCapture.CaptureScreenshot(filename); }
     }
 }
