@@ -5,6 +5,7 @@
 //   hover NAME              the pointer moves onto that object
 //   type NAME text ...      types the text into that object's InputField
 //   drag NAME value         drags that object's Slider to the value
+//   drag NAME DX DY         presses that object, drags it by DX, DY screen points and lets it go (a window by its frame)
 //   Type.Method arg ...     calls a public method on the live object of that type (or a static one)
 //   wait S                  runs S seconds of game time
 //   key K                   presses key K for one frame
@@ -61,6 +62,9 @@ public static class Program
             case "print": Console.WriteLine(words[1] + " = " + Show(Resolve(words[1]))); return;
             case "click": PointerInput.Click(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;
             case "hover": PointerInput.Hover(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;
+            case "drag" when words.Length > 3:
+                PointerInput.DragBy(PointerInput.Find(words[1]), new UnityEngine.Vector2(float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture)));
+                Engine.Step(); return;
             case "drag": PointerInput.Drag(PointerInput.Find(words[1]), float.Parse(words[2], CultureInfo.InvariantCulture)); Engine.Step(); return;
             case "type": PointerInput.Type(PointerInput.Find(words[1]), string.Join(" ", words.Skip(2))); Engine.Step(); return;
         }

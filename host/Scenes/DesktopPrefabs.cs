@@ -25,6 +25,11 @@ public static partial class SceneTable
                 Need<Image>(g);
             OnClick(fenetre.ihg, fenetre, "bhg_btn01");
             OnClick(fenetre.ihd, fenetre, "bhd_btn02");
+            // Its frame drags it (the root carries the drag handler, which moves and raises the window it is on); its
+            // bottom-left icon reduces or restores its size.
+            Object.DestroyImmediate(fenetre.dragP.gameObject);
+            fenetre.dragP = Need<DragPanel>(go);
+            OnClick(fenetre.ibg, fenetre, "bhg_btn02");
         });
 
         // What some windows' contents hold beyond their cards.

@@ -12,6 +12,8 @@ public static partial class SceneTable
     static partial void DesktopScene()
     {
         var game = (GameScene)Engine.FindLive(typeof(GameScene));
+        // The windows' container is the desktop's area (the interface canvas's reference size), within which a window is dragged.
+        Need<RectTransform>(GameObject.Find("fenetresContainer")).sizeDelta = new Vector2(1920f, 1080f);
         // The battle windows' cameras draw into the scene's render textures, one pair for each of the five battles.
         for (int i = 0; i < 5; i++)
         {

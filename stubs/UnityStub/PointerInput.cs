@@ -67,6 +67,24 @@ namespace UnityStub
             if (slider.interactable) slider.value = value;
         }
 
+        /// <summary>The pointer presses the object, drags it by that many screen points and lets it go there: down, drag, drop,
+        /// up (the handlers and the trigger's entries of each).</summary>
+        public static void DragBy(GameObject go, Vector2 by)
+        {
+            Hover(go);
+            var data = Data(go);
+            data.pointerPress = go;
+            foreach (var h in Handlers<IPointerDownHandler>(go)) h.OnPointerDown(data);
+            Trigger(go, EventTriggerType.PointerDown, data);
+            data.position = by;
+            foreach (var h in Handlers<IDragHandler>(go)) h.OnDrag(data);
+            Trigger(go, EventTriggerType.Drag, data);
+            foreach (var h in Handlers<IDropHandler>(go)) h.OnDrop(data);
+            Trigger(go, EventTriggerType.Drop, data);
+            foreach (var h in Handlers<IPointerUpHandler>(go)) h.OnPointerUp(data);
+            Trigger(go, EventTriggerType.PointerUp, data);
+        }
+
         /// <summary>Text typed into the object's InputField, which has the focus.</summary>
         public static void Type(GameObject go, string text)
         {
