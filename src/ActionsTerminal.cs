@@ -330,6 +330,17 @@ public partial class ActionsTerminal : ActionsF
 	// commande clavier : le nom complet ou court d'une fenêtre, suivi ou non d'un paramètre après un point, exécute cette fenêtre
 	public void clavierCMD(string saisie)
 	{
+		// fN.commande : le raccourci N de la barre haute lancera la commande (FKeyCommandes.SetValue la sauve)
+		string[] cutValeur = saisie.Split('.');
+		int cutValeurX0;
+		if (cutValeur.Length > 1 && cutValeur[0].StartsWith("f") && int.TryParse(cutValeur[0].Substring(1), out cutValeurX0)
+			&& cutValeurX0 >= 1 && cutValeurX0 <= FKeyCommandes.liste.Count)
+		{
+			FKeyCommandes.SetValue(cutValeurX0, saisie.Substring(cutValeur[0].Length + 1));
+			GameScene.interfaceHaute.MajNames();
+			MSG.aff("toucheConfig");
+			return;
+		}
 		string commande = saisie.Replace(".", string.Empty);
 		Fenetre choisie = null;
 		int longueur = 0;
