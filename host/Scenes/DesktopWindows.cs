@@ -34,6 +34,17 @@ public static partial class SceneTable
         Need<Animator>(game.journalFranz3D_LOAD);
         // The light that Aelita's visual tilts.
         Obj("DirectionalLightUHD", null, typeof(Light));
+        // The subtitles' banners, hidden until a voice speaks; the factory's voice (the return to the past's cinematic) has
+        // its English clip.
+        var subtitles = Obj("SubtitleManager", null, typeof(SubtitleManager)).GetComponent<SubtitleManager>();
+        for (int i = 0; i < 3; i++)
+        {
+            var banner = Piece<SubtitleBanner>("banner" + i, subtitles.transform);
+            banner.gameObject.SetActive(false);
+            subtitles.bannersOnLoad.Add(banner);
+        }
+        var stage = (RealWorldStage)Engine.FindLive(typeof(RealWorldStage));
+        stage.playVoice.AudioClipList.Add(Resources.Load<AudioClip>("franz_weAreGoing_EN"));
     }
 
     static partial void DesktopWindows(Dictionary<Type, Action<GameObject>> contents)
@@ -95,6 +106,19 @@ public static partial class SceneTable
                     view.scanJaugesListe.Add(Obj("scanJauge" + i, view.transform, typeof(Animator)).GetComponent<Animator>());
                 }
         });
+        // Kiwi's help buttons, named as each finds its link: the help screen, the questions page, the bug report form.
+        View<FKiwiPrefab>(contents, view =>
+        {
+            if (view.listeBTN.Count == 0)
+                foreach (var name in new[] { "help", "faq", "bugreport" })
+                {
+                    var button = Piece<ButtonHelp>(name, view.transform);
+                    OnClick(button.gameObject, button, "OnHelpButtonClick");
+                    view.listeBTN.Add(button);
+                }
+        });
+        // The city map's phone search bar fades out as it opens.
+        View<FCarteVillePrefab>(contents, view => Need<Image>(view.phoneBar));
         // The CD player: its program's background picture.
         View<FLecteurCDPrefab>(contents, view => Need<Image>(view.cdFondAppli));
     }
