@@ -320,11 +320,12 @@ public partial class ActionsTerminal : ActionsF
 	}
 
 	// fenêtres que le jeu n'ouvre que pour ce qu'elles montrent (un guerrier, une tour, un monde virtuel, les météores que
-	// vise le satellite) : leur ouverture le lit sans qu'un nom tapé le donne, le terminal ne les ouvre pas
+	// vise le satellite, l'attaque de xana sur terre) : leur ouverture le lit sans qu'un nom tapé le donne, le terminal ne
+	// les ouvre pas
 	static bool pourUnSujet(ActionsF a)
 	{
 		return (a is ActionsCarteScann && ((ActionsCarteScann)a).typeDevirtSansTransition) || a is ActionsReloadLw || a is ActionsFranzState
-			|| a is ActionsInhibiteurs || a is ActionsVirtualHeart || a is ActionsSatControl;
+			|| a is ActionsInhibiteurs || a is ActionsVirtualHeart || a is ActionsSatControl || a is ActionsXanaTerrestre;
 	}
 
 	// commande clavier : le nom complet ou court d'une fenêtre, suivi ou non d'un paramètre après un point, exécute cette fenêtre
