@@ -1,131 +1,141 @@
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityStub;
 using Xunit;
 
-/// <summary>The desktop's windows: opened, closed, minimised and resized through ActionsF and their Fenetre.</summary>
+/// <summary>Job 13: the desktop's windows, opened from the terminal by their names and handled through their frames.</summary>
 public class WindowTests : GameStart
 {
+    /// <summary>A command typed into the terminal and validated with Return, as the player does.</summary>
+    internal static void Command(string text) { Host("type commandes " + text, "key Return"); }
+
+    internal static Fenetre Frame(ActionsF window) { return window.fGameObject.GetComponent<Fenetre>(); }
+
+    /// <summary>Runs frames while the window opens or closes (at most five seconds).</summary>
+    internal static void Settle(ActionsF window) { for (int i = 0; i < 250 && (window.etat == 2 || window.etat == 3); i++) Engine.Step(); }
+
+    static void Click(GameObject button) { PointerInput.Click(button); Engine.Step(); }
+
     [Fact]
-    public void AWindowOpensThenClosesThroughItsFrame()
+    public void EveryWindowOpensFromTheTerminalByItsNameAndClosesAgain()
     {
         NewGame();
-        var legend = ActionsF.legend;
-        Assert.False(legend.fGameObject.activeSelf);
-        int opened = (int)VarG.totalFenetresOuvertes;
-        legend.Execution();
-        Assert.Equal(2u, legend.etat);
-        Assert.True(legend.fGameObject.activeSelf);
-        Assert.Equal(opened + 1, (int)VarG.totalFenetresOuvertes);
-        Engine.Run(2);
-        Assert.True(legend.IsOpen(true));
-        Assert.True(legend.isVisible());
-
-        legend.fermer();
-        Assert.Equal(3u, legend.etat);
-        Engine.Run(2);
-        Assert.False(legend.IsOpen());
-        Assert.False(legend.fGameObject.activeSelf);
+        // Each window by the name that its title shows (windows of one name open the first of them).
+        var windows = typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Where(f => typeof(ActionsF).IsAssignableFrom(f.FieldType)).Select(f => (ActionsF)f.GetValue(null))
+            .Where(a => a != ActionsF.terminal).GroupBy(a => Frame(a).nf).Select(g => g.First()).ToList();
+        Assert.Contains(ActionsF.xanaTerrestre, windows);
+        foreach (var window in windows)
+        {
+            string before = ActionsF.terminal.graph.aff.text;
+            Command(Frame(window).nf);
+            // A window that does not open is answered in the terminal (its procedure, the connection, unavailable...), but a
+            // com card, which opens for the warrior named after the point, when none is virtualised.
+            if (window.etat == 0)
+            {
+                Assert.True(window is ActionsComCarte || before != ActionsF.terminal.graph.aff.text, Frame(window).nf);
+                continue;
+            }
+            // Some close again by themselves (an anomaly's pop-up, Aelita's visual while she is not on Lyoko).
+            Settle(window);
+            if (window.etat == 1) Click(Frame(window).ihd);
+            Settle(window);
+            if (window.etat != 0)
+            {
+                // The frame refuses to close this one (scan cards, reboot, return to the past...); the game closes it itself.
+                Assert.Contains(MSG.getWord("fermetureIndispo"), LastMessage);
+                window.fermer();
+                Settle(window);
+            }
+            Assert.Equal(0u, window.etat);
+            // What freezes the game on its own ends first (the return to the past that its window starts at once), and the
+            // terminal comes back if it went with the other windows.
+            for (int second = 0; second < 60 && VarG.modePause; second++) Host("wait 1");
+            if (!ActionsF.terminal.IsOpen()) Host("click InterfaceBoutonsHaut/terminal", "wait 2");
+            Assert.True(Exceptions.Count == 0, Frame(window).nf + ":\n" + string.Join("\n", Exceptions));
+        }
         NoFault();
     }
 
     [Fact]
-    public void AnOpenWindowIsNotOpenedAgainButSaidToBeOpen()
+    public void AnOpenWindowIsSaidToBeOpenAndWithoutTheConnectionOrItsEnergyTheyAreRefused()
     {
         NewGame();
         var legend = ActionsF.legend;
-        legend.Execution();
-        Engine.Run(2);
-        int opened = (int)VarG.totalFenetresOuvertes;
-        legend.Execution();
+        var cloning = ActionsF.clonageLG;
+        Command(Frame(legend).nf);
+        Command(Frame(cloning).nf);
+        Settle(legend);
+        Settle(cloning);
+        Command(Frame(legend).nf);
         Assert.Equal(1u, legend.etat);
-        Assert.Equal(opened, (int)VarG.totalFenetresOuvertes);
-        Assert.Contains("- " + MSG.getWName("legend") + " " + MSG.getWord("deja") + " " + MSG.getWord("ouvert"), LastMessage);
+        Assert.Contains("- " + Frame(legend).nf + " " + MSG.getWord("deja") + " " + MSG.getWord("ouvert"), LastMessage);
+
+        // The connection window's switch cuts the connection: the windows that need it close, the others stay.
+        var connection = ActionsF.connexionLyoko;
+        Command(Frame(connection).nf);
+        Settle(connection);
+        connection.connexion(false);
+        Settle(cloning);
+        Assert.False(connection.etatConnexion);
+        Assert.Equal(0u, cloning.etat);
+        Assert.True(legend.IsOpen(true));
+        Assert.True(ActionsF.terminal.IsOpen(true));
+        Command(Frame(cloning).nf);
+        Settle(cloning);
+        Assert.Equal(0u, cloning.etat);
+        Assert.Contains(MSG.getWord("connexionLyokoNeeded"), LastMessage);
+
+        // Without the energy it keeps, the connection is refused (the pool emptied as a long game would).
+        Camps.lorrizo.energyManager.set(0);
+        connection.connexion(true);
+        Host("wait 2");
+        Assert.False(connection.etatConnexion);
+        Assert.Contains(MSG.getWord("pasAssezEnergie"), LastMessage);
         NoFault();
     }
 
     [Fact]
-    public void AWindowThatNeedsTheLyokoConnectionOpensOnlyOnceConnected()
-    {
-        NewGame();
-        var window = ActionsF.jeremification;
-        ActionsF.connexionLyoko.etatConnexion = false;
-        window.Execution();
-        Assert.Equal(0u, window.etat);
-        Assert.Contains("- " + MSG.getWord("connexionLyokoNeeded"), LastMessage);
-
-        ActionsF.connexionLyoko.etatConnexion = true;
-        window.Execution();
-        Engine.Run(2);
-        Assert.True(window.IsOpen(true));
-        NoFault();
-    }
-
-    [Fact]
-    public void MinimisingFoldsTheWindowAndMaximisingUnfoldsIt()
-    {
-        NewGame();
-        var legend = ActionsF.legend;
-        legend.Execution();
-        Engine.Run(2);
-        var frame = legend.fGameObject.GetComponent<RectTransform>();
-        float height = frame.sizeDelta.y;
-        float y = frame.localPosition.y;
-
-        legend.minimiser();
-        Assert.True(legend.isMinimized());
-        Assert.False(legend.isVisible());
-        Assert.Equal(0f, frame.sizeDelta.y);
-        Assert.Equal(y + height / 2f, frame.localPosition.y, 3);
-
-        legend.maximiser();
-        Assert.False(legend.isMinimized());
-        Assert.True(legend.isVisible());
-        Assert.Equal(height, frame.sizeDelta.y, 3);
-        Assert.Equal(y, frame.localPosition.y, 3);
-        NoFault();
-    }
-
-    [Fact]
-    public void ReducingShrinksTheWindowToThreeQuartersAndEnlargingRestoresIt()
+    public void TheFrameMinimisesResizesDragsAndRaisesItsWindow()
     {
         NewGame();
         var legend = ActionsF.legend;
-        legend.Execution();
-        Engine.Run(2);
+        Command(Frame(legend).nf);
+        Settle(legend);
         var frame = legend.fGameObject.GetComponent<RectTransform>();
         Vector2 size = frame.sizeDelta;
+        Vector3 place = frame.localPosition;
 
-        legend.agrandirTaille();
-        Assert.Contains("- " + MSG.getWord("redimensionneIndispo"), LastMessage);
+        Host("click Fenetre_legend/ihg");
+        Assert.True(legend.isMinimized());
+        Assert.Equal(0f, frame.sizeDelta.y);
+        Host("click Fenetre_legend/ihg");
+        Assert.False(legend.isMinimized());
+        Assert.Equal(size, frame.sizeDelta);
+        Assert.Equal((Vector2)place, (Vector2)frame.localPosition);
 
-        legend.reduireTaille();
-        Engine.Run(1);
+        Host("click Fenetre_legend/ibg", "wait 1");
         Assert.True(legend.isTailleReduite());
-        Assert.Equal(size.x * 0.75f, frame.sizeDelta.x, 2);
-        Assert.Equal(size.y * 0.75f, frame.sizeDelta.y, 2);
+        Assert.Equal(size * 0.75f, frame.sizeDelta);
+        Host("click Fenetre_legend/ibg", "wait 1");
+        Assert.Equal(size, frame.sizeDelta);
+        // The clock keeps its size.
+        Host("click Fenetre_horloge/ibg");
+        Assert.Contains(MSG.getWord("redimensionneIndispo"), LastMessage);
 
-        legend.agrandirTaille();
-        Engine.Run(1);
-        Assert.False(legend.isTailleReduite());
-        Assert.Equal(size.x, frame.sizeDelta.x, 2);
-        NoFault();
-    }
+        // Dragged by its frame, it moves by the pointer's way and stays on the desktop.
+        Host("drag Fenetre_legend 100 50");
+        Assert.Equal((Vector2)place + new Vector2(100f, 50f), (Vector2)frame.localPosition);
+        Host("drag Fenetre_legend 5000 0");
+        Assert.Equal(960f - size.x / 2f, frame.localPosition.x);
 
-    [Fact]
-    public void ALostConnectionClosesTheWindowsThatNeedItButTheTerminal()
-    {
-        NewGame();
-        ActionsF.connexionLyoko.etatConnexion = true;
-        ActionsF.jeremification.Execution();
-        ActionsF.terminal.Execution();
-        ActionsF.legend.Execution();
-        Engine.Run(2);
-
-        ActionsF.closeByLyokoDeconnexion();
-        Engine.Run(2);
-        Assert.False(ActionsF.jeremification.IsOpen());
-        Assert.True(ActionsF.terminal.IsOpen(true));
-        Assert.True(ActionsF.legend.IsOpen(true));
+        // A window opened later comes in front; pressing the first brings it back in front.
+        Command(Frame(ActionsF.carteVille).nf);
+        Settle(ActionsF.carteVille);
+        Assert.True(ActionsF.carteVille.fGameObject.transform.GetSiblingIndex() > frame.GetSiblingIndex());
+        Host("drag Fenetre_legend 0 0");
+        Assert.Equal(frame.parent.childCount - 1, frame.GetSiblingIndex());
         NoFault();
     }
 
@@ -133,23 +143,24 @@ public class WindowTests : GameStart
     public void AfterARebootTheWindowsThatWereOpenComeBackOneByOne()
     {
         NewGame();
-        ActionsF.terminal.Execution();
-        ActionsF.legend.Execution();
-        Engine.Run(2);
+        Command(Frame(ActionsF.legend).nf);
+        Settle(ActionsF.legend);
 
-        ActionsF.closeAllByReboot();
-        Engine.Run(2);
+        // The reboot's own steps: the connection goes down with every window, then comes back and reopens them.
+        ActionsF.connexionLyoko.connexionFromReboot(false);
+        Host("wait 2");
         Assert.False(ActionsF.terminal.IsOpen());
         Assert.False(ActionsF.legend.IsOpen());
-
-        ActionsF.openAllByReboot();
+        ActionsF.connexionLyoko.connexionFromReboot(true);
         for (int frames = 0; frames < 500 && !ActionsF.terminal.IsOpen(); frames++) Engine.Step();
-        Assert.True(ActionsF.terminal.IsOpen());
-        Assert.False(ActionsF.legend.IsOpen());
-        // One window each half second of the timer, which the game's loop runs one frame in four (the clock and Kadikeon are open too).
-        Engine.Run(10);
+        int open = new ActionsF[] { ActionsF.terminal, ActionsF.kadikeon, ActionsF.horloge, ActionsF.legend }.Count(a => a.IsOpen());
+        Assert.Equal(1, open);
+        Host("wait 10");
         Assert.True(ActionsF.terminal.IsOpen(true));
+        Assert.True(ActionsF.kadikeon.IsOpen(true));
+        Assert.True(ActionsF.horloge.IsOpen(true));
         Assert.True(ActionsF.legend.IsOpen(true));
+        Assert.True(ActionsF.connexionLyoko.etatConnexion);
         NoFault();
     }
 }
