@@ -109,12 +109,8 @@ public static partial class SceneTable
             Need<Image>(combat.XanaPosBig);
         });
 
-        // The help overlay's category button: its name, and its background button.
-        Prefab("UI/CategoryReadmeBtn", go =>
-        {
-            Obj("label", go.transform, typeof(Text));
-            Obj("bg", go.transform, typeof(Image), typeof(Button));
-        });
+        // The help overlay's category button: its background button, which shows the category's name.
+        Prefab("UI/CategoryReadmeBtn", go => Obj("label", Obj("bg", go.transform, typeof(Image), typeof(Button)).transform, typeof(Text)));
     }
 
     /// <summary>The game cards under that object: each shows itself through its own image and animator, and links to a
