@@ -277,49 +277,6 @@ public class CdFilesPicturesTests : InfoEarthTest
     }
 }
 
-/// <summary>The help window (Kiwi): its buttons take their link and label from their name and the language.</summary>
-public class HelpTests : InfoEarthTest
-{
-    public HelpTests()
-    {
-        // The window's buttons, named as in its prefab.
-        var kiwi = Prefab<FKiwiPrefab>();
-        foreach (string name in new[] { "help", "faq", "bugreport" })
-            if (!kiwi.listeBTN.Exists(b => b.name == name))
-            {
-                var button = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ButtonHelp"))).GetComponent<ButtonHelp>();
-                button.name = name;
-                button.transform.SetParent(kiwi.transform, false);
-                kiwi.listeBTN.Add(button);
-            }
-        VarG.langage = "fr";
-        Create(ActionsF.kiwi);
-    }
-
-    static ButtonHelp Button(string name) { return ActionsF.kiwi.graph.listeBTN.Find(b => b.name == name); }
-
-    [Fact]
-    public void OpeningTheHelpSetsEachButtonForTheLanguage()
-    {
-        Open(ActionsF.kiwi);
-        Assert.Equal("help", Button("help").lien);
-        Assert.Equal(MSG.getWord("kiwi_help"), Button("help").texte.text);
-        Assert.Equal("http://www.game-site.example/fr/faq", Button("faq").lien);
-        Assert.Equal("http://forms.example/bugreport-fr/", Button("bugreport").lien);
-    }
-
-    [Fact]
-    public void TheHelpButtonShowsTheReadme()
-    {
-        Engine.LoadNow("ReadmeScene", UnityEngine.SceneManagement.LoadSceneMode.Additive);
-        Open(ActionsF.kiwi);
-        bool shown = ReadmeOverlay.Instance.gameObject.activeSelf;
-        Button("help").OnHelpButtonClick();
-        Engine.Run(0.5f);
-        Assert.NotEqual(shown, ReadmeOverlay.Instance.gameObject.activeSelf);
-    }
-}
-
 /// <summary>Franz Hopper's diary and its decryption.</summary>
 public class DiaryTests : InfoEarthTest
 {

@@ -1,77 +1,88 @@
+using System.IO;
 using UnityStub;
 using Xunit;
 
-/// <summary>The terminal: a typed command, validated with Enter, runs the window that it names.</summary>
+/// <summary>Job 14: the terminal runs the window that a typed name names, reports what it does not know, keeps the history,
+/// and sets the top bar's shortcuts.</summary>
 public class TerminalTests : GameStart
 {
-    ActionsTerminal OpenTerminal()
+    static ActionsTerminal Terminal { get { return ActionsF.terminal; } }
+
+    [Fact]
+    public void ATypedNameOpensItsWindowWhateverItsCapitalsAccentsSpacesAndSeparators()
     {
-        // A later game opens the terminal by itself.
+        // A later game opens the terminal by itself, with the keyboard's focus.
         NewGame();
-        return ActionsF.terminal;
-    }
+        Assert.Same(Terminal, GameScene.focusOn);
+        Assert.True(Terminal.graph.commandes.isFocused);
 
-    static void Type(string line)
-    {
-        ActionsF.terminal.graph.commandes.text = line;
-        Engine.PressKey("Return");
-        Engine.Step();
-    }
-
-    [Fact]
-    public void TheOpenTerminalTakesTheKeyboardFocus()
-    {
-        var terminal = OpenTerminal();
-        Assert.Same(terminal, GameScene.focusOn);
-        Assert.True(terminal.graph.commandes.isFocused);
-        NoFault();
-    }
-
-    [Fact]
-    public void ATypedWindowNameValidatedWithEnterOpensThatWindow()
-    {
-        var terminal = OpenTerminal();
-        // In French the name has an accent and spaces: the player may type it in capitals, accented or not.
-        string language = VarG.langage;
-        VarG.langage = "fr";
-        string name = MSG.getWName("legend");
-        Assert.Contains("é", name);
-        Type(" " + name.ToUpper() + " ");
-        VarG.langage = language;
+        WindowTests.Command("  VIRTUAL MAP LÉGEND ");
         Assert.Equal(2u, ActionsF.legend.etat);
-        Assert.Equal(string.Empty, terminal.graph.commandes.text);
-        string typed = name.ToLower().Replace(" ", string.Empty).Replace("é", "e");
-        Assert.Equal(typed, terminal.graph.dernierecmd.text);
-        Assert.Equal(typed, terminal.dernieresCommandes[terminal.dernieresCommandes.Count - 1]);
-        Assert.Same(terminal, GameScene.focusOn);
+        Assert.Equal(string.Empty, Terminal.graph.commandes.text);
+        WindowTests.Command("Jeremy's Files");
+        Assert.Equal(2u, ActionsF.fichiersLorrizo.etat);
+        // The history keeps each command as it was folded, the last one shown under the line.
+        Assert.Equal(new[] { "virtualmaplegend", "jeremy.sfiles" }, Terminal.dernieresCommandes.GetRange(Terminal.dernieresCommandes.Count - 2, 2));
+        Assert.Equal("jeremy.sfiles", Terminal.graph.dernierecmd.text);
+        Assert.Same(Terminal, GameScene.focusOn);
         NoFault();
     }
 
     [Fact]
     public void AnUnknownCommandIsReportedAndOpensNothing()
     {
-        var terminal = OpenTerminal();
-        Type("zzz");
+        NewGame();
+        WindowTests.Command("zzz");
         Assert.Contains("zzz : " + MSG.getWord("indispo"), LastMessage);
-        Assert.Equal("zzz", terminal.graph.dernierecmd.text);
+        Assert.Equal("zzz", Terminal.graph.dernierecmd.text);
+        // A window that opens only for what it shows (a warrior's weapons) is not opened by its bare name.
+        WindowTests.Command(WindowTests.Frame(ActionsF.reloadLw).nf);
+        Assert.Equal(0u, ActionsF.reloadLw.etat);
+        Assert.Contains(MSG.getWord("indispo"), LastMessage);
         NoFault();
     }
 
     [Fact]
     public void EnterDoesNothingWithoutTheFocusOrDuringAPause()
     {
-        var terminal = OpenTerminal();
-        string name = MSG.getWName("legend");
-        terminal.KillFocus();
-        Type(name);
-        Assert.Equal(name, terminal.graph.commandes.text);
+        NewGame();
+        string name = WindowTests.Frame(ActionsF.legend).nf;
+        Terminal.KillFocus();
+        Host("type commandes " + name);
+        Assert.Equal(string.Empty, Terminal.graph.commandes.text);
 
-        terminal.GiveFocus();
-        VarG.modePause = true;
-        Type(name);
-        VarG.modePause = false;
-        Assert.Equal(name, terminal.graph.commandes.text);
+        Terminal.GiveFocus();
+        Host("type commandes " + name, "key Escape", "key Return");
+        Assert.True(VarG.modePause);
+        Assert.Equal(name, Terminal.graph.commandes.text);
         Assert.Equal(0u, ActionsF.legend.etat);
+        Host("key Escape");
+        NoFault();
+    }
+
+    [Fact]
+    public void AShortcutSetInTheTerminalIsSavedAndRunsFromTheTopBarButNotDuringAFlashback()
+    {
+        NewGame();
+        WindowTests.Command("F2: Virtual Map Legend");
+        Assert.Equal("virtualmaplegend", FKeyCommandes.F2command.nom);
+        Assert.Contains(MSG.getWord("toucheConfig"), LastMessage);
+        Assert.Equal("virtualmaplegend", GameScene.interfaceHaute.buttons.Find(b => b.name == "shortcut2").texte.text);
+        Assert.Contains("<F2command>virtualmaplegend<", File.ReadAllText(Path.Combine(VarG.xmlPath, "preferences.xml")));
+
+        // During a flashback the shortcuts show nothing and run nothing (the game's own switch, as a return to the past sets it).
+        VarG.isFl = true;
+        GameScene.interfaceHaute.MajNames();
+        Host("click InterfaceBoutonsHaut/shortcut2");
+        VarG.isFl = false;
+        GameScene.interfaceHaute.MajNames();
+        Assert.Equal(0u, ActionsF.legend.etat);
+
+        Host("click InterfaceBoutonsHaut/shortcut2");
+        Assert.Equal(2u, ActionsF.legend.etat);
+        // An empty command empties the slot.
+        WindowTests.Command("f2.");
+        Assert.Equal(string.Empty, FKeyCommandes.F2command.nom);
         NoFault();
     }
 }
