@@ -319,13 +319,13 @@ public partial class ActionsTerminal : ActionsF
 		return nom;
 	}
 
-	// fenêtres que le jeu n'ouvre que pour ce qu'elles montrent (un guerrier, une tour, un monde virtuel, les météores que
-	// vise le satellite, l'attaque de xana sur terre) : leur ouverture le lit sans qu'un nom tapé le donne, le terminal ne
-	// les ouvre pas
+	// fenêtres que le jeu n'ouvre que pour ce qu'elles montrent (un guerrier, une tour, les météores que vise le satellite,
+	// l'attaque de xana qu'elles annoncent ou suivent) : leur ouverture le lit sans qu'un nom tapé le donne (le code de xana
+	// fermé lance l'attaque), le terminal ne les ouvre pas ; l'état de franz, comme sa carte com, seulement quand il est sur lyoko
 	static bool pourUnSujet(ActionsF a)
 	{
-		return (a is ActionsCarteScann && ((ActionsCarteScann)a).typeDevirtSansTransition) || a is ActionsReloadLw || a is ActionsFranzState
-			|| a is ActionsInhibiteurs || a is ActionsVirtualHeart || a is ActionsSatControl || a is ActionsXanaTerrestre;
+		return (a is ActionsCarteScann && ((ActionsCarteScann)a).typeDevirtSansTransition) || a is ActionsReloadLw || (a is ActionsFranzState && !VarG.franz.isVirt())
+			|| a is ActionsInhibiteurs || a is ActionsSatControl || a is ActionsXanaCode || a is ActionsXanaTerrestre;
 	}
 
 	// commande clavier : le nom complet ou court d'une fenêtre, suivi ou non d'un paramètre après un point, exécute cette fenêtre
@@ -348,7 +348,6 @@ public partial class ActionsTerminal : ActionsF
 		foreach (GameObject g in Fenetre.liste)
 		{
 			Fenetre f = g.GetComponent<Fenetre>();
-			if (pourUnSujet(f.actionLink)) continue;
 			string cle = g.name.Substring("Fenetre_".Length);
 			// le nom court n'existe que pour certaines fenêtres (sa ligne suit celle du nom)
 			bool court = System.Array.IndexOf(MSG.windowNamesInstance.rowNames, cle + "MIN") >= 0;
@@ -362,6 +361,7 @@ public partial class ActionsTerminal : ActionsF
 				}
 			}
 		}
+		if (choisie != null && pourUnSujet(choisie.actionLink)) choisie = null;
 		// une fenêtre com s'ouvre pour le guerrier nommé après le point (com.aelita), comme CarteGraph nomme le sien après vmap.
 		if (choisie != null && choisie.actionLink is ActionsComCarte) ActionsComCarte.openFor(saisie.Substring(saisie.IndexOf('.') + 1));
 		else if (choisie != null) choisie.actionLink.Execution(true);

@@ -12,8 +12,8 @@ public class WindowTests : GameStart
 
     internal static Fenetre Frame(ActionsF window) { return window.fGameObject.GetComponent<Fenetre>(); }
 
-    /// <summary>Runs frames while the window opens or closes (at most five seconds).</summary>
-    internal static void Settle(ActionsF window) { for (int i = 0; i < 250 && (window.etat == 2 || window.etat == 3); i++) Engine.Step(); }
+    /// <summary>Runs frames while the window opens or closes (its flicker waits while the game is paused), at most a minute.</summary>
+    internal static void Settle(ActionsF window) { for (int i = 0; i < 3000 && (window.etat == 2 || window.etat == 3); i++) Engine.Step(); }
 
     static void Click(GameObject button) { PointerInput.Click(button); Engine.Step(); }
 
@@ -44,7 +44,7 @@ public class WindowTests : GameStart
             if (window.etat != 0)
             {
                 // The frame refuses to close this one (scan cards, reboot, return to the past...); the game closes it itself.
-                Assert.Contains(MSG.getWord("fermetureIndispo"), LastMessage);
+                Assert.True(LastMessage.Contains(MSG.getWord("fermetureIndispo")), Frame(window).nf + ": " + LastMessage);
                 window.fermer();
                 Settle(window);
             }
