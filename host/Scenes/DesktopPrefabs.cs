@@ -41,10 +41,14 @@ public static partial class SceneTable
                 var rvlp = go.GetComponent<FRvlpPrefab>();
                 foreach (var t in new[] { rvlp.date, rvlp.decomptesec, rvlp.decomptemsec, rvlp.pointsTXT }) Need<Outline>(t);
             },
-            // The clock's rows: a portrait for each warrior, the danger and waiting programs' tiles.
+            // The clock's rows: a portrait for each warrior, the danger and waiting programs' tiles; its buttons: wait, the
+            // arrow that unfolds it, the alarm's time that turns it off.
             [typeof(FHorlogePrefab)] = go =>
             {
                 var clock = go.GetComponent<FHorlogePrefab>();
+                OnClick(Obj("waitButton", go.transform), clock, "TempWaitButtonClick");
+                OnClick(clock.buttonScale, clock, "OnClickGoDown");
+                OnClick(clock.alarmTimeTXT.gameObject, clock, "DisableAlarmClick");
                 for (int i = 0; i < 9; i++)
                 {
                     clock.clockPortraits.Add(Piece<ClockPortrait>("portrait" + i, go.transform));
@@ -63,14 +67,16 @@ public static partial class SceneTable
                     web.textButtons.Add(Obj("text", button.transform, typeof(Text)).GetComponent<Text>());
                 }
             },
-            [typeof(FOvervehiculePrefab)] = go => Need<CurrentActionLink>(go.GetComponent<FOvervehiculePrefab>().overvAnm),
-            [typeof(FTransitionPrefab)] = go =>
+            // The lift's direction arrow (hidden until the cab moves) fades and turns; Immu's room opens from its circle.
+            [typeof(FElevatorPrefab)] = go =>
             {
-                var transition = go.GetComponent<FTransitionPrefab>();
-                Need<RawImage>(transition.choiceLG);
-                Need<Animator>(transition.virtFond);
-                Need<Image>(transition.virtFond.barretteVerteSector);
+                var arrow = go.GetComponent<FElevatorPrefab>().arrow;
+                Need<Image>(arrow);
+                Need<Animator>(arrow);
+                arrow.SetActive(false);
             },
+            [typeof(FLiaisonPrefab)] = go => OnClick(go.GetComponent<FLiaisonPrefab>().circlePress, go.GetComponent<FLiaisonPrefab>(), "DoPressCircle"),
+            [typeof(FOvervehiculePrefab)] = go => Need<CurrentActionLink>(go.GetComponent<FOvervehiculePrefab>().overvAnm),
             // The video diary: a click on its panel shows the next step; its quit panel asks yes (forget the tutorial and
             // close) or no.
             [typeof(FJournalVideoLorrizoPrefab)] = go =>
@@ -87,6 +93,7 @@ public static partial class SceneTable
             [typeof(FVisuelUHDPrefab)] = go => Need<CanvasGroup>(go.GetComponent<FVisuelUHDPrefab>().unstableBox),
         };
         MapsJournalsPrefabs(contents);
+        ConnectionScanEnergyViews(contents);
         DesktopWindows(contents);
         // Each window's content (named after its window's class), with its cards.
         foreach (var field in typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static))
