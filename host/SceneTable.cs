@@ -19,7 +19,7 @@ public static partial class SceneTable
         Engine.RegisterScene("MenuScene", () => { MenuScene(); NewsfeedScene(); }, "MenuBase", "Newsfeed", "BanqueSonore");
         Engine.RegisterScene("GameScene", () =>
         {
-            GameScene(); GameWorld(); PauseMenu(); MapsJournals(); EndOfGame(); ConnectionScanEnergy(); FactoryStage(); CarthageScene();
+            GameScene(); GameWorld(); PauseMenu(); MapsJournals(); EndOfGame(); ConnectionScanEnergy(); FactoryStage(); CarthageScene(); DesktopScene();
         }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", () => ReadmeScene(), "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", () => DbgScene(), "DbgOverlay");
@@ -43,6 +43,7 @@ public static partial class SceneTable
     static partial void PauseInventory();
     static partial void EndOfGame();
     static partial void ConnectionScanEnergy();
+    static partial void DesktopScene();
     static partial void ReadmeScene();
     static partial void DbgScene();
     static partial void Results();
@@ -59,6 +60,7 @@ public static partial class SceneTable
     static partial void ConnectionScanEnergyViews(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
     static partial void FactoryStage();
     static partial void InputManager();
+    static partial void DesktopWindows(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
 
     // ---------- what the scene files are made of ----------
 

@@ -311,15 +311,37 @@ public partial class ActionsTerminal : ActionsF
 		return new string(saisie.Where(c => !char.IsWhiteSpace(c)).ToArray());
 	}
 
-	// nom de fenêtre tel qu'il se tape : minuscules, sans espaces, sans points, apostrophes (la saisie les change en points) ni accents
+	// nom de fenêtre tel qu'il se tape : minuscules, sans espaces, sans accents ni séparateurs (que callEnter change en points)
 	static string nomCommande(string nom)
 	{
-		return RemoveWhitespace(nom.ToLower()).Replace(".", string.Empty).Replace("'", string.Empty).Replace("é", "e").Replace("è", "e").Replace("ê", "e").Replace("ë", "e");
+		nom = RemoveWhitespace(nom.ToLower()).Replace("é", "e").Replace("è", "e").Replace("ê", "e").Replace("ë", "e");
+		foreach (char separateur in "$;:,/|'.") nom = nom.Replace(separateur.ToString(), string.Empty);
+		return nom;
+	}
+
+	// fenêtres que le jeu n'ouvre que pour ce qu'elles montrent (un guerrier, une tour, les météores que vise le satellite,
+	// l'attaque de xana qu'elles annoncent ou suivent) : leur ouverture le lit sans qu'un nom tapé le donne (le code de xana
+	// fermé lance l'attaque), le terminal ne les ouvre pas ; l'état de franz, comme sa carte com, seulement quand il est sur lyoko
+	static bool pourUnSujet(ActionsF a)
+	{
+		return (a is ActionsCarteScann && ((ActionsCarteScann)a).typeDevirtSansTransition) || a is ActionsReloadLw || (a is ActionsFranzState && !VarG.franz.isVirt())
+			|| a is ActionsInhibiteurs || a is ActionsSatControl || a is ActionsXanaCode || a is ActionsXanaTerrestre;
 	}
 
 	// commande clavier : le nom complet ou court d'une fenêtre, suivi ou non d'un paramètre après un point, exécute cette fenêtre
 	public void clavierCMD(string saisie)
 	{
+		// fN.commande : le raccourci N de la barre haute lancera la commande (FKeyCommandes.SetValue la sauve)
+		string[] cutValeur = saisie.Split('.');
+		int cutValeurX0;
+		if (cutValeur.Length > 1 && cutValeur[0].StartsWith("f") && int.TryParse(cutValeur[0].Substring(1), out cutValeurX0)
+			&& cutValeurX0 >= 1 && cutValeurX0 <= FKeyCommandes.liste.Count)
+		{
+			FKeyCommandes.SetValue(cutValeurX0, saisie.Substring(cutValeur[0].Length + 1));
+			GameScene.interfaceHaute.MajNames();
+			MSG.aff("toucheConfig");
+			return;
+		}
 		string commande = saisie.Replace(".", string.Empty);
 		Fenetre choisie = null;
 		int longueur = 0;
@@ -327,7 +349,9 @@ public partial class ActionsTerminal : ActionsF
 		{
 			Fenetre f = g.GetComponent<Fenetre>();
 			string cle = g.name.Substring("Fenetre_".Length);
-			foreach (string nom in new string[] { nomCommande(MSG.getWName(cle)), nomCommande(MSG.getWName(cle + "MIN")) })
+			// le nom court n'existe que pour certaines fenêtres (sa ligne suit celle du nom)
+			bool court = System.Array.IndexOf(MSG.windowNamesInstance.rowNames, cle + "MIN") >= 0;
+			foreach (string nom in new string[] { nomCommande(MSG.getWName(cle)), court ? nomCommande(MSG.getWName(cle + "MIN")) : string.Empty })
 			{
 				// le nom le plus long qui commence la commande l'emporte (com / combat)
 				if (nom.Length > longueur && commande.StartsWith(nom))
@@ -337,9 +361,12 @@ public partial class ActionsTerminal : ActionsF
 				}
 			}
 		}
+		if (choisie != null && pourUnSujet(choisie.actionLink)) choisie = null;
 		// le paramètre (après le nom) : le lyoko guerrier pour qui un véhicule est matérialisé
 		string parametre = commande.Substring(longueur);
 		if (choisie != null && choisie.actionLink is ActionsOvervehicule && parametre != string.Empty) ((ActionsOvervehicule)choisie.actionLink).Execution(parametre, true);
+		// une fenêtre com s'ouvre pour le guerrier nommé après le point (com.aelita), comme CarteGraph nomme le sien après vmap.
+		else if (choisie != null && choisie.actionLink is ActionsComCarte) ActionsComCarte.openFor(saisie.Substring(saisie.IndexOf('.') + 1));
 		else if (choisie != null) choisie.actionLink.Execution(true);
 		else MSG.affMultiple(saisie + " : " + MSG.getWord("indispo"), MSGcolor.grey);
 	}

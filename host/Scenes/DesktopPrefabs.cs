@@ -25,6 +25,11 @@ public static partial class SceneTable
                 Need<Image>(g);
             OnClick(fenetre.ihg, fenetre, "bhg_btn01");
             OnClick(fenetre.ihd, fenetre, "bhd_btn02");
+            // Its frame drags it (the root carries the drag handler, which moves and raises the window it is on); its
+            // bottom-left icon reduces or restores its size.
+            Object.DestroyImmediate(fenetre.dragP.gameObject);
+            fenetre.dragP = Need<DragPanel>(go);
+            OnClick(fenetre.ibg, fenetre, "bhg_btn02");
         });
 
         // What some windows' contents hold beyond their cards.
@@ -90,6 +95,7 @@ public static partial class SceneTable
         CarthageContents(contents);
         MapsJournalsPrefabs(contents);
         ConnectionScanEnergyViews(contents);
+        DesktopWindows(contents);
         // Each window's content (named after its window's class), with its cards.
         foreach (var field in typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static))
         {
@@ -112,12 +118,8 @@ public static partial class SceneTable
             Need<Image>(combat.XanaPosBig);
         });
 
-        // The help overlay's category button: its name, and its background button.
-        Prefab("UI/CategoryReadmeBtn", go =>
-        {
-            Obj("label", go.transform, typeof(Text));
-            Obj("bg", go.transform, typeof(Image), typeof(Button));
-        });
+        // The help overlay's category button: its background button, which shows the category's name.
+        Prefab("UI/CategoryReadmeBtn", go => Obj("label", Obj("bg", go.transform, typeof(Image), typeof(Button)).transform, typeof(Text)));
     }
 
     /// <summary>The game cards under that object: each shows itself through its own image and animator, and links to a
