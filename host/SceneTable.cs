@@ -25,6 +25,7 @@ public static partial class SceneTable
         GamePrefabs();
         DesktopPrefabs();
         WorldPrefabs();
+        LyokoOrders();
     }
 
     static partial void LauncherScene();
@@ -41,6 +42,7 @@ public static partial class SceneTable
     static partial void GamePrefabs();
     static partial void DesktopPrefabs();
     static partial void WorldPrefabs();
+    static partial void LyokoOrders();
 
     // ---------- what the scene files are made of ----------
 

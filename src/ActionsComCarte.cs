@@ -264,7 +264,7 @@ public class ActionsComCarte : ActionsF
                 {
                     // Once the bloc is gone, the maze menu is opened only when nothing else is
                     // visible. This applies while the maze is unresolved and no fight is running.
-                    if (guideCible.territoire.GetMaze().status != MazeStatus.resolved && guideCible.carthagePos == CarthagePos.inMaze && !guideCible.en_combatEnCours)
+                    if (guideCible.carthagePos == CarthagePos.inMaze && guideCible.territoire.GetMaze().status != MazeStatus.resolved && !guideCible.en_combatEnCours)
                     {
 
                         afficherBlocCarthage();

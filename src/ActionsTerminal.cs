@@ -337,7 +337,9 @@ public partial class ActionsTerminal : ActionsF
 				}
 			}
 		}
-		if (choisie != null) choisie.actionLink.Execution(true);
+		// une fenêtre com s'ouvre pour le guerrier nommé après le point (com.aelita), comme CarteGraph nomme le sien après vmap.
+		if (choisie != null && choisie.actionLink is ActionsComCarte) ActionsComCarte.openFor(saisie.Substring(saisie.IndexOf('.') + 1));
+		else if (choisie != null) choisie.actionLink.Execution(true);
 		else MSG.affMultiple(saisie + " : " + MSG.getWord("indispo"), MSGcolor.grey);
 	}
 

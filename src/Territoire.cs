@@ -77,7 +77,8 @@ public class Territoire : MonoBehaviour
         foreach (LyokoElement element in GetComponentsInChildren<LyokoElement>(true))
         {
             // les guides se déplacent et les zones de non-virtualisation suivent leur tour : ce ne sont pas des lieux
-            if (element is LyokoGuide || element.elementType == ElementTypes.NoVirtZone) continue;
+            // ni la zone d'apparition d'une tour, que la tour tient elle-même (Tour.init)
+            if (element is LyokoGuide || element.elementType == ElementTypes.NoVirtZone || (!(element is Tour) && element.GetComponentInParent<Tour>() != null)) continue;
             element.SetTerritoire(this);
             if (element.elementType == ElementTypes.JumpPoint) listeJumps.Add(element);
             else listeEmplacements.Add(element);

@@ -4,5 +4,6 @@ public enum TypeMenu
 	secondaire,
 	secondaireD,
 	maze,
-	ARBORESCENCE
+	// the card's main menu: MenuCom fills it under this name, the card and its buttons answer it as principal
+	ARBORESCENCE = principal
 }

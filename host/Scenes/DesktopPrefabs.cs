@@ -80,6 +80,13 @@ public static partial class SceneTable
             // The television's pictures: the first is the one it shows when it has no news (blank here, as all art).
             [typeof(FTelevisionPrefab)] = go => go.GetComponent<FTelevisionPrefab>().ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo")),
             [typeof(FVisuelUHDPrefab)] = go => Need<CanvasGroup>(go.GetComponent<FVisuelUHDPrefab>().unstableBox),
+            // The virtual map's locator: its sector logo is an animated image.
+            [typeof(FCarteVirtuellePrefab)] = go =>
+            {
+                var logo = go.GetComponent<FCarteVirtuellePrefab>().rawLocator.logo;
+                Need<Animator>(logo);
+                Need<Image>(logo);
+            },
         };
         // Each window's content (named after its window's class), with its cards.
         foreach (var field in typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -119,6 +126,8 @@ public static partial class SceneTable
         {
             Need<Image>(card);
             Need<Animator>(card);
+            // Its modifier label (a warrior's DNA state) is a tinted image.
+            if (card.modificateur != null) Need<Image>(card.modificateur);
             if (card.GUIDEref == null) continue;
             Object.DestroyImmediate(card.GUIDEref.gameObject);
             card.GUIDEref = null;

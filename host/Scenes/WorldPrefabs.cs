@@ -40,7 +40,10 @@ public static partial class SceneTable
             Need<SpriteRenderer>(lg.Mpoint);
             Need<SpriteRenderer>(lg.McarteSYMB);
             Need<SpriteRenderer>(lg.Mcarte);
+            // Its map card follows the guide itself (MiniCarte works out linkedGuide from it each frame).
             Unset(lg.Mcarte, "linkedPoint", "linkedGuide");
+            lg.Mcarte.linkedPoint = lg;
+            lg.Mcarte.linkedGuide = lg;
         });
         // The zone around a tower where nobody is virtualised: its effect is animated.
         Prefab("Autres/NoVirtZone_Prefab", go =>
