@@ -258,6 +258,13 @@ public partial class ActionsTerminal : ActionsF
 		UpperButton.__BB_OBFUSCATOR_23(true);
 	}
 
+	// le terminal ouvert lance le tutoriel des commandes dans le journal vidéo, comme sa forme obfusquée (__BB_OBFUSCATOR_6) le
+	// journal : executerTuto ne le joue que tant qu'il n'est pas fini, et sa fin lance xana (GameScene.afterTutoCommandsMin)
+	public override void onOpenFinished()
+	{
+		ActionsF.journalVideoLorrizo.executerTuto("commandes");
+	}
+
 	// appelé à chaque image par GameScene : la touche Entrée valide la commande tapée
 	public override void UpdateTimersFast()
 	{

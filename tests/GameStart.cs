@@ -115,11 +115,15 @@ public abstract class GameStart : GameTest
             "wait 1", "ChargeurCLP.callFromChargeurAnm 4", "wait 2", "ChargeurCLP.callFromChargeurAnm 6", "ChargeurCLP.callFromChargeurAnm 5", "wait 2");
     }
 
-    /// <summary>The first game's tutorial in the video diary: its intro clip's end, a click for each step, then the diary closed.</summary>
+    /// <summary>The first game's tutorials in the video diary: the onboarding (its intro clip's end, a click for each step, then the
+    /// diary closed), then the commands tutorial that the terminal opens in it once it is open (a click for each step and one
+    /// past the last, then the diary closed).</summary>
     protected static void Tutorial()
     {
         Host("Lorrizo3D.afterIntro", "wait 5");
         for (int step = 1; step <= 3; step++) Host("click panelClick", "wait 5");
+        Host("click Fenetre_journalVideoLorrizo/ihd", "wait 6");
+        for (int step = 1; step <= 4; step++) Host("click panelClick", "wait 5");
         Host("click Fenetre_journalVideoLorrizo/ihd", "wait 3");
     }
 }
