@@ -1,5 +1,5 @@
 // The desktop's prefabs: the window (Autres/Fenetre), the windows' contents (FContentPrefab/F*Prefab) with their cards
-// and rows, the battle scene and the help overlay's category button: what their files hold beyond their scripts' references.
+// and rows, and the help overlay's category button: what their files hold beyond their scripts' references.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -36,7 +36,7 @@ public static partial class SceneTable
                 var rvlp = go.GetComponent<FRvlpPrefab>();
                 foreach (var t in new[] { rvlp.date, rvlp.decomptesec, rvlp.decomptemsec, rvlp.pointsTXT }) Need<Outline>(t);
             },
-            // The clock's rows: a portrait for each warrior, the danger and waiting programs' tiles.
+            // The clock's rows: a portrait for each warrior, the danger and waiting programs' tiles; its wait button.
             [typeof(FHorlogePrefab)] = go =>
             {
                 var clock = go.GetComponent<FHorlogePrefab>();
@@ -46,6 +46,8 @@ public static partial class SceneTable
                     clock.dangerBlock.Add(Piece<ClockDanger>("danger" + i, go.transform));
                     clock.programWait.Add(Piece<ClockWaitProgram>("program" + i, go.transform));
                 }
+                // Its wait button opens the wait screen, where time runs until something happens.
+                OnClick(Obj("waitButton", go.transform), clock, "TempWaitButtonClick");
             },
             // The web connection's four buttons, each with its label.
             [typeof(FConnexionWebPrefab)] = go =>
@@ -101,15 +103,6 @@ public static partial class SceneTable
             });
         }
 
-        // The battle scene: its cards, and the two sides' big position markers.
-        Prefab("Autres/CombatScenePrefab", go =>
-        {
-            var combat = go.GetComponent<CombatScene>();
-            Card(go.transform);
-            Need<Image>(combat.LorrizoPosBig);
-            Need<Image>(combat.XanaPosBig);
-        });
-
         // The help overlay's category button: its name, and its background button.
         Prefab("UI/CategoryReadmeBtn", go =>
         {
@@ -122,6 +115,13 @@ public static partial class SceneTable
     /// guide only while it shows one (its file links none).</summary>
     static void Card(Component holder)
     {
+        // Its polymorph effect calls back the card it sits on (the file's own reference, not a card of its own).
+        foreach (var card in holder.GetComponentsInChildren<CarteGraph>(true))
+        {
+            if (card == null || card.effetPolymorphe == null || card.effetPolymorphe.cg == card) continue;
+            Unset(card.effetPolymorphe, "cg");
+            card.effetPolymorphe.cg = card;
+        }
         foreach (var card in holder.GetComponentsInChildren<CarteGraph>(true))
         {
             Need<Image>(card);

@@ -1,13 +1,30 @@
-// The prefabs of the orders given to the guides on Lyoko, as their files hold them beyond their scripts' references: the
-// com card (its four menus, each a column of buttons that MenuCom fills and whose clicks go to the card), the superscan.
+// Lyoko's orders, towers and battles as their files hold them beyond their scripts' references: the com card (its four
+// menus, each a column of buttons that MenuCom fills and whose clicks go to the card), the superscan and its tower, the
+// game scene's render textures of the battle windows.
 using UnityEngine;
 using UnityEngine.UI;
+using UnityStub;
 
 public static partial class SceneTable
 {
     /// <summary>The main menu's six slots (places, warriors, monsters, vehicles, strategies, actions); a list menu shows up
     /// to a sector's places, Carthage's twelve destinations and its last slot, "actions".</summary>
     const int MainMenuButtons = 6, ListMenuButtons = 24, MazeMenuButtons = 2;
+
+    /// <summary>The battle windows that ActionsF creates (combat0 to combat4): each renders its battle through a texture of its own.</summary>
+    const int BattleWindows = 5;
+
+    /// <summary>What the game scene's file holds for the battles: each battle window's two render textures (its 3D view and its
+    /// cards' view), by the window's number.</summary>
+    static partial void LyokoScene()
+    {
+        var game = (GameScene)Engine.FindLive(typeof(GameScene));
+        for (int i = 0; i < BattleWindows; i++)
+        {
+            game.targetTextureBattleCamLOAD.Add(new RenderTexture(256, 256, 0) { name = "battleCam" + i });
+            game.targetTextureBattleCARDSCamLOAD.Add(new RenderTexture(256, 256, 0) { name = "battleCardsCam" + i });
+        }
+    }
 
     static partial void LyokoOrders()
     {
@@ -24,11 +41,54 @@ public static partial class SceneTable
             Need<Animator>(card.symbole);
         });
 
-        // The superscan: XANA's sign on it is animated.
+        // The battle scene: the two sides' big position markers; the places of the cards of each side (Lorrizo's, XANA's, up
+        // to six each as the scene shrinks them to fit, and the vehicles'), each a hidden image; its four texts (the versus
+        // sign, the attack's name, the general and the critical texts), animated, the versus sign an image.
+        Prefab("Autres/CombatScenePrefab", go =>
+        {
+            var combat = go.GetComponent<CombatScene>();
+            Card(go.transform);
+            Need<Image>(combat.LorrizoPosBig);
+            Need<Image>(combat.XanaPosBig);
+            foreach (var side in new[] { (combat.CartesPosLorrizo, combat.conteneurLorrizoResize, 6), (combat.CartesPosXana, combat.conteneurXanaResize, 6), (combat.CartesPosOverV, combat.conteneurOverVResize, 3) })
+            {
+                for (int i = 0; i < side.Item3; i++) side.Item1.Add(Obj("cartePos" + i, side.Item2, typeof(Image)).transform);
+            }
+            Need<Image>(combat.versusTxt);
+            Unset(combat.versusTxt, "anim");
+            combat.versusTxt.anim = Need<Animator>(combat.versusTxt);
+            foreach (var text in new[] { combat.attackTxt, combat.generalTxt, combat.criticTxt })
+            {
+                Unset(text, "anim", "TXT");
+                text.anim = Need<Animator>(text);
+                text.TXT = Need<Text>(text);
+            }
+        });
+        // A game card (the battles' cards are copies of it): its face and back are images.
+        Prefab("Autres/CarteGraph", go =>
+        {
+            Card(go.transform);
+            Need<Image>(go.GetComponent<CarteGraph>().backFace);
+        });
+
+        // A battle's camera pivot: the battle's 3D view is its camera's.
+        Prefab("Autres/PIVOT_CamCombatPrefab", go =>
+        {
+            var pivot = Need<PivotCam>(go);
+            pivot.camN = Obj("camN", go.transform, typeof(Camera)).GetComponent<Camera>();
+        });
+
+        // The superscan: XANA's sign on it is animated; its tower's model and the two light columns that show the side that
+        // holds the tower are meshes.
         Prefab("FContentPrefab/FSuperscanPrefab", go =>
         {
             Card(go.transform);
             Need<Animator>(go.GetComponent<FSuperscanPrefab>().xanasigle);
+        });
+        Prefab("TourSuperscan", go =>
+        {
+            var tower = go.GetComponent<TourSuperscan>();
+            foreach (var part in new[] { tower.FxNew, tower.FxCurrent, tower.Modele }) Need<MeshRenderer>(part);
         });
     }
 
