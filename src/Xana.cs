@@ -7,7 +7,8 @@ using UnityEngine;
 /// profile), and each activation starts an earth attack (AttaqueTour) chosen from the xana* attack
 /// preferences. Xana attacks on its own: once the fictional time of its next attack is reached
 /// (CanAttackAtAnyTime), each try has a chance set by xanaInitiativeLevel. A prepared attack waits
-/// for the XANA code window to close (ActionsXanaCode.onCloseFinished calls DoAttack).
+/// for the XANA code window to close (ActionsXanaCode.onCloseFinished calls DoAttack). On Lyoko, with xanaRandomMonster, it
+/// sends a monster to harass a warrior who is out of the towers.
 /// </summary>
 public class Xana : Camps
 {
@@ -45,6 +46,7 @@ public class Xana : Camps
 		enabled = true;
 		attaqueCeTour = false;
 		ResetAttackTime();
+		prochainHarcelement = VarG.fictionalTime.AddMinutes(1);
 	}
 
 	public void raz(bool fromRVLP = false)
@@ -62,6 +64,7 @@ public class Xana : Camps
 			actif = false;
 		}
 		ResetAttackTime();
+		prochainHarcelement = VarG.fictionalTime.AddMinutes(1);
 	}
 
 	public void ResetXana()
@@ -154,6 +157,39 @@ public class Xana : Camps
 				TryAttackWhileWaiting();
 			}
 		}
+		// préférence xanaRandomMonster : xana envoie un monstre harceler un guerrier, au plus une fois par minute de temps fictif
+		if (actif && enabled && !isThereMissionSequencing() && SavedPreferences.xanaRandomMonster.currentValue > 0 && VarG.fictionalTime >= prochainHarcelement)
+		{
+			prochainHarcelement = VarG.fictionalTime.AddMinutes(1);
+			harceler();
+		}
+	}
+
+	// heure fictive du prochain envoi d'un monstre harceleur
+	private DateTime prochainHarcelement;
+	// les monstres de surface que xana envoie harceler
+	private static readonly string[] monstresHarceleurs = { "kankrelat", "krabe", "block", "frolion", "megatank", "tarentule" };
+
+	// un monstre apparaît à une tour du secteur d'un guerrier virtualisé hors des tours et va le harceler, tant qu'aucun des
+	// monstres de xana n'en harcèle un
+	private void harceler()
+	{
+		List<LyokoGuide> cibles = new List<LyokoGuide>();
+		foreach (LyokoGuide lg in LyokoGuide.liste)
+		{
+			if (lg.recyclable) continue;
+			if (lg.camp == this && (lg.savedOrderType == Order.harass || lg.harcelerWhichLG != string.Empty)) return;
+			Territoire t = lg.GetTerritoire();
+			if (lg.lgType == LgTypes.LyokoGuerrier && !lg.inTour && !lg.en_combatEnCours && t != null && t.tType == TerritoireType.surface && !t.getIndispo()) cibles.Add(lg);
+		}
+		if (cibles.Count == 0)
+		{
+			return;
+		}
+		LyokoGuide cible = cibles[UnityEngine.Random.Range(0, cibles.Count)];
+		Territoire secteur = cible.GetTerritoire();
+		LyokoGuide monstre = LyokoGuide.create(monstresHarceleurs[UnityEngine.Random.Range(0, monstresHarceleurs.Length)], CRDManager.c(secteur, UnityEngine.Random.Range(1, secteur.listeTours.Count + 1)), 0, true);
+		monstre.GiveHarassOrder(cible);
 	}
 
 	// xana réagit à un guerrier qu'il contrôle en attaquant dès que possible
