@@ -1,219 +1,94 @@
-using UnityEngine;
-using UnityStub;
+using System;
+using System.Collections.Generic;
+using Xunit;
 
 /// <summary>
-/// The virtual world as the game scene holds it: the four sides set up as GameScene.end does on a
-/// first run, and the scene's sectors built by VarG.OnGameInit.
+/// The virtual world of a started game, as a player reaches it: a custom game whose pages the player set (Aelita on Lyoko
+/// starts her in a tower, no XANA attack at its start), the com card that the terminal opens for a warrior on Lyoko
+/// (com.NAME), its menus' buttons clicked, and the game left running for a while. A test that played a custom game leaves it
+/// for the main menu when it ends, so that the next test's game is a quick game again.
 /// </summary>
-public abstract class LyokoTest : GameTest, System.IDisposable
+public abstract class LyokoTest : GameStart, IDisposable
 {
-    const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-    static readonly string[] WindowState = { "graph", "fenetre", "needLyokoConnect", "etat", "etape", "camStrategicRTS" };
+    /// <summary>The com card's menus: the main one (places, warriors, monsters, vehicles, strategies, actions), the list of
+    /// warriors, monsters, vehicles or actions, and the list of places.</summary>
+    protected const string Main = "menuPrincipal", List = "menuSecondaire", Places = "menuSecondaireD";
 
-    // The windows are static: what a test gives them is taken back after it, for the next tests.
-    readonly System.Collections.Generic.List<System.Action> restore = new System.Collections.Generic.List<System.Action>();
+    /// <summary>The main menu's slots.</summary>
+    protected const int PlacesSlot = 0, MonstersSlot = 2, ActionsSlot = 5;
 
-    protected LyokoTest()
+    bool custom;
+
+    /// <summary>A custom game, its pages set from the main menu (the team page: Aelita on Lyoko; the general page: no XANA
+    /// attack at the start, XANA's random monsters or not), started and loaded as any game is (a first game's tutorials
+    /// stepped through).</summary>
+    protected void CustomGame(bool monsters = false)
     {
-        foreach (ActionsF window in Windows())
-        {
-            foreach (string name in WindowState)
-            {
-                var field = Field(window, name);
-                if (field == null) continue;
-                object value = field.GetValue(window);
-                restore.Add(() => field.SetValue(window, value));
-            }
-        }
-        bool connexion = ActionsF.connexionLyoko.etatConnexion;
-        restore.Add(() => ActionsF.connexionLyoko.etatConnexion = connexion);
-        // Static state survives between tests: the registries the world fills start empty (and the
-        // windows that other games registered are dropped, as the game's restart does), and are
-        // given back afterwards.
-        Empty(Tour.liste); Empty(Tour.listeDispo); Empty(Territoire.liste); Empty(MondeVirtuel.liste);
-        Empty(AttaqueTour.liste); Empty(LyokoGuide.liste); Empty(LyokoGuide.listeRecyclable);
-        Empty(VarG.virtliste); Empty(VarG.devirtliste); Empty(VarG.scannliste); Empty(VarG.frontiereliste);
-        Empty(VarG.perdusliste); Empty(Scanner.liste);
-        Empty(RefLyokoLife.refListe); Empty(ActionsAnomalie.liste); Empty(ActionsCombat.liste);
-        Empty(ActionsOvervehicule.liste); Empty(CreatureUnique.liste);
-        foreach (string name in new[] { "MV_reseau", "MV_lyoko", "MV_replika_montagne", "MV_replika_desert", "MV_replika_foret",
-            "MV_replika_banquise", "MV_replika_carthage", "montagne", "desert", "foret", "banquise", "carthage", "gardienFonction",
-            "meduseFonction", "kalamarFonction", "kolosseFonction", "franzFonction", "scanner0", "scanner1", "scanner2", "fictionalTime" })
-        {
-            Keep(typeof(VarG), name);
-        }
-        foreach (string name in new[] { "colorParameters", "gProcedures", "scanographes3D", "gameOverCalled" })
-        {
-            Keep(typeof(GameScene), name);
-        }
-        Keep(typeof(LyokoElement), "unique_towerCarthage");
-        ActionsF.superscan.autoSuperscann = false;
-        // What ActionsF.createAll leaves before the world is built: the virtual map's strategy camera,
-        // and the terminal's view, where messages are written.
-        ActionsF.carteVirtuelle.camStrategicRTS = new GameObject("strategyCam").AddComponent<CamStrategicRTS>();
-        ActionsF.terminal.graph = SceneObject<FTerminalPrefab>();
-        ActionsF.terminal.graph.gameObject.SetActive(false);
-
-        // The sides are set up anew (and left set up, as the game leaves them).
-        VarG.campNames.Clear();
-        Camps.liste.Clear();
-        // The stage object carries the colours GameScene.startGame reads.
-        GameScene.colorParameters = new GameObject("stage").AddComponent<ColorParameters>();
-        Camps.xana.init(3000, 0, "xana", Color.red, Color.red);
-        Camps.lorrizo.init(1800, 1, "lorrizo", Color.green, Color.green);
-        Camps.neutre.init(9999, 2, "neutre", Color.white, Color.white);
-        Camps.franz.init(9999, 3, "franz", Color.white, Color.white);
+        Menu();
+        Host("click line1", "wait 0.5");
+        Set("line3", "bloc6", SavedPreferences.aelitaOnLyoko, 1);
+        Set("line0", "bloc2", SavedPreferences.xanaAttackOnStartup, 0);
+        Set("line0", "bloc1", SavedPreferences.xanaRandomMonster, monsters ? 1 : 0);
+        custom = true;
+        Host("click line27", "wait 3", "click confirmStart", "wait 2");
+        Loading();
+        if (ActionsF.journalVideoLorrizo.currentTuto == -3) Tutorial();
+        Assert.True(GameScene.initEnd);
     }
 
-    void System.IDisposable.Dispose()
+    /// <summary>A row of a custom game's page, clicked until it shows that value.</summary>
+    static void Set(string page, string row, LevelPreference preference, int value)
     {
-        for (int i = restore.Count - 1; i >= 0; i--) restore[i]();
+        Host("click " + page, "wait 0.5");
+        for (int click = 0; click <= preference.maxValue && preference.currentValue != value; click++) Host("click " + row);
+        Assert.Equal(value, preference.currentValue);
+        Host("click line22", "wait 0.5");
+    }
+
+    void IDisposable.Dispose()
+    {
+        if (custom) Menu();
         Dispose();
     }
 
-    void Empty<T>(System.Collections.Generic.List<T> list)
+    /// <summary>Aelita's guide, on Lyoko.</summary>
+    protected static LyokoGuide Aelita => VarG.aelita.GetGuide();
+
+    /// <summary>The com card of a warrior, opened from the terminal.</summary>
+    protected static ActionsComCarte Com(string warrior)
     {
-        var before = new System.Collections.Generic.List<T>(list);
-        restore.Add(() => { list.Clear(); list.AddRange(before); });
-        list.Clear();
+        Host("type commandes com." + warrior, "key Return", "wait 1.5");
+        return ActionsComCarte.liste.Find(card => card.nom == warrior);
     }
 
-    void Keep(System.Type type, string name)
+    /// <summary>A click on a button of a warrior's com card: that menu's button of that rank.</summary>
+    protected static void Order(string warrior, string menu, int button)
     {
-        var field = type.GetField(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
-        object value = field.GetValue(null);
-        restore.Add(() => field.SetValue(null, value));
+        Host("click FComCard_" + warrior + "/FComCartePrefab(Clone)/" + menu + "/btn" + button, "wait 0.5");
     }
 
-    static System.Collections.Generic.IEnumerable<ActionsF> Windows()
+    /// <summary>The rank of the button that shows that word on a menu of the card (its label is the word's text).</summary>
+    protected static int Button(ActionsComCarte card, string menu, string word)
     {
-        foreach (var window in typeof(ActionsF).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
-        {
-            if (window.GetValue(null) is ActionsF action) yield return action;
-        }
+        var buttons = menu == Main ? card.graph.menuPrincipal.btnList : menu == List ? card.graph.menuSecondaire.btnList : card.graph.menuSecondaireD.btnList;
+        int rank = buttons.FindIndex(b => b.gameObject.activeSelf && b.txt.text == word);
+        Assert.True(rank >= 0, word + " is not on the card's " + menu);
+        return rank;
     }
 
-    static System.Reflection.FieldInfo Field(object target, string name)
+    /// <summary>Game time goes by, a second at a time, up to that long or until the condition holds.</summary>
+    protected static void Play(float seconds, Func<bool> until)
     {
-        for (var type = target.GetType(); type != null; type = type.BaseType)
-        {
-            var field = type.GetField(name, Private | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly);
-            if (field != null) return field;
-        }
-        return null;
+        for (int second = 0; second < seconds && !until(); second++) Host("wait 1");
     }
 
-    /// <summary>The newest message of the terminal.</summary>
-    protected static string LastMessage => ActionsF.terminal.graph.aff.text.Split('\n')[0];
-
-    /// <summary>
-    /// A scene object carrying T, its serialized references filled as a scene file would, with the
-    /// components its file puts beside T on the same object.
-    /// </summary>
-    protected static T SceneObject<T>(Transform parent = null, params System.Type[] beside) where T : Component
+    /// <summary>The warrior, out of her tower, walks to that place of her sector that the card lists, as far as it is.</summary>
+    protected static void GoTo(string warrior, LyokoElement place)
     {
-        var prefab = (GameObject)Resources.Load(typeof(T).Name);
-        foreach (var type in beside)
-        {
-            if (prefab.GetComponent(type) == null) prefab.AddComponent(type);
-        }
-        var go = (GameObject)Object.Instantiate(prefab);
-        if (parent != null) go.transform.SetParent(parent, false);
-        return go.GetComponent<T>();
-    }
-
-    /// <summary>A surface sector of the lyoko world, as the game scene's sectors are built at the start.</summary>
-    protected static Territoire Sector(string nom)
-    {
-        World();
-        return Territoire.getByName(nom);
-    }
-
-    /// <summary>
-    /// The game scene with its worlds built by VarG.OnGameInit, as GameScene.end does once the
-    /// windows exist. The scene's own loop is left off: tests run the game's timer passes themselves.
-    /// </summary>
-    protected static void World()
-    {
-        Engine.LoadNow("GameScene");
-        var stage = Live<GameScene>();
-        stage.enabled = false;
-        // The scene's main camera is animated (GameScene.Awake takes its Animator).
-        stage.mainCamAnimator = stage.mainCam.gameObject.AddComponent<Animator>();
-        // What GameScene.startGame puts on the stage: the unique creatures' functions.
-        VarG.gardienFonction = stage.gameObject.AddComponent<GardienFonctions>();
-        VarG.meduseFonction = stage.gameObject.AddComponent<MeduseFonctions>();
-        VarG.kalamarFonction = stage.gameObject.AddComponent<KalamarFonctions>();
-        VarG.kolosseFonction = stage.gameObject.AddComponent<KolosseFonctions>();
-        VarG.franzFonction = stage.gameObject.AddComponent<FranzFonctions>();
-        GameScene.gProcedures = new GestionnaireProcedures();
-        // The life forms' reference sheets, which GameScene.startGame loads.
-        RefLyokoLife.Initialiser();
-        GameScene.SetupFictionalTime(new System.DateTime(2024, 5, 1, 12, 0, 0), true);
-        // As LyokoGuerrier.initialiser leaves them: each warrior may be virtualised at once.
-        foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste)
-        {
-            guerrier.SetRevirtableTime(VarG.fictionalTime.AddDays(-1));
-        }
-        // Each window gets the view that ActionsF.createAll gives it, closed (inactive) as created, in
-        // its closed frame, and like createAll copies its need of the Lyoko connection (off here:
-        // those windows stay closed).
-        ActionsF.connexionLyoko.etatConnexion = false;
-        foreach (ActionsF action in Windows())
-        {
-            action.etat = 0;
-            Field(action, "needLyokoConnect").SetValue(action, Field(action, "reset_LYOKOCONNECTneed").GetValue(action));
-            var field = action.GetType().GetField("graph");
-            if (field != null && typeof(Component).IsAssignableFrom(field.FieldType))
-            {
-                var view = (GameObject)Object.Instantiate(Resources.Load(field.FieldType.Name));
-                view.SetActive(false);
-                field.SetValue(action, view.GetComponent(field.FieldType));
-                var frame = new GameObject("Fenetre").AddComponent<Fenetre>();
-                frame.content = view.GetComponent<FContentPrefab>();
-                frame.gameObject.SetActive(false);
-                Field(action, "fenetre").SetValue(action, frame);
-            }
-        }
-        VarG.OnGameInit();
-        // The scene's three scanner models, which GameScene.startGame hands on.
-        GameScene.scanographes3D = new System.Collections.Generic.List<Scanographe3D> { SceneObject<Scanographe3D>(), SceneObject<Scanographe3D>(), SceneObject<Scanographe3D>() };
-        Scanner.liste.Clear();
-        VarG.OnGameInit_Part2();
-        ActionsF.carthageCoreStatus.InitAfterMV();
-        LyokoGuide.verifContinuelleON = true;
-        Engine.Step();
-    }
-
-    /// <summary>The screen filters, which play the end of a game (their transition has its canvas group).</summary>
-    protected static void Filters()
-    {
-        var filtres = ((GameObject)Resources.Load("FiltresSystem")).GetComponent<FiltresSystem>();
-        if (filtres._fTransition.GetComponent<CanvasGroup>() == null) filtres._fTransition.gameObject.AddComponent<CanvasGroup>();
-        SceneObject<FiltresSystem>();
-        GameScene.gameOverCalled = false;
-    }
-
-    /// <summary>Runs the game for some seconds, with the world's timer passes at the rate GameScene's loop gives them.</summary>
-    protected static void Play(float seconds, System.Func<bool> until = null)
-    {
-        for (int frame = 1; frame <= seconds / Engine.StepSeconds && (until == null || !until()); frame++)
-        {
-            Engine.Step();
-            if (frame % 4 == 3) Tour.updateAllTimersFast();
-            if (frame % 4 == 0)
-            {
-                LyokoGuide.updateAllTimersFast();
-                MondeVirtuel.UpdateTimers();
-                if (VarG.meduseFonction != null) VarG.meduseFonction.updateTimersFast();
-            }
-        }
-    }
-
-    /// <summary>A warrior virtualised by the game's own creation of guides, at a tower of a sector.</summary>
-    protected static LyokoGuide Virtualise(LyokoGuerrier guerrier, Territoire t, int tourNum)
-    {
-        guerrier.missionDisponible = true;
-        return LyokoGuide.create(guerrier.nom, CRDManager.c(t, tourNum));
+        var guide = LyokoGuerrier.getByName(warrior).GetGuide();
+        Order(warrior, Main, PlacesSlot);
+        Order(warrior, Places, guide.GetTerritoire().listeEmplacements.IndexOf(place));
+        Assert.Same(place, guide.objectif);
+        Play(120, () => guide.AI.TargetReached && !guide.enDeplacement);
     }
 }

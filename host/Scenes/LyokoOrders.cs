@@ -14,11 +14,13 @@ public static partial class SceneTable
     /// <summary>The battle windows that ActionsF creates (combat0 to combat4): each renders its battle through a texture of its own.</summary>
     const int BattleWindows = 5;
 
-    /// <summary>What the game scene's file holds for the battles: each battle window's two render textures (its 3D view and its
-    /// cards' view), by the window's number.</summary>
+    /// <summary>What the game scene's file holds for the battles and the creatures: each battle window's two render textures (its
+    /// 3D view and its cards' view), by the window's number; the memory window's camera.</summary>
     static partial void LyokoScene()
     {
         var game = (GameScene)Engine.FindLive(typeof(GameScene));
+        // The memory window's 3D camera, which the Scyphozoa's drain of a warrior's memory shows, is animated.
+        Need<Animator>(game.memory3dCamLOAD);
         for (int i = 0; i < BattleWindows; i++)
         {
             game.targetTextureBattleCamLOAD.Add(new RenderTexture(256, 256, 0) { name = "battleCam" + i });
