@@ -5,9 +5,12 @@
 //   hover NAME              the pointer moves onto that object
 //   type NAME text ...      types the text into that object's InputField
 //   drag NAME value         drags that object's Slider to the value
-//   Type.Method arg ...     calls a public method on the live object of that type (or a static one)
+//   Type.Method arg ...     calls a public method on the live object of that type (or a static one); Type.member.Method
+//                           calls it on the object that the static member holds; an object argument is named by
+//                           the static member that holds it (VarG.aelita)
 //   wait S                  runs S seconds of game time
-//   key K                   presses key K for one frame
+//   key K [S]               presses key K for one frame (or holds it for S seconds of game time)
+//   mouse DX DY             moves the mouse by DX, DY for one frame (the Mouse X and Mouse Y axes)
 //   print Type.member...    prints a value of the live object or a static one
 //   quit                    ends the run (so does the end of input)
 using System;
@@ -57,7 +60,13 @@ public static class Program
         {
             case "quit": return;
             case "wait": Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture)); return;
-            case "key": Engine.PressKey(words[1]); Engine.Step(); return;
+            case "key":
+                if (words.Length < 3) { Engine.PressKey(words[1]); Engine.Step(); return; }
+                float seconds = float.Parse(words[2], CultureInfo.InvariantCulture);
+                Engine.PressKey(words[1], (int)Math.Round(seconds / Engine.StepSeconds)); Engine.Run(seconds); return;
+            case "mouse":
+                Engine.MouseMove = new UnityEngine.Vector2(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture));
+                Engine.Step(); return;
             case "print": Console.WriteLine(words[1] + " = " + Show(Resolve(words[1]))); return;
             case "click": PointerInput.Click(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;
             case "hover": PointerInput.Hover(PointerInput.Find(line.Substring(6).Trim())); Engine.Step(); return;
@@ -66,13 +75,16 @@ public static class Program
         }
         int dot = words[0].LastIndexOf('.');
         if (dot < 0) throw new ArgumentException("unknown command");
-        var type = FindType(words[0].Substring(0, dot));
+        // Type.member.Method: the method of the object that a static member holds (a window that is no scene object).
+        string owner = words[0].Substring(0, dot);
+        object held = owner.Contains('.') ? Resolve(owner) : null;
+        var type = held?.GetType() ?? FindType(owner);
         string name = words[0].Substring(dot + 1);
         var argv = words.Skip(1).ToArray();
         var method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
             .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == argv.Length)
             ?? throw new MissingMethodException(type.Name, name);
-        object target = method.IsStatic ? null : Live(type);
+        object target = method.IsStatic ? null : held ?? Live(type);
         var ps = method.GetParameters();
         var values = argv.Select((a, i) => Parse(a, ps[i].ParameterType)).ToArray();
         var result = method.Invoke(target, values);
@@ -116,6 +128,8 @@ public static class Program
         if (type == typeof(string)) return text;
         if (type.IsEnum) return Enum.Parse(type, text, true);
         if (type == typeof(bool)) return bool.Parse(text);
+        // An object argument is named by the static member that holds it (VarG.aelita).
+        if (!typeof(IConvertible).IsAssignableFrom(type)) return Resolve(text);
         return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
     }
 

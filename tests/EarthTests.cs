@@ -5,511 +5,405 @@ using UnityEngine.UI;
 using UnityStub;
 using Xunit;
 
-/// <summary>The phone window: dialling, calling a warrior, hanging up.</summary>
-public class PhoneTests : InfoEarthTest
+/// <summary>The phone: its keys dial, call and hang up; a warrior who answers is sent to a place of the city and walks there.</summary>
+public class PhoneTests : DeskTest
 {
-    public PhoneTests()
-    {
-        // The portrait that slides in when a call is answered, and the keypad's digit buttons.
-        var phone = Prefab<FTelephonePrefab>();
-        Need<Image>(phone.slidePortrait);
-        while (phone.buttonList.Count < 10)
-        {
-            var key = new GameObject("key", typeof(Button));
-            key.transform.SetParent(phone.transform, false);
-            phone.buttonList.Add(key);
-        }
-        foreach (var list in new[] { VarG.perdusliste, VarG.frontiereliste, VarG.transfertliste, VarG.scannliste }) list.Clear();
-        VarG.ulrich.world = WorldType.factory;
-        ActionsF.telephone.brouilleur = false;
-        Create(ActionsF.telephone, ActionsF.voiceDoc);
-        Open(ActionsF.telephone);
-    }
-
     static void Dial(string number)
     {
-        foreach (char c in number) if (char.IsDigit(c)) ActionsF.telephone.graph.telephone_boutonNum(c - '0');
+        foreach (char c in number) if (char.IsDigit(c)) Host("click phone_" + c);
+    }
+
+    static void OpenPhone()
+    {
+        NewGame();
+        Command("phone");
     }
 
     [Fact]
-    public void DiallingAWarriorsNumberAndCallingReachesHim()
+    public void AWarriorWhoAnswersIsSentToAPlaceAndWalksThere()
     {
+        OpenPhone();
         Dial(VarG.ulrich.telephoneNum);
         Assert.Equal(VarG.ulrich.telephoneNum, ActionsF.telephone.graph.txtnumero.text);
-        ActionsF.telephone.graph.telephone_boutonNum(12);
-        Assert.Equal("ulrich", ActionsF.telephone.appel);
+        Host("click phone_call", "wait 1");
         Assert.Same(VarG.ulrich, ActionsF.telephone.appelLG);
-        Assert.True(ActionsF.telephone.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("PhoneHoverBipping"));
+        Assert.True(ActionsF.telephone.graph.phoneDestinationSystem.gameObject.activeSelf);
 
-        ActionsF.telephone.graph.telephone_boutonNum(14);
-        Assert.Equal(string.Empty, ActionsF.telephone.appel);
+        // The phone's places follow the scene's: the factory's floors and arrival points, then the city's.
+        var kadic = RealObjectif.getByName("obj_Kadic");
+        Host("click destination10");
+        Assert.Same(kadic, VarG.ulrich.objectif);
+        Assert.Contains(VarG.ulrich.nomTraduit + " -> " + kadic.nomTraduit, LastMessage);
+        Host("wait 20");
+        Assert.Same(kadic, VarG.ulrich.objectifLastReached);
+
+        Host("click phone_hangUp", "wait 1");
         Assert.Null(ActionsF.telephone.appelLG);
         Assert.Equal(string.Empty, ActionsF.telephone.graph.txtnumero.text);
-        Assert.Empty(Exceptions);
+        Assert.False(ActionsF.telephone.graph.phoneDestinationSystem.gameObject.activeSelf);
+        NoFault();
     }
 
     [Fact]
-    public void TheNumberIsShownInPairsAndTheBackKeyTakesTheDashWithTheDigit()
+    public void TheNumberIsShownInPairsTheBackKeyTakesTheDashAndALongNumberStartsOver()
     {
+        OpenPhone();
         Dial("123");
         Assert.Equal("12-3", ActionsF.telephone.graph.txtnumero.text);
-        ActionsF.telephone.graph.telephone_boutonNum(13);
+        Host("click phone_back");
         Assert.Equal("12-", ActionsF.telephone.graph.txtnumero.text);
-        ActionsF.telephone.graph.telephone_boutonNum(13);
+        Host("click phone_back");
         Assert.Equal("1", ActionsF.telephone.graph.txtnumero.text);
-    }
-
-    [Fact]
-    public void ANumberLongerThanAPhoneNumberStartsOver()
-    {
-        Dial("01553291334");
+        Dial("1553291334");
         Assert.Equal("4", ActionsF.telephone.graph.txtnumero.text);
+        NoFault();
     }
 
     [Fact]
-    public void ALostWarriorDoesNotAnswer()
+    public void WilliamDoesNotAnswer()
     {
-        VarG.perdusliste.Add("ulrich");
-        Dial(VarG.ulrich.telephoneNum);
-        ActionsF.telephone.graph.telephone_boutonNum(12);
+        OpenPhone();
+        Dial(VarG.william.telephoneNum);
+        Host("click phone_call");
         Assert.Null(ActionsF.telephone.appelLG);
-        Assert.Contains(MSG.getWord("noreponse"), Terminal);
+        Assert.Contains(MSG.getWord("noreponse"), LastMessage);
+        NoFault();
     }
 
     [Fact]
-    public void AutoDialComposesTheNumberDigitByDigitThenCalls()
+    public void AQuickCallDialsTheWarriorDigitByDigitThenCalls()
     {
-        ActionsF.telephone.autoComposer(VarG.ulrich.telephoneNum.Replace("-", ""));
-        // GameScene's loop ticks the phone every frame.
-        for (int i = 0; i < 200 && ActionsF.telephone.appelLG == null; i++)
-        {
-            Engine.Step();
-            ActionsF.telephone.UpdateTimersFast();
-        }
-        Assert.Equal(VarG.ulrich.telephoneNum, ActionsF.telephone.graph.txtnumero.text);
-        Assert.Same(VarG.ulrich, ActionsF.telephone.appelLG);
+        OpenPhone();
+        Dial(VarG.ulrich.telephoneNum);
+        Host("click phone_call", "wait 1", "click quickPhone0", "wait 0.5");
+        Assert.Null(ActionsF.telephone.appelLG);
+        Assert.True(VarG.aelita.telephoneNum.StartsWith(ActionsF.telephone.graph.txtnumero.text));
+        Host("wait 5");
+        Assert.Equal(VarG.aelita.telephoneNum, ActionsF.telephone.graph.txtnumero.text);
+        Assert.Same(VarG.aelita, ActionsF.telephone.appelLG);
+        NoFault();
     }
 
     [Fact]
-    public void TheVoicesKeyShowsTheVoiceLegendInTheGamesLanguage()
+    public void TheScramblerKeyTogglesTheScramblerAndTheVoicesKeyTheVoiceLegend()
     {
-        ActionsF.telephone.graph.telephone_boutonNum(17);
-        Engine.Run(1.5f);
-        Assert.Equal(1u, ActionsF.voiceDoc.etat);
-        var legend = ActionsF.voiceDoc.graph;
-        Assert.Same(legend.picEN, legend.image.sprite);
-        ActionsF.telephone.graph.telephone_boutonNum(17);
-        Engine.Run(2);
-        Assert.Equal(0u, ActionsF.voiceDoc.etat);
-    }
+        OpenPhone();
+        bool scrambler = ActionsF.telephone.brouilleur;
+        Host("click phone_scrambler");
+        Assert.NotEqual(scrambler, ActionsF.telephone.brouilleur);
+        Host("click phone_scrambler");
+        Assert.Equal(scrambler, ActionsF.telephone.brouilleur);
 
-    [Fact]
-    public void TheScramblerKeyTogglesTheScrambler()
-    {
-        ActionsF.telephone.graph.telephone_boutonNum(15);
-        Assert.True(ActionsF.telephone.brouilleur);
-        Assert.Contains(MSG.getWord("brouillagePhone"), Terminal);
-        ActionsF.telephone.graph.telephone_boutonNum(15);
-        Assert.False(ActionsF.telephone.brouilleur);
+        Host("click phone_voices", "wait 2");
+        Assert.True(ActionsF.voiceDoc.IsOpen(true));
+        Assert.Same(ActionsF.voiceDoc.graph.picEN, ActionsF.voiceDoc.graph.image.sprite);
+        Host("click phone_voices", "wait 2");
+        Assert.False(ActionsF.voiceDoc.IsOpen());
+        NoFault();
     }
 }
 
-/// <summary>The factory as GameScene starts it (RealWorldStage.Initialisation), with the elevator window.</summary>
-public abstract class FactoryTest : InfoEarthTest
+/// <summary>The factory's first-person side in a started game: the lab, its lift, what the player reaches there.</summary>
+public abstract class FactoryTest : GameStart
 {
-    protected RealWorldStage Stage;
-    protected Elevator3D Elevator;
+    protected static RealWorldStage Stage { get { return RealWorldStage.instance; } }
+    protected static Elevator3D Lift { get { return Elevator3D.Instance; } }
+    protected static Vector3 Player { get { return Stage.playerControls.transform.position; } }
+    protected static string Key(string name) { return PlayerPrefs.GetString("keyboardInput_" + name); }
 
-    protected FactoryTest()
+    /// <summary>From the console's screen to the lab (TAB), a look aside and a click on nothing: the player stands up.</summary>
+    protected static void StandUp() { Host("key Tab", "mouse 45 0", "key E"); }
+
+    /// <summary>A few steps forward, then left: in front of the lab's call button for the lift.</summary>
+    protected static void ToTheCallButton() { Host("key " + Key("Up") + " 1", "key " + Key("Left") + " 1"); }
+
+    /// <summary>Runs until the condition holds (at most that long) as the doors' clips run: each ends with its event (which no
+    /// object on screen carries): an opening door is then open, a closing one has the cab's sliding door close.</summary>
+    protected static void WithDoors(float seconds, Func<bool> until)
     {
-        Engine.RegisterScene("Factory", "RealWorldStage", "Elevator3D", "HoloManager", "RealInfoScreen", "CameraPupitreSwitch");
-        Engine.LoadNow("Factory", UnityEngine.SceneManagement.LoadSceneMode.Additive);
-        Stage = Live<RealWorldStage>();
-        Elevator = Live<Elevator3D>();
-        // What the factory's scene file holds: the five landings from the cathedral (0) down, one door each, the shutter's collider.
-        for (int level = 0; level < 5; level++)
+        bool closing = false;
+        for (float t = 0; t < seconds && !until(); t += 0.5f)
         {
-            var height = new GameObject("height" + level).transform;
-            height.SetParent(Elevator.transform, false);
-            height.localPosition = new Vector3(0, -10 * level, 0);
-            Elevator.elevatorHeights.Add(height);
-            Stage.factoryDoorsList.Add(((GameObject)UnityEngine.Object.Instantiate(Resources.Load("FactoryDoorController"))).GetComponent<FactoryDoorController>());
+            Host("wait 0.5");
+            var status = Lift.dc.currentStatus;
+            if (status == DoorStatus.Opening && !Lift.delayedOpenDoor) Host("Elevator3D.OnOpenDoorEnded");
+            if (status == DoorStatus.Closing && !closing) Host("Elevator3D.CallClose_PorteCoulissante");
+            closing = status == DoorStatus.Closing;
         }
-        Stage.shutterCollider = Stage.gameObject.AddComponent<BoxCollider>();
-        // The info screen's button labels sit in their buttons.
-        foreach (Text label in new[] { Stage.realInfoScreen.Btn0_txt, Stage.realInfoScreen.Btn1_txt })
-        {
-            var button = new GameObject(label.name + "Button");
-            button.transform.SetParent(Stage.realInfoScreen.transform, false);
-            label.transform.SetParent(button.transform, false);
-        }
-        // The window's 2D shaft: the map sits beside the cab it follows, in the shaft, with a door per landing.
-        var shaft = new GameObject("shaft");
-        var map = new GameObject("elevator2D");
-        map.SetActive(false);
-        var map2D = map.AddComponent<ElevatorLockMap2D>();
-        map2D.cam = new GameObject("cam").AddComponent<Camera>();
-        map2D.miniBox = new GameObject("miniBox", typeof(Animator));
-        map2D.miniBox.transform.SetParent(shaft.transform, false);
-        map2D.miniBoxAnimator = map2D.miniBox.GetComponent<Animator>();
-        for (int level = 0; level < 5; level++) map2D.doors2D.Add(new GameObject("door2D", typeof(Animator)).GetComponent<Animator>());
-        map.SetActive(true);
-        GameScene.elevator2D = map;
-        // The window's direction arrow, hidden until the cab moves.
-        var arrow = Prefab<FElevatorPrefab>().arrow;
-        if (arrow.GetComponent<Image>() == null) arrow.SetActive(false);
-        Need<Image>(arrow);
-        Need<Animator>(arrow);
-        Elevator3D.locked = false;
-        FactoryGuide.liste.Clear();
-        Create(ActionsF.elevator);
-        Stage.Initialisation();
     }
 }
 
-/// <summary>The lab: the player starts at the console and uses the lab's objects.</summary>
+/// <summary>Job 25: the lab, reached from the console's screen and walked with the saved keys.</summary>
 public class LabTests : FactoryTest
 {
     [Fact]
-    public void TheGameStartsSeatedAtTheConsoleWithTheCabAtTheLab()
+    public void FromTheConsoleThePlayerWalksTheLabWithTheSavedKeysAndUsesWhatIsThere()
     {
-        Assert.True(VarG.useInterfaceCam);
-        Assert.True(Stage.playerControls.onChair);
-        Assert.False(Stage.realPlayer_fpsController.enabled);
-        Assert.Equal(1, Elevator.positionIndex);
-        Assert.False(Elevator3D.locked);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
-    }
-
-    [Fact]
-    public void TheChairLetsThePlayerStandUpAndSitBack()
-    {
-        var chair = new GameObject("chairBox").AddComponent<InteractiveElement>();
-        chair.OnClick();
-        Assert.False(Stage.playerControls.onChair);
-        Assert.True(Stage.playerControls.charaController.enabled);
-        Assert.Equal(Stage.posLeaveChair.transform.position, Stage.playerControls.transform.position);
-        chair.OnClick();
-        Assert.True(Stage.playerControls.onChair);
-        Assert.False(Stage.playerControls.charaController.enabled);
-    }
-
-    [Fact]
-    public void AChestOpensAndClosesOnEachClick()
-    {
-        var chest = new GameObject("chest", typeof(Animator), typeof(BoxCollider)).AddComponent<InteractiveElement>();
-        Engine.Step();
-        chest.OnClick();
-        Assert.True(chest.isOpen);
-        Assert.True(chest.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("ChestOpen"));
-        Assert.False(chest.GetComponent<BoxCollider>().enabled);
-        chest.OnClick();
-        Assert.False(chest.isOpen);
-        Assert.True(chest.GetComponent<BoxCollider>().enabled);
-    }
-
-    [Fact]
-    public void TheConsoleBoxFirstExplainsHowToSwitchView()
-    {
-        RealWorldStage.tutoSwitchTAB = true;
-        new GameObject("pupitreBox").AddComponent<InteractiveElement>().OnClick();
-        Assert.False(RealWorldStage.tutoSwitchTAB);
-        Assert.Equal(RealInfoScreenType.tabInfo, Stage.realInfoScreen.currentScreen);
-        Assert.True(Stage.realInfoScreen.gameObject.activeSelf);
-    }
-
-    [Fact]
-    public void TheConsoleBoxSwitchesBetweenTheScreenAndTheLab()
-    {
-        // The scene's event system and the game's interface canvas.
-        new GameObject("EventSystem").AddComponent<UnityEngine.EventSystems.EventSystem>();
-        GameScene.stageRef = new GameObject("GameScene", typeof(Canvas));
-        RealWorldStage.tutoSwitchTAB = true;
-        var box = new GameObject("pupitreBox").AddComponent<InteractiveElement>();
-        box.OnClick();
-        Stage.realInfoScreen.DoClick_Btn0();
-        var cameras = CameraPupitreSwitch.Instance;
+        NewGame();
+        Host("key Tab");
         Assert.False(VarG.useInterfaceCam);
-        Assert.False(Stage.realInfoScreen.gameObject.activeSelf);
-        Assert.Same(cameras.rt_ecran, cameras.mainCamera.targetTexture);
-        Assert.True(cameras.playerCamera.enabled);
-        Assert.True(Stage.canvasRealStage.activeSelf);
-        Assert.Equal(RenderMode.WorldSpace, GameScene.stageRef.GetComponent<Canvas>().renderMode);
+        Assert.True(Stage.playerControls.onChair);
+        Host("mouse 45 0", "key E");
+        Assert.False(Stage.playerControls.onChair);
+        Assert.Equal(Stage.posLeaveChair.transform.position, Player);
 
-        box.OnClick();
+        // The saved layout's forward key walks, 3 units a second; the other layout's does nothing.
+        var start = Player;
+        Host("key " + (Key("Up") == "W" ? "Z" : "W") + " 1");
+        Assert.Equal(start, Player);
+        Host("key " + Key("Up") + " 1");
+        Assert.Equal(3f, Vector3.Distance(start, Player), 1);
+
+        Host("key E");
+        Assert.True(GameObject.Find("chest").GetComponent<InteractiveElement>().isOpen);
+        // The lift's call button: the cab is on this floor, so its door opens.
+        Host("key " + Key("Left") + " 1", "key E");
+        Assert.Same(Stage.factoryDoorsList[1], Lift.dc);
+        Assert.Equal(DoorStatus.Opening, Lift.dc.currentStatus);
+        // The ladder is not in this version.
+        Host("key " + Key("Right") + " 2", "key E");
+        Assert.True(Stage.popupImpossible.activated);
+        Assert.Equal(MSG.getWord("indispoVersion"), Stage.popupImpossible.TXT.text);
+        Host("click buttonConfirm", "key Tab");
+        Assert.False(Stage.popupImpossible.activated);
         Assert.True(VarG.useInterfaceCam);
-        Assert.Null(cameras.mainCamera.targetTexture);
-        Assert.False(cameras.playerCamera.gameObject.activeSelf);
-        Assert.False(Stage.canvasRealStage.activeSelf);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+        NoFault();
+    }
+
+    [Fact]
+    public void TheConsolesScreenFirstTellsTheTabKeyThenSwitchesAtOnce()
+    {
+        NewGame();
+        // Seated, the player faces the console's screen.
+        Host("key Tab", "key E");
+        Assert.Equal(MSG.getSentence("tabToChangeMode"), Stage.realInfoScreen.TXT.text);
+        Host("key Tab");
+        Assert.False(VarG.useInterfaceCam);
+        Host("click Btn0");
+        Assert.True(VarG.useInterfaceCam);
+        Assert.False(Stage.realInfoScreen.gameObject.activeSelf);
+
+        Host("key Tab", "key E");
+        Assert.True(VarG.useInterfaceCam);
+        Assert.Equal(RealInfoScreenType.nothing, Stage.realInfoScreen.currentScreen);
+        NoFault();
+    }
+
+    [Fact]
+    public void TheChairHoldsThePlayerWhoSitsBackFacingTheConsole()
+    {
+        NewGame();
+        Host("key Tab");
+        var seat = Player;
+        Host("key " + Key("Up") + " 1");
+        Assert.Equal(seat, Player);
+        Host("mouse 45 0", "key E");
+        Assert.NotEqual(seat, Player);
+        // Turned round, the console's screen ahead.
+        Host("mouse 90 0", "key E");
+        Assert.True(Stage.playerControls.onChair);
+        Assert.Equal(seat, Player);
+        Assert.False(Stage.playerControls.charaController.enabled);
+        NoFault();
     }
 }
 
-/// <summary>The factory elevator and its window.</summary>
+/// <summary>The factory's lift serves its floors: a warrior rides it, the player calls it, its window's lock holds it.</summary>
 public class ElevatorTests : FactoryTest
 {
     [Fact]
-    public void TheElevatorGoesDownToTheRequestedLevel()
+    public void AWarriorSentToTheLabCallsTheLiftDownToTheScannersAndRidesItUp()
     {
-        Open(ActionsF.elevator);
-        Assert.Equal(1, Elevator.positionIndex);
+        NewGame();
+        Host("type commandes elevator", "key Return", "wait 2");
         Assert.Equal("-1", ActionsF.elevator.graph.levelNum.text);
-
-        ActionsF.elevator.StackNewMoveCall(3);
-        Engine.Run(5);
-        Assert.Equal(3, Elevator.positionIndex);
-        Assert.False(Elevator.isMoving);
-        Assert.Equal(-30f, Elevator.elevatorExtBox.transform.localPosition.y);
-        Assert.Equal("-3", ActionsF.elevator.graph.levelNum.text);
-        Assert.Equal(DoorStatus.Opening, Elevator.dc.currentStatus);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+        var ulrich = VarG.ulrich;
+        var lab = RealObjectif.getByName("obj_labo");
+        Assert.Equal(RoSousGroupes.scanners, ulrich.factoryGuide.sousGroupe);
+        // What the phone's destination button does (PhoneDestinations.BTN).
+        ulrich.setObjectif(lab);
+        WithDoors(30, () => Lift.positionIndex == 2 && Lift.isOpened());
+        Assert.Equal("-2", ActionsF.elevator.graph.levelNum.text);
+        WithDoors(60, () => ulrich.objectifLastReached == lab);
+        Assert.Same(lab, ulrich.objectifLastReached);
+        Assert.Equal(1, Lift.positionIndex);
+        Assert.Equal(RoSousGroupes.labo, ulrich.factoryGuide.sousGroupe);
+        Assert.False(ulrich.factoryGuide.isInsideElevator);
+        NoFault();
     }
 
     [Fact]
-    public void ALockedElevatorStaysWhereItIs()
+    public void TheCallButtonBringsTheCabBackUpToThePlayersFloor()
     {
-        Open(ActionsF.elevator);
+        NewGame();
+        // A warrior on the supercomputer's floor calls it (FactoryGuide's call).
+        Lift.StackNewMoveCall(3);
+        WithDoors(30, () => Lift.positionIndex == 3 && Lift.isOpened());
+        StandUp();
+        ToTheCallButton();
+        Host("key E");
+        WithDoors(60, () => Lift.positionIndex == 1 && Lift.isOpened());
+        Assert.Equal(1, Lift.positionIndex);
+        Assert.Same(Stage.factoryDoorsList[1], Lift.dc);
+        Assert.True(Lift.isOpened());
+        NoFault();
+    }
+
+    [Fact]
+    public void ALockedLiftIgnoresCallsAndOnlyAShutDoorLocks()
+    {
+        NewGame();
+        Host("type commandes elevator", "key Return", "wait 2");
+        // The window's lock and unlock (its commands; no object on screen carries them in this version).
         ActionsF.elevator.LockFromCommand();
         Assert.True(Elevator3D.locked);
         Assert.True(ActionsF.elevator.graph3D.doors2D[0].GetCurrentAnimatorStateInfo(0).IsName("2D_doorShutterLock"));
-
-        ActionsF.elevator.StackNewMoveCall(3);
-        Engine.Run(2);
-        Assert.Equal(1, Elevator.positionIndex);
-        Assert.Contains(MSG.getWord("elevatorLocked"), Terminal);
+        StandUp();
+        ToTheCallButton();
+        Host("key E");
+        Assert.Equal(DoorStatus.Closed, Lift.dc.currentStatus);
+        Assert.Empty(Lift.calledLevels);
 
         ActionsF.elevator.UnlockFromCommand();
-        Assert.False(Elevator3D.locked);
-    }
-
-    [Fact]
-    public void AskingForTheLevelTheCabIsAtIsRefused()
-    {
-        Open(ActionsF.elevator);
-        ActionsF.elevator.StackNewMoveCall(1);
-        Assert.Contains(MSG.getWord("elevatorAlreadyAtLevel"), Terminal);
-        Assert.Empty(Elevator.calledLevels);
-    }
-
-    [Fact]
-    public void TheCallButtonOnALandingBringsTheCabToThePlayer()
-    {
-        Stage.playerControls.transform.position = new Vector3(0, -160, 0);
-        var button = new GameObject("elevatorPushBoxUp").AddComponent<InteractiveElement>();
-        button.OnClick();
-        Engine.Run(5);
-        Assert.Equal(3, Elevator.positionIndex);
-        Assert.Same(Stage.factoryDoorsList[3], Elevator.dc);
-    }
-
-    [Fact]
-    public void TheElevatorCannotBeLockedWhileItsDoorOpens()
-    {
-        Open(ActionsF.elevator);
-        ActionsF.elevator.CallOpenFromCommand();
-        Assert.Equal(DoorStatus.Opening, Elevator.dc.currentStatus);
+        Host("key E");
+        Assert.Equal(DoorStatus.Opening, Lift.dc.currentStatus);
         ActionsF.elevator.LockFromCommand();
         Assert.False(Elevator3D.locked);
-        Assert.Contains(MSG.getWord("doorAreOpened"), Terminal);
+        Assert.Contains(MSG.getWord("doorAreOpened"), LastMessage);
+        NoFault();
     }
 }
 
-/// <summary>The satellite control panel and its planning window.</summary>
-public class SatelliteTests : InfoEarthTest
+/// <summary>The satellites: the web page calls the control panel, locked until the cryptosmasher finds its code; a chosen
+/// satellite opens its meteor's planning.</summary>
+public class SatelliteTests : DeskTest
 {
-    public SatelliteTests()
+    static void OpenPanel()
     {
-        // The panel's satellite marks, one per satellite.
-        var panel = Prefab<FSatControlPrefab>();
-        while (panel.CrdSats.Count < 9)
-        {
-            var mark = new GameObject("sat").transform;
-            mark.SetParent(panel.transform, false);
-            mark.localPosition = new Vector3(panel.CrdSats.Count * 30, panel.CrdSats.Count * 10, 0);
-            panel.CrdSats.Add(mark);
-        }
-        Meteore.liste = new List<Meteore>();
-        foreach (string name in new[] { "VG155", "VG747", "VG653" }) Meteore.liste.Add(new Meteore { nom = name });
-        ActionsF.satControl.raz();
-        Create(ActionsF.satControl, ActionsF.satPlanif);
-    }
-
-    [Fact]
-    public void ChoosingASatelliteOnTheUnlockedPanelOpensItsPlanning()
-    {
-        ActionsF.satControl.Debloquer();
-        Open(ActionsF.satControl);
-        ActionsF.satControl.graph.selectionnerSat_fromBtn(2);
-        Assert.Contains("sat selection : VG653", Terminal);
-        Engine.Run(2.5f);
-        Assert.Equal(ActionsF.satControl.graph.CrdSats[2].localPosition, ActionsF.satControl.graph.cible.transform.localPosition);
-        Assert.Equal(2, ActionsF.satPlanif.selectMeteoreID);
-        Assert.Equal(1u, ActionsF.satPlanif.etat);
-
-        ActionsF.satControl.fermer();
-        Engine.Run(2);
-        Assert.Equal(0u, ActionsF.satPlanif.etat);
-        Assert.Equal(0u, ActionsF.satControl.etat);
+        NewGame();
+        // The meteors run once the commands tutorial ends (GameScene.afterTutoCommandsMin), which nothing starts in this
+        // version: they are started as it starts them.
+        Meteore.initialiserSystemeMeteores();
+        Command("web connection");
+        Host("click satinfo", "wait 2", "click callSat", "wait 2");
+        Assert.True(ActionsF.satControl.IsOpen(true));
     }
 
     [Fact]
     public void ALockedPanelRefusesTheChoice()
     {
-        Open(ActionsF.satControl);
+        OpenPanel();
         Assert.True(ActionsF.satControl.graph.passwordEnsemble.gameObject.activeSelf);
-        ActionsF.satControl.graph.selectionnerSat_fromBtn(2);
-        Engine.Run(2);
-        Assert.Contains(GameScene.gProcedures.stringPasDispo(), Terminal);
-        Assert.Equal(0u, ActionsF.satPlanif.etat);
-    }
-}
-
-/// <summary>Immu's room: two clues to find, then the room opens on the past.</summary>
-public class ImmuRoomTests : InfoEarthTest
-{
-    public ImmuRoomTests()
-    {
-        GameScene.room3D = new GameObject("room3D");
-        GameScene.room3D2 = new GameObject("room3D2");
-        ActionsF.liaison.raz();
-        Create(ActionsF.liaison);
-        Open(ActionsF.liaison);
+        Host("click sat2", "wait 2");
+        Assert.Contains(GameScene.gProcedures.stringPasDispo(), ActionsF.terminal.graph.aff.text);
+        Assert.False(ActionsF.satPlanif.IsOpen());
+        NoFault();
     }
 
     [Fact]
-    public void FindingBothCluesOpensTheRoomOnAFlashback()
+    public void TheCryptosmasherUnlocksThePanelAndAChosenSatelliteOpensItsPlanning()
     {
-        var liaison = ActionsF.liaison;
-        Assert.Equal(liaison.posEnigma.x + ":" + liaison.posEnigma.y + " . " + liaison.territoireID, liaison.graph.enigma.text);
-        Assert.Equal((liaison.towerNum + 1) + " . " + liaison.territoireID_2, liaison.graph.enigma2.text);
-        Assert.Same(liaison.graph.enigmaLockYellow, liaison.graph.enigmaLock.sprite);
+        OpenPanel();
+        Command("cryptosmasher");
+        // The cryptosmasher's configuration is chosen on its logic, which no object on screen carries.
+        ActionsF.cryptoSmasher.configurer(1);
+        Host("wait 10");
+        Assert.True(ActionsF.satControl.debloquage);
 
-        var hiddenTower = GameScene.room3D.AddComponent<EasterEgg3D>();
-        hiddenTower.anm = GameScene.room3D.AddComponent<Animator>();
-        hiddenTower.OnMouseDownRaycast();
-        Assert.True(liaison.enigma_unlocked);
+        Host("click sat2");
+        Assert.Contains("sat selection : " + Meteore.liste[2].nom, LastMessage);
+        Host("wait 2.5");
+        Assert.Equal(ActionsF.satControl.graph.CrdSats[2].localPosition, ActionsF.satControl.graph.cible.transform.localPosition);
+        Assert.True(ActionsF.satPlanif.IsOpen(true));
+        Assert.Equal(2, ActionsF.satPlanif.selectMeteoreID);
+
+        Host("click Fenetre_satcontrol/ihd", "wait 2");
+        Assert.False(ActionsF.satPlanif.IsOpen());
+        NoFault();
+    }
+}
+
+/// <summary>Immu's room: its two clues found, the room opens; the player goes to the lab, chooses the keyboard, then the past.</summary>
+public class ImmuRoomTests : GameStart
+{
+    [Fact]
+    public void TheOpenedRoomLeadsToTheLabsKeyboardChoiceThenIntoThePast()
+    {
+        NewGame();
+        Host("type commandes immu's room", "key Return", "wait 2");
+        var liaison = ActionsF.liaison;
+        Assert.True(liaison.IsOpen());
+        // The clues as a player finds them: the hidden tower clicked on the virtual map, then the mark seen from inside its
+        // tower (the window's own unlock when Aelita stands there). With one clue the room stays shut.
+        GameScene.room3D.GetComponent<EasterEgg3D>().OnMouseDownRaycast();
         Assert.Same(liaison.graph.enigmaLockGreen, liaison.graph.enigmaLock.sprite);
         Assert.False(liaison.graph.circlePress.activeSelf);
-
         liaison.UnlockEnigma_2();
-        Assert.True(liaison.graph.circlePress.activeSelf);
-        liaison.graph.openRoom1();
-        Engine.Run(2);
-        Assert.Equal(0u, liaison.etat);
+        Host("click circlePress", "wait 2");
+        Assert.False(liaison.IsOpen());
+        Assert.False(VarG.useInterfaceCam);
+        Assert.Equal(MSG.getSentence("quickControlAsk"), RealWorldStage.instance.realInfoScreen.TXT.text);
+
+        // QWERTY, saved; then the controls' help and the room's presentation lead into the past.
+        Host("click Btn1");
+        Assert.Equal("W", PlayerPrefs.GetString("keyboardInput_Up"));
+        Assert.Equal(KeyCode.W, CustomFpsController.keyUp);
+        Host("click Btn0", "click Btn0");
         Assert.True((bool)VarG.isFl);
         Assert.False(liaison.isFlEnabled);
-    }
-
-    [Fact]
-    public void TheRoomStaysShutWithOneClue()
-    {
-        ActionsF.liaison.UnlockEnigma();
-        ActionsF.liaison.graph.openRoom1();
-        Engine.Run(2);
-        Assert.Equal(1u, ActionsF.liaison.etat);
-        Assert.False((bool)VarG.isFl);
+        Assert.True(RealWorldStage.instance.realPlayer_fpsController.enabled);
+        NoFault();
     }
 }
 
-/// <summary>The TV: the news follow XANA's attacks, otherwise everyday items run.</summary>
-public class TelevisionTests : InfoEarthTest
+/// <summary>The TV: the news follow XANA's attacks, otherwise everyday items run; the web connection opens it and closes it.</summary>
+public class TelevisionTests : DeskTest
 {
-    public TelevisionTests()
+    [Fact]
+    public void WithoutNewsTheTickerRunsEverydayItemsAndClosingTheConnectionClosesTheTv()
     {
-        AttaqueTour.liste = new List<AttaqueTour>();
-        VarG.fictionalTime = new DateTime(2024, 5, 10, 14, 0, 0);
-        Create(ActionsF.television);
+        NewGame();
+        Command("web connection");
+        Assert.Equal("tv", ActionsF.web.graph.textButtons[1].text);
+        Assert.False(ActionsF.web.graph.buttons[3].gameObject.activeSelf);
+        Assert.True(GameScene.gProcedures.connexionWeb.etat);
+        Host("click tv", "wait 2");
+        Assert.True(ActionsF.television.IsOpen(true));
+        Assert.False(ActionsF.television.graph.BandeauEditionSpeciale.activeSelf);
+        Assert.StartsWith(" // ", ActionsF.television.graph.txtBandeau1.text);
+
+        Host("click Fenetre_connexionWeb/ihd", "wait 2");
+        Assert.False(ActionsF.television.IsOpen());
+        Assert.False(GameScene.gProcedures.connexionWeb.etat);
+        NoFault();
     }
 
     [Fact]
     public void AnAttackInProgressMakesASpecialEdition()
     {
-        AttaqueTour.liste.Add(new AttaqueTour { typeAttaque = TypeAttaque.PowerPlantOverload });
-        AttaqueTour.liste.Add(new AttaqueTour { typeAttaque = TypeAttaque.Crows, recyclable = true });
-        Open(ActionsF.television);
-        var tv = ActionsF.television.graph;
-        Assert.True(tv.BandeauEditionSpeciale.activeSelf);
-        Assert.Equal(" // " + MSG.getWord("tvPowerPlantOverload").ToUpper() + " ", tv.txtBandeau1.text);
-        Assert.Equal(new List<TypeAttaque> { TypeAttaque.PowerPlantOverload }, ActionsF.television.listeInfos);
-    }
-
-    [Fact]
-    public void AWeatherDisasterStaysOnAirAfterItsAttackEnds()
-    {
-        AttaqueTour.liste.Add(new AttaqueTour { typeAttaque = TypeAttaque.WeatherDisaster });
-        Open(ActionsF.television);
-        Assert.Same(ActionsF.television.graph.bgDayCold, ActionsF.television.graph.mainBG.sprite);
-        AttaqueTour.liste.Clear();
-        ActionsF.television.updateTXT();
-        Assert.Equal(new List<TypeAttaque> { TypeAttaque.WeatherDisaster }, ActionsF.television.listeInfos);
-    }
-
-    [Fact]
-    public void WithoutNewsTheTickerRunsEverydayItems()
-    {
-        Open(ActionsF.television);
-        Assert.False(ActionsF.television.graph.BandeauEditionSpeciale.activeSelf);
-        Assert.StartsWith(" // ", ActionsF.television.graph.txtBandeau1.text);
-        Assert.Same(ActionsF.television.graph.bgDay, ActionsF.television.graph.mainBG.sprite);
-        Assert.Empty(Exceptions);
-    }
-}
-
-/// <summary>The web connection window, from which the TV, Kiwi and the satellites are reached.</summary>
-public class WebConnectionTests : InfoEarthTest
-{
-    public WebConnectionTests()
-    {
-        // The window's four buttons and their labels.
-        var web = Prefab<FConnexionWebPrefab>();
-        while (web.buttons.Count < 4)
-        {
-            var button = new GameObject("button", typeof(Button));
-            button.transform.SetParent(web.transform, false);
-            web.buttons.Add(button.GetComponent<Button>());
-            var label = new GameObject("label", typeof(Text));
-            label.transform.SetParent(button.transform, false);
-            web.textButtons.Add(label.GetComponent<Text>());
-        }
-        AttaqueTour.liste = new List<AttaqueTour>();
-        Create(ActionsF.web, ActionsF.television);
-        Open(ActionsF.web);
-    }
-
-    [Fact]
-    public void TheTvButtonOpensTheTvAndClosingTheConnectionClosesIt()
-    {
-        Assert.Equal("tv", ActionsF.web.graph.textButtons[1].text);
-        Assert.False(ActionsF.web.graph.buttons[3].gameObject.activeSelf);
-        Assert.True(GameScene.gProcedures.connexionWeb.etat);
-        ActionsF.web.graph.buttons[1].onClick.Invoke();
-        Engine.Run(1.5f);
-        Assert.Equal(1u, ActionsF.television.etat);
-
-        ActionsF.web.fermer();
-        Engine.Run(2);
-        Assert.Equal(0u, ActionsF.television.etat);
-        Assert.False(GameScene.gProcedures.connexionWeb.etat);
+        NewGame();
+        // XANA activates a tower with its attack on Earth, as it does over time.
+        Camps.xana.activerTourRandom(99, true, true, true);
+        Host("wait 3");
+        Command("television");
+        var tv = ActionsF.television;
+        Assert.NotEmpty(tv.listeInfos);
+        Assert.True(tv.graph.BandeauEditionSpeciale.activeSelf);
+        Assert.Equal(" // " + MSG.getWord("tv" + tv.listeInfos[0]).ToUpper() + " ", tv.graph.txtBandeau1.text);
+        NoFault();
     }
 }
 
 /// <summary>Inside a tower: the interface comes up after the climb, and the Earth code succeeds or fails on it.</summary>
-public class TowerInteriorTests : GameTest
+public class TowerInteriorTests : GameStart
 {
     [Fact]
     public void TheInterfaceComesUpAfterTheClimbAndShowsTheEarthCodesOutcome()
     {
-        // The tower interior as its scene holds it: falling programs, interface, animator.
-        var tower = new GameObject("TowerInterior3D");
-        tower.SetActive(false);
-        var interior = tower.AddComponent<TowerInterior3D>();
-        interior.systemeParticules = new GameObject("particles", typeof(ParticleSystem));
-        interior.interfaceObject = new GameObject("interface");
-        interior.animator = tower.AddComponent<Animator>();
-        tower.SetActive(true);
-        TowerInterior3D.initialisation();
+        NewGame();
+        var interior = Live<TowerInterior3D>();
         Assert.False(interior.interfaceObject.activeSelf);
-
+        // What a guide's climb and its code call (LyokoGuide, ActionsMatAelita).
         TowerInterior3D.afterOp();
         Assert.True(interior.interfaceObject.activeSelf);
         Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Appear"));
@@ -517,116 +411,63 @@ public class TowerInteriorTests : GameTest
         Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Error"));
         TowerInterior3D.action_codeTerre(true);
         Assert.True(interior.animator.GetCurrentAnimatorStateInfo(0).IsName("TowerInterface_Disappear"));
+        NoFault();
     }
 }
 
-/// <summary>The 3D city map: zooms on the city's places, and the search for the warriors' phones.</summary>
-public class CityMapTests : InfoEarthTest
+/// <summary>The 3D city map: Kadikeon opens it, it zooms on the city's places and searches the warriors' phones.</summary>
+public class CityMapTests : DeskTest
 {
-    public CityMapTests()
+    static void OpenMap()
     {
-        // The city model with its cameras, and the gyro view shown while no place is chosen.
-        Engine.RegisterScene("CityMap", "CityMapObjects");
-        Engine.LoadNow("CityMap", UnityEngine.SceneManagement.LoadSceneMode.Additive);
-        GameScene.cityMap3D = CityMapObjects.Instance.gameObject;
-        GameScene.cityMap3D.AddComponent<Animator>();
-        GameScene.cityMap3DCam = new GameObject("cityMap3DCam");
-        GameScene.cityMapGyro = new GameObject("cityMapGyro");
-        GameScene.cityMapGyroCam = new GameObject("cityMapGyroCam");
-        Need<Image>(Prefab<FCarteVillePrefab>().phoneBar.gameObject);
-        foreach (LyokoGuerrier lg in LyokoGuerrier.liste) lg.missionDisponible = false;
-        PhoneGuide.razAll();
-        Create(ActionsF.carteVille, ActionsF.kadikeon);
-    }
-
-    [Fact]
-    public void KadikeonsFirstButtonOpensTheMapAndTheOthersAreNotInThisVersion()
-    {
-        Open(ActionsF.kadikeon);
-        ActionsF.kadikeon.BTN(2);
-        Assert.Contains(MSG.getWord("indispoVersion"), Terminal);
-        ActionsF.kadikeon.BTN(0);
-        Engine.Run(1.5f);
-        Assert.Equal(1u, ActionsF.carteVille.etat);
+        NewGame();
+        Host("click kadikeon_btn0", "wait 2");
+        Assert.True(ActionsF.carteVille.IsOpen(true));
         Assert.True(GameScene.gProcedures.carteville.etat);
     }
 
     [Fact]
     public void ZoomingOnKadicLeavesTheGyroViewForTheSchool()
     {
-        Open(ActionsF.carteVille);
+        OpenMap();
         Assert.True(GameScene.cityMapGyro.activeSelf);
+        // The map's zoom buttons call its logic, which no object on screen carries.
         ActionsF.carteVille.afficher_Kadic();
-        Engine.Run(1.5f);
+        Host("wait 1.5");
         Assert.Equal(zoomOnType.kadic, ActionsF.carteVille.zoomType);
         Assert.True(GameScene.cityMap3D.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("camCity_kadik"));
         Assert.True(GameScene.cityMap3DCam.activeSelf);
         Assert.False(GameScene.cityMapGyro.activeSelf);
-        Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
+        NoFault();
     }
 
     [Fact]
     public void TheMapMustBeOpenToZoom()
     {
+        NewGame();
         ActionsF.carteVille.afficher_Kadic();
-        Assert.Contains(GameScene.gProcedures.carteville.nom + " : " + MSG.getWord("procedure"), Terminal);
-        Engine.Run(1.5f);
+        Assert.Contains(GameScene.gProcedures.carteville.nom + " : " + MSG.getWord("procedure"), LastMessage);
+        Host("wait 1.5");
         Assert.False(GameScene.cityMap3D.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("camCity_kadik"));
+        NoFault();
     }
 
     [Fact]
-    public void ThePhoneSearchShowsItsBarAndRunsOnceAtATime()
+    public void ThePhoneSearchShowsTheWarriorsPortraitsAndRunsOnceAtATime()
     {
-        Open(ActionsF.carteVille);
+        OpenMap();
         ActionsF.carteVille.recherche_telephones();
         Assert.True(ActionsF.carteVille.graph.phoneBar.gameObject.activeSelf);
         Assert.True(GameScene.gProcedures.cartevilleRecherchePhone.etat);
+        Assert.Equal(4, ActionsF.carteVille.locateLISTE.Count);
+        Assert.Same(VarG.aelita, ActionsF.carteVille.graph.portraits_GraphListe[0].GetComponent<PortraitPhoneLoc>().lg);
+        Assert.True(VarG.aelita.phoneGuide.gameObject.activeSelf);
         ActionsF.carteVille.recherche_telephones();
-        Assert.Contains(MSG.getWord("recherchePhone") + " " + MSG.getWord("deja"), Terminal);
+        Assert.Contains(MSG.getWord("recherchePhone") + " " + MSG.getWord("deja"), LastMessage);
 
         ActionsF.carteVille.afficher_Kadic();
-        Engine.Run(1.5f);
+        Host("wait 1.5");
         Assert.False(GameScene.gProcedures.cartevilleRecherchePhone.etat);
-    }
-}
-
-/// <summary>A warrior in the city, sent somewhere by phone, walks there on the city map.</summary>
-public class PhoneGuideTests : InfoEarthTest
-{
-    [Fact]
-    public void AWarriorSentByPhoneWalksToThePlaceOnTheMap()
-    {
-        // The city model with its map plane and two of its places; the first-person stage that holds the markers.
-        Engine.RegisterScene("City", "CityMapObjects", "RealWorldStage");
-        Engine.LoadNow("City", UnityEngine.SceneManagement.LoadSceneMode.Additive);
-        GameScene.cityMap3D = CityMapObjects.Instance.gameObject;
-        Need<FaceCam>((GameObject)Resources.Load("Autres/PhoneGuidePrefab"));
-        RealObjectif.razAll();
-        PhoneGuide.razAll();
-        foreach (var place in new[] { "obj_factory", "obj_kadic" })
-            new GameObject(place, typeof(RealObjectif)).transform.SetParent(CityMapObjects.Instance.planTr, false);
-        var kadic = RealObjectif.getByName("obj_kadic");
-        kadic.transform.localPosition = new Vector3(0.05f, 0, 0);
-        var ulrich = VarG.ulrich;
-        ulrich.world = WorldType.city;
-        ulrich.objectif = null;
-        ulrich.objectifAlternatif = null;
-        ulrich.phoneGuide = PhoneGuide.createNew(ulrich.nom, ulrich);
-        GameScene.initEnd = true;
-        Create();
-        try
-        {
-            ActionsF.telephone.appelLG = ulrich;
-            PhoneDestinations.BTN(TypeMenu.principal, 0, "obj_kadic");
-            Assert.Same(kadic, ulrich.objectif);
-            Assert.Contains(ulrich.nomTraduit + " -> " + kadic.nomTraduit, Terminal);
-            Engine.Run(4);
-            Assert.Same(kadic, ulrich.objectifLastReached);
-            Assert.True(Vector3.Distance(kadic.transform.position, ulrich.phoneGuide.transform.position) <= 0.005f);
-            Engine.Run(1.5f);
-            Assert.Equal("<" + kadic.nomTraduit + ">", ulrich.phoneGuide.cardText.text);
-            Assert.True(Exceptions.Count == 0, string.Join("\n", Exceptions));
-        }
-        finally { GameScene.initEnd = false; ActionsF.telephone.appelLG = null; PhoneGuide.razAll(); RealObjectif.razAll(); }
+        NoFault();
     }
 }

@@ -36,18 +36,20 @@ public static partial class SceneTable
                 var rvlp = go.GetComponent<FRvlpPrefab>();
                 foreach (var t in new[] { rvlp.date, rvlp.decomptesec, rvlp.decomptemsec, rvlp.pointsTXT }) Need<Outline>(t);
             },
-            // The clock's rows: a portrait for each warrior, the danger and waiting programs' tiles; its wait button.
+            // The clock's rows: a portrait for each warrior, the danger and waiting programs' tiles; its buttons: wait, the
+            // arrow that unfolds it, the alarm's time that turns it off.
             [typeof(FHorlogePrefab)] = go =>
             {
                 var clock = go.GetComponent<FHorlogePrefab>();
+                OnClick(Obj("waitButton", go.transform), clock, "TempWaitButtonClick");
+                OnClick(clock.buttonScale, clock, "OnClickGoDown");
+                OnClick(clock.alarmTimeTXT.gameObject, clock, "DisableAlarmClick");
                 for (int i = 0; i < 9; i++)
                 {
                     clock.clockPortraits.Add(Piece<ClockPortrait>("portrait" + i, go.transform));
                     clock.dangerBlock.Add(Piece<ClockDanger>("danger" + i, go.transform));
                     clock.programWait.Add(Piece<ClockWaitProgram>("program" + i, go.transform));
                 }
-                // Its wait button opens the wait screen, where time runs until something happens.
-                OnClick(Obj("waitButton", go.transform), clock, "TempWaitButtonClick");
             },
             // The web connection's four buttons, each with its label.
             [typeof(FConnexionWebPrefab)] = go =>
@@ -60,14 +62,16 @@ public static partial class SceneTable
                     web.textButtons.Add(Obj("text", button.transform, typeof(Text)).GetComponent<Text>());
                 }
             },
-            [typeof(FOvervehiculePrefab)] = go => Need<CurrentActionLink>(go.GetComponent<FOvervehiculePrefab>().overvAnm),
-            [typeof(FTransitionPrefab)] = go =>
+            // The lift's direction arrow (hidden until the cab moves) fades and turns; Immu's room opens from its circle.
+            [typeof(FElevatorPrefab)] = go =>
             {
-                var transition = go.GetComponent<FTransitionPrefab>();
-                Need<RawImage>(transition.choiceLG);
-                Need<Animator>(transition.virtFond);
-                Need<Image>(transition.virtFond.barretteVerteSector);
+                var arrow = go.GetComponent<FElevatorPrefab>().arrow;
+                Need<Image>(arrow);
+                Need<Animator>(arrow);
+                arrow.SetActive(false);
             },
+            [typeof(FLiaisonPrefab)] = go => OnClick(go.GetComponent<FLiaisonPrefab>().circlePress, go.GetComponent<FLiaisonPrefab>(), "DoPressCircle"),
+            [typeof(FOvervehiculePrefab)] = go => Need<CurrentActionLink>(go.GetComponent<FOvervehiculePrefab>().overvAnm),
             // The video diary: a click on its panel shows the next step; its quit panel asks yes (forget the tutorial and
             // close) or no.
             [typeof(FJournalVideoLorrizoPrefab)] = go =>
@@ -82,14 +86,10 @@ public static partial class SceneTable
             // The television's pictures: the first is the one it shows when it has no news (blank here, as all art).
             [typeof(FTelevisionPrefab)] = go => go.GetComponent<FTelevisionPrefab>().ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo")),
             [typeof(FVisuelUHDPrefab)] = go => Need<CanvasGroup>(go.GetComponent<FVisuelUHDPrefab>().unstableBox),
-            // The virtual map's locator: its sector logo is an animated image.
-            [typeof(FCarteVirtuellePrefab)] = go =>
-            {
-                var logo = go.GetComponent<FCarteVirtuellePrefab>().rawLocator.logo;
-                Need<Animator>(logo);
-                Need<Image>(logo);
-            },
         };
+        MapsJournalsPrefabs(contents);
+        ConnectionScanEnergyViews(contents);
+        LyokoViews(contents);
         // Each window's content (named after its window's class), with its cards.
         foreach (var field in typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static))
         {

@@ -1,6 +1,8 @@
-// Lyoko's orders, towers and battles as their files hold them beyond their scripts' references: the com card (its four
-// menus, each a column of buttons that MenuCom fills and whose clicks go to the card), the superscan and its tower, the
-// game scene's render textures of the battle windows.
+// Lyoko's orders and battles as their files hold them beyond their scripts' references: the com card (its four menus, each
+// a column of buttons that MenuCom fills and whose clicks go to the card), the battle scene, its cards and camera, the game
+// scene's render textures of the battle windows.
+using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStub;
@@ -14,13 +16,11 @@ public static partial class SceneTable
     /// <summary>The battle windows that ActionsF creates (combat0 to combat4): each renders its battle through a texture of its own.</summary>
     const int BattleWindows = 5;
 
-    /// <summary>What the game scene's file holds for the battles and the creatures: each battle window's two render textures (its
-    /// 3D view and its cards' view), by the window's number; the memory window's camera.</summary>
+    /// <summary>What the game scene's file holds for the battles: each battle window's two render textures (its 3D view and its
+    /// cards' view), by the window's number.</summary>
     static partial void LyokoScene()
     {
         var game = (GameScene)Engine.FindLive(typeof(GameScene));
-        // The memory window's 3D camera, which the Scyphozoa's drain of a warrior's memory shows, is animated.
-        Need<Animator>(game.memory3dCamLOAD);
         for (int i = 0; i < BattleWindows; i++)
         {
             game.targetTextureBattleCamLOAD.Add(new RenderTexture(256, 256, 0) { name = "battleCam" + i });
@@ -28,13 +28,11 @@ public static partial class SceneTable
         }
     }
 
-    static partial void LyokoOrders()
+    /// <summary>The com card: the content of each com window (its card and rows, as every window's content) holds its four menus.</summary>
+    static partial void LyokoViews(Dictionary<Type, Action<GameObject>> contents)
     {
-        // The com card: the content of each com window (its card and its rows, as every window's content), its four menus.
-        Prefab("FContentPrefab/FComCartePrefab", go =>
+        Holds<FComCartePrefab>(contents, card =>
         {
-            Card(go.transform);
-            var card = go.GetComponent<FComCartePrefab>();
             ComMenu(card.menuPrincipal, TypeMenu.principal, MainMenuButtons);
             ComMenu(card.menuSecondaire, TypeMenu.secondaire, ListMenuButtons);
             ComMenu(card.menuSecondaireD, TypeMenu.secondaireD, ListMenuButtons);
@@ -42,7 +40,10 @@ public static partial class SceneTable
             Need<Image>(card.symbole);
             Need<Animator>(card.symbole);
         });
+    }
 
+    static partial void LyokoOrders()
+    {
         // The battle scene: the two sides' big position markers; the places of the cards of each side (Lorrizo's, XANA's, up
         // to six each as the scene shrinks them to fit, and the vehicles'), each a hidden image; its four texts (the versus
         // sign, the attack's name, the general and the critical texts), animated, the versus sign an image.
@@ -78,19 +79,6 @@ public static partial class SceneTable
         {
             var pivot = Need<PivotCam>(go);
             pivot.camN = Obj("camN", go.transform, typeof(Camera)).GetComponent<Camera>();
-        });
-
-        // The superscan: XANA's sign on it is animated; its tower's model and the two light columns that show the side that
-        // holds the tower are meshes.
-        Prefab("FContentPrefab/FSuperscanPrefab", go =>
-        {
-            Card(go.transform);
-            Need<Animator>(go.GetComponent<FSuperscanPrefab>().xanasigle);
-        });
-        Prefab("TourSuperscan", go =>
-        {
-            var tower = go.GetComponent<TourSuperscan>();
-            foreach (var part in new[] { tower.FxNew, tower.FxCurrent, tower.Modele }) Need<MeshRenderer>(part);
         });
     }
 
