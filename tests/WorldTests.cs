@@ -180,7 +180,7 @@ public class WorldTests : LyokoTest
         Assert.Same(VarG.foret, ulrich.GetTerritoire());
         Host("wait 2");
         VarG.ulrich.setInDevirt(false, false);
-        Host("wait 2");
+        Play(20, () => !VarG.ulrich.isVirt() && !VarG.ulrich.isInDevirt());
         Assert.False(VarG.ulrich.isVirt());
         // Back less than six hours before he may be virtualised again: 10 life points and 1 action point.
         VarG.ulrich.SetRevirtableTime(VarG.fictionalTime.AddHours(2));
