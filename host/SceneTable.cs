@@ -19,7 +19,7 @@ public static partial class SceneTable
         Engine.RegisterScene("MenuScene", () => { MenuScene(); NewsfeedScene(); }, "MenuBase", "Newsfeed", "BanqueSonore");
         Engine.RegisterScene("GameScene", () =>
         {
-            GameScene(); GameWorld(); PauseMenu(); MapsJournals(); EndOfGame(); ConnectionScanEnergy(); FactoryStage(); CarthageScene(); DesktopScene();
+            GameScene(); GameWorld(); PauseMenu(); MapsJournals(); EndOfGame(); ConnectionScanEnergy(); FactoryStage(); CarthageScene(); DesktopScene(); LyokoScene();
         }, "GameScene", "VarG", "RealWorldStage", "TowerInterior3D", "BanqueSonore", "AstarPath");
         Engine.RegisterScene("ReadmeScene", () => ReadmeScene(), "ReadmeOverlay");
         Engine.RegisterScene("DbgScene", () => DbgScene(), "DbgOverlay");
@@ -31,6 +31,7 @@ public static partial class SceneTable
         CarthagePrefabs();
         ConnectionScanEnergyPrefabs();
         InputManager();
+        LyokoOrders();
     }
 
     static partial void LauncherScene();
@@ -61,6 +62,9 @@ public static partial class SceneTable
     static partial void FactoryStage();
     static partial void InputManager();
     static partial void DesktopWindows(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
+    static partial void LyokoOrders();
+    static partial void LyokoViews(System.Collections.Generic.Dictionary<Type, Action<GameObject>> contents);
+    static partial void LyokoScene();
 
     // ---------- what the scene files are made of ----------
 

@@ -122,6 +122,14 @@ public abstract class GameStart : GameTest
         for (int step = 1; step <= 3; step++) Host("click panelClick", "wait 5");
         Host("click Fenetre_journalVideoLorrizo/ihd", "wait 3");
     }
+
+    /// <summary>The end of the commands tutorial, the call that the video diary makes there (GameScene.afterTutoCommandsMin:
+    /// XANA, the meteors, the automatic superscan, a custom game's startup options). Nothing in this build starts that
+    /// tutorial (the terminal's hook names it by a scrambled literal, left as it is), so a test and a host run make this call.</summary>
+    protected static void CommandsTutorialEnd()
+    {
+        Host("GameScene.afterTutoCommandsMin", "wait 1");
+    }
 }
 
 /// <summary>Jobs 9 and 10: a game starts from the menu, its interface boots, the first game teaches, later ones open the desk.</summary>

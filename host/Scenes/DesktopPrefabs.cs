@@ -1,5 +1,5 @@
 // The desktop's prefabs: the window (Autres/Fenetre), the windows' contents (FContentPrefab/F*Prefab) with their cards
-// and rows, the battle scene and the help overlay's category button: what their files hold beyond their scripts' references.
+// and rows, and the help overlay's category button: what their files hold beyond their scripts' references.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -96,6 +96,7 @@ public static partial class SceneTable
         MapsJournalsPrefabs(contents);
         ConnectionScanEnergyViews(contents);
         DesktopWindows(contents);
+        LyokoViews(contents);
         // Each window's content (named after its window's class), with its cards.
         foreach (var field in typeof(ActionsF).GetFields(BindingFlags.Public | BindingFlags.Static))
         {
@@ -109,15 +110,6 @@ public static partial class SceneTable
             });
         }
 
-        // The battle scene: its cards, and the two sides' big position markers.
-        Prefab("Autres/CombatScenePrefab", go =>
-        {
-            var combat = go.GetComponent<CombatScene>();
-            Card(go.transform);
-            Need<Image>(combat.LorrizoPosBig);
-            Need<Image>(combat.XanaPosBig);
-        });
-
         // The help overlay's category button: its background button, which shows the category's name.
         Prefab("UI/CategoryReadmeBtn", go => Obj("label", Obj("bg", go.transform, typeof(Image), typeof(Button)).transform, typeof(Text)));
     }
@@ -126,10 +118,19 @@ public static partial class SceneTable
     /// guide only while it shows one (its file links none).</summary>
     static void Card(Component holder)
     {
+        // Its polymorph effect calls back the card it sits on (the file's own reference, not a card of its own).
+        foreach (var card in holder.GetComponentsInChildren<CarteGraph>(true))
+        {
+            if (card == null || card.effetPolymorphe == null || card.effetPolymorphe.cg == card) continue;
+            Unset(card.effetPolymorphe, "cg");
+            card.effetPolymorphe.cg = card;
+        }
         foreach (var card in holder.GetComponentsInChildren<CarteGraph>(true))
         {
             Need<Image>(card);
             Need<Animator>(card);
+            // Its modifier label (a warrior's DNA state) is a tinted image.
+            if (card.modificateur != null) Need<Image>(card.modificateur);
             if (card.GUIDEref == null) continue;
             Object.DestroyImmediate(card.GUIDEref.gameObject);
             card.GUIDEref = null;
