@@ -34,7 +34,8 @@ public class PhoneTests : DeskTest
         Host("click destination10");
         Assert.Same(kadic, VarG.ulrich.objectif);
         Assert.Contains(VarG.ulrich.nomTraduit + " -> " + kadic.nomTraduit, LastMessage);
-        Host("wait 20");
+        // From the scanners' floor he takes the lift up to the factory's way out, then walks the city.
+        FactoryTest.WithDoors(120, () => VarG.ulrich.objectifLastReached == kadic);
         Assert.Same(kadic, VarG.ulrich.objectifLastReached);
 
         Host("click phone_hangUp", "wait 1");
@@ -119,7 +120,7 @@ public abstract class FactoryTest : GameStart
 
     /// <summary>Runs until the condition holds (at most that long) as the doors' clips run: each ends with its event (which no
     /// object on screen carries): an opening door is then open, a closing one has the cab's sliding door close.</summary>
-    protected static void WithDoors(float seconds, Func<bool> until)
+    internal static void WithDoors(float seconds, Func<bool> until)
     {
         bool closing = false;
         for (float t = 0; t < seconds && !until(); t += 0.5f)

@@ -180,10 +180,16 @@ public class WorldTests : LyokoTest
         Assert.Same(VarG.foret, ulrich.GetTerritoire());
         Host("wait 2");
         VarG.ulrich.setInDevirt(false, false);
-        Play(20, () => !VarG.ulrich.isVirt() && !VarG.ulrich.isInDevirt());
+        // His devirtualisation card's clip ends: out of his scanner, he may be virtualised again in twelve hours.
+        Host("wait 2");
+        ActionsF.carteDevirt0.graph.onEndDevirt();
+        ActionsF.carteDevirt0.graph.onEndDisappear();
+        Host("wait 2");
+        Assert.True(VarG.ulrich.GetSpanTime_TillNextVirt().TotalHours > 11);
         Assert.False(VarG.ulrich.isVirt());
         // Back less than six hours before he may be virtualised again: 10 life points and 1 action point.
         VarG.ulrich.SetRevirtableTime(VarG.fictionalTime.AddHours(2));
+
         var retour = LyokoGuide.create("ulrich", CRDManager.c(VarG.foret, 1));
         Assert.Equal(10, retour.PV);
         Assert.Equal(1, retour.AP);
