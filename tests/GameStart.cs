@@ -128,7 +128,7 @@ public abstract class GameStart : GameTest
     /// tutorial (the terminal's hook names it by a scrambled literal, left as it is), so a test and a host run make this call.</summary>
     protected static void CommandsTutorialEnd()
     {
-        Host("GameScene.afterTutoCommandsMin", "wait 1");
+        Host("GameScene.afterTutoCommandsMin");
     }
 }
 

@@ -34,6 +34,7 @@ public abstract class LyokoTest : GameStart, IDisposable
         Loading();
         if (ActionsF.journalVideoLorrizo.currentTuto == -3) Tutorial();
         CommandsTutorialEnd();
+        Host("wait 1");
         Assert.True(GameScene.initEnd);
     }
 

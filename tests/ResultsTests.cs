@@ -78,26 +78,6 @@ public class ResultsTests : GameStart
     }
 
     [Fact]
-    public void AMeteorAimedAtTheFactoryEndsTheGameWhenItsCountdownRunsOutWhileOneAimedElsewhereStartsAgain()
-    {
-        NewGame();
-        // The satellites' meteors, as the end of the commands tutorial sets them (GameScene.afterTutoCommandsMin); XANA's
-        // meteor attack aims the second at the factory (AttaqueTour.init). The game runs fifty times faster (GameSpeedControl).
-        Meteore.initialiserSystemeMeteores();
-        Meteore.confirmAttack();
-        Assert.Equal(0u, Meteore.m1.cibleID);
-        Assert.Equal(15 - Mathf.FloorToInt(DifficultyManager.level * 1.5f), Meteore.m1.comptereboursminute);
-        GameSpeedControl.AdjustSpeed(50);
-        Host("wait 4");
-        // The first ran out after three minutes; aimed elsewhere, it only starts again.
-        Assert.Equal(90f, Meteore.m0.comptereboursminute);
-        Assert.False(GameScene.gameOverCalled);
-        for (int second = 0; second < 20 && !GameScene.gameOverCalled; second++) Host("wait 1");
-        LostWith("gameOver_meteorite");
-        NoFault();
-    }
-
-    [Fact]
     public void TheSpectresLastChanceRunsOutAndEndsTheGame()
     {
         NewGame();

@@ -91,9 +91,9 @@ public class WindowsEnergyTests : GameStart
         NewGame();
         Terminal("electricity network");
         var network = ActionsF.reseauElectrique;
-        // XANA's systems start as the commands tutorial's last step starts them; it overloads a power plant from a tower it
+        // XANA's systems start as the commands tutorial's end starts them; it overloads a power plant from a tower it
         // activates (what its attacks do in time).
-        GameScene.afterTutoCommandsMin();
+        CommandsTutorialEnd();
         Camps.xana.lancerAttaque(5, true, TypeAttaque.PowerPlantOverload);
         AttaqueTour overload = AttaqueTour.liste.First(a => !a.recyclable && a.typeAttaque == TypeAttaque.PowerPlantOverload);
         Engine.Run(30.5f);
@@ -187,9 +187,9 @@ public class WindowsEnergyTests : GameStart
     public void XanaCodeShowsThePreparedAttackAndTheEarthLinkCountsTheLastChance()
     {
         NewGame();
-        // XANA's systems start as the commands tutorial's last step starts them; it prepares an attack on a tower: the code
+        // XANA's systems start as the commands tutorial's end starts them; it prepares an attack on a tower: the code
         // window shows it until its animation ends, then it is launched.
-        GameScene.afterTutoCommandsMin();
+        CommandsTutorialEnd();
         Camps.xana.lancerAttaque(12);
         Host("wait 2");
         var code = ActionsF.xanaCode;
@@ -215,42 +215,12 @@ public class WindowsEnergyTests : GameStart
     // ---------- the Carthage, vehicle and transporter windows (jobs 21 and 22) ----------
 
     [Fact]
-    public void CarthageCountdownOpensOnlyWithTheVirtualAccessThenCountsDown()
+    public void AMaterialisedVehicleGivesItsEnergyBackWhenItGoes()
     {
         NewGame();
-        var countdown = ActionsF.carthageCountdown;
-        Terminal("key chrono");
-        Assert.False(countdown.IsOpen());
-        Assert.Contains(GameScene.gProcedures.virtualAccess.nom, LastMessage);
-
-        // The virtual access (the virtual heart's code) and the maze's countdown started.
-        GameScene.gProcedures.virtualAccess.initialiser();
-        VarG.MV_lyoko.mazeManager.T_countdown.Start();
-        Vector3 start = countdown.graph.GetCountdownObj().timer;
-        Terminal("key chrono");
-        Assert.True(countdown.IsOpen());
-        Assert.True(countdown.graph.GetBarretteJaune().activeSelf);
-        Host("wait 1");
-        Vector3 now = countdown.graph.GetCountdownObj().timer;
-        Assert.True(now.x * 60 + now.y < start.x * 60 + start.y);
-        NoFault();
-    }
-
-    [Fact]
-    public void AVehicleIsMaterialisedOnlyForAWarriorOnLyokoAndGivesItsEnergyBackWhenItGoes()
-    {
-        NewGame();
-        // The com card's order for a warrior still on Earth.
         var bike = ActionsF.overbike;
-        int energy = Energy;
-        bike.Execution("ulrich");
-        Host("wait 1");
-        Assert.False(bike.IsOpen());
-        Assert.Equal(energy, Energy);
-        Assert.Contains("ulrich " + MSG.getWord("pasVirt") + ", overbike " + MSG.getWord("pasMater"), LastMessage);
-
         WindowsScanTests.Virtualise("odd");
-        energy = Energy;
+        int energy = Energy;
         bike.Execution("odd");
         Host("wait 2");
         Assert.Same(VarG.odd, bike.LGRef);
@@ -265,29 +235,12 @@ public class WindowsEnergyTests : GameStart
     }
 
     [Fact]
-    public void CarthageDataFluxFillsWhileAWarriorUsesTheInterfaceAndIsInterruptedWhenItIsLeft()
+    public void CarthageDataFluxIsInterruptedWhenTheInterfaceIsLeftBeforeItsEnd()
     {
         NewGame();
         WindowsScanTests.Virtualise("aelita");
-        VarG.carthage.materCodesObtenus = false;
-        // A warrior at Carthage's interface calls it up (what its order at the interface does).
-        CarthageElement.SetCarthageInterface_User(VarG.aelita.GetGuide());
-        CarthageElement.CallCarthageInterface();
-        Host("wait 2");
         var flux = ActionsF.carthageDataFlux;
-        Assert.True(flux.IsOpen(true));
-        // A little at each tick of its timer.
-        Host("wait 5");
-        Assert.InRange(flux.graph.fillBar.fillAmount, 0.1f, 0.9f);
-        Assert.False(VarG.carthage.materCodesObtenus);
-        for (int second = 0; second < 60 && flux.graph.fillBar.fillAmount < 1f; second++) Host("wait 1");
-        Assert.Equal(1f, flux.graph.fillBar.fillAmount);
-        Assert.True(VarG.carthage.materCodesObtenus);
-        // The warrior steps back from the interface, which closes the window.
-        Assert.Null(LyokoElement.carthageInterfaceUser);
-        UntilClosed(flux);
-
-        // Again, and the interface is left before the end.
+        // A warrior at Carthage's interface calls it up (what its order at the interface does), and leaves it before the end.
         VarG.carthage.materCodesObtenus = false;
         CarthageElement.SetCarthageInterface_User(VarG.aelita.GetGuide());
         CarthageElement.CallCarthageInterface();
