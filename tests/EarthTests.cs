@@ -78,7 +78,7 @@ public class PhoneTests : DeskTest
         Dial(VarG.ulrich.telephoneNum);
         Host("click phone_call", "wait 1", "click quickPhone0", "wait 0.5");
         Assert.Null(ActionsF.telephone.appelLG);
-        Assert.True(VarG.aelita.telephoneNum.StartsWith(ActionsF.telephone.graph.txtnumero.text));
+        Assert.StartsWith(ActionsF.telephone.graph.txtnumero.text, VarG.aelita.telephoneNum);
         Host("wait 5");
         Assert.Equal(VarG.aelita.telephoneNum, ActionsF.telephone.graph.txtnumero.text);
         Assert.Same(VarG.aelita, ActionsF.telephone.appelLG);
