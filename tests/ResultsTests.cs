@@ -57,23 +57,17 @@ public class ResultsTests : GameStart
     }
 
     [Fact]
-    public void LyokosCoreDestroyedEndsTheGameAndItsLoopsStop()
+    public void APowerPlantOverloadThatChargesTheNetworkToTheFullExplodesAndEndsTheGame()
     {
         NewGame();
-        // Monsters in Carthage's core hit it (LyokoGuide's attack calls DoDamage): each hit takes a shield, then the core.
-        var core = VarG.MV_lyoko.core;
-        core.DoDamage(200);
-        core.DoDamage(200);
-        Host("wait 1");
-        Assert.Equal(0f, core.shield1_Hp);
-        Assert.False(GameScene.gameOverCalled);
-        core.DoDamage(200);
-        Host("wait 1");
-        int fast = Game.fastLoop, slow = Game.slowLoop;
-        Host("wait 1");
-        Assert.Equal(fast, Game.fastLoop);
-        Assert.Equal(slow, Game.slowLoop);
-        LostWith("gameOver_lyokoCore");
+        Host("type commandes electricity network", "key Return", "wait 2");
+        // XANA, started as the commands tutorial's end starts it, overloads a power plant; the game runs fifty times faster.
+        CommandsTutorialEnd();
+        Camps.xana.lancerAttaque(5, true, TypeAttaque.PowerPlantOverload);
+        GameSpeedControl.AdjustSpeed(50);
+        for (int second = 0; second < 40 && !GameScene.gameOverCalled; second++) Host("wait 1");
+        Assert.Equal(100, ActionsF.reseauElectrique.decompte);
+        LostWith("gameOver_explosion");
         NoFault();
     }
 

@@ -95,6 +95,11 @@ public class WorldTests : LyokoTest
         Assert.False(VarG.carthage.getIndispo());
         Assert.True(GameScene.gameOverCalled);
         Assert.Equal(MSG.getWord("gameOver_lyokoCore"), EndGameStats.gameOverReason);
+        // The game's loops stop with it.
+        int fast = Game.fastLoop, slow = Game.slowLoop;
+        Host("wait 1");
+        Assert.Equal(fast, Game.fastLoop);
+        Assert.Equal(slow, Game.slowLoop);
         // The XANA icon's clip ends the transition to the results (its event).
         Host("FiltreTransition.endXana gameToResultGameOver");
         Play(30, () => Scene() == "Results");
