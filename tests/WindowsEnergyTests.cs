@@ -68,7 +68,7 @@ public class WindowsEnergyTests : GameStart
         NewGame();
         Terminal("energy transfer");
         var transfer = ActionsF.energieTransfert;
-        // What the virtual map's selection hands to it: a tower, then a place of the sector.
+        // Nothing in the code calls its target and send (README): they are called with a tower, then a place of the sector.
         Tour tower = VarG.desert.listeTours[3];
         transfer.cibler(tower);
         Assert.Same(tower, transfer.cibleTransfert);

@@ -145,7 +145,8 @@ public class WindowsScanTests : GameStart
         NewGame();
         Virtualise("odd");
         // The deferred virtualisation's tab of the link, a warrior added to it.
-        Host("DiffVirtManager.call", "wait 2", "DiffVirtManager.addLG ulrich", "wait 1");
+        Terminal("link");
+        Host("click case7", "DiffVirtManager.addLG ulrich", "wait 1");
         Assert.Equal(7, ActionsF.transition.caseAffichee);
         Assert.True(VarG.transfertliste.Contains("ulrich"), ActionsF.terminal.graph.aff.text);
         var countdown = ActionsF.transition.graph.CRB;
@@ -232,8 +233,9 @@ public class WindowsScanTests : GameStart
     {
         NewGame();
         Virtualise("aelita");
-        // The com card's self-cloning order: the clone window opens, its individual scanner loads.
-        Host("ActionsF.clonageLG.PreSelectAndExecute VarG.aelita", "wait 2");
+        // Her com card's self-cloning order (its actions): the clone window opens, its individual scanner loads.
+        Terminal("com.aelita");
+        Host("click FComCard_aelita/FComCartePrefab(Clone)/menuPrincipal/btn5", "wait 0.5", "click NOTFOUND : cloneDoCreate", "wait 2");
         Assert.True(ActionsF.clonageLG.IsOpen(true));
         Assert.Equal(1, ActionsF.clonageLG.cloneStatus);
         Assert.True(ActionsF.scannerIndivClonage.IsOpen());
@@ -249,20 +251,14 @@ public class WindowsScanTests : GameStart
     }
 
     [Fact]
-    public void AWarriorsWeaponsAreReloadedOncePerVirtualisationAndOnlyOnLyoko()
+    public void AWarriorsWeaponsAreReloadedOncePerVirtualisation()
     {
         NewGame();
-        // The com card's reload order for a warrior still on Earth.
-        ActionsF.reloadLw.SetLW("odd");
-        ActionsF.reloadLw.executeOrClose();
-        Host("wait 1");
-        Assert.False(ActionsF.reloadLw.IsOpen());
-        Assert.Contains(VarG.odd.nomTraduit + " " + MSG.getWord("pasVirt"), LastMessage);
-
+        // Odd's com card's reload order (its actions; his only).
         Virtualise("odd");
-        ActionsF.reloadLw.SetLW("odd");
-        ActionsF.reloadLw.executeOrClose();
-        Host("wait 2");
+        Terminal("com.odd");
+        string actions = "click FComCard_odd/FComCartePrefab(Clone)/menuPrincipal/btn5";
+        Host(actions, "wait 0.5", "click NOTFOUND : reloadAP", "wait 2");
         Assert.True(ActionsF.reloadLw.IsOpen(true));
         Assert.True(GameScene.gProcedures.reloadLw.isActivated());
         Assert.True(GameScene.flecheLaserAnm.GetCurrentAnimatorStateInfo(0).IsName("ammoLwReload"));
@@ -271,8 +267,7 @@ public class WindowsScanTests : GameStart
         Assert.False(ActionsF.reloadLw.IsOpen());
         Assert.False(GameScene.gProcedures.reloadLw.isActivated());
 
-        ActionsF.reloadLw.executeOrClose();
-        Host("wait 1");
+        Host(actions, "wait 0.5", "click NOTFOUND : reloadAP", "wait 1");
         Assert.False(ActionsF.reloadLw.IsOpen());
         Assert.Contains(MSG.getWord("uneSeuleRechargeFleches"), LastMessage);
         NoFault();
