@@ -10,7 +10,8 @@ public partial class VarG : MonoBehaviour{
 	public static string savePath;
 	public static string screenshotPath = Application.persistentDataPath;
 	public static string xmlPath = Application.persistentDataPath;
-	public static List<bool> lockedFileStatus;
+	// each file of Franz's diary locked or not, by its index: the eight that the diary opens (FJournalFranzPrefab.fileEffect) are not; one past them is not in this version
+	public static List<bool> lockedFileStatus = new List<bool> { false, false, false, false, false, false, false, false };
 	public static GardienFonctions gardienFonction;
 	public static MeduseFonctions meduseFonction;
 	public static KalamarFonctions kalamarFonction;

@@ -120,8 +120,19 @@ public static partial class SceneTable
         // animated sign.
         Holds<FSuperscanPrefab>(contents, superscan => Need<Animator>(superscan.xanasigle));
         Holds<FJournalDecryptPrefab>(contents, decrypt => Need<CanvasGroup>(decrypt.ensemble));
-        // Franz's video diary: its play/pause button shows its state by its picture.
-        Holds<FJournalVideoFranzPrefab>(contents, video => Need<Image>(video.btnPlayPause));
+        // Franz's video diary: its play/pause button shows its state by its picture and plays or stops the video.
+        Holds<FJournalVideoFranzPrefab>(contents, video =>
+        {
+            Need<Image>(video.btnPlayPause);
+            OnClick(video.btnPlayPause.gameObject, video, "playPause1");
+        });
+        // Franz's diary: its files on its seven bars, in the order of their effects (0 a picture, 1 a video, ..., 7 a picture),
+        // the last bar holding two; each a button with its picture, which the diary's script sets and calls.
+        Holds<FJournalFranzPrefab>(contents, diary =>
+        {
+            var bars = new[] { diary.listeFichiers0, diary.listeFichiers1, diary.listeFichiers2, diary.listeFichiers3, diary.listeFichiers4, diary.listeFichiers5, diary.listeFichiers6 };
+            for (int i = 0; i < 8; i++) bars[Math.Min(i, 6)].Add(Obj("diaryFile" + i, diary.transform, typeof(Image), typeof(Button)).GetComponent<Button>());
+        });
         // The CD player's background picture tells the loaded program.
         Holds<FLecteurCDPrefab>(contents, cd => Need<Image>(cd.cdFondAppli));
         // Jeremy's files: ten file buttons, appearing in turn, each opening its file (0 the vocal synthesiser, 1-9 a picture).
