@@ -88,6 +88,16 @@ public static partial class SceneTable
             portrait.additive = Obj("additive", go.transform, typeof(Image)).GetComponent<Image>();
             OnClick(go, portrait, "OnClick");
         });
+        // The phone bar's slots, one for each warrior, where a portrait slides to at the end of its clip.
+        Holds<FCarteVillePrefab>(contents, map =>
+        {
+            for (int i = 0; i < 7; i++)
+            {
+                var slot = Obj("portraitPos" + i, map.phoneBar);
+                slot.transform.localPosition = new Vector3(100 * i, 0, 0);
+                map.portraitPosList.Add(slot);
+            }
+        });
         // The satellite control panel: a mark for each of the nine satellites, each a button that chooses it.
         Holds<FSatControlPrefab>(contents, panel =>
         {
