@@ -454,17 +454,33 @@ public class CityMapTests : DeskTest
     }
 
     [Fact]
-    public void ThePhoneSearchShowsTheWarriorsPortraitsAndRunsOnceAtATime()
+    public void ThePhoneSearchShowsTheWarriorsPortraitsEachClickableInItsPlace()
     {
         OpenMap();
-        ActionsF.carteVille.recherche_telephones();
+        // The phone's locate key, during a call, starts the map's search.
+        Command("phone");
+        foreach (char c in VarG.ulrich.telephoneNum) if (char.IsDigit(c)) Host("click phone_" + c);
+        Host("click phone_call", "wait 1", "click phone_locate");
         Assert.True(ActionsF.carteVille.graph.phoneBar.gameObject.activeSelf);
         Assert.True(GameScene.gProcedures.cartevilleRecherchePhone.etat);
         Assert.Equal(4, ActionsF.carteVille.locateLISTE.Count);
-        Assert.Same(VarG.aelita, ActionsF.carteVille.graph.portraits_GraphListe[0].GetComponent<PortraitPhoneLoc>().lg);
+        var first = ActionsF.carteVille.graph.portraits_GraphListe[0].GetComponent<PortraitPhoneLoc>();
+        Assert.Same(VarG.aelita, first.lg);
         Assert.True(VarG.aelita.phoneGuide.gameObject.activeSelf);
-        ActionsF.carteVille.recherche_telephones();
-        Assert.Contains(MSG.getWord("recherchePhone") + " " + MSG.getWord("deja"), LastMessage);
+        // A portrait answers a click once its clip has slid it to its place (the clip's events: the slide, then the next one).
+        Host("click PortraitPhonePrefab(Clone)");
+        Assert.False(first.selected);
+        first.portraitPhoneCallslide();
+        Host("wait 1", "click PortraitPhonePrefab(Clone)");
+        Assert.True(first.selected);
+        Assert.Same(PhoneGuide.get("aelita"), CityMapObjects.Instance.locOnPhone);
+        first.portraitPhoneCallnext();
+        ActionsF.carteVille.graph.portraits_GraphListe[1].GetComponent<PortraitPhoneLoc>().portraitPhoneCallnext();
+        Host("wait 0.1");
+        // Pressed again during the search, the locate key shows the warrior on the line.
+        Host("click phone_locate");
+        Assert.False(first.selected);
+        Assert.Same(PhoneGuide.get("ulrich"), CityMapObjects.Instance.locOnPhone);
 
         ActionsF.carteVille.afficher_Kadic();
         Host("wait 1.5");

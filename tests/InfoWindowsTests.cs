@@ -525,6 +525,13 @@ public class DiaryDecryptTests : DeskTest
         Assert.False(ActionsF.journalDecrypt.IsOpen());
         Assert.False(ActionsF.journalDecrypt.tryOpen());
         Assert.Contains(MSG.getWord("decryptDejaEffect"), LastMessage);
+
+        // The unlocked diary's second file is Franz's first video: his video diary opens on it and its button plays it.
+        Host("click diaryFile1", "wait 2");
+        Assert.True(ActionsF.journalVideoFranz.IsOpen(true));
+        Assert.StartsWith("LOG : FRANZ", ActionsF.journalVideoFranz.graph.upperCornerText.text);
+        Host("click btnPlayPause");
+        Assert.True(ActionsF.journalVideoFranz.graph.animator.GetCurrentAnimatorStateInfo(0).IsName("franz_day35_0_mouth"));
         NoFault();
     }
 }
