@@ -13,12 +13,6 @@ public static partial class SceneTable
         var game = (GameScene)Engine.FindLive(typeof(GameScene));
         // The windows' container is the desktop's area (the interface canvas's reference size), within which a window is dragged.
         Need<RectTransform>(GameObject.Find("fenetresContainer")).sizeDelta = new Vector2(1920f, 1080f);
-        // The battle windows' cameras draw into the scene's render textures, one pair for each of the five battles.
-        for (int i = 0; i < 5; i++)
-        {
-            game.targetTextureBattleCamLOAD.Add(new RenderTexture(256, 256, 0));
-            game.targetTextureBattleCARDSCamLOAD.Add(new RenderTexture(256, 256, 0));
-        }
         // The transporter's 3D camera is animated.
         Need<Animator>(game.transporter3D_camLOAD);
         // The light that Aelita's visual tilts.
@@ -40,7 +34,5 @@ public static partial class SceneTable
     {
         // The transporter's map is animated.
         Holds<FTransporteurPrefab>(contents, view => Need<Animator>(view));
-        // A battle's camera pivot carries its camera.
-        Prefab("Autres/PIVOT_CamCombatPrefab", go => Need<PivotCam>(go).camN = Obj("camN", go.transform, typeof(Camera)).GetComponent<Camera>());
     }
 }
