@@ -29,7 +29,7 @@ namespace UnityEngine
         class Logger : ILogger { public bool logEnabled { get; set; } = true; }
         static readonly Logger unityLogger = new Logger();
         public static ILogger logger { get { return unityLogger; } }
-        public static bool isDebugBuild { get { return true; } }
+        public static bool isDebugBuild { get { return false; } }
 
         static void Write(string kind, object message)
         {
