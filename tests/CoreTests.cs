@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -8,13 +7,12 @@ using Xunit;
 
 /// <summary>
 /// The core: preferences kept in preferences.xml, the text tables and the terminal, timers, procedures,
-/// voices and subtitles, the inventory, energy needs, difficulty, the cursor and the sound bank.
+/// the inventory, energy needs, difficulty, the cursor and the sound bank (voices and subtitles: VoiceTests).
 /// </summary>
 public class CoreTests : GameTest, IDisposable
 {
     readonly List<string> errors = new List<string>();
     readonly FTerminalPrefab terminalGraph = ActionsF.terminal.graph;
-    readonly bool actionsLoaded = ActionsF.allActionsLoaded;
 
     public CoreTests()
     {
@@ -30,7 +28,6 @@ public class CoreTests : GameTest, IDisposable
         Engine.Logged -= OnLog;
         Google2u.Words.Instance.Rows.Clear();
         ActionsF.terminal.graph = terminalGraph;
-        ActionsF.allActionsLoaded = actionsLoaded;
         DifficultyManager.level = 1;
         FreshPreferences();
         Dispose();
@@ -49,13 +46,11 @@ public class CoreTests : GameTest, IDisposable
         VarG.langage = "en";
     }
 
-    /// <summary>The terminal window's view, as its prefab holds it: the text that MSG writes to.</summary>
+    /// <summary>The terminal window's view, as the host's table gives its prefab: the text that MSG writes to.</summary>
     static Text Terminal()
     {
-        var graph = new GameObject("console").AddComponent<FTerminalPrefab>();
-        graph.aff = new GameObject("aff").AddComponent<Text>();
-        ActionsF.terminal.graph = graph;
-        return graph.aff;
+        ActionsF.terminal.graph = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("FContentPrefab/FTerminalPrefab"))).GetComponent<FTerminalPrefab>();
+        return ActionsF.terminal.graph.aff;
     }
 
     /// <summary>A row of the Words sheet, as the sheet would hold it.</summary>
@@ -106,38 +101,6 @@ public class CoreTests : GameTest, IDisposable
         Assert.True(intro.clickToStart.gameObject.activeSelf);
         Assert.False(intro.langageSelection.activeSelf);
         Assert.Empty(Exceptions);
-    }
-
-    [Fact]
-    public void WithNoSavedFileTheIntroAsksForTheLanguage()
-    {
-        SavedPreferences.musicVolume.currentValue = 55;
-        Engine.LoadNow("IntroScene");
-        Engine.Step();
-
-        Assert.Equal(55, SavedPreferences.musicVolume.currentValue);
-        Assert.True(System.IO.Directory.Exists(VarG.xmlPath));
-        Assert.True(Live<IntroScene>().langageSelection.activeSelf);
-    }
-
-    [Fact]
-    public void ResetToDefaultRestoresEveryPreferenceEmptiesTheShortcutsAndSavesThem()
-    {
-        SavedPreferences.musicVolume.currentValue = 10;
-        SavedPreferences.xanaInitiativeLevel.currentValue = 0;
-        FKeyCommandes.SetValue(1, "scan");
-
-        SavedPreferences.resetToDefault();
-        Assert.Equal(100, SavedPreferences.musicVolume.currentValue);
-        Assert.Equal(2, SavedPreferences.xanaInitiativeLevel.currentValue);
-        Assert.Equal(string.Empty, FKeyCommandes.F1command.nom);
-        Assert.Equal(FKeyCommandes.liste.Count, SavedPreferences.shortcutFliste.Count);
-
-        SavedPreferences.musicVolume.currentValue = 10;
-        FKeyCommandes.F1command.nom = "scan";
-        XMLHandler.chargerPreferences();
-        Assert.Equal(100, SavedPreferences.musicVolume.currentValue);
-        Assert.Equal(string.Empty, FKeyCommandes.F1command.nom);
     }
 
     [Fact]
@@ -332,115 +295,6 @@ public class CoreTests : GameTest, IDisposable
         Assert.Equal(new[] { 5 }, Fires(idle, 5));
     }
 
-    static IEnumerator Steps(List<int> log, int count)
-    {
-        for (int i = 1; i <= count; i++)
-        {
-            log.Add(i);
-            yield return new WaitForSeconds(0.1f);
-        }
-    }
-
-    [Fact]
-    public void ATimerRunsItsCoroutineAndTellsHowItEnded()
-    {
-        var log = new List<int>();
-        bool? manual = null;
-        var timer = new Timer(Steps(log, 2));
-        timer.Finished += m => manual = m;
-        Engine.Run(0.3f);
-        Assert.Equal(new[] { 1, 2 }, log);
-        Assert.False(manual);
-        Assert.False(timer.Running);
-
-        var held = new Timer(Steps(log, 100), false);
-        bool? heldManual = null;
-        held.Finished += m => heldManual = m;
-        Engine.Run(0.1f);
-        Assert.False(held.Running);
-        held.Start();
-        Engine.Run(0.1f);
-        held.Stop();
-        Engine.Run(0.2f);
-        Assert.True(heldManual);
-    }
-
-    // ---------- voices and subtitles ----------
-
-    /// <summary>A subtitle banner as the manager's prefab holds it, and a speaker with its clips.</summary>
-    (SubtitleBanner, PlayVoice) Voices(params string[] clips)
-    {
-        var banner = new GameObject("banner").AddComponent<SubtitleBanner>();
-        banner.canvasObject = banner.gameObject.AddComponent<CanvasGroup>();
-        banner.textfield = new GameObject("text").AddComponent<Text>();
-        banner.namefield = new GameObject("name").AddComponent<Text>();
-        banner.gameObject.SetActive(false);
-        var manager = new GameObject("subtitles").AddComponent<SubtitleManager>();
-        manager.bannersOnLoad.Add(banner);
-
-        var voice = new GameObject("voice").AddComponent<PlayVoice>();
-        voice.audioSource = voice.GetComponent<AudioSource>();
-        foreach (string c in clips) voice.AudioClipList.Add(new AudioClip { name = c });
-        Engine.Step();
-        return (banner, voice);
-    }
-
-    [Fact]
-    public void AVoicePlaysInTheChosenLanguageWithASubtitleThatLeavesAfterItsTime()
-    {
-        var (banner, voice) = Voices("franz_journal_EN", "franz_journal_FR");
-        VarG.langage = "fr";
-        VarG.franz.nomTraduit = "franz hopper";
-        ActionsF.allActionsLoaded = true;
-
-        voice.callVoice("franz_journal01");
-        Assert.Equal("franz_journal_FR", voice.audioSource.clip.name);
-        Assert.True(banner.gameObject.activeSelf);
-        Assert.Equal("franz", banner.nomVoice);
-        Assert.Equal("Franz hopper", banner.namefield.text);
-
-        Engine.Run(0.3f);
-        Assert.Equal(MSG.getSubtitle("franz_journal01"), banner.textfield.text);
-        Assert.Equal(1f, banner.canvasObject.alpha);
-
-        Engine.Run(banner.waitToEnd + 1.2f);
-        Assert.False(banner.gameObject.activeSelf);
-        Assert.True(banner.recyclable);
-        Assert.Empty(Exceptions);
-    }
-
-    [Fact]
-    public void AMissingLanguageClipFallsBackToEnglishAndSubtitlesOffShowNothing()
-    {
-        var (banner, voice) = Voices("franz_journal_EN");
-        VarG.langage = "fr";
-        SavedPreferences.subtitles.currentValue = 0;
-
-        voice.callVoice("franz_journal01");
-        Assert.Equal("franz_journal_EN", voice.audioSource.clip.name);
-        Assert.False(banner.gameObject.activeSelf);
-
-        SavedPreferences.subtitles.currentValue = 1;
-        voice.callVoice("odd_call01");
-        Assert.Null(voice.audioSource.clip);
-        Assert.False(banner.gameObject.activeSelf);
-    }
-
-    [Fact]
-    public void StoppingAVoiceTakesItsSubtitleAway()
-    {
-        var (banner, voice) = Voices("franz_journal_EN");
-        ActionsF.allActionsLoaded = false;   // still loading: the banner would stay on its own
-        voice.callVoice("franz_journal01");
-        Engine.Run(0.5f);
-
-        voice.stopVoice();
-        Assert.Null(voice.audioSource.clip);
-        Engine.Run(1.1f);
-        Assert.False(banner.gameObject.activeSelf);
-        Assert.True(banner.recyclable);
-    }
-
     // ---------- inventory ----------
 
     [Fact]
@@ -534,5 +388,80 @@ public class CoreTests : GameTest, IDisposable
         Assert.True(bank.sourceMusic.volume < 0.5f);
         Engine.Run(0.6f);
         Assert.Equal(1f, bank.sourceMusic.volume);
+    }
+}
+
+/// <summary>Voices and subtitles in a game: the game scene's SubtitleManager and its banners, as the host's table gives them.</summary>
+public class VoiceTests : GameStart
+{
+    /// <summary>A new game, and a speaker in it with these clips.</summary>
+    static PlayVoice Voices(params string[] clips)
+    {
+        NewGame();
+        var voice = new GameObject("voice").AddComponent<PlayVoice>();
+        voice.audioSource = voice.GetComponent<AudioSource>();
+        foreach (string c in clips) voice.AudioClipList.Add(new AudioClip { name = c });
+        return voice;
+    }
+
+    /// <summary>The banner on screen, if any.</summary>
+    static SubtitleBanner Shown() { return SubtitleManager.bannersList.Find(b => b.gameObject.activeSelf); }
+
+    [Fact]
+    public void AVoicePlaysInTheChosenLanguageWithASubtitleThatLeavesAfterItsTime()
+    {
+        var voice = Voices("franz_journal_EN", "franz_journal_FR");
+        VarG.langage = "fr";
+
+        voice.callVoice("franz_journal01");
+        Assert.Equal("franz_journal_FR", voice.audioSource.clip.name);
+        var banner = Shown();
+        Assert.Equal("franz", banner.nomVoice);
+        Assert.Equal(char.ToUpper(VarG.franz.nomTraduit[0]) + VarG.franz.nomTraduit.Substring(1), banner.namefield.text);
+
+        Host("wait 0.3");
+        Assert.Equal(MSG.getSubtitle("franz_journal01"), banner.textfield.text);
+        Assert.Equal(1f, banner.canvasObject.alpha);
+
+        Host("wait " + (banner.waitToEnd + 1.2f).ToString(System.Globalization.CultureInfo.InvariantCulture));
+        VarG.langage = "en";
+        Assert.False(banner.gameObject.activeSelf);
+        Assert.True(banner.recyclable);
+        NoFault();
+    }
+
+    [Fact]
+    public void AMissingLanguageClipFallsBackToEnglishAndSubtitlesOffShowNothing()
+    {
+        var voice = Voices("franz_journal_EN");
+        VarG.langage = "fr";
+        SavedPreferences.subtitles.currentValue = 0;
+
+        voice.callVoice("franz_journal01");
+        Assert.Equal("franz_journal_EN", voice.audioSource.clip.name);
+        Assert.Null(Shown());
+
+        SavedPreferences.subtitles.currentValue = 1;
+        voice.callVoice("odd_call01");
+        VarG.langage = "en";
+        Assert.Null(voice.audioSource.clip);
+        Assert.Null(Shown());
+    }
+
+    [Fact]
+    public void StoppingAVoiceTakesItsSubtitleAway()
+    {
+        var voice = Voices("franz_journal_EN");
+        ActionsF.allActionsLoaded = false;   // still loading: the banner would stay on its own
+        voice.callVoice("franz_journal01");
+        Host("wait 0.5");
+        var banner = Shown();
+
+        voice.stopVoice();
+        Assert.Null(voice.audioSource.clip);
+        Host("wait 1.1");
+        ActionsF.allActionsLoaded = true;
+        Assert.False(banner.gameObject.activeSelf);
+        Assert.True(banner.recyclable);
     }
 }

@@ -59,15 +59,6 @@ public abstract class SceneFlowTest : GameTest, IDisposable
         return Live<IntroScene>();
     }
 
-    /// <summary>A language flag of the intro's selection panel.</summary>
-    protected static FlagButton Flag(GameObject panel, int id)
-    {
-        var flag = new GameObject("flag" + id).AddComponent<FlagButton>();
-        flag.transform.SetParent(panel.transform, false);
-        flag.SetupFlag(id);
-        return flag;
-    }
-
     protected static string Scene() { return SceneManager.GetActiveScene().name; }
 }
 

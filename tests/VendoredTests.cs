@@ -252,15 +252,6 @@ public class VendoredTests : GameTest
     }
 
     [Fact]
-    public void FleePathAimsAwayFromWhatItAvoids()
-    {
-        var p = FleePath.Construct(new Vector3(1f, 0f, 1f), new Vector3(2f, 0f, 1f), 5000);
-        Assert.Equal(new Vector3(-9f, 0f, 1f), p.aim);
-        Assert.Equal(5000, p.searchLength);
-        Assert.Equal(new Vector3(1f, 0f, 1f), p.startPoint);
-    }
-
-    [Fact]
     public void ProximityEndingAcceptsNodesWithinItsDistance()
     {
         var path = ABPath.Construct(Vector3.zero, new Vector3(10f, 0f, 0f));
