@@ -140,7 +140,6 @@ public class VendoredTests : GameTest
         Assert.Same(view, H_camera.CurCamera);
         Assert.True(view.enabled && view.GetComponent<Camera>().enabled);
         Assert.False(main.enabled || main.GetComponent<Camera>().enabled);
-        Assert.Same(view.GetComponent<Camera>(), UnityEngine.Camera.current);
         Assert.NotEqual(Quaternion.identity, sample.DriftingTruck.transform.rotation);
     }
 
@@ -351,8 +350,8 @@ public class VendoredTests : GameTest
         var bounds = new Bounds(new Vector3(1f, 2f, 3f), new Vector3(4f, 6f, 8f));
         Assert.Equal(bounds, RoundTrip(new BoundsConverter(), bounds));
 
-        var m = Matrix4x4.identity;
-        m[3] = 5f; m[12] = -2f;
+        var m = new Matrix4x4();
+        m[0] = 1f; m[3] = 5f; m[12] = -2f;
         Assert.Equal(m, RoundTrip(new MatrixConverter(), m));
 
         Assert.Equal(1 << 9, RoundTrip(new LayerMaskConverter(), (LayerMask)(1 << 9)).value);
@@ -438,7 +437,7 @@ public class VendoredTests : GameTest
         var info = new SerializationInfo(typeof(Vector4), new FormatterConverter());
         var v4 = new Vector4(1f, 2f, 3f, 4f);
         new Vector4Surrogate().GetObjectData(v4, info, default(StreamingContext));
-        Assert.Equal(v4, new Vector4Surrogate().SetObjectData(Vector4.zero, info, default(StreamingContext), null));
+        Assert.Equal(v4, new Vector4Surrogate().SetObjectData(new Vector4(), info, default(StreamingContext), null));
 
         var qinfo = new SerializationInfo(typeof(Quaternion), new FormatterConverter());
         var q = new Quaternion(0.1f, 0.2f, 0.3f, 0.9f);

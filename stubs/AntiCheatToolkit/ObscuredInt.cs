@@ -1,4 +1,4 @@
-// Stands in for Anti-Cheat Toolkit's ObscuredInt: holds an int (not hidden in memory here), converts to and from int and counts up with ++.
+// Stands in for Anti-Cheat Toolkit's ObscuredInt: holds an int (not hidden in memory here), converts from int and counts up with ++.
 namespace CodeStage.AntiCheat.ObscuredTypes
 {
 	public struct ObscuredInt
@@ -13,11 +13,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public static implicit operator ObscuredInt(int value)
 		{
 			return new ObscuredInt(value);
-		}
-
-		public static implicit operator int(ObscuredInt value)
-		{
-			return value.value;
 		}
 
 		public static ObscuredInt operator ++(ObscuredInt input)

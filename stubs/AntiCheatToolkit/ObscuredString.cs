@@ -1,4 +1,4 @@
-// Stands in for Anti-Cheat Toolkit's ObscuredString: holds a string (not hidden in memory here) and converts to and from string.
+// Stands in for Anti-Cheat Toolkit's ObscuredString: holds a string (not hidden in memory here) and converts from string.
 namespace CodeStage.AntiCheat.ObscuredTypes
 {
 	public sealed class ObscuredString
@@ -13,11 +13,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public static implicit operator ObscuredString(string value)
 		{
 			return value == null ? null : new ObscuredString(value);
-		}
-
-		public static implicit operator string(ObscuredString value)
-		{
-			return value == null ? null : value.value;
 		}
 
 		public override string ToString()

@@ -120,10 +120,6 @@ namespace Pathfinding {
 		public virtual void SetStart (GraphNode node) {
 			if (node != null) area = (int)node.Area;
 		}
-
-		public static NNConstraint Default {
-			get { return new NNConstraint(); }
-		}
 	}
 
 	/** What a graph update does inside #bounds */

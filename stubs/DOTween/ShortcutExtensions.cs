@@ -143,11 +143,6 @@ namespace DG.Tweening
 			return TweenManager.Kill(target, complete);
 		}
 
-		public static TweenerCore<Color> DOColor(this Material target, Color endValue, float duration)
-		{
-			return new TweenerCore<Color>(target, () => target.color, x => target.color = x, endValue, duration, ColorPlugin.Instance);
-		}
-
 		public static TweenerCore<Color> DOColor(this Material target, Color endValue, string property, float duration)
 		{
 			return new TweenerCore<Color>(target, () => target.GetColor(property), x => target.SetColor(property, x), endValue, duration, ColorPlugin.Instance);

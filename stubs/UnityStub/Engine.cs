@@ -17,7 +17,6 @@ namespace UnityStub
         public static int Frame { get; private set; }
         public static float StepSeconds = 0.02f;
         public static bool QuitRequested;
-        internal static float LevelLoadTime;
 
         static readonly List<GameObject> roots = new List<GameObject>();
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -309,10 +308,6 @@ namespace UnityStub
         {
             invokes.RemoveAll(i => i.Target == (object)mb && (method == null || i.Method == method));
         }
-        internal static bool IsInvoking(MonoBehaviour mb, string method)
-        {
-            return invokes.Any(i => i.Target == (object)mb && (method == null || i.Method == method));
-        }
         static void RunInvokes()
         {
             foreach (var i in invokes.OrderBy(x => x.Time).ToList())
@@ -473,19 +468,13 @@ namespace UnityStub
 
         // ---------- scenes ----------
         class SceneEntry { public string Name; public string[] Roots; public Action Content; }
-        class LoadedScene { public int Handle; public string Name; public int BuildIndex; }
+        class LoadedScene { public int Handle; public string Name; }
         static readonly List<SceneEntry> sceneTable = new List<SceneEntry>();
         static readonly List<LoadedScene> loadedScenes = new List<LoadedScene>();
         static int nextSceneHandle = 1, activeScene, creatingScene;
         const int KeptScene = -1;
 
         static readonly Dictionary<string, Action<GameObject>> prefabTable = new Dictionary<string, Action<GameObject>>();
-
-        /// <summary>Registers a scene by name with the type names of its root MonoBehaviours.</summary>
-        public static void RegisterScene(string name, params string[] rootTypes)
-        {
-            RegisterScene(name, null, rootTypes);
-        }
 
         /// <summary>Registers a scene with what its file holds beyond the references: run when it loads, after its roots and references, before Awake.</summary>
         public static void RegisterScene(string name, Action content, params string[] rootTypes)
@@ -523,15 +512,10 @@ namespace UnityStub
             if (handle == KeptScene) return "DontDestroyOnLoad";
             return loadedScenes.FirstOrDefault(s => s.Handle == handle)?.Name ?? "";
         }
-        internal static int SceneBuildIndex(int handle) { return loadedScenes.FirstOrDefault(s => s.Handle == handle)?.BuildIndex ?? -1; }
         internal static bool SceneLoaded(int handle) { return loadedScenes.Any(s => s.Handle == handle); }
         internal static GameObject[] SceneRoots(int handle) { return roots.Where(r => r.sceneHandle == handle && !r.destroyed).ToArray(); }
-        internal static int LoadedSceneCount { get { return loadedScenes.Count; } }
         internal static int ActiveScene { get { return activeScene; } }
-        internal static bool SetActiveScene(int handle) { if (!SceneLoaded(handle)) return false; activeScene = handle; return true; }
         internal static int LoadedSceneHandle(string name) { return loadedScenes.FirstOrDefault(s => s.Name == name)?.Handle ?? 0; }
-        internal static int LoadedSceneAt(int index) { return index >= 0 && index < loadedScenes.Count ? loadedScenes[index].Handle : 0; }
-        internal static string SceneNameAt(int index) { return index >= 0 && index < sceneTable.Count ? sceneTable[index].Name : "#" + index; }
 
         internal static AsyncOperation RequestLoad(string name, LoadSceneMode mode)
         {
@@ -542,12 +526,6 @@ namespace UnityStub
                 if (!op.allowSceneActivation) { op.loadProgress = 0.9f; return false; }
                 LoadNow(name, mode); op.Finish(); return true;
             });
-            return op;
-        }
-        internal static AsyncOperation RequestUnload(string name)
-        {
-            var op = new AsyncOperation();
-            sceneRequests.Add(() => { Unload(loadedScenes.FirstOrDefault(s => s.Name == name)); op.Finish(); return true; });
             return op;
         }
         static void Unload(LoadedScene s)
@@ -571,7 +549,7 @@ namespace UnityStub
             if (mode == LoadSceneMode.Single)
                 foreach (var s in loadedScenes.ToList()) Unload(s);
             var entry = sceneTable[index];
-            var loaded = new LoadedScene { Handle = nextSceneHandle++, Name = name, BuildIndex = index };
+            var loaded = new LoadedScene { Handle = nextSceneHandle++, Name = name };
             loadedScenes.Add(loaded);
             if (mode == LoadSceneMode.Single || activeScene == 0) activeScene = loaded.Handle;
             Log("Scene", "loading " + name);
@@ -597,7 +575,6 @@ namespace UnityStub
                 foreach (var g in Subtree(r, false).ToList())
                     foreach (var comp in g.components.ToList()) Activate(comp);
             creatingScene = 0;
-            LevelLoadTime = Time.time;
             SceneManager.RaiseLoaded(new Scene(loaded.Handle), mode);
         }
         static Type GameType(string name)
@@ -747,7 +724,7 @@ namespace UnityStub
             loadedScenes.Clear(); activeScene = 0; creatingScene = 0; loading = 0;
             pending.Clear(); down.Clear(); up.Clear(); holding.Clear(); held.Clear(); MouseMove = mouseDelta = Vector2.zero;
             Frame = 0; Time.time = 0f; Time.unscaledTime = 0f; Time.deltaTime = 0f; Time.unscaledDeltaTime = 0f; Time.timeScale = 1f;
-            QuitRequested = false; LevelLoadTime = 0f;
+            QuitRequested = false;
             PlayerPrefs.Forget();
             Resources.Forget();
             PointerInput.Forget();

@@ -31,7 +31,6 @@ namespace UnityEngine
 
         static void Set(string key, string value) { Values[key] = value; Save(); }
         public static void SetInt(string key, int value) { Set(key, "i" + value.ToString(CultureInfo.InvariantCulture)); }
-        public static void SetFloat(string key, float value) { Set(key, "f" + value.ToString("R", CultureInfo.InvariantCulture)); }
         public static void SetString(string key, string value) { Set(key, "s" + value); }
 
         public static int GetInt(string key) { return GetInt(key, 0); }
@@ -40,12 +39,6 @@ namespace UnityEngine
             string v;
             return Values.TryGetValue(key, out v) && v[0] == 'i' ? int.Parse(v.Substring(1), CultureInfo.InvariantCulture) : defaultValue;
         }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue)
-        {
-            string v;
-            return Values.TryGetValue(key, out v) && v[0] == 'f' ? float.Parse(v.Substring(1), CultureInfo.InvariantCulture) : defaultValue;
-        }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue)
         {
@@ -53,8 +46,6 @@ namespace UnityEngine
             return Values.TryGetValue(key, out v) && v[0] == 's' ? v.Substring(1) : defaultValue;
         }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
         public static void Save()
         {
             Directory.CreateDirectory(Application.persistentDataPath);
@@ -75,13 +66,9 @@ namespace UnityEngine
         }
         public static string dataPath { get { return Folder("Data"); } }
         public static string persistentDataPath { get { return Folder("Persistent"); } }
-        public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
-        public static string temporaryCachePath { get { return Folder("Temp"); } }
         public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
         public static string version { get { return "1.0"; } }
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
         public static void Quit() { Engine.QuitRequested = true; }
         public static void OpenURL(string url) { Engine.Log("OpenURL", url); }
         public static void CaptureScreenshot(string filename) { ScreenCapture.CaptureScreenshot(filename); }

@@ -10,15 +10,8 @@ namespace UnityEngine.SceneManagement
     {
         readonly int id;
         internal Scene(int handle) { id = handle; }
-        public int handle { get { return id; } }
         public string name { get { return Engine.SceneName(id); } }
-        public string path { get { return name; } }
-        public int buildIndex { get { return Engine.SceneBuildIndex(id); } }
         public bool isLoaded { get { return Engine.SceneLoaded(id); } }
-        public bool IsValid() { return id != 0; }
-        public GameObject[] GetRootGameObjects() { return Engine.SceneRoots(id); }
-        public static bool operator ==(Scene a, Scene b) { return a.id == b.id; }
-        public static bool operator !=(Scene a, Scene b) { return a.id != b.id; }
         public override bool Equals(object o) { return o is Scene s && s.id == id; }
         public override int GetHashCode() { return id; }
     }
@@ -30,20 +23,12 @@ namespace UnityEngine.SceneManagement
         internal static void RaiseLoaded(Scene s, LoadSceneMode m) { sceneLoaded?.Invoke(s, m); }
         internal static void RaiseUnloaded(Scene s) { sceneUnloaded?.Invoke(s); }
 
-        public static int sceneCount { get { return Engine.LoadedSceneCount; } }
         public static Scene GetActiveScene() { return new Scene(Engine.ActiveScene); }
-        public static bool SetActiveScene(Scene scene) { return Engine.SetActiveScene(scene.handle); }
         public static Scene GetSceneByName(string name) { return new Scene(Engine.LoadedSceneHandle(name)); }
-        public static Scene GetSceneAt(int index) { return new Scene(Engine.LoadedSceneAt(index)); }
 
         public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
         public static void LoadScene(string sceneName, LoadSceneMode mode) { Engine.RequestLoad(sceneName, mode); }
-        public static void LoadScene(int sceneBuildIndex) { LoadScene(sceneBuildIndex, LoadSceneMode.Single); }
-        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { Engine.RequestLoad(Engine.SceneNameAt(sceneBuildIndex), mode); }
         public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return Engine.RequestLoad(sceneName, mode); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync(Engine.SceneNameAt(sceneBuildIndex)); }
-        public static AsyncOperation UnloadSceneAsync(string sceneName) { return Engine.RequestUnload(sceneName); }
-        public static AsyncOperation UnloadSceneAsync(Scene scene) { return Engine.RequestUnload(scene.name); }
     }
 }

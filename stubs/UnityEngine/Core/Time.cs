@@ -11,12 +11,7 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; internal set; }
         public static float time { get; internal set; }
         public static float unscaledTime { get; internal set; }
-        public static float timeSinceLevelLoad { get { return time - Engine.LevelLoadTime; } }
         public static float realtimeSinceStartup { get { return unscaledTime; } }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedTime { get { return time; } }
-        public static float smoothDeltaTime { get { return deltaTime; } }
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static int frameCount { get { return Engine.Frame; } }
         public static int captureFramerate { get; set; }
         public static float timeScale { get { return scale; } set { scale = Math.Max(0f, value); } }
@@ -37,26 +32,13 @@ namespace UnityEngine
             Engine.Log(kind, message == null ? "Null" : message.ToString());
         }
         public static void Log(object message) { Write("Log", message); }
-        public static void Log(object message, Object context) { Write("Log", message); }
         public static void LogWarning(object message) { Write("Warning", message); }
-        public static void LogWarning(object message, Object context) { Write("Warning", message); }
         public static void LogError(object message) { Write("Error", message); }
-        public static void LogError(object message, Object context) { Write("Error", message); }
-        public static void LogFormat(string format, params object[] args) { Write("Log", string.Format(format, args)); }
-        public static void LogWarningFormat(string format, params object[] args) { Write("Warning", string.Format(format, args)); }
         public static void LogErrorFormat(string format, params object[] args) { Write("Error", string.Format(format, args)); }
         public static void LogException(Exception exception) { Engine.Log("Exception", exception.ToString()); }
-        public static void LogException(Exception exception, Object context) { LogException(exception); }
-        public static void Assert(bool condition) { if (!condition) Write("Assert", "Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) Write("Assert", message); }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration, bool depthTest) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration, bool depthTest) { }
-        public static void Break() { }
     }
 }

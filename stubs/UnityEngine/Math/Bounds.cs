@@ -11,7 +11,6 @@ namespace UnityEngine
 
 		public Vector3 center { get => m_Center; set => m_Center = value; }
 		public Vector3 extents { get => m_Extents; set => m_Extents = value; }
-		public Vector3 size { get => m_Extents * 2f; set => m_Extents = value * 0.5f; }
 		public Vector3 min => m_Center - m_Extents;
 		public Vector3 max => m_Center + m_Extents;
 
@@ -20,9 +19,6 @@ namespace UnityEngine
 			Vector3 lo = min, hi = max;
 			return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
 		}
-
-		public static bool operator ==(Bounds a, Bounds b) => a.center == b.center && a.extents == b.extents;
-		public static bool operator !=(Bounds a, Bounds b) => !(a == b);
 
 		public bool Equals(Bounds other) => m_Center.Equals(other.m_Center) && m_Extents.Equals(other.m_Extents);
 		public override bool Equals(object other) => other is Bounds b && Equals(b);

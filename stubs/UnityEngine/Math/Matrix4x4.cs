@@ -1,4 +1,4 @@
-// Stands in for Unity's Matrix4x4: sixteen floats, read by [row, column] or by a column-major index.
+// Stands in for Unity's Matrix4x4: sixteen floats, read by a column-major index.
 using System;
 
 namespace UnityEngine
@@ -9,14 +9,6 @@ namespace UnityEngine
 		public float m01, m11, m21, m31;
 		public float m02, m12, m22, m32;
 		public float m03, m13, m23, m33;
-
-		public static Matrix4x4 identity => new Matrix4x4 { m00 = 1f, m11 = 1f, m22 = 1f, m33 = 1f };
-
-		public float this[int row, int column]
-		{
-			get => this[row + column * 4];
-			set => this[row + column * 4] = value;
-		}
 
 		public float this[int index]
 		{
@@ -57,7 +49,5 @@ namespace UnityEngine
 			for (int i = 0; i < 16; i++) h.Add(this[i]);
 			return h.ToHashCode();
 		}
-		public static bool operator ==(Matrix4x4 a, Matrix4x4 b) => a.Equals(b);
-		public static bool operator !=(Matrix4x4 a, Matrix4x4 b) => !a.Equals(b);
 	}
 }

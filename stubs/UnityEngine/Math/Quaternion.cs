@@ -83,23 +83,6 @@ namespace UnityEngine
 				a.z + (s * b.z - a.z) * t, a.w + (s * b.w - a.w) * t));
 		}
 
-		// Turns along the shorter arc at an even angular speed; t is clamped to 0..1.
-		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			a = Normalized(a); b = Normalized(b);
-			float cos = Dot(a, b);
-			if (cos < 0f) { cos = -cos; b = new Quaternion(-b.x, -b.y, -b.z, -b.w); }
-			float wa = 1f - t, wb = t;
-			if (cos < 0.9995f)
-			{
-				double angle = Math.Acos(cos), sin = Math.Sin(angle);
-				wa = (float)(Math.Sin((1f - t) * angle) / sin);
-				wb = (float)(Math.Sin(t * angle) / sin);
-			}
-			return Normalized(new Quaternion(wa * a.x + wb * b.x, wa * a.y + wb * b.y, wa * a.z + wb * b.z, wa * a.w + wb * b.w));
-		}
-
 		public static Quaternion LookRotation(Vector3 forward) => LookRotation(forward, Vector3.up);
 
 		// Turns +Z to forward and +Y as near to upwards as it can.
@@ -162,10 +145,6 @@ namespace UnityEngine
 			Vector3 t = 2f * Vector3.Cross(u, v);
 			return v + q.w * t + Vector3.Cross(u, t);
 		}
-
-		// Same rotation when the dot product is within rounding of 1.
-		public static bool operator ==(Quaternion a, Quaternion b) => Dot(a, b) > 0.999999f;
-		public static bool operator !=(Quaternion a, Quaternion b) => !(a == b);
 
 		public bool Equals(Quaternion other) => x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z) && w.Equals(other.w);
 		public override bool Equals(object other) => other is Quaternion q && Equals(q);

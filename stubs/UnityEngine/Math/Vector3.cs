@@ -37,9 +37,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void Normalize() { this = normalized; }
-		public void Set(float newX, float newY, float newZ) { x = newX; y = newY; z = newZ; }
-
 		public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 		public static Vector3 Cross(Vector3 a, Vector3 b) =>
 			new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
@@ -52,15 +49,6 @@ namespace UnityEngine
 			if (sqr > maxLength * maxLength)
 				return vector * (maxLength / (float)Math.Sqrt(sqr));
 			return vector;
-		}
-
-		// Moves current toward target by at most maxDistanceDelta, never past it.
-		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
-		{
-			Vector3 d = target - current;
-			float dist = d.magnitude;
-			if (dist <= maxDistanceDelta || dist == 0f) return target;
-			return current + d / dist * maxDistanceDelta;
 		}
 
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => LerpUnclamped(a, b, Mathf.Clamp01(t));
@@ -82,7 +70,5 @@ namespace UnityEngine
 		public override bool Equals(object other) => other is Vector3 v && Equals(v);
 		public override int GetHashCode() => HashCode.Combine(x, y, z);
 		public override string ToString() => string.Format(Mathf.Invariant, "({0:F2}, {1:F2}, {2:F2})", x, y, z);
-		public string ToString(string format) =>
-			string.Format(Mathf.Invariant, "({0}, {1}, {2})", x.ToString(format, Mathf.Invariant), y.ToString(format, Mathf.Invariant), z.ToString(format, Mathf.Invariant));
 	}
 }

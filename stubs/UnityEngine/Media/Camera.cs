@@ -18,7 +18,6 @@ namespace UnityEngine
 
         /// <summary>The first enabled camera tagged "MainCamera".</summary>
         public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera")); } }
-        public static Camera current { get { return currentCamera; } }
         public static void SetupCurrent(Camera cam) { currentCamera = cam; }
 
         public float fieldOfView { get; set; } = 60f;

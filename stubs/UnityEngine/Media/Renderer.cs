@@ -24,11 +24,6 @@ namespace UnityEngine
             get { MakeOwn(); return sharedMaterial; }
             set { sharedMaterial = value; }
         }
-        public Material[] materials
-        {
-            get { MakeOwn(); return (Material[])shared.Clone(); }
-            set { shared = (Material[])value.Clone(); }
-        }
 
         void MakeOwn()
         {

@@ -1,4 +1,4 @@
-// Stand-ins for UnityEngine.Texture, Texture2D and RenderTexture: size, sampling settings and, for textures made in code, their pixels.
+// Stand-ins for UnityEngine.Texture, Texture2D and RenderTexture: size and sampling settings; a texture's pixels are not readable (a blank placeholder stands for each asset).
 namespace UnityEngine
 {
     public enum FilterMode { Point, Bilinear }
@@ -15,37 +15,17 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        // Only a texture made in code holds pixels; a blank placeholder stands for an asset that is not readable.
-        readonly Color[] pixels;
-
         public Texture2D() { }
-        public Texture2D(int width, int height)
-        {
-            this.width = width;
-            this.height = height;
-            pixels = new Color[width * height];
-        }
 
+        // A blank placeholder stands for an asset that is not readable.
         public Color GetPixel(int x, int y)
         {
-            if (pixels == null) throw new UnityException("Texture '" + name + "' is not readable.");
-            if (wrapMode == TextureWrapMode.Repeat)
-            {
-                x = ((x % width) + width) % width;
-                y = ((y % height) + height) % height;
-            }
-            else
-            {
-                x = Mathf.Clamp(x, 0, width - 1);
-                y = Mathf.Clamp(y, 0, height - 1);
-            }
-            return pixels[y * width + x];
+            throw new UnityException("Texture '" + name + "' is not readable.");
         }
     }
 
     public class RenderTexture : Texture
     {
-        public RenderTexture() { }
         public RenderTexture(int width, int height, int depth)
         {
             this.width = width;

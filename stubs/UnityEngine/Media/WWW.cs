@@ -37,11 +37,8 @@ namespace UnityEngine
             });
         }
 
-        public bool isDone { get { return done; } }
         public override bool keepWaiting { get { return !done; } }
 
-        /// <summary>Null on success, else what went wrong; read it once isDone.</summary>
-        public string error { get { return done ? failure : null; } }
         public string text { get { return done ? Encoding.UTF8.GetString(body) : ""; } }
     }
 }

@@ -31,11 +31,6 @@ namespace UnityEngine
             return UnityStub.Engine.IsKeyHeld(key.ToString());
         }
 
-        public static bool GetKey(string name)
-        {
-            return UnityStub.Engine.IsKeyHeld(name);
-        }
-
         public static bool GetKeyDown(KeyCode key)
         {
             return UnityStub.Engine.IsKeyDown(key.ToString());
@@ -49,11 +44,6 @@ namespace UnityEngine
         public static bool GetKeyUp(KeyCode key)
         {
             return UnityStub.Engine.IsKeyUp(key.ToString());
-        }
-
-        public static bool GetKeyUp(string name)
-        {
-            return UnityStub.Engine.IsKeyUp(name);
         }
 
         /// <summary>The mouse's move of this frame for the Mouse X and Mouse Y axes; no other axis moves (no joystick).</summary>
@@ -105,15 +95,6 @@ namespace UnityEngine
         public static Touch[] touches
         {
             get { return noTouches; }
-        }
-
-        public static Touch GetTouch(int index)
-        {
-            if (index < 0 || index >= touchCount)
-            {
-                throw new ArgumentException("Index out of bounds.");
-            }
-            return noTouches[index];
         }
     }
 }

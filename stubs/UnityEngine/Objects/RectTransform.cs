@@ -8,18 +8,6 @@ namespace UnityEngine
         private Vector2 m_Pivot = new Vector2(0.5f, 0.5f);
         private Vector2 m_SizeDelta = new Vector2(100f, 100f);
 
-        public Vector2 anchorMin
-        {
-            get { return m_AnchorMin; }
-            set { m_AnchorMin = value; }
-        }
-
-        public Vector2 anchorMax
-        {
-            get { return m_AnchorMax; }
-            set { m_AnchorMax = value; }
-        }
-
         /// <summary>The point, in fractions of the box, that localPosition places.</summary>
         public Vector2 pivot
         {

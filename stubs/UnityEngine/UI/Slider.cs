@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI.Slider: a value kept between minValue and maxValue.
+// Stand-in for UnityEngine.UI.Slider: a value kept between its minimum (0) and maxValue.
 namespace UnityEngine.UI
 {
 	public class Slider : Selectable
@@ -6,12 +6,6 @@ namespace UnityEngine.UI
 		private float m_MinValue;
 		private float m_MaxValue = 1f;
 		private float m_Value;
-
-		public float minValue
-		{
-			get { return m_MinValue; }
-			set { m_MinValue = value; m_Value = Mathf.Clamp(m_Value, m_MinValue, m_MaxValue); }
-		}
 
 		public float maxValue
 		{

@@ -11,11 +11,6 @@ namespace UnityEngine.EventSystems
 			get { return s_Current; }
 		}
 
-		public GameObject currentSelectedGameObject
-		{
-			get { return m_CurrentSelected; }
-		}
-
 		public void SetSelectedGameObject(GameObject selected)
 		{
 			m_CurrentSelected = selected;
