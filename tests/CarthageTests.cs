@@ -166,9 +166,9 @@ public class CarthageTests : GameStart
             Assert.True(ActionsF.carthageCountdown.IsOpen(true));
             Assert.True(ActionsF.carthageCountdown.graph.GetCountdownObj().timer.y < 30);
 
-            // Back out onto the arena (the maze's back button): at zero (then the closing ring's shrinking) the maze closes.
-            odd.SetMazeMove(MazeMoveAction.back);
-            Host("wait 235");
+            // Back out onto the arena (his com card's maze button): at zero (then the closing ring's shrinking) the maze closes.
+            Terminal("com.odd");
+            Host("click " + MazeMove + "back", "wait 233");
             Assert.Equal(MazeStatus.closed, maze.status);
             Assert.True(VarG.odd.isVirt());
             Assert.Equal(CarthagePos.inArena, odd.carthagePos);
@@ -177,6 +177,9 @@ public class CarthageTests : GameStart
             NoFault();
         });
     }
+
+    /// <summary>Odd's com card's maze menu, where its moves are.</summary>
+    const string MazeMove = "FComCard_odd/FComCartePrefab(Clone)/menuCarthage/";
 
     [Fact]
     public void AWarriorInTheMazeMovesTileByTileStopsAtItsEdgeAndStepsBackOutOfIt()
@@ -188,21 +191,17 @@ public class CarthageTests : GameStart
         Host("wait 3");
         Vector3 entry = odd.mazeTarget.transform.position;
 
-        // The com card's maze buttons (FComCartePrefab.MazeAction): forward one tile, then stop.
-        odd.SetMazeMove(MazeMoveAction.forward);
-        Host("wait 1");
-        odd.SetMazeMove(MazeMoveAction.stop);
-        Host("wait 3");
+        // His com card opens on its maze menu: forward one tile, then stop.
+        Terminal("com.odd");
+        Host("click " + MazeMove + "forward", "wait 1", "click " + MazeMove + "stop", "wait 3");
         Assert.Equal(entry + Vector3.right * LyokoGuide.tileDistance, odd.mazeTarget.transform.position);
         Assert.Equal(odd.mazeTarget.transform.position, odd.transform.position);
         // No tile on its right: it stays.
-        odd.SetMazeMove(MazeMoveAction.right);
-        Host("wait 1");
+        Host("click " + MazeMove + "right", "wait 1");
         Assert.Equal(entry + Vector3.right * LyokoGuide.tileDistance, odd.mazeTarget.transform.position);
         Assert.Equal(MazeMoveAction.stop, odd.GetNextMazeAction());
         // Back to the first tile, and on back onto the arena: out of the maze.
-        odd.SetMazeMove(MazeMoveAction.back);
-        Host("wait 10");
+        Host("click " + MazeMove + "back", "wait 10");
         Assert.Equal(CarthagePos.inArena, odd.carthagePos);
         NoFault();
     }

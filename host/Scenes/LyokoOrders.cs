@@ -1,5 +1,5 @@
 // Lyoko's orders and battles as their files hold them beyond their scripts' references: the com card (its four menus, each
-// a column of buttons that MenuCom fills and whose clicks go to the card), the battle scene, its cards and camera, the game
+// a column of buttons that MenuCom fills and whose clicks go to the card, and the maze's moves), the battle scene, its cards and camera, the game
 // scene's render textures of the battle windows.
 using System;
 using System.Collections.Generic;
@@ -37,6 +37,16 @@ public static partial class SceneTable
             ComMenu(card.menuSecondaire, TypeMenu.secondaire, ListMenuButtons);
             ComMenu(card.menuSecondaireD, TypeMenu.secondaireD, ListMenuButtons);
             ComMenu(card.menuCarthage, TypeMenu.maze, MazeMenuButtons);
+            // The maze menu's moves, each giving the card its index (MazeAction: 0 forward, 1 back, 2 left, 3 right, 4 stop)
+            // and lit while its move is the warrior's next one.
+            var moves = new[] { MazeMoveAction.forward, MazeMoveAction.back, MazeMoveAction.left, MazeMoveAction.right, MazeMoveAction.stop };
+            for (int i = 0; i < moves.Length; i++)
+            {
+                var move = Piece<BtnMaze>(moves[i].ToString(), card.menuCarthage.transform);
+                move.mazeAction = moves[i];
+                OnClick(move.gameObject, card, "MazeAction", i);
+                card.mazeButtons.Add(move);
+            }
             Need<Image>(card.symbole);
             Need<Animator>(card.symbole);
         });
