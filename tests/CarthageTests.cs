@@ -200,6 +200,9 @@ public class CarthageTests : GameStart
         Host("click " + MazeMove + "right", "wait 1");
         Assert.Equal(entry + Vector3.right * LyokoGuide.tileDistance, odd.mazeTarget.transform.position);
         Assert.Equal(MazeMoveAction.stop, odd.GetNextMazeAction());
+        // The card lights the button of his next move.
+        Assert.True(UnityStub.PointerInput.Find(MazeMove + "stop").GetComponent<BtnMaze>().highlightSelected.enabled);
+        Assert.False(UnityStub.PointerInput.Find(MazeMove + "right").GetComponent<BtnMaze>().highlightSelected.enabled);
         // Back to the first tile, and on back onto the arena: out of the maze.
         Host("click " + MazeMove + "back", "wait 10");
         Assert.Equal(CarthagePos.inArena, odd.carthagePos);
