@@ -364,6 +364,8 @@ public partial class ActionsTerminal : ActionsF
 		if (choisie != null && pourUnSujet(choisie.actionLink)) choisie = null;
 		// le paramètre (après le nom) : le lyoko guerrier pour qui un véhicule est matérialisé
 		string parametre = commande.Substring(longueur);
+		// un mot qui ne nomme aucun guerrier : la commande est inconnue
+		if (choisie != null && choisie.actionLink is ActionsOvervehicule && parametre != string.Empty && LyokoGuerrier.getByName(parametre) == null) choisie = null;
 		if (choisie != null && choisie.actionLink is ActionsOvervehicule && parametre != string.Empty) ((ActionsOvervehicule)choisie.actionLink).Execution(parametre, true);
 		// une fenêtre com s'ouvre pour le guerrier nommé après le point (com.aelita), comme CarteGraph nomme le sien après vmap.
 		else if (choisie != null && choisie.actionLink is ActionsComCarte) ActionsComCarte.openFor(saisie.Substring(saisie.IndexOf('.') + 1));

@@ -39,6 +39,10 @@ public class TerminalTests : GameStart
         WindowTests.Command(WindowTests.Frame(ActionsF.reloadLw).nf);
         Assert.Equal(0u, ActionsF.reloadLw.etat);
         Assert.Contains(MSG.getWord("indispo"), LastMessage);
+        // A vehicle's word after the point that names no warrior is unknown too.
+        WindowTests.Command("overwing.bob");
+        Assert.Contains("overwing.bob : " + MSG.getWord("indispo"), LastMessage);
+        Assert.Equal(0u, ActionsF.overwing.etat);
         NoFault();
     }
 
