@@ -367,6 +367,8 @@ public partial class ActionsTerminal : ActionsF
 		// un mot qui ne nomme aucun guerrier : la commande est inconnue
 		if (choisie != null && choisie.actionLink is ActionsOvervehicule && parametre != string.Empty && LyokoGuerrier.getByName(parametre) == null) choisie = null;
 		if (choisie != null && choisie.actionLink is ActionsOvervehicule && parametre != string.Empty) ((ActionsOvervehicule)choisie.actionLink).Execution(parametre, true);
+		// superscan.inhib (l'indice hintAelita_0) : les inhibiteurs de la tour que le superscan montre
+		else if (choisie != null && choisie.actionLink is ActionsSuperscan && parametre == "inhib" && ActionsF.superscan.IDUniv_tour_aff != -1) ActionsF.inhibiteurs.setTowerAndExecute(ActionsF.superscan.GetAffTower());
 		// une fenêtre com s'ouvre pour le guerrier nommé après le point (com.aelita), comme CarteGraph nomme le sien après vmap.
 		else if (choisie != null && choisie.actionLink is ActionsComCarte) ActionsComCarte.openFor(saisie.Substring(saisie.IndexOf('.') + 1));
 		else if (choisie != null) choisie.actionLink.Execution(true);

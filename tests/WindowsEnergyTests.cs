@@ -123,11 +123,15 @@ public class WindowsEnergyTests : GameStart
     public void InhibitorsOfThePlayersTowerAreUnlockedThenTheWindowCloses()
     {
         NewGame();
+        // The automatic superscan (which the commands tutorial's end turns on) shows the tower that the player's side takes;
+        // `superscan.inhib` (the game's hint) opens its inhibitors.
+        CommandsTutorialEnd();
         Tour tower = PlayersTower();
         tower.inhbiteursActifs = true;
         var inhibitors = ActionsF.inhibiteurs;
-        inhibitors.setTowerAndExecute(tower);
         Host("wait 2");
+        Assert.Equal(tower.ID_universel, ActionsF.superscan.IDUniv_tour_aff);
+        Terminal("superscan.inhib");
         Assert.Same(tower, inhibitors.t);
         Assert.True(inhibitors.IsOpen(true));
 
