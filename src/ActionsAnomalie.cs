@@ -510,10 +510,9 @@ public class ActionsAnomalie : ActionsF {
 		if (rapport != string.Empty && ai == AnomalieInfo.TimeLeft) {
 			Debug.Log ("timeSpan.Hours " + timeSpan.Hours);
 			// The time is shown as hh:mm:ss with two digits per field. For example, 1 h 5 min 9 s
-			// gives "01:05:09" after the translated "timeleft" word. TimeSpan.Hours is the hour
-			// component only, from 0 to 23, so whole days are not counted. For example, 1 day 2 h
-			// shows "02".
-			info = string.Format("{0} {1:00}:{2:00}:{3:00}", MSG.getWord("timeleft"), timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
+			// gives "01:05:09" after the translated "timeleft" word. The hours are the total
+			// hours, whole days included. For example, 1 day 2 h shows "26".
+			info = string.Format("{0} {1:00}:{2:00}:{3:00}", MSG.getWord("timeleft"), (int)timeSpan.TotalHours, timeSpan.Minutes, timeSpan.Seconds);
 		}
 		
 		//affichage

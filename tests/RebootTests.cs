@@ -33,11 +33,11 @@ public class RebootTests : GameStart
         Assert.True(ActionsF.terminal.IsOpen(true));
         Assert.InRange(ActionsF.reboot.GetSpanTime_TillNextReuse().TotalHours, 47.9, 48.1);
 
-        // Asked again: refused, with the time left (its hours within the day, as the anomaly shows them).
+        // Asked again: refused, with the time left, in hours (the two days counted).
         RebootProgram();
         Assert.False(VarG.modePauseRebootRVLP);
         Assert.Equal(1, EndGameStats.nbReboots);
-        Assert.StartsWith(MSG.getWord("programNotCompiledBefore") + "\n" + MSG.getWord("timeleft") + " 23:59:", ActionsF.anomalie0.graph.descriptionTXT.text);
+        Assert.StartsWith(MSG.getWord("programNotCompiledBefore") + "\n" + MSG.getWord("timeleft") + " 47:59:", ActionsF.anomalie0.graph.descriptionTXT.text);
         NoFault();
     }
 }
