@@ -37,6 +37,11 @@ public class ActionsCreationLyoko : ActionsF{
      : base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY) {
     }
 
+    // la création de lyoko se configure dans la console de code, qui en mène les étapes (etape)
+    public override void suiteExecution(bool withErrorMessage = true){
+        ActionsF.consoleCode.configurer(ConfigConsoleType.lyoko);
+    }
+
     public virtual void BindGraphVariant3(FContentPrefab fenetreGameObject){
         base.__BB_OBFUSCATOR_28(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCreationLyokoPrefab>();

@@ -18,6 +18,12 @@ public class ActionsRvlp : ActionsF
     {
     }
 
+    // le retour vers le passé se configure dans la console de code, dont la dernière étape (part3) ouvre cette fenêtre
+    public override void suiteExecution(bool withErrorMessage = true)
+    {
+        ActionsF.consoleCode.configurer(ConfigConsoleType.rvlp);
+    }
+
     public override void onCloseFinished()
     {
         T_Rvlp.Stop();

@@ -536,12 +536,11 @@ public class CodeConsoleTests : DeskTest
     public void TheRvlpConfigurationTypesItsScriptAndStartsTheProcedureAndASecondWaits()
     {
         NewGame();
-        // The configuration is chosen on the console's logic, which no object on screen carries.
-        ActionsF.consoleCode.configurer(ConfigConsoleType.rvlp);
-        ActionsF.consoleCode.configurer(ConfigConsoleType.lyoko);
+        // The return to the past and Lyoko's creation, typed in the terminal, each configure the console.
+        Command(MSG.getWName("rvlpMIN"));
+        Command(MSG.getWName("lyokocreate"));
         Assert.Equal(ConfigConsoleType.rvlp, ActionsF.consoleCode.configConsole);
         Assert.Contains(MSG.getSentence("configImpossible"), ActionsF.terminal.graph.aff.text);
-        Host("wait 2");
         // The console's intro animation ends on this event.
         Host("ActionsF.consoleCode.startingCodeIntro", "wait 0.5");
         Assert.Equal(1, ActionsF.rvlp.etape);

@@ -8,18 +8,31 @@ using Xunit;
 /// goes back to its date.</summary>
 public class RvlpTests : GameStart
 {
+    /// <summary>The return to the past typed in the terminal, configured in the code console: its intro clip's event, then
+    /// its steps, which the view that asks for the seconds would call (not in the code: no seconds are chosen).</summary>
+    static void ConfiguredInTheConsole()
+    {
+        Host("type commandes " + MSG.getWName("rvlpMIN"), "key Return", "wait 2", "ActionsF.consoleCode.startingCodeIntro", "wait 1",
+            "ActionsF.consoleCode.part2", "wait 1", "ActionsF.consoleCode.part3", "wait 0.5");
+    }
+
     [Fact]
     public void AReturnToThePastTypedInTheTerminalTurnsWhiteAndTakesTheGameTwelveHoursBack()
     {
         NewGame();
         DateTime clock = VarG.fictionalTime;
-        Host("type commandes " + MSG.getWName("legend"), "key Return", "wait 1", "type commandes " + MSG.getWName("rvlpMIN"), "key Return", "wait 0.5");
+        int energy = Camps.lorrizo.energyManager.tauxACTUEL;
+        Host("type commandes " + MSG.getWName("legend"), "key Return", "wait 1");
+        ConfiguredInTheConsole();
         Assert.True(ActionsF.legend.IsOpen());
+        // The console's last step takes the energy, opens the return window and closes itself.
         var rvlp = ActionsF.rvlp;
         Assert.True(rvlp.IsOpen());
+        Assert.Equal(energy - DepensesEnergy.rvlp.maintien, Camps.lorrizo.energyManager.tauxACTUEL);
+        Assert.False(ActionsF.consoleCode.IsOpen(true));
         Assert.Equal(string.Format("{0:00} / {1:00} / {2:00}", clock.Day, clock.Month, clock.Year), rvlp.graph.date.text);
 
-        // No seconds chosen (the code console chooses them): the countdown is over at once.
+        // No seconds chosen: the countdown is over at once.
         Host("wait 1");
         Assert.Equal("00", rvlp.graph.decomptesec.text);
         Assert.True(VarG.modePause);
@@ -34,10 +47,18 @@ public class RvlpTests : GameStart
         Assert.True(ActionsF.terminal.IsOpen());
         Assert.InRange(rvlp.GetSpanTime_TillNextReuse().TotalHours, 5.99, 6.01);
 
+        // The white fades out, the energy comes back.
         Host("wait 4");
         Assert.False(VarG.modePause);
         Assert.False(GameScene.filtreR.gameObject.activeSelf);
         Assert.False(rvlp.IsOpen());
+        Assert.Equal(energy, Camps.lorrizo.energyManager.tauxACTUEL);
+
+        // Asked again within six hours: the console's last step refuses it, with the time left.
+        ConfiguredInTheConsole();
+        Assert.False(rvlp.IsOpen());
+        Assert.Equal(1, EndGameStats.timelineCreated);
+        Assert.StartsWith(MSG.getWord("programNotCompiledBefore") + "\n" + MSG.getWord("timeleft") + " 05:59:", ActionsF.anomalie0.graph.descriptionTXT.text);
         NoFault();
     }
 

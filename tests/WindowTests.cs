@@ -30,6 +30,15 @@ public class WindowTests : GameStart
         {
             string before = ActionsF.terminal.graph.aff.text;
             Command(Frame(window).nf);
+            // The return to the past and Lyoko's creation are configured in the code console, which opens in their place.
+            if (window is ActionsRvlp || window is ActionsCreationLyoko)
+            {
+                Settle(ActionsF.consoleCode);
+                Click(Frame(ActionsF.consoleCode).ihd);
+                Settle(ActionsF.consoleCode);
+                Assert.Equal(0u, ActionsF.consoleCode.etat);
+                continue;
+            }
             // A window that does not open is answered in the terminal (its procedure, the connection, unavailable...), but a
             // com card, which opens for the warrior named after the point, when none is virtualised.
             if (window.etat == 0)
@@ -49,8 +58,7 @@ public class WindowTests : GameStart
                 Settle(window);
             }
             Assert.Equal(0u, window.etat);
-            // What freezes the game on its own ends first (the return to the past that its window starts at once), and the
-            // terminal comes back if it went with the other windows.
+            // What freezes the game on its own ends first, and the terminal comes back if it went with the other windows.
             for (int second = 0; second < 60 && VarG.modePause; second++) Host("wait 1");
             if (!ActionsF.terminal.IsOpen()) Host("click InterfaceBoutonsHaut/terminal", "wait 2");
             Assert.True(Exceptions.Count == 0, Frame(window).nf + ":\n" + string.Join("\n", Exceptions));
