@@ -399,17 +399,17 @@ public class VirtualHeartTests : DeskTest
         var heart = ActionsF.virtualHeart0;
         Assert.True(heart.IsOpen(true));
         // The heart's animations call its view's events: the end of a scroll (the opening's first), of the confirmation and of
-        // the big opening. The code field takes the keyboard once the scroll has ended.
+        // the big opening. The code field takes the keyboard once the scroll has ended; its sixth letter submits the code.
         Assert.True(heart.isScrolling);
         heart.graph.EndScroll();
         Assert.Same(heart, GameScene.focusOn);
-        Host("type inputField abcdef", "key Return");
+        Host("type inputField abcdef", "wait 0.1");
         Assert.True(heart.isScrolling);
         Assert.False(heart.isConnected);
         heart.graph.EndScroll();
         Assert.Equal("\nabcdef\n\n______\n______", heart.graph.textField.text);
 
-        Host("type inputField SCIPIO", "key Return", "wait 1");
+        Host("type inputField SCIPIO", "wait 1");
         Assert.True(heart.isConnected);
         Assert.Same(ActionsF.terminal, GameScene.focusOn);
         heart.graph.EndConfirm();

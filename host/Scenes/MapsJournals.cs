@@ -145,8 +145,13 @@ public static partial class SceneTable
         foreach (var name in new[] { "AelitaPapers_studentCard", "AelitaPapers_canada", "AelitaPapers_france", "AelitaPapers_carteVitale", "AelitaPapers_djRelax",
             "lorrizoFiles_friends", "lorrizoFiles_aelitaXlorrizo", "lorrizoFiles_odd", "lorrizoFiles_ulrichYumi" })
             Engine.RegisterAsset("BitmapContent/Spritesheet/sps_" + name.Substring(0, name.IndexOf('_')) + "/sps_" + name, asset => { });
-        // A virtual heart: its centre locates the core's arena on the virtual map; its title bar is its label (the core's name).
-        Holds<FVirtualHeartPrefab>(contents, heart => OnClick(Obj("heartCentre", heart.transform), heart, "OnCenterClick"));
+        // A virtual heart: its centre locates the core's arena on the virtual map; its title bar is its label (the core's name);
+        // its code field shows what is typed in its text parameters.
+        Holds<FVirtualHeartPrefab>(contents, heart =>
+        {
+            OnClick(Obj("heartCentre", heart.transform), heart, "OnCenterClick");
+            heart.inputField.textComponent = heart.inputField_textParameters;
+        });
         Prefab("Autres/ConnexionCoeur_UpperBar", go => Need<Text>(go));
     }
 

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.UI.InputField: holds its text, read-only state and focus; no caret is drawn.
+// Stand-in for UnityEngine.UI.InputField: holds its text, read-only state and focus, and writes its text into its text
+// component; no caret is drawn.
 namespace UnityEngine.UI
 {
 	public class InputField : Selectable
@@ -8,11 +9,18 @@ namespace UnityEngine.UI
 
 		public bool readOnly;
 
-		// A null string is kept as an empty one, as Unity does.
+		// The Text that shows the field's text.
+		public Text textComponent;
+
+		// A null string is kept as an empty one, as Unity does; the text component shows it.
 		public string text
 		{
 			get { return m_Text; }
-			set { m_Text = value ?? ""; }
+			set
+			{
+				m_Text = value ?? "";
+				if (textComponent != null) textComponent.text = m_Text;
+			}
 		}
 
 		public bool isFocused
