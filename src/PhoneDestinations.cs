@@ -54,6 +54,7 @@ public class PhoneDestinations : MonoBehaviour
         RealObjectif destination = RealObjectif.getByName(nom);
         if (lg == null || destination == null) return;
         lg.setObjectif(destination, false);
-        MSG.affMultiple(lg.nomTraduit + " -> " + destination.nomTraduit, MSGcolor.blue);
+        // le lieu nommé comme son bouton le nomme (les lieux de l'usine gardent leur nomTraduit par défaut)
+        MSG.affMultiple(lg.nomTraduit + " -> " + MSG.getName(destination.nom), MSGcolor.blue);
     }
 }

@@ -29,7 +29,11 @@ public class PhoneTests : DeskTest
         Assert.Same(VarG.ulrich, ActionsF.telephone.appelLG);
         Assert.True(ActionsF.telephone.graph.phoneDestinationSystem.gameObject.activeSelf);
 
-        // The phone's places follow the scene's: the factory's floors and arrival points, then the city's.
+        // The phone's places follow the scene's: the factory's floors and arrival points, then the city's; each is named as
+        // the game names it, the factory's too.
+        int lab = ActionsF.telephone.graph.phoneDestinationSystem.boutonsDestinations.FindIndex(b => b.nom == "obj_labo");
+        Host("click destination" + lab);
+        Assert.Contains(VarG.ulrich.nomTraduit + " -> " + MSG.getName("obj_labo"), LastMessage);
         var kadic = RealObjectif.getByName("obj_Kadic");
         Host("click destination10");
         Assert.Same(kadic, VarG.ulrich.objectif);
