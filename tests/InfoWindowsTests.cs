@@ -312,17 +312,17 @@ public class VirtualHeartTests : DeskTest
         var heart = ActionsF.virtualHeart0;
         Assert.True(heart.IsOpen(true));
         // The heart's animations call its view's events: the end of a scroll (the opening's first), of the confirmation and of
-        // the big opening. The code field takes the keyboard once the scroll has ended.
+        // the big opening. The code field takes the keyboard once the scroll has ended; its sixth letter submits the code.
         Assert.True(heart.isScrolling);
         heart.graph.EndScroll();
         Assert.Same(heart, GameScene.focusOn);
-        Host("type inputField abcdef", "key Return");
+        Host("type inputField abcdef", "wait 0.1");
         Assert.True(heart.isScrolling);
         Assert.False(heart.isConnected);
         heart.graph.EndScroll();
         Assert.Equal("\nabcdef\n\n______\n______", heart.graph.textField.text);
 
-        Host("type inputField SCIPIO", "key Return", "wait 1");
+        Host("type inputField SCIPIO", "wait 1");
         Assert.True(heart.isConnected);
         Assert.Same(ActionsF.terminal, GameScene.focusOn);
         heart.graph.EndConfirm();
@@ -456,12 +456,11 @@ public class CodeConsoleTests : DeskTest
     public void TheRvlpConfigurationTypesItsScriptAndStartsTheProcedureAndASecondWaits()
     {
         NewGame();
-        // The configuration is chosen on the console's logic, which no object on screen carries.
-        ActionsF.consoleCode.configurer(ConfigConsoleType.rvlp);
-        ActionsF.consoleCode.configurer(ConfigConsoleType.lyoko);
+        // The return to the past and Lyoko's creation, typed in the terminal, each configure the console.
+        Command(MSG.getWName("rvlpMIN"));
+        Command(MSG.getWName("lyokocreate"));
         Assert.Equal(ConfigConsoleType.rvlp, ActionsF.consoleCode.configConsole);
         Assert.Contains(MSG.getSentence("configImpossible"), ActionsF.terminal.graph.aff.text);
-        Host("wait 2");
         // The console's intro animation ends on this event.
         Host("ActionsF.consoleCode.startingCodeIntro", "wait 0.5");
         Assert.Equal(1, ActionsF.rvlp.etape);
