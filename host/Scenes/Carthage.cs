@@ -21,9 +21,10 @@ public static partial class SceneTable
     static partial void CarthagePrefabs()
     {
         // The project's layers that the maze's tiles are put on (MazeGenerator: 25, LyokoGuide.SetmazeTarget: 9): floors that
-        // the rays looking for the next tile find.
+        // the rays looking for the next tile find; and the sectors' ground, which the rays looking for a place to stand find.
         LayerMask.Define("terrainSurvol", 9);
         LayerMask.Define("cryptoCube", 25);
+        LayerMask.Define("territoireVmap", 8);
         // The mark of the tile a warrior in the maze goes to: an element of its sector.
         Prefab("Autres/MazeTargetPrefab", go => Need<LyokoElement>(go));
     }

@@ -94,8 +94,22 @@ public static partial class SceneTable
             "obj_Dorm", "obj_Administration", "obj_Park", "obj_Forest", "obj_ForestRoad", "obj_Cliffs", "obj_Sewers", "obj_Hermitage", "obj_Yumishouse" })
             Place(name, stage.transform, RoSousGroupes.nothing);
 
-        // The factory's three scanners, which GameScene.startGame hands on to Scanner.
-        for (int i = 0; i < 3; i++) game.scanographes3D_LOAD.Add(Piece<Scanographe3D>("scanographe" + i, stage.transform));
+        // The factory's three scanners, which GameScene.startGame hands on to Scanner, side by side on the scanners' floor, each
+        // with its places on that floor (Scanographe3D.Init names them): where a warrior steps in, inside it (where one
+        // devirtualised comes back), where one steps out.
+        for (int i = 0; i < 3; i++)
+        {
+            var scanner = Piece<Scanographe3D>("scanographe" + i, stage.transform);
+            scanner.transform.localPosition = new Vector3(1400f, heights[2], 10f * (i - 1));
+            game.scanographes3D_LOAD.Add(scanner);
+            foreach (var place in new[] { scanner.entree, scanner.inside, scanner.sortie })
+            {
+                place.inUsine = true;
+                place.sousGroupe = RoSousGroupes.scanners;
+                place.worldType = WorldType.factory;
+            }
+            scanner.entree.transform.localPosition = scanner.sortie.transform.localPosition = new Vector3(4f, 0f, 0f);
+        }
 
         // The 3D pieces that windows show, found by name.
         Obj("grillesConnexion3D", null);

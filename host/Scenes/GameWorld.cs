@@ -1,6 +1,6 @@
 // The game scene's file, its virtual world: the five sectors of Lyoko as VarG.OnGameInit finds them by name, each with
-// its towers (instances of the tower prefab, in the order the sector numbers them), its places and the digital sea
-// below it; Carthage with its elements (tunnels to the four sectors, elevators, bridges, the maze's tiles, the arena,
+// its towers (instances of the tower prefab, in the order the sector numbers them), its places, its ground and the digital
+// sea below it; where guides appear around a point; Carthage with its elements (tunnels to the four sectors, elevators, bridges, the maze's tiles, the arena,
 // core, interface, appear points), and the pathfinding object. Positions only where a script measures distances. The
 // desktop's side of the game scene (and the factory's: scanners, places, guides) is in GameScene.cs.
 using UnityEngine;
@@ -20,6 +20,9 @@ public static partial class SceneTable
     /// <summary>Space between two towers of a sector.</summary>
     const float TowerSpacing = 40f;
 
+    /// <summary>Space between two points where guides appear around one place.</summary>
+    const float AppearSpacing = 3f;
+
     static partial void GameWorld()
     {
         for (int i = 0; i < SurfaceSectors.Length; i++)
@@ -31,19 +34,35 @@ public static partial class SceneTable
         var carthage = SectorObject("Carthage", CarthageTowers);
         CarthageContent(carthage);
 
+        // Where guides appear around a point that the rays find on the ground (VirtTargetConfig): the point itself, then the
+        // points around it, each far enough from the others that two guides never stand on one.
+        var config = Obj("virtTargetConfig", null, typeof(VirtTargetConfig)).GetComponent<VirtTargetConfig>();
+        foreach (var offset in new[] { Vector3.zero, Vector3.right, Vector3.left, Vector3.forward, Vector3.back,
+            Vector3.right + Vector3.forward, Vector3.left + Vector3.forward, Vector3.right + Vector3.back, Vector3.left + Vector3.back })
+        {
+            var point = Obj("offset", config.transform).transform;
+            point.localPosition = offset * AppearSpacing;
+            config.offsetListLOAD.Add(point);
+        }
+
         // The pathfinding object of the sectors, named as GameScene.tagAerianPaths looks it up.
         Engine.FindLive(typeof(AstarPath)).name = "A*Pathfinding";
     }
 
-    /// <summary>A sector object named as VarG looks it up, its towers below it, its digital sea under its plateau. Every sector
-    /// lies at the scene's origin (each on its own layer): a place's coordinates are read in the world (LyokoElement.GetCrdToVirt)
-    /// and put back in the sector's own space (LyokoGuide.determiner).</summary>
+    /// <summary>A sector object named as VarG looks it up, its towers below it, its plateau's ground around its towers and places
+    /// (its top at the sector's height 0, on the layer that the rays looking for the ground find), its digital sea under it.
+    /// Every sector lies at the scene's origin (each on its own layer): a place's coordinates are read in the world
+    /// (LyokoElement.GetCrdToVirt) and put back in the sector's own space (LyokoGuide.determiner).</summary>
     static Transform SectorObject(string name, int towers)
     {
         var sector = Obj("GetTerritoire" + name, null, typeof(Territoire)).GetComponent<Territoire>();
         sector.mer = Obj("mer", sector.transform);
         sector.mer.transform.localPosition = new Vector3(0f, -10f, 0f);
         sector.elementTerritoiresUHD = Obj("elementTerritoiresUHD", sector.transform).transform;
+        var ground = Obj("sol", sector.transform, typeof(BoxCollider));
+        ground.layer = LayerMask.NameToLayer("territoireVmap");
+        ground.transform.localPosition = new Vector3(TowerSpacing * (towers - 1) / 2f, -0.5f, -TowerSpacing / 2f);
+        ground.transform.localScale = new Vector3(TowerSpacing * (towers + 2), 1f, TowerSpacing * 2f);
         for (int i = 0; i < towers; i++) TowerObject(sector.transform, i);
         return sector.transform;
     }
