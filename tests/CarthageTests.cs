@@ -130,12 +130,14 @@ public class CarthageTests : GameStart
         Assert.True(VarG.overbike.isMater());
         LyokoGuide bike = VarG.overbike.GetGuide();
         Assert.Same(VarG.desert, bike.GetTerritoire());
+        Assert.InRange(Vector3.Distance(odd.transform.position, bike.transform.position), 2f, 13f);
 
-        // The com card's order to ride it (ActionsComCarte.BTN, monterOverbike): the warrior goes onto it and drives it.
-        odd.setObjectif(bike, false);
-        odd.stopMove(true);
-        odd.monter_vehicule();
-        Host("wait 2");
+        // Beside him, it is offered at once on his com card's actions: the warrior goes onto it and drives it.
+        Terminal("com.odd");
+        var card = ActionsComCarte.liste.Find(c => c.nom == "odd");
+        Host("click FComCard_odd/FComCartePrefab(Clone)/menuPrincipal/btn5", "wait 0.5");
+        int ride = card.graph.menuSecondaire.btnList.FindIndex(b => b.gameObject.activeSelf && b.txt.text == MSG.getWord("monter") + " " + bike.nomTraduit);
+        Host("click FComCard_odd/FComCartePrefab(Clone)/menuSecondaire/btn" + ride, "wait 2");
         Assert.Same(bike, odd._currentVehicule);
         Assert.Equal("odd", ActionsF.overbike.getConducteur());
         Assert.True(odd.isConducteur());

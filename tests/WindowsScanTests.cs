@@ -81,6 +81,8 @@ public class WindowsScanTests : GameStart
         Assert.True(VarG.ulrich.isVirt());
         Assert.Same(VarG.desert, VarG.ulrich.GetGuide().GetTerritoire());
         Assert.Empty(VarG.scannliste);
+        // He stands at the tower, on the ground of its zone (a guide appears above the point that the ray finds).
+        Assert.Equal(VarG.desert.listeTours[1].zoneVirt.transform.position + LyokoGuide.virtOffset, VarG.ulrich.GetGuide().transform.position);
         NoFault();
     }
 
@@ -170,6 +172,7 @@ public class WindowsScanTests : GameStart
         Host("wait 1");
         Assert.True(VarG.ulrich.isVirt());
         Assert.Same(VarG.odd.GetGuide().GetTerritoire(), VarG.ulrich.GetGuide().GetTerritoire());
+        Assert.InRange(Vector3.Distance(VarG.odd.GetGuide().transform.position, VarG.ulrich.GetGuide().transform.position), 2f, 5f);
         NoFault();
     }
 
@@ -178,6 +181,8 @@ public class WindowsScanTests : GameStart
     {
         NewGame();
         Virtualise("odd");
+        // On Earth's side he steps out of his scanner as he is virtualised (3.5 s).
+        Host("wait 3");
         // Its DNA sound (a virtualisation may alter it; a tower's repair leaves it so), the warrior falls, as a lost battle
         // devirtualises him: a devirtualisation card opens for him.
         VarG.odd.dna_setState(DnaModes.nothing);
@@ -195,6 +200,12 @@ public class WindowsScanTests : GameStart
         Assert.Empty(VarG.devirtliste);
         Assert.False(card.IsOpen());
         Assert.All(Scanner.liste, scanner => Assert.Equal(string.Empty, scanner.id_int));
+        // He is back in the factory, in his scanner; once he has stepped out of it, he is transferred and virtualised again
+        // (the link closed first: no transfer while it is open).
+        Assert.Equal(WorldType.factory, VarG.odd.world);
+        Assert.Same(Scanner.getScanner(0).scanographe.inside, VarG.odd.objectifLastReached);
+        Host("wait 4", "click Fenetre_transition/ihd", "wait 2");
+        Virtualise("odd");
         NoFault();
     }
 

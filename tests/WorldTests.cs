@@ -15,9 +15,12 @@ public class WorldTests : LyokoTest
         // In her tower the card opens on its actions: she leaves it.
         var card = Com("aelita");
         Assert.Same(Aelita, card.guideCible);
+        var tower = Tour.getByID(Aelita.id_UNIV_tourEntrable);
         Order("aelita", List, Button(card, List, MSG.getWord("sortirT")));
         Play(5, () => !Aelita.inTour && Aelita.lgTransition == LgTransitions.nothing);
         Assert.False(Aelita.inTour);
+        // She stands on the ground in front of it, where warriors appear at its foot.
+        Assert.Equal(tower.zoneVirt.transform.position, Aelita.transform.position);
 
         // Her sector's first tower is its passage to the next sector: she walks there, enters it and changes sector.
         var sector = Aelita.GetTerritoire();
