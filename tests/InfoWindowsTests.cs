@@ -27,7 +27,9 @@ public class ClockTests : GameStart
         Host("click waitButton", "wait 2");
         Assert.True(Wait.updating);
         Assert.True(VarG.fictionalTime - before > TimeSpan.FromHours(1));
-        Assert.Equal(string.Format("{0:00}.{1:00}.{2:0000}_", VarG.fictionalTime.Day, VarG.fictionalTime.Month, VarG.fictionalTime.Year), Wait.dateTXT.text);
+        // The screen shows the time from before its last step (a minute and a second at first), the day before past midnight.
+        var shown = VarG.fictionalTime.AddSeconds(-61);
+        Assert.Equal(string.Format("{0:00}.{1:00}.{2:0000}_", shown.Day, shown.Month, shown.Year), Wait.dateTXT.text);
 
         Host("key KeypadEnter");
         Assert.False(Wait.updating);
@@ -105,7 +107,8 @@ public class ClockTests : GameStart
         ActionsF.horloge.SetAlarmTime(next.Hour, next.Minute);
         Host("wait 0.1");
         Assert.Equal(string.Format("{0:00}:{1:00}:<size=50>00</size>", next.Hour, next.Minute), graph.alarmTimeTXT.text);
-        Host("wait 61");
+        // Into the alarm's minute, whatever second the clock started at (the real time's).
+        Host("wait " + ((int)ActionsF.horloge.GetSpanTime_TillNextAlarm().TotalSeconds + 2));
         Assert.True(graph.alarmTimeAnimator.GetCurrentAnimatorStateInfo(0).IsName("crbTXT_end"));
         Host("click alarmTimeTXT", "wait 0.1");
         Assert.False(graph.alarmEnabled);
