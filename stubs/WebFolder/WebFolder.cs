@@ -8,17 +8,15 @@ namespace UnityStub
 {
     public static class WebFolder
     {
-        /// <summary>False when no folder is set; else the file's bytes, or the failure as an HTTP server states it.</summary>
-        public static bool Answer(string url, out byte[] body, out string failure)
+        /// <summary>False when no folder is set; else the file's bytes, none when it is missing (404).</summary>
+        public static bool Answer(string url, out byte[] body)
         {
             body = new byte[0];
-            failure = null;
             string folder = Environment.GetEnvironmentVariable("UNITY_STUB_WEB");
             if (string.IsNullOrEmpty(folder)) return false;
             var uri = new Uri(url);
             string file = Path.Combine(Path.GetFullPath(folder), uri.Host, Uri.UnescapeDataString(uri.AbsolutePath).TrimStart('/'));
             if (File.Exists(file)) body = File.ReadAllBytes(file);
-            else failure = "404 Not Found";
             return true;
         }
     }

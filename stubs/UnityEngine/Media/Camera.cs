@@ -12,13 +12,13 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        static Camera currentCamera;
         float? setAspect;
         float[] cullDistances = new float[32];
 
         /// <summary>The first enabled camera tagged "MainCamera".</summary>
         public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera")); } }
-        public static void SetupCurrent(Camera cam) { currentCamera = cam; }
+        // Nothing renders, and nothing reads Camera.current: the camera named is not kept.
+        public static void SetupCurrent(Camera cam) { }
 
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;

@@ -13,11 +13,10 @@ namespace UnityEngine
 
         volatile bool done;
         byte[] body = new byte[0];
-        string failure;
 
         public WWW(string url)
         {
-            if (UnityStub.WebFolder.Answer(url, out body, out failure)) { done = true; return; }
+            if (UnityStub.WebFolder.Answer(url, out body)) { done = true; return; }
             Task.Run(async () =>
             {
                 try
@@ -26,12 +25,11 @@ namespace UnityEngine
                     {
                         var bytes = await response.Content.ReadAsByteArrayAsync();
                         if (response.IsSuccessStatusCode) body = bytes;
-                        else failure = (int)response.StatusCode + " " + response.ReasonPhrase;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    failure = e.GetBaseException().Message;
+                    // No answer: the text stays empty, as a failed request's.
                 }
                 done = true;
             });

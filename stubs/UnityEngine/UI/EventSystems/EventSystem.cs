@@ -1,19 +1,18 @@
-// Stand-in for UnityEngine.EventSystems.EventSystem: the current event system and the selected object; no pointer is ever over the UI.
+// Stand-in for UnityEngine.EventSystems.EventSystem: the current event system; no pointer is ever over the UI.
 namespace UnityEngine.EventSystems
 {
 	public class EventSystem : UIBehaviour
 	{
 		private static EventSystem s_Current;
-		private GameObject m_CurrentSelected;
 
 		public static EventSystem current
 		{
 			get { return s_Current; }
 		}
 
+		// Nothing reads the selected object (currentSelectedGameObject is not called): it is not kept.
 		public void SetSelectedGameObject(GameObject selected)
 		{
-			m_CurrentSelected = selected;
 		}
 
 		// The stand-in has no pointer over the interface.
