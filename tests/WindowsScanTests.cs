@@ -246,7 +246,7 @@ public class WindowsScanTests : GameStart
         Virtualise("aelita");
         // Her com card's self-cloning order (its actions): the clone window opens, its individual scanner loads.
         Terminal("com.aelita");
-        Host("click FComCard_aelita/FComCartePrefab(Clone)/menuPrincipal/btn5", "wait 0.5", "click NOTFOUND : cloneDoCreate", "wait 2");
+        Host("click FComCard_aelita/FComCartePrefab(Clone)/menuPrincipal/btn5", "wait 0.5", "click " + MSG.getWord("cloneDoCreate"), "wait 2");
         Assert.True(ActionsF.clonageLG.IsOpen(true));
         Assert.Equal(1, ActionsF.clonageLG.cloneStatus);
         Assert.True(ActionsF.scannerIndivClonage.IsOpen());
@@ -269,7 +269,7 @@ public class WindowsScanTests : GameStart
         Virtualise("odd");
         Terminal("com.odd");
         string actions = "click FComCard_odd/FComCartePrefab(Clone)/menuPrincipal/btn5";
-        Host(actions, "wait 0.5", "click NOTFOUND : reloadAP", "wait 2");
+        Host(actions, "wait 0.5", "click " + MSG.getWord("reloadAP"), "wait 2");
         Assert.True(ActionsF.reloadLw.IsOpen(true));
         Assert.True(GameScene.gProcedures.reloadLw.isActivated());
         Assert.True(GameScene.flecheLaserAnm.GetCurrentAnimatorStateInfo(0).IsName("ammoLwReload"));
@@ -278,7 +278,7 @@ public class WindowsScanTests : GameStart
         Assert.False(ActionsF.reloadLw.IsOpen());
         Assert.False(GameScene.gProcedures.reloadLw.isActivated());
 
-        Host(actions, "wait 0.5", "click NOTFOUND : reloadAP", "wait 1");
+        Host(actions, "wait 0.5", "click " + MSG.getWord("reloadAP"), "wait 1");
         Assert.False(ActionsF.reloadLw.IsOpen());
         Assert.Contains(MSG.getWord("uneSeuleRechargeFleches"), LastMessage);
         NoFault();
