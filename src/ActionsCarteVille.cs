@@ -82,8 +82,6 @@ public class ActionsCarteVille : ActionsF
 
     public override void initialisation(FContentPrefab fenetreGameObject)
     {
-        // base.initialisation is called twice in a row, so anything it does runs twice.
-        base.initialisation(fenetreGameObject);
         base.initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCarteVillePrefab>();
         disableGyro();
@@ -388,8 +386,8 @@ public class ActionsCarteVille : ActionsF
     /// <summary>
     /// Shows the portrait at currentPortraitID + 1 and its phone guide; recherche_telephones sets
     /// the ID to -1 first, so the first call shows entry 0. Portrait objects are created only when
-    /// the bar has fewer than ID + 1 of them and are reused on later searches, so setPortrait runs
-    /// only on creation and a reused portrait keeps the data it was first given.
+    /// the bar has fewer than ID + 1 of them and are reused on later searches; setPortrait runs
+    /// on every call so a reused portrait gets this search's data.
     /// </summary>
     public void phoneLoc_nextPortrait()
     {
@@ -408,10 +406,10 @@ public class ActionsCarteVille : ActionsF
                 p.transform.SetParent(this.graph.phoneBar, false);
 
                 this.graph.portraits_GraphListe.Add(p);
-
-                //set datas
-                p.GetComponent<PortraitPhoneLoc>().setPortrait(locateLISTE[currentPortraitID], currentPortraitID);
             }
+
+            //set datas
+            this.graph.portraits_GraphListe[currentPortraitID].GetComponent<PortraitPhoneLoc>().setPortrait(locateLISTE[currentPortraitID], currentPortraitID);
 
             // The warrior is looked up again by name rather than used directly from locateLISTE,
             // so the guide switched on belongs to whatever getByName returns for that name.
