@@ -124,15 +124,14 @@ public class ActionsClimSc : ActionsF
 	}
 
 	/// <summary>
-	/// The lumiere Image starts disabled here, so the light overlay shows only once something else
-	/// enables it.
+	/// The lumiere Image is enabled here, so the light overlay is visible when its animations play.
 	/// </summary>
 	public override void initialisation(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FClimScPrefab>();
 		energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, string.Empty);
-		((Behaviour)graph.lumiere.GetComponent<Image>()).enabled = false;
+		((Behaviour)graph.lumiere.GetComponent<Image>()).enabled = true;
 	}
 
 	public virtual bool __BB_OBFUSCATOR_26()
