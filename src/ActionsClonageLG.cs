@@ -357,8 +357,11 @@ public class ActionsClonageLG : ActionsF{
 	}
 
 	public override void raz(){
-		// Returning early at status 0 leaves LwSelected, the camera and DoCloneOnOpened as they
-		// are when no clone was ever started.
+		// Returning early at status 0 leaves LwSelected as it is when no clone was ever started;
+		// the camera and DoCloneOnOpened are reset first.
+		camera.enabled = false;
+		DoCloneOnOpened = null;
+		analysisAfterVirt = false;
 		if(cloneStatus == 0){return;}
 		cloneStatus = 0;
 		LwSelected = null;
