@@ -27,22 +27,22 @@ public class ActionsCombat : ActionsF
 		{
 			if (!graph.buttonFinish.gameObject.activeSelf)
 			{
-				graph.buttonFinish.gameObject.SetActive(false);
+				graph.buttonFinish.gameObject.SetActive(true);
 			}
 			if (!graph.buttonPause.gameObject.activeSelf)
 			{
-				graph.buttonPause.gameObject.SetActive(false);
+				graph.buttonPause.gameObject.SetActive(true);
 			}
 		}
 		else
 		{
 			if (graph.buttonFinish.gameObject.activeSelf)
 			{
-				graph.buttonFinish.gameObject.SetActive(true);
+				graph.buttonFinish.gameObject.SetActive(false);
 			}
 			if (graph.buttonPause.gameObject.activeSelf)
 			{
-				graph.buttonPause.gameObject.SetActive(true);
+				graph.buttonPause.gameObject.SetActive(false);
 			}
 		}
 	}
@@ -372,7 +372,7 @@ public class ActionsCombat : ActionsF
 
 	public override void detachCameraTargets()
 	{
-		graph.combatScene.camCards.gameObject.SetActive(true);
+		graph.combatScene.camCards.gameObject.SetActive(false);
 		graph.combatScene.camPivotObj.gameObject.SetActive(false);
 		graph.combatScene.camCards.targetTexture = null;
 		graph.combatScene.camPivotObj.camN.targetTexture = null;
@@ -472,11 +472,11 @@ public class ActionsCombat : ActionsF
 		graph.bindWindow(this, numero);
 		if (!VarG.dbgVisible)
 		{
-			graph.buttonFinish.gameObject.SetActive(true);
+			graph.buttonFinish.gameObject.SetActive(false);
 			graph.buttonPause.gameObject.SetActive(false);
 			return;
 		}
-		graph.buttonFinish.gameObject.SetActive(false);
+		graph.buttonFinish.gameObject.SetActive(true);
 		graph.buttonPause.gameObject.SetActive(true);
 	}
 
@@ -489,7 +489,7 @@ public class ActionsCombat : ActionsF
 		graph.attachWindow(this, numero);
 		if (!VarG.dbgVisible)
 		{
-			graph.buttonFinish.gameObject.SetActive(true);
+			graph.buttonFinish.gameObject.SetActive(false);
 			graph.buttonPause.gameObject.SetActive(false);
 			return;
 		}
@@ -690,7 +690,7 @@ public class ActionsCombat : ActionsF
 
 	public override void releaseCameraTargets()
 	{
-		graph.combatScene.camCards.gameObject.SetActive(true);
+		graph.combatScene.camCards.gameObject.SetActive(false);
 		graph.combatScene.camPivotObj.gameObject.SetActive(false);
 		graph.combatScene.camCards.targetTexture = null;
 		graph.combatScene.camPivotObj.camN.targetTexture = null;
@@ -789,7 +789,7 @@ public class ActionsCombat : ActionsF
 			}
 			if (graph.buttonPause.gameObject.activeSelf)
 			{
-				graph.buttonPause.gameObject.SetActive(true);
+				graph.buttonPause.gameObject.SetActive(false);
 			}
 		}
 	}
