@@ -10,6 +10,8 @@ public class ActionsConnexionLyoko : ActionsF
 
     public int index = 0;
 
+    private bool connexionEnCours = false;
+
 	public EnergieNeeder energieProfile;
 
     public ActionsConnexionLyoko(float crdX = 0.0F, float crdY = 0.0F, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0)
@@ -71,6 +73,15 @@ public class ActionsConnexionLyoko : ActionsF
         // connection that had not finished is never marked complete.
         index = 0;
         graph.StopCoroutine("coroutineTimer");
+        rendreEnergieConnexionEnCours();
+    }
+
+    private void rendreEnergieConnexionEnCours()
+    {
+        if (!connexionEnCours)
+            return;
+        connexionEnCours = false;
+        energieProfile.rendreEnergie(true, true);
     }
 
     public override void onCloseFinished()
@@ -105,6 +116,7 @@ public class ActionsConnexionLyoko : ActionsF
                     // Energy is committed at the start of the animation, before etatConnexion
                     // becomes true; animConnexionFinished sets the flag later.
                     Camps.lorrizo.energyManager.SendTo(energieProfile, DepensesEnergy.connexionLyoko.maintien, false);
+                    connexionEnCours = true;
                 }
                 else
                 {
@@ -123,9 +135,10 @@ public class ActionsConnexionLyoko : ActionsF
                     graph.toile.Raz(true);
                     graph.grille.GetComponent<Animator>().Play("grillesConnexionAnimReverse", -1, 0f);
                 }
+                rendreEnergieConnexionEnCours();
 
-                // Energy is returned and windows closed only if the connection was complete, so
-                // disconnecting twice gives nothing back twice.
+                // Windows are closed only if the connection was complete; energy of an unfinished
+                // attempt is returned above, so disconnecting twice gives nothing back twice.
                 if (etatConnexion == true)
                 {
 					energieProfile.rendreEnergie (true, true);
@@ -158,6 +171,7 @@ public class ActionsConnexionLyoko : ActionsF
     /// </summary>
     public void animConnexionFinished()
     {
+        connexionEnCours = false;
         etatConnexion = true;
         ActionsF.superscan.autoSuperscanOnConnect();
         MSG.affMultiple(MSG.getWord("connexionLyoko") + " " + MSG.getWord("terminer"), MSGcolor.blue);
@@ -181,6 +195,7 @@ public class ActionsConnexionLyoko : ActionsF
 			energieProfile.rendreEnergie (true, true);
 			if (BarreTransfert.moved)
 				BarreTransfert.deplacementbarretransf ();
+            connexionEnCours = false;
             ActionsF.closeAllByReboot();
 
             etatConnexion = false;
