@@ -409,8 +409,8 @@ public class ActionsEnergieTransfert : ActionsF
 	}
 	
     /// <summary>
-    /// Sends energy to the current target. cibleTransfert is dereferenced with no null check, so
-    /// cibler must have set a target first.
+    /// Sends energy to the current target. When no target is set, the target stays cleared and
+    /// the labels are emptied.
     /// </summary>
     public void envoyer()
 	{
@@ -418,7 +418,7 @@ public class ActionsEnergieTransfert : ActionsF
 		{
 			// Only a Tour can receive energy. Any other element type drops the target and blanks
 			// the labels through majTXTcible.
-			if(cibleTransfert.elementType == ElementTypes.Tour)
+			if(cibleTransfert != null && cibleTransfert.elementType == ElementTypes.Tour)
 			{
 				pushFront(false);
 				// The three clips start at normalized time 0 on the default layer (-1), so they
@@ -1326,8 +1326,8 @@ public class ActionsEnergieTransfert : ActionsF
 	}
 	
 	/// <summary>
-	/// Pulls energy out of the current target. It has the same precondition as envoyer:
-	/// cibleTransfert must already be set.
+	/// Pulls energy out of the current target. Like envoyer, it only empties the labels when
+	/// no target is set.
 	/// </summary>
 	public void extraire()
 	{
@@ -1335,7 +1335,7 @@ public class ActionsEnergieTransfert : ActionsF
 		{
 			// Extraction is allowed only from a Tour. Any other target is dropped and the labels
 			// are cleared.
-			if(cibleTransfert.elementType == ElementTypes.Tour)
+			if(cibleTransfert != null && cibleTransfert.elementType == ElementTypes.Tour)
 			{
 				pushFront(false);
 				graph.fondTour.Play("energieTourExtract",-1,0);
