@@ -456,9 +456,9 @@ public class ActionsF  {
     // ferme la fenetre
     public static void closeAll_FromRvlp()
     {
-        // The loop starts at index 1, so liste[0] (anomalie0, the first declared) is never
-        // visited.
-        for (int i = 1; i < liste.Count; ++i)
+        // The loop starts at index 0, so liste[0] (anomalie0, the first declared) is visited
+        // too.
+        for (int i = 0; i < liste.Count; ++i)
         {
             // Debug, Kadikeon, Terminal and Horloge windows are kept. The two that matter here are
             // restored from minimized just after the loop.
