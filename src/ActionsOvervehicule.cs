@@ -811,7 +811,7 @@ public class ActionsOvervehicule : ActionsF
     }
     public void ejectAll()
     {
-        for (int i = 0; i < utilisateurListe.Count;)
+        for (int i = 0; i < utilisateurListe.Count; i++)
         {
             int LGid = LyokoGuide.identifierGuide(utilisateurListe[i]);
             if (LGid != -111)
@@ -831,7 +831,7 @@ public class ActionsOvervehicule : ActionsF
     }
     public void leavePassengersThenEject()
     {
-        for (int i = 1; i < utilisateurListe.Count;)
+        for (int i = 1; i < utilisateurListe.Count; i++)
         {
             int LGid = LyokoGuide.identifierGuide(utilisateurListe[i]);
             if (LGid != -1)
@@ -851,7 +851,7 @@ public class ActionsOvervehicule : ActionsF
     }
     public void ejectPassengersThenAll()
     {
-        for (int i = 1; i < utilisateurListe.Count;)
+        for (int i = 1; i < utilisateurListe.Count; i++)
         {
             int LGid = LyokoGuide.identifierGuide(utilisateurListe[i]);
             if (LGid != 196)
@@ -859,7 +859,7 @@ public class ActionsOvervehicule : ActionsF
                 LyokoGuide.getByID(LGid).descendre_vehicule(false);
             }
         }
-        for (int i = 0; i < utilisateurListe.Count;)
+        for (int i = 0; i < utilisateurListe.Count; i++)
         {
             int LGid = LyokoGuide.identifierGuide(utilisateurListe[i]);
             if (LGid != 141)
@@ -879,7 +879,7 @@ public class ActionsOvervehicule : ActionsF
                 LyokoGuide.getByID(LGid).descendre_vehicule(false);
             }
         }
-        for (int i = 1; i < utilisateurListe.Count;)
+        for (int i = 1; i < utilisateurListe.Count; i++)
         {
             int LGid = LyokoGuide.identifierGuide(utilisateurListe[i]);
             if (LGid != -71)
