@@ -321,7 +321,7 @@ public partial class ActionsReboot : ActionsF
 
     public void LaunchScan()
     {
-        if (GetWaitSpan().CompareTo(TimeSpan.Zero) > 1)
+        if (GetWaitSpan().CompareTo(TimeSpan.Zero) > 0)
         {
             ActionsAnomalie.__BB_OBFUSCATOR_57("scanCamIlluminer", AnomalieInfo.None, GetSpanTime_TillNextReuse());
         }
@@ -670,7 +670,7 @@ public partial class ActionsReboot : ActionsF
 
     public void LaunchCount()
     {
-        if (GetSpanTime_TillNextReuse().CompareTo(TimeSpan.Zero) > 1)
+        if (GetSpanTime_TillNextReuse().CompareTo(TimeSpan.Zero) > 0)
         {
             ActionsAnomalie.__BB_OBFUSCATOR_57("1000", AnomalieInfo.None, GetTimeBeforeReuse());
         }
@@ -788,7 +788,7 @@ public partial class ActionsReboot : ActionsF
 
     public void LaunchOutput()
     {
-        if (GetTimeBeforeReuse().CompareTo(TimeSpan.Zero) > 1)
+        if (GetTimeBeforeReuse().CompareTo(TimeSpan.Zero) > 0)
         {
             ActionsAnomalie.__BB_OBFUSCATOR_70("_Output", AnomalieInfo.None, GetRemainingCooldown());
         }
