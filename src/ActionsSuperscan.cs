@@ -191,8 +191,8 @@ public class ActionsSuperscan : ActionsF
         fastUpdateHPtext = true;
         // The frame tween finishes 0.2 s before the main bar, so speed should stay above 0.2;
         // end() clears fastUpdateHPtext only when the main bar completes.
-        graph.etatTourCadre.DOFillAmount(GetAffTower().hp, speed - 0.2f);
-        graph.etatTour.DOFillAmount(GetAffTower().hp, speed).OnComplete(end);
+        graph.etatTourCadre.DOFillAmount(GetAffTower().hp / 100f, speed - 0.2f);
+        graph.etatTour.DOFillAmount(GetAffTower().hp / 100f, speed).OnComplete(end);
     }
 
 
