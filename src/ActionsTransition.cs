@@ -263,16 +263,20 @@ public class ActionsTransition : ActionsF
             else
             {
 
-                // Unlike the carthage branch, null is not treated as empty here. A null value
-                // reaches int.Parse.
+                // Unlike the carthage branch, null is not treated as empty here; it reports a
+                // coordinate error.
                 if (a == string.Empty)
                 {
                     GameScene.gVirtData.tour = null;
                 }
+                else if (r < 1 || r > GameScene.gVirtData.territoire.listeTours.Count())
+                {
+                    MSG.aff("erreurCoord", MSGcolor.blue);
+                }
                 else
                 {
-                    // Tower numbers are 1-based here. "1" selects listeTours[0]. "0" gives index
-                    // -1 and is not guarded.
+                    // Tower numbers are 1-based here. "1" selects listeTours[0]. Numbers outside
+                    // the territory's towers report a coordinate error.
                     GameScene.gVirtData.tour = GameScene.gVirtData.territoire.listeTours[int.Parse(a) - 1];
 
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
@@ -2088,10 +2092,7 @@ public class ActionsTransition : ActionsF
                         if (GameScene.gVirtData.overv.isMater() == true)
                         {
                             EndGameStats.nbVirt++;
-                            // This branch builds the coordinates from gVirtData.lg and not from
-                            // the overvehicle; lg is only non-null here if the chain above left it
-                            // set.
-                            LyokoGuide.create(t, CRDManager.c(GameScene.gVirtData.lg), 0, true);
+                            LyokoGuide.create(t, CRDManager.c(GameScene.gVirtData.overv), 0, true);
                         }
                         else
                         {
