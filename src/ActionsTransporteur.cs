@@ -340,8 +340,8 @@ public class ActionsTransporteur : ActionsF {
     public override void onOpenFinished()
     {
 
-        // At most one surface sector shows a message and no run starts.
-        if (VarG.MV_lyoko.GetExistingSurfaceSector().Count <= 1)
+        // With no surface sector a message is shown and no run starts.
+        if (VarG.MV_lyoko.GetExistingSurfaceSector().Count == 0)
         {
             MSG.aff(MSG.getWord("noSurfaceSectorAvailable"), MSGcolor.blue);
         }
