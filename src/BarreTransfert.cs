@@ -129,6 +129,11 @@ public class BarreTransfert
 				MSG.affMultiple(MSG.getWord("transfimpo") + " : " + LGrecherche.nom + " " + MSG.getWord("bloqueEntreMonde"), MSGcolor.grey);
 				return;
 			}
+			if (LGrecherche.GetSpanTime_TillNextVirt().Hours >= 6)
+			{
+				ActionsAnomalie.executionMultiple(LGrecherche.nom + " : " + MSG.getWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, LGrecherche.GetSpanTime_TillNextVirt());
+				return;
+			}
 			// setInTransf returning false is treated as the scanner being unavailable, and nothing
 			// else is changed here.
 			if (LGrecherche.setInTransf())
@@ -139,12 +144,6 @@ public class BarreTransfert
 				return;
 			}
 
-
-			if (LGrecherche.GetSpanTime_TillNextVirt().Hours >= 6)
-			{
-				ActionsAnomalie.executionMultiple(LGrecherche.nom + " : " + MSG.getWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, LGrecherche.GetSpanTime_TillNextVirt());
-				return;
-			}
 
 			// The list is rebuilt in a fixed order so that the index x matches indexInBarreTransf.
 			// Each mission-available character takes the next card, so at most five may be
@@ -172,6 +171,8 @@ public class BarreTransfert
 					//skip
 				}
 			}
+			// Only the cards dealt to a character stay in the loop.
+			cartes.RemoveRange(x, cartes.Count - x);
 
 			ActionsF.telephone.verif_isInTransition(LGrecherche.nom);
 
@@ -229,7 +230,7 @@ public class BarreTransfert
 	{
 		if (looping)
 		{
-			if (cartes.Count > previousCardIndex + 2)
+			if (cartes.Count > previousCardIndex + 1)
 			{
 				cartes [previousCardIndex + 1].GetComponent<CanvasGroup>().alpha = 0;
 				cartes [previousCardIndex + 1].gameObject.SetActive(true);
