@@ -33,7 +33,7 @@ public class BtnComPhone : MonoBehaviour
             jaugeChargement.gameObject.SetActive(false);
 
         setName(nom, false, false);
-        if (!this.gameObject.activeSelf)
+        if (!this.gameObject.activeSelf && nom != String.Empty)
             this.gameObject.SetActive(true);
     }
 
