@@ -324,7 +324,7 @@ public class CarteGraph : MonoBehaviour
             {
                 forceInconnu = true;
             }
-            if (portraitName.Contains("william") && !VarG.yumi.isKnownFromSC)
+            if (portraitName.Contains("william") && !VarG.william.isKnownFromSC)
             {
                 forceInconnu = true;
             }
