@@ -3,11 +3,10 @@ using UnityEngine;
 
 public class Centree : UnityEngine.MonoBehaviour
 {
-    public UnityEngine.GameObject mcCentre = new UnityEngine.GameObject();
+    public UnityEngine.GameObject mcCentre;
 
     /// <summary>
-    /// Shared by every instance and never cleared, so entries persist across scene loads until the
-    /// domain resets.
+    /// Shared by every instance; each instance removes its entry when it is destroyed.
     /// </summary>
     public static List<UnityEngine.GameObject> liste = new List<UnityEngine.GameObject>();
 
@@ -19,6 +18,11 @@ public class Centree : UnityEngine.MonoBehaviour
     public void Start()
     {
         liste.Add(mcCentre);
+    }
+
+    public void OnDestroy()
+    {
+        liste.Remove(mcCentre);
     }
 
     public static UnityEngine.GameObject get_Centre(int m)
