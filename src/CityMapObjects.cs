@@ -71,7 +71,7 @@ public class CityMapObjects : MonoBehaviour
 			this.freeCamLoc.gameObject.transform.DOLocalMove(this.locTransformSave.localPosition, 1f, false);
 			// Both tweens last 1 second; only the rotation's completion hands back to the fixed
 			// camera.
-			this.freeCamLoc.gameObject.transform.DORotate(this.locTransformSave.localRotation.eulerAngles, 1f, RotateMode.Fast).OnComplete(delegate()
+			this.freeCamLoc.gameObject.transform.DOLocalRotate(this.locTransformSave.localRotation.eulerAngles, 1f, RotateMode.Fast).OnComplete(delegate()
 			{
 				this.continuer(theDelegate);
 			});
