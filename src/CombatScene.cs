@@ -806,9 +806,8 @@ public class CombatScene : MonoBehaviour
                 battleG_Target.Add(bg);
             }
         }
-        // The ally-targeting flag is set only when the debug flag is on; targetAllies leaves it
-        // unchanged otherwise.
-        if (debugCombatV) ciblageAmi = true;
+        // The ally-targeting flag is always set, so the chosen cards are treated as allies.
+        ciblageAmi = true;
     }
 
 
@@ -1715,11 +1714,11 @@ public class CombatScene : MonoBehaviour
                 razDuCombat();
                 return;
             }
-            else if (battleG_potentialEnemyTarget.Count == 1 && battleG_potentialAllyTarget.Count == 0 && currentBattleGuide.nom == "franz" && battleG_Opposants[0].nom == "meduse")
+            else if (battleG_potentialEnemyTarget.Count == 1 && battleG_potentialAllyTarget.Count == 0 && currentBattleGuide.nom == "franz" && battleG_potentialEnemyTarget[0].nom == "meduse")
             {
                 Debug.Log("combat annulé, franz contre meduse, seul, la méduse est donc détruite");
                 choisi = false;
-                battleG_Opposants[0].eliminer(false);
+                battleG_potentialEnemyTarget[0].eliminer(false);
                 razDuCombat();
                 return;
             }
