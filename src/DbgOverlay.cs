@@ -72,10 +72,9 @@ public class DbgOverlay : MonoBehaviour
         string resultat = string.Empty;
         foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste)
         {
-            // Unlike the scanner list, this dereferences objectifLastReached, so an available
-            // factory character with no objective reached throws here and stops the whole panel
-            // for that frame.
-            if (guerrier.missionDisponible && guerrier.world == WorldType.factory && guerrier.objectifLastReached.name.Contains("cat"))
+            // Unlike the scanner list, this reads the name of objectifLastReached, so an available
+            // factory character with no objective reached is skipped here.
+            if (guerrier.missionDisponible && guerrier.world == WorldType.factory && guerrier.objectifLastReached != null && guerrier.objectifLastReached.name.Contains("cat"))
             {
                 resultat = resultat + guerrier.nom + " ";
             }
