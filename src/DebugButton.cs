@@ -161,10 +161,18 @@ public class DebugButton : MonoBehaviour
 	public void Reserved1()
 	{
 	}
+	private string nomEnAttente;
+
 	public DebugButton(string nom, int numAction)
 	{
-		nomTXT.GetComponent<UnityEngine.UI.Text>().text=nom;
+		nomEnAttente = nom;
 		actionID = numAction;
+	}
+
+	private void Start()
+	{
+		if (nomEnAttente != null)
+			nomTXT.GetComponent<UnityEngine.UI.Text>().text=nomEnAttente;
 	}
 
     public void Reserved45()
