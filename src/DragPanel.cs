@@ -119,6 +119,12 @@ public class DragPanel : MonoBehaviour, IPointerUpHandler, IPointerDownHandler, 
         if (data.button == PointerEventData.InputButton.Left)
         {
             f.HighlightBorder(false);
+            if (wantedMode == CursorLockMode.Confined)
+            {
+                wantedMode = CursorLockMode.None;
+                SetCursorState();
+                f.stopDragging();
+            }
         }
     }
 
@@ -134,8 +140,8 @@ public class DragPanel : MonoBehaviour, IPointerUpHandler, IPointerDownHandler, 
             RectTransformUtility.ScreenPointToLocalPointInRectangle(
                 parentRectTransform, data.position, data.pressEventCamera, out originalLocalPointerPosition);
 
-            // Confined keeps the cursor inside the game window for the whole drag; OnDrop sets it
-            // back to None.
+            // Confined keeps the cursor inside the game window for the whole drag; the release
+            // sets it back to None.
             wantedMode = CursorLockMode.Confined;
             SetCursorState();
             f.startDragging();
@@ -149,7 +155,7 @@ public class DragPanel : MonoBehaviour, IPointerUpHandler, IPointerDownHandler, 
 
     public void OnDrop(PointerEventData data)
     {
-        if (data.button == PointerEventData.InputButton.Left)
+        if (data.button == PointerEventData.InputButton.Left && wantedMode == CursorLockMode.Confined)
         {
             wantedMode = CursorLockMode.None;
             SetCursorState();
