@@ -10,9 +10,9 @@ public class DragUI : MonoBehaviour
 
 	void OnMouseDown()
 	{
-		// Vector2.Distance ignores z, so this is the distance in the x/y plane only; it is reused
+		// Full 3D distance from the camera to the window; it is reused
 		// each frame as the ray length.
-		distance = Vector2.Distance(transform.position, Camera.main.transform.position);
+		distance = Vector3.Distance(transform.position, Camera.main.transform.position);
 		dragging = true;
 		SetCursorState();
 
