@@ -9,7 +9,9 @@ public class ExcludeLayerFarClip : MonoBehaviour
 
 	public void Start()
 	{
-		GetComponent<Camera>().layerCullDistances[LayerMask.NameToLayer(layerMask)] = newCameraDistance;
+		float[] distances = GetComponent<Camera>().layerCullDistances;
+		distances[LayerMask.NameToLayer(layerMask)] = newCameraDistance;
+		GetComponent<Camera>().layerCullDistances = distances;
 	}
 
 	public void Update()
@@ -17,6 +19,8 @@ public class ExcludeLayerFarClip : MonoBehaviour
 		// Re-applies the distance every frame only inside the editor with editorUpdate on, so
 		// values can be tuned live.
 		if (!Application.isEditor || !editorUpdate) return;
-		GetComponent<Camera>().layerCullDistances[LayerMask.NameToLayer(layerMask)] = newCameraDistance;
+		float[] distances = GetComponent<Camera>().layerCullDistances;
+		distances[LayerMask.NameToLayer(layerMask)] = newCameraDistance;
+		GetComponent<Camera>().layerCullDistances = distances;
 	}
 }
