@@ -242,9 +242,9 @@ public class FAnomaliePrefab : FContentPrefab
 
         anomalyBigIcon.enabled = true;
         infoPanel.SetActive(true);
-        // Completes the previous tween, which can trigger its close callback, before the new
+        // Stops the previous tween without completing it, before the new
         // layout and fill start.
-        timerGauge.DOKill(true);
+        timerGauge.DOKill();
         ac.changerTailleOriginelle(ac.baseSize.x, 1876f, false);
 
         timerGaugeContainer.SetActive(false);
@@ -255,7 +255,7 @@ public class FAnomaliePrefab : FContentPrefab
     {
         anomalyBigIcon.enabled = false;
         infoPanel.SetActive(false);
-        timerGauge.DOKill(true);
+        timerGauge.DOKill();
         ac.changerTailleOriginelle(ac.baseSize.x, 1308f, true);
 
         timerGaugeContainer.SetActive(false);
@@ -266,7 +266,7 @@ public class FAnomaliePrefab : FContentPrefab
     {
         anomalyBigIcon.enabled = false;
         infoPanel.SetActive(true);
-        timerGauge.DOKill(true);
+        timerGauge.DOKill();
         ac.changerTailleOriginelle(ac.baseSize.x, 1272f, false);
 
         timerGaugeContainer.SetActive(true);
