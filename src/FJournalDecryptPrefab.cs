@@ -47,7 +47,7 @@ public class FJournalDecryptPrefab : FContentPrefab
 			// Overwrites any Inspector value every frame.
 			eachC = 2.83f;
 			// Runs only after every tile has appeared.
-			if (caseDecryptListToActivate.Count == 0 && caseDecryptListToUnlocking.Count != 0) {	
+			if (caseDecryptListToActivate.Count == 0 && (caseDecryptListToUnlocking.Count != 0 || caseDecryptListToUnlock.Count != 0)) {	
 
 				float eachTaux = 0f;				
 				foreach (Animator item in caseDecryptList) {
