@@ -187,7 +187,7 @@ public class FactoryGuide : MonoBehaviour
         else if (lg.objectifLastReached.nom.Contains("sc") || lg.objectifLastReached.nom.Contains("superc"))
             sousGroupe = RoSousGroupes.superc;
         else
-            sousGroupe = RoSousGroupes.nothing;
+            sousGroupe = lg.objectifLastReached.sousGroupe;
 
         EnableGuide();
         elevator2D_lifeForm.UpdatePosY_OutsideElevator(GetLevelFromSousGroupe(sousGroupe));
