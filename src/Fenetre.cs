@@ -1115,7 +1115,8 @@ public class Fenetre : MonoBehaviour
 			// etat is set to 3 before the animations start, so SomeCoroutineX later deletes the
 			// window instead of reopening it.
 			actionLink.etat = 3u;
-			if (minimized)
+			bool suiteFaite = minimized;
+			if (suiteFaite)
 			{
 				suite();
 			}
@@ -1123,7 +1124,10 @@ public class Fenetre : MonoBehaviour
 			{
 				deactivateFollowMAJ = true;
 			}
-			suite();
+			if (!suiteFaite)
+			{
+				suite();
+			}
 			if ((ext || sys) && !mirage)
 			{
 				GameScene.CloseApp();
