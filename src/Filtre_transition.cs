@@ -81,9 +81,9 @@ public class FiltreTransition : MonoBehaviour
             {
                 texteNum.text = (async.progress * 100).ToString() + "%";
 
-                // The two strings here were built from the same progress value, so they match and
-                // the label is then set to "100%".
-                if (texteNum.text == (async.progress * 100).ToString() + "%")
+                // Once progress reaches 0.9, the most it reports while activation is held back,
+                // the label is set to "100%".
+                if (async.progress >= 0.9f)
                 {
                     texteNum.text = "100" + "%";
                 }
@@ -299,6 +299,7 @@ public class FiltreTransition : MonoBehaviour
 
         GameScene.disablePause();
         FiltresSystem.instance.lastLoadedScene = SceneManager.GetActiveScene(); //retenir la derniere scene jouee (result/game/menu)
+        Cursor.visible = true;
         if (withResults)
         {
             SceneManager.LoadScene("Results");
