@@ -55,12 +55,12 @@ public partial class H_camera : MonoBehaviour
 		Zoom_targ = Zoom;
 		if (!InitialCamera)
 		{
-			enabled = true;
+			enabled = false;
 			if (GetComponent<AudioListener>() != null)
 			{
 				GetComponent<AudioListener>().enabled = false;
 			}
-			GetComponent<Camera>().enabled = true;
+			GetComponent<Camera>().enabled = false;
 		}
 		else
 		{
@@ -164,8 +164,8 @@ public partial class H_camera : MonoBehaviour
 	{
 		if (CurCamera != null)
 		{
-			CurCamera.enabled = true;
-			CurCamera.GetComponent<Camera>().enabled = true;
+			CurCamera.enabled = false;
+			CurCamera.GetComponent<Camera>().enabled = false;
 			if (CurCamera.GetComponent<AudioListener>() != null)
 			{
 				CurCamera.GetComponent<AudioListener>().enabled = false;
@@ -176,7 +176,7 @@ public partial class H_camera : MonoBehaviour
 		{
 			CurCamera = tmp_cam.GetComponent<H_camera>();
 			CurCamera.enabled = true;
-			CurCamera.GetComponent<Camera>().enabled = false;
+			CurCamera.GetComponent<Camera>().enabled = true;
 			if (CurCamera.GetComponent<AudioListener>() != null)
 			{
 				CurCamera.GetComponent<AudioListener>().enabled = true;
@@ -203,7 +203,7 @@ public partial class H_camera : MonoBehaviour
 			CurCamera.GetComponent<Camera>().enabled = false;
 			if (CurCamera.GetComponent<AudioListener>() != null)
 			{
-				CurCamera.GetComponent<AudioListener>().enabled = true;
+				CurCamera.GetComponent<AudioListener>().enabled = false;
 			}
 		}
 		GameObject tmp_cam = GameObject.Find(CameraName);
@@ -211,7 +211,7 @@ public partial class H_camera : MonoBehaviour
 		{
 			CurCamera = tmp_cam.GetComponent<H_camera>();
 			CurCamera.enabled = true;
-			CurCamera.GetComponent<Camera>().enabled = false;
+			CurCamera.GetComponent<Camera>().enabled = true;
 			if (CurCamera.GetComponent<AudioListener>() != null)
 			{
 				CurCamera.GetComponent<AudioListener>().enabled = true;
@@ -259,7 +259,7 @@ public partial class H_camera : MonoBehaviour
 			else
 			{
 				H_input.Show_Cursor2();
-				Cursor.lockState = CursorLockMode.Locked;
+				Cursor.lockState = CursorLockMode.None;
 			}
 			tmp_cam.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)4;
 			Camera.SetupCurrent(tmp_cam.GetComponent<Camera>());
@@ -363,17 +363,17 @@ public partial class H_camera : MonoBehaviour
 				PaningZ = Pan_As_Align_To_Object.position.z;
 			}
 
-			if (Pan_By_LMB_or_Finger && H_input.Moving [1] && !H_input.Moving [1])
+			if (Pan_By_LMB_or_Finger && H_input.Moving [0] && !H_input.Moving [1])
 			{
 				if (Pan_2D)
 				{
-					PaningX -= H_input.Frame_delta [1].x * Pan_Speed;
-					PaningY -= H_input.Frame_delta [1].y * Pan_Speed;
+					PaningX -= H_input.Frame_delta [0].x * Pan_Speed;
+					PaningY -= H_input.Frame_delta [0].y * Pan_Speed;
 				}
 				else
 				{
-					PaningX += H_input.Frame_delta [1].y * Pan_Speed * rotY + H_input.Frame_delta [1].x * Pan_Speed * rotX;
-					PaningZ -= H_input.Frame_delta [0].x * Pan_Speed * rotY - H_input.Frame_delta [1].y * Pan_Speed * rotX;
+					PaningX += H_input.Frame_delta [0].y * Pan_Speed * rotY + H_input.Frame_delta [0].x * Pan_Speed * rotX;
+					PaningZ -= H_input.Frame_delta [0].x * Pan_Speed * rotY - H_input.Frame_delta [0].y * Pan_Speed * rotX;
 				}
 			}
 			if (Pan_By_RMB_or_TwoFingers && H_input.Moving [0])
@@ -559,15 +559,15 @@ public partial class H_camera : MonoBehaviour
 				}
 			}
 
-			if (Rot_By_LMB_or_Finger && H_input.Moving [0] && !H_input.Moving [0])
+			if (Rot_By_LMB_or_Finger && H_input.Moving [0] && !H_input.Moving [1])
 			{
 				if (H_input.Invert_Y_axis)
 				{
-					Rot_X += H_input.Frame_delta [1].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta [0].y * Rot_Speed;
 				}
 				else
 				{
-					Rot_X -= H_input.Frame_delta [1].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta [0].y * Rot_Speed;
 				}
 				if (H_input.Invert_X_axis)
 				{
@@ -575,7 +575,7 @@ public partial class H_camera : MonoBehaviour
 				}
 				else
 				{
-					Rot_Z += H_input.Frame_delta [1].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta [0].x * Rot_Speed;
 				}
 			}
 			if (Rot_By_RMB_or_TwoFingers && H_input.Moving [0])
