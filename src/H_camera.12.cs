@@ -96,12 +96,12 @@ public partial class H_camera : MonoBehaviour
         }
         else
         {
-            this.enabled = true;      
+            this.enabled = false;      
 			AudioListener Z = this.GetComponent<AudioListener>();
             if (Z != null)
-                Z.enabled = true;
+                Z.enabled = false;
 
-            this.GetComponent<Camera>().enabled = true; 
+            this.GetComponent<Camera>().enabled = false; 
         }
     }
 
@@ -145,7 +145,7 @@ public partial class H_camera : MonoBehaviour
             if (ThisCamHold.GetComponent<Camera>() != null)
             {
                 CurCamera = ThisCamHold.GetComponent<H_camera>();
-                CurCamera.enabled = false;
+                CurCamera.enabled = true;
                 CurCamera.GetComponent<Camera>().enabled = true;
 				AudioListener Z = CurCamera.GetComponent<AudioListener>();
                 if (Z != null)
@@ -284,9 +284,9 @@ public partial class H_camera : MonoBehaviour
             {
                 CurCamera = ThisCamHold.GetComponent<H_camera>();
                 CurCamera.enabled = true;
-                // The new current camera's Camera component is left disabled, while its script and
-                // listener are enabled.
-                CurCamera.GetComponent<Camera>().enabled = false;
+                // The new current camera's Camera component, script and listener are all
+                // enabled.
+                CurCamera.GetComponent<Camera>().enabled = true;
 				AudioListener Z = CurCamera.GetComponent<AudioListener>();
                 if (Z != null)
                     Z.enabled = true;
@@ -303,7 +303,7 @@ public partial class H_camera : MonoBehaviour
                 else
                 {
                     H_input.Cursor_Toggle();
-                    Cursor.lockState = CursorLockMode.Locked;
+                    Cursor.lockState = CursorLockMode.None;
                 }
                     
                 ThisCamHold.GetComponent<Camera>().transparencySortMode = TransparencySortMode.CustomAxis;
@@ -335,7 +335,7 @@ public partial class H_camera : MonoBehaviour
             {
                 CurCamera = ThisCamHold.GetComponent<H_camera>();
                 CurCamera.enabled = false;
-                CurCamera.GetComponent<Camera>().enabled = false;
+                CurCamera.GetComponent<Camera>().enabled = true;
                 AudioListener Z = CurCamera.GetComponent<AudioListener>();
                 if (Z != null)
                     Z.enabled = true;
@@ -482,7 +482,7 @@ public partial class H_camera : MonoBehaviour
                 else
                 {
                     H_input.Cursor_Toggle();
-                    Cursor.lockState = CursorLockMode.Locked;
+                    Cursor.lockState = CursorLockMode.None;
                 }
                     
                 ThisCamHold.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)5;
@@ -684,7 +684,7 @@ public partial class H_camera : MonoBehaviour
     }
   
     /// <summary>
-    /// The incoming camera keeps its script and listener on but its Camera component off.
+    /// The incoming camera keeps its script, listener and Camera component on.
     /// </summary>
     public static void SwitchToCamera7(string CameraName)
     {
@@ -705,7 +705,7 @@ public partial class H_camera : MonoBehaviour
             {
                 CurCamera = ThisCamHold.GetComponent<H_camera>();
                 CurCamera.enabled = true;
-                CurCamera.GetComponent<Camera>().enabled = false;
+                CurCamera.GetComponent<Camera>().enabled = true;
                 AudioListener Z = CurCamera.GetComponent<AudioListener>();
                 if (Z != null)
                     Z.enabled = true;
