@@ -130,9 +130,9 @@ public partial class H_camera:MonoBehaviour
 
                       if (InitialCamera==false)
                                {
-                                   enabled = true;
-                                   if (GetComponent <AudioListener>() != null)GetComponent <AudioListener>().enabled = true;
-                                    GetComponent<Camera>().enabled = true;
+                                   enabled = false;
+                                   if (GetComponent <AudioListener>() != null)GetComponent <AudioListener>().enabled = false;
+                                    GetComponent<Camera>().enabled = false;
                                 }  
                              else
                               {
@@ -243,9 +243,9 @@ public partial class H_camera:MonoBehaviour
                  {
                        if (CurCamera != null)
                         {
-                            CurCamera.enabled = true;    
-                            CurCamera.GetComponent<Camera>().enabled = true;
-                            if (CurCamera.GetComponent<AudioListener>() != null)CurCamera.GetComponent<AudioListener>().enabled = true;
+                            CurCamera.enabled = false;    
+                            CurCamera.GetComponent<Camera>().enabled = false;
+                            if (CurCamera.GetComponent<AudioListener>() != null)CurCamera.GetComponent<AudioListener>().enabled = false;
                         }
 
                      // GameObject.Find only returns active objects. An inactive or misspelled name
@@ -259,8 +259,8 @@ public partial class H_camera:MonoBehaviour
                             // GetComponent returns null when the object has a Camera but no
                             // H_camera, and that null is stored as CurCamera.
                             CurCamera = T.GetComponent<H_camera>();
-                            CurCamera.enabled = false;     
-                            CurCamera.GetComponent<Camera>().enabled = false;
+                            CurCamera.enabled = true;     
+                            CurCamera.GetComponent<Camera>().enabled = true;
                             if (CurCamera.GetComponent<AudioListener>() != null)CurCamera.GetComponent<AudioListener>().enabled = true;
 
 
@@ -325,7 +325,7 @@ public partial class H_camera:MonoBehaviour
                               else
                                {
                                    H_input.__BB_OBFUSCATOR_6();  
-                                   Cursor.lockState = CursorLockMode.Locked; 
+                                   Cursor.lockState = CursorLockMode.None; 
 
                                 }
 
