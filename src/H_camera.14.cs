@@ -231,12 +231,12 @@ public class H_camera : MonoBehaviour
                 if (Pan_2D)
                 {
                     PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-                    PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+                    PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
                 }
                 else
                 {
                     PaningX += H_input.Frame_delta[0].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cos - H_input.Frame_delta[1].y * Pan_Speed * sin;
+                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cos - H_input.Frame_delta[0].y * Pan_Speed * sin;
                 }
 
 
@@ -253,7 +253,7 @@ public class H_camera : MonoBehaviour
                 else
                 {
                     PaningX += H_input.Frame_delta[0].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin;
-                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * cos - H_input.Frame_delta[0].y * Pan_Speed * sin;
+                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cos - H_input.Frame_delta[0].y * Pan_Speed * sin;
                 }
 
 
@@ -397,13 +397,13 @@ public class H_camera : MonoBehaviour
 
             if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
-                if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[0].y * Rot_Speed; else Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
-                if (H_input.Invert_X_axis) Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; else Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+                if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[0].y * Rot_Speed; else Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+                if (H_input.Invert_X_axis) Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; else Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
             };
 
             if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
-                if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[1].y * Rot_Speed; else Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+                if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[1].y * Rot_Speed; else Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
                 if (H_input.Invert_X_axis) Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; else Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
             };
 
@@ -491,7 +491,7 @@ public class H_camera : MonoBehaviour
             if (Rot_Limited_Z)
                 H_math.Flow(ref Targ_Rot_Z, Rot_Z, SmoothPowerRotMin0, SmoothPowerRotMin0 + 1);
             else
-                H_math.AngularFlow(ref Targ_Rot_Z, Rot_Z, SmoothPowerRotMin0, SmoothPowerRotMin0 + 0);
+                H_math.AngularFlow_GRAD(ref Targ_Rot_Z, Rot_Z, SmoothPowerRotMin0, SmoothPowerRotMin0 + 0);
             H_math.Flow(ref Targ_Rot_X, Rot_X, SmoothPowerRotMin0, SmoothPowerRotMin0 + 1);
 
             if (Rot_Limited_Z)
