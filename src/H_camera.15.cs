@@ -205,13 +205,13 @@ public class H_camera : MonoBehaviour {
 						PaningX -= H_input.Frame_delta[0].x*Pan_Speed;
 						PaningY -= H_input.Frame_delta[0].y*Pan_Speed;
 					} else {
-						PaningX += H_input.Frame_delta[0].y*Pan_Speed*powerZ5 + H_input.Frame_delta[1].x*Pan_Speed*powerX5;
-						PaningZ -= H_input.Frame_delta[1].x*Pan_Speed*powerZ5 - H_input.Frame_delta[1].y*Pan_Speed*powerX5;
+						PaningX += H_input.Frame_delta[0].y*Pan_Speed*powerZ5 + H_input.Frame_delta[0].x*Pan_Speed*powerX5;
+						PaningZ -= H_input.Frame_delta[0].x*Pan_Speed*powerZ5 - H_input.Frame_delta[0].y*Pan_Speed*powerX5;
 					}
 				}
 			}
 			if ( Pan_By_RMB_or_TwoFingers == true ) {
-				if ( H_input.Moving[0]==true ) {
+				if ( H_input.Moving[1]==true ) {
 					if ( Pan_2D == true ) {
 						PaningX -= H_input.Frame_delta[1].x*Pan_Speed;
 						PaningY -= H_input.Frame_delta[0].y*Pan_Speed;
@@ -342,7 +342,7 @@ public class H_camera : MonoBehaviour {
 		if ( LockCameraControl==false ) {
 			if ( Rot_By_MouseMove==true ) {
 				if ( Rot_By_MouseMove_lock_cursor == true && Cursor.lockState!=CursorLockMode.Locked) {
-					Cursor.lockState=CursorLockMode.None;
+					Cursor.lockState=CursorLockMode.Locked;
 				}				
 				float RotStickX=Input.GetAxis("Mouse X")*H_input.DivMultiplayer*30;
 				float RotStickY=Input.GetAxis("Mouse Y")*H_input.DivMultiplayer*30;			
