@@ -255,14 +255,14 @@ public class H_camera : MonoBehaviour
                         {
 
                             PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-                            PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+                            PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
                         }
                         else
                         {
 
 
                             PaningX += H_input.Frame_delta[0].y * Pan_Speed * intenZ + H_input.Frame_delta[0].x * Pan_Speed * intenX;
-                            PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * intenZ - H_input.Frame_delta[1].y * Pan_Speed * intenX;
+                            PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * intenZ - H_input.Frame_delta[0].y * Pan_Speed * intenX;
                         }
 
                     }
@@ -442,11 +442,11 @@ public class H_camera : MonoBehaviour
                     {
 
                         if (H_input.Invert_Y_axis)
-                            Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+                            Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
                         else
                             Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
                         if (H_input.Invert_X_axis)
-                            Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+                            Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                         else
                             Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
                     }
@@ -540,7 +540,7 @@ public class H_camera : MonoBehaviour
             while (Rot_X > 180)
                 Rot_X -= 360f;
             while (RLX - Rot_X > 180)
-                Rot_X += 360f + 360f;
+                Rot_X += 360f;
             H_math.Limit(ref Rot_X, RLX - Rot_Limit_X_value, RLX + Rot_Limit_X_value);
             H_math.Limit(ref Targ_Rot_X, RLX - Rot_Limit_X_value, RLX + Rot_Limit_X_value);
 
@@ -556,7 +556,7 @@ public class H_camera : MonoBehaviour
             while (Rot_Z > 1080)
                 Rot_Z -= 360.0f;
             while (RLX - Rot_Z > 180)
-                Rot_Z += 360f + 360f;
+                Rot_Z += 360f;
             H_math.Limit(ref Rot_Z, RLX - Rot_Limit_Z_value, RLX + Rot_Limit_Z_value);
             H_math.Limit(ref Targ_Rot_Z, RLX - Rot_Limit_Z_value, RLX + Rot_Limit_Z_value);
         }
