@@ -353,17 +353,17 @@ public partial class H_camera : MonoBehaviour{
 			}
 			
 			
-			if(Pan_By_LMB_or_Finger && H_input.Moving[1] && ! H_input.Moving[1]){
+			if(Pan_By_LMB_or_Finger && H_input.Moving[0] && ! H_input.Moving[1]){
 				
 				//0
 				if(Pan_2D){
-					PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-					PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+					PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+					PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 				}
 				else {
 					//Z axe of the scene
 					PaningX += (H_input.Frame_delta[0].y * Pan_Speed) *  X_axe_of_the_scene + (H_input.Frame_delta[0].x * Pan_Speed) * Y_axe_of_the_scene;
-					PaningZ -= (H_input.Frame_delta[1].x * Pan_Speed) * X_axe_of_the_scene - (H_input.Frame_delta[1].y * Pan_Speed) * Y_axe_of_the_scene;
+					PaningZ -= (H_input.Frame_delta[0].x * Pan_Speed) * X_axe_of_the_scene - (H_input.Frame_delta[0].y * Pan_Speed) * Y_axe_of_the_scene;
 				}
 				
 			}
@@ -537,8 +537,8 @@ public partial class H_camera : MonoBehaviour{
 			//---MOUSE ROTATION/---
 			if(Rot_By_MouseMove){
 				
-				if(Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None){
-					Cursor.lockState = CursorLockMode.None;
+				if(Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked){
+					Cursor.lockState = CursorLockMode.Locked;
 				}
 				
 				
@@ -567,22 +567,22 @@ public partial class H_camera : MonoBehaviour{
 			
 			
 			
-			if(Rot_By_LMB_or_Finger && H_input.Moving[0] && ! H_input.Moving[0])
+			if(Rot_By_LMB_or_Finger && H_input.Moving[0] && ! H_input.Moving[1])
 			{
 				
 				
 				if (H_input.Invert_Y_axis)
 				{
-					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
 				} else {
-					Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
 				}
 				
 				if (H_input.Invert_X_axis)
 				{
 					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
 				} else {
-					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
 				}
 				
 			}
@@ -1259,17 +1259,17 @@ public partial class H_camera : MonoBehaviour{
 			{
 				if(Pan_2D)
 				{
-					PaningX-=H_input.Frame_delta[1].x*Pan_Speed;
-					PaningY-=H_input.Frame_delta[1].y*Pan_Speed;
+					PaningX-=H_input.Frame_delta[0].x*Pan_Speed;
+					PaningY-=H_input.Frame_delta[0].y*Pan_Speed;
 				}
 				else
 				{
 					PaningX+=(H_input.Frame_delta[0].y*Pan_Speed*Grd0sinZ+H_input.Frame_delta[0].x*Pan_Speed*Grd0cosZ);
-					PaningZ-=(H_input.Frame_delta[1].x*Pan_Speed*Grd0sinZ-H_input.Frame_delta[0].y*Pan_Speed*Grd0cosZ);
+					PaningZ-=(H_input.Frame_delta[0].x*Pan_Speed*Grd0sinZ-H_input.Frame_delta[0].y*Pan_Speed*Grd0cosZ);
 				}
 			}
 			
-			if(Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
+			if(Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
 			{
 				if(Pan_2D)
 				{
