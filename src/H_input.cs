@@ -143,6 +143,13 @@ public class H_input : MonoBehaviour
             }
             else
             {
+                if (Downed[cc] || Up[cc])
+                {
+                    delta[cc] = start[cc] - coord[cc];
+                    Frame_delta[cc] = coord[cc] - prevframe[cc];
+                    prevframe[cc] = coord[cc];
+                    if (delta[cc].magnitude > MAX_TOUCH_DIST_CHANGE) Moving[cc] = true;
+                }
                 if (Up[cc])
                 {
                     
