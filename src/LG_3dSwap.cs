@@ -62,6 +62,6 @@ public class LG_3dSwap : MonoBehaviour {
 		// returns null if no such resource exists.
 		return Resources.Load ( "SkinnedMeshPrefabs/" + LGname.ToLower() + "_S" + costumeID + "_" + _name) as GameObject ; }
 
-	public void SetMaterCodeModel( int costumeID	= 4 ) {if( costumeID == 3 ) { LGModel_mf.mesh = RefLyokoLife.Get ("aelita").model_S3_merged ; LGModel_mr.material.mainTexture = GameScene.Instance.materCodeSeason4_tex; }
-		else { LGModel_mf.mesh = RefLyokoLife.Get ("aelita").model_S4_merged ; LGModel_mr.material.mainTexture = GameScene.Instance.materCodeSeason3_tex; }}
+	public void SetMaterCodeModel( int costumeID	= 4 ) {if( costumeID == 3 ) { LGModel_mf.mesh = RefLyokoLife.Get ("aelita").model_S3_merged ; LGModel_mr.material.mainTexture = GameScene.Instance.materCodeSeason3_tex; }
+		else { LGModel_mf.mesh = RefLyokoLife.Get ("aelita").model_S4_merged ; LGModel_mr.material.mainTexture = GameScene.Instance.materCodeSeason4_tex; }}
 }
