@@ -141,7 +141,6 @@ public class LauncherScene : MonoBehaviour
             wantedResY = int.Parse(splitLine[1]);
             currentResolutionText.text = splitLine[0] + "x" + splitLine[1];
             wantedQualityIndex = int.Parse(inPut[2]);
-            currentQualityText.text = QualitySettings.names[wantedQualityIndex];
 
             if (wantedResX == 0)
              {
@@ -151,8 +150,7 @@ public class LauncherScene : MonoBehaviour
            
             if (wantedQualityIndex == -1)
                 wantedQualityIndex = 1;
-             else
-                wantedQualityIndex  = QualitySettings.GetQualityLevel();
+            currentQualityText.text = QualitySettings.names[wantedQualityIndex];
          }
     }
     
@@ -296,7 +294,7 @@ public void SetWindowedMode()
         stage.SetActive(false);
         // The chosen resolution is applied only here, just before the intro scene loads; the
         // launcher stays at its own size until then.
-        changeRes(wantedResX , wantedResY , windowedModeToggle.isOn);
+        changeRes(wantedResX , wantedResY , !windowedModeToggle.isOn);
         SceneManager.LoadScene("IntroScene");
     }
 
