@@ -170,7 +170,7 @@ public class LifeFormElevator2D : MonoBehaviour
         }
         // Stops any earlier slide so two moves never fight over the position.
         base.transform.DOKill(false);
-        base.transform.DOLocalMoveX(15f + (float)this.ID * 3f, 2f, false).OnComplete(new TweenCallback(this.LeftElevator)).OnComplete(new TweenCallback(this.LeaveTransitionEnded));
+        base.transform.DOLocalMoveX(15f + (float)this.ID * 3f, 2f, false).OnComplete(new TweenCallback(() => { this.LeftElevator(); this.LeaveTransitionEnded(); }));
     }
 
     public void EnterElevator()
@@ -187,6 +187,6 @@ public class LifeFormElevator2D : MonoBehaviour
         base.transform.SetParent(ActionsF.elevator.graph3D.miniBox.transform);
         base.transform.DOKill(false);
         // Inside the box characters pack two units apart; ID 3 ends at x = 4.
-        base.transform.DOLocalMoveX(-2f + (float)this.ID * 2f, 2f, false).OnComplete(new TweenCallback(this.EnteredElevator)).OnComplete(new TweenCallback(this.EnterTransitionEnded));
+        base.transform.DOLocalMoveX(-2f + (float)this.ID * 2f, 2f, false).OnComplete(new TweenCallback(() => { this.EnteredElevator(); this.EnterTransitionEnded(); }));
     }
 }
