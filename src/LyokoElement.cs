@@ -354,7 +354,7 @@ public class LyokoElement : MonoBehaviour
 		unique_TunnelMontagne.raz();
 		unique_TunnelForet.raz();
 		unique_TunnelBanquise.raz();
-		unique_TunnelMontagne.raz();
+		unique_TunnelDesert.raz();
 	}
 
 	public static void RazAllA() {
@@ -362,7 +362,7 @@ public class LyokoElement : MonoBehaviour
 		unique_TunnelMontagne.ResetA();
 		unique_TunnelForet.ResetB();
 		unique_TunnelBanquise.ResetC();
-		unique_TunnelMontagne.ResetC();
+		unique_TunnelDesert.ResetC();
 	}
 
 	public static void RazAllB() {
@@ -492,7 +492,7 @@ public class LyokoElement : MonoBehaviour
 		foreach(LyokoGuide occurence in LyokoGuide.liste) {
 			if (fromSector != null) {
 				if (occurence.GetSectorA() == fromSector)
-					occurence.OnMouseOverRaycastA();
+					occurence.OnMouseExitRaycastC();
 			} else {
 				occurence.OnMouseExitRaycastC();
 			}
@@ -501,7 +501,7 @@ public class LyokoElement : MonoBehaviour
 		if (fromSector != null) {
 			foreach(Tour t in fromSector.listeTours) {
 				if (t.GetSectorC() == fromSector)
-					t.OnMouseOverRaycastB();
+					t.OnMouseExitRaycastC();
 			}
 		} else {
 			foreach(Tour t in Tour.liste) {
@@ -536,16 +536,16 @@ public class LyokoElement : MonoBehaviour
 		foreach(LyokoGuide occurence in LyokoGuide.liste) {
 			if (fromSector != null) {
 				if (occurence.GetTerritoire() == fromSector)
-					occurence.OnMouseOverRaycastE();
+					occurence.OnMouseExitRaycast();
 			} else {
-				occurence.OnMouseOverRaycastE();
+				occurence.OnMouseExitRaycast();
 			}
 		}
 
 		if (fromSector != null) {
 			foreach(Tour t in fromSector.listeTours) {
 				if (t.GetSectorD() == fromSector)
-					t.OnMouseOverRaycastB();
+					t.OnMouseExitRaycastB();
 			}
 		} else {
 			foreach(Tour t in Tour.liste) {
@@ -867,7 +867,7 @@ public class LyokoElement : MonoBehaviour
 
     public bool IsSelectedC() {
         if (ActionsF.carteVirtuelle.camStrategicRTS.GetCurrentFixedAnchor() && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == this) {
-            return false;
+            return true;
         } else {
             return false;
         }
@@ -875,9 +875,9 @@ public class LyokoElement : MonoBehaviour
 
     public bool IsSelectedD() {
         if (ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == this) {
-            return false;
-        } else {
             return true;
+        } else {
+            return false;
         }
     }
 
@@ -885,7 +885,7 @@ public class LyokoElement : MonoBehaviour
         if (ActionsF.carteVirtuelle.camStrategicRTS.GetCurrentAnchor() && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == this) {
             return true;
         } else {
-            return true;
+            return false;
         }
     }
 
@@ -931,9 +931,9 @@ public class LyokoElement : MonoBehaviour
 		float x = (float) Mathf.Floor(Random.Range(gameObject.transform.position.x - 1730f, gameObject.transform.position.x + 634f));
 		float z = (float) Mathf.Floor(Random.Range(gameObject.transform.position.z - 1560f, gameObject.transform.position.z + 1837f));
 		object[] parts = new object[] { name, "clone", null, null, null, null, null };
-		parts[7] = x;
+		parts[2] = x;
 		parts[1] = "_Offset";
-		parts[7] = z;
+		parts[3] = z;
 		Debug.Log(string.Concat(parts));
 		return new Vector3(x, 504f, z);
 	} 
