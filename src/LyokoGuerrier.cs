@@ -268,7 +268,7 @@ public class LyokoGuerrier {
         return true;
       }
       if (isFront()) {
-        if (frontiereProfil.readyToDevirt) {
+        if (frontiereProfil.readyToDevirt && ActionsF.scanners.return_scannerlibre() != 99) {
           retour = true;
           dna_setState();
           ConfirmDevirt(true);
@@ -281,7 +281,7 @@ public class LyokoGuerrier {
         RepositionAfterRTTP();
         return false;
       }
-      if (!isVirt()) return false;
+      if (!isVirt()) return retour;
       
       if(fromRVLP) { // renvoyé terre a devirt forcé etc
         // Sent back through the return to the past while controlled by Xana or by the Xanatifier
@@ -654,7 +654,7 @@ public class LyokoGuerrier {
 
   /// <summary>
   /// Fills the first empty slot of the scanner list, else appends; the list is then sorted.
-  /// Removing inside the transfer loop skips the entry after each removal.
+  /// Matching transfer entries are removed, rescanning the list after each removal.
   /// </summary>
   public void scanner() {
     int a = 0;
@@ -678,6 +678,7 @@ public class LyokoGuerrier {
       if (VarG.transfertliste[c] == nom || VarG.transfertliste[c] == string.Empty) {
         VarG.transfertliste.RemoveAt(c);
         VarG.transfertliste.Sort();
+        c = -1;
       }
     }
 
@@ -758,7 +759,7 @@ public class LyokoGuerrier {
         case DnaModes.manquant:
         case DnaModes.fusion:
         case DnaModes.exchange:
-          setInDevirt ( false, false, true, false );
+          setInDevirt ( false, false, false, true );
           setAsLost();
           break;
       }
