@@ -199,7 +199,7 @@ public partial class LyokoGuide : LyokoElement
         // The skidbladnir map object is looked up by name, so it must exist under the name
         // "skidbladnir_vmap"; the check is skipped while the guide is being created or destroyed.
         if (nom == "skidbladnir" && !enCreationDestruction)
-            GameObject.Find("skidbladnir_vmap").SetActive(GetTerritoire() == VarG.reseau);
+            transform.Find("skidbladnir_vmap").gameObject.SetActive(GetTerritoire() == VarG.reseau);
     }
 
     private void descendre_tourSuite(bool direct = false)
@@ -266,7 +266,7 @@ public partial class LyokoGuide : LyokoElement
         }
         else
         {
-            rvoController.enabled = true;
+            rvoController.enabled = false;
         }
     }
 
