@@ -278,10 +278,9 @@ public partial class LyokoGuide : LyokoElement
     private void SetDomeBridge_IfConfirmed()
     {
         RaycastHit raycastHit;
-        // The fourth argument is the maxDistance parameter, so the layer mask value is used as a
-        // ray length and no layer filter is applied; any collider below counts, and the name check
+        // The ray is unlimited in length and only hits the territory layer; the name check
         // is what identifies the dome bridge.
-        if (Physics.Raycast(base.gameObject.transform.position + Vector3.up * 2f, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[]
+        if (Physics.Raycast(base.gameObject.transform.position + Vector3.up * 2f, Vector3.down, out raycastHit, Mathf.Infinity, LayerMask.GetMask(new string[]
         {
             "territoireVmap"
         })) && raycastHit.collider.gameObject.name.ToLower().Contains("domebridge"))
@@ -530,10 +529,9 @@ public partial class LyokoGuide : LyokoElement
     private bool SetmazeTarget(Vector3 newPosition)
     {
         RaycastHit raycastHit;
-        // As in SetDomeBridge_IfConfirmed, the mask integer lands in the maxDistance slot, so the
-        // cast length equals the mask value and any layer can be hit; only the "maze" name check
-        // filters the result.
-        if (Physics.Raycast(newPosition, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[]
+        // As in SetDomeBridge_IfConfirmed, the ray is unlimited in length and only hits the
+        // listed layers; the "maze" name check then confirms the result.
+        if (Physics.Raycast(newPosition, Vector3.down, out raycastHit, Mathf.Infinity, LayerMask.GetMask(new string[]
         {
             "terrainSurvol",
             "cryptoCube"
@@ -645,7 +643,7 @@ public partial class LyokoGuide : LyokoElement
                     });
                     foreach (Vector3 offset in VirtTargetConfig.offsetList)
                     {
-                        bool flag = Physics.Raycast(base.gameObject.transform.position + offset + Vector3.up * 2f, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[]
+                        bool flag = Physics.Raycast(base.gameObject.transform.position + offset + Vector3.up * 2f, Vector3.down, out raycastHit, Mathf.Infinity, LayerMask.GetMask(new string[]
                         {
                             "territoireVmap"
                         }));
