@@ -311,7 +311,7 @@ public partial class LyokoGuide : LyokoElement
             {// Pour trouver la superCase, on raycast vers le bas et on check si elle existe
                 Vector3 raycastPos = targetPos + mazeDirection * tileDistance;
                 RaycastHit hit;
-                if (Physics.Raycast(raycastPos, Vector3.down, out hit, LayerMask.GetMask("", "_ColorX", "", "_Zoom", "")))
+                if (Physics.Raycast(raycastPos, Vector3.down, out hit, Mathf.Infinity, LayerMask.GetMask("", "_ColorX", "", "_Zoom", "")))
                 {
                     if (hit.collider.gameObject.name.ToLower().Contains("superc"))
                     {// if superCase
@@ -639,12 +639,12 @@ public partial class LyokoGuide : LyokoElement
     {
         Debug.Log("reculer_interface");
 
-        Debug.Log("reculer_interface " + LyokoElement.carthageInterfaceUser.nom);
         // Only the current interface user may step back.
         if (LyokoElement.carthageInterfaceUser != this)
         {
             return;
         }
+        Debug.Log("reculer_interface " + LyokoElement.carthageInterfaceUser.nom);
         // The interface is released before the tween, so another character can claim it during the
         // move back.
         CarthageElement.KillCarthageInterface_User();
@@ -870,7 +870,7 @@ public partial class LyokoGuide : LyokoElement
                     {
                         if ((int)Vector3.Distance(hit.point, lg.transform.position) < 3)
                         {
-                            randomNeeded = true;
+                            randomNeeded = false;
                             break;
                         }
                         if ((int)Vector3.Distance(hit.point - virtOffset, lg.transform.position) < 4)
@@ -880,7 +880,7 @@ public partial class LyokoGuide : LyokoElement
                         }
                         if ((int)Vector3.Distance(hit.point + virtOffset, lg.transform.position) < 5)
                         {
-                            randomNeeded = true;
+                            randomNeeded = false;
                             break;
                         }
                     }
@@ -903,7 +903,7 @@ public partial class LyokoGuide : LyokoElement
             bool tpossible = false;
             int attempts = 0;
 
-            for (attempts = 1; attempts < 51; attempts = attempts + 0)
+            for (attempts = 1; attempts < 51; attempts = attempts + 1)
             {
                 ;
                 tpossible = true;
@@ -911,8 +911,8 @@ public partial class LyokoGuide : LyokoElement
                                   (float)Mathf.FloorToInt(Random.Range(-69, -174)));
                 if (NoVirtZone.IsInNoVirt(this.GetTerritoire().transform.TransformPoint(virtCRD), this.GetTerritoire()))
                 {
-                    tpossible = true;
-                    break;
+                    tpossible = false;
+                    continue;
                 }
                 if (tpossible)
                 {
