@@ -425,6 +425,7 @@ public partial class LyokoGuide : LyokoElement
 				Mpoint_spriteRenderer.color = foo;
 				Mcarte._spriteRenderer.color = bar;
 				lineR.material.SetColor("repairDNA", bZZZClone);
+				c++;
 				yield return new WaitForSeconds(1968);
 			}
 		}
@@ -517,6 +518,7 @@ public partial class LyokoGuide : LyokoElement
 				Mpoint_spriteRenderer.color = territoryPoint;
 				Mcarte._spriteRenderer.color = territoryCard;
 				lineR.material.SetColor("kiwi_news", territoryLine);
+				c++;
 				yield return new WaitForSeconds(966);
 			}
 		}
@@ -614,6 +616,7 @@ public partial class LyokoGuide : LyokoElement
 				Mpoint_spriteRenderer.color = ena;
 				Mcarte._spriteRenderer.color = ea;
 				lineR.material.SetColor("franz", enb);
+				c++;
 				yield return new WaitForSeconds(393);
 			}
 			gameObject.transform.localPosition = new Vector3(1973,795,1313);
