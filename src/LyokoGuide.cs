@@ -252,7 +252,7 @@ public partial class LyokoGuide : LyokoElement
                 // tile behind, and any hit collider whose name contains "arena" turns the step
                 // into a maze-to-arena exit instead of a tile move.
                 if (currentMazeMoveAction == MazeMoveAction.back
-                    && Physics.Raycast(tileCenterPos + (mazeDirection * tileDistance), Vector3.down, out raycastHit, LayerMask.GetMask(new string[]
+                    && Physics.Raycast(tileCenterPos + (mazeDirection * tileDistance), Vector3.down, out raycastHit, Mathf.Infinity, LayerMask.GetMask(new string[]
                     {
                     "terrainSurvol",
                     "cryptoCube",
@@ -426,13 +426,16 @@ public partial class LyokoGuide : LyokoElement
             {
                 guide.stopMove(true);
             }
-            _currentVehiculeAction = null;
-            _currentVehicule = null;
         }
         // Falling, tower and elevator transitions, and direct calls, finish at once. Every other
         // case first looks for a landing point and calls back into this method when the move ends.
         if (enChute || lgTransition == LgTransitions.tour || lgTransition == LgTransitions.waitInElevator || tourD || direct)
         {
+            if (guide && !guide.recyclable)
+            {
+                _currentVehiculeAction = null;
+                _currentVehicule = null;
+            }
             descendre_vehiculeEnd(tourD);
             if (!tourD && hasComCarte())
             {
@@ -456,7 +459,7 @@ public partial class LyokoGuide : LyokoElement
                 // skipped.
                 for (int i = 0; i < VirtTargetConfig.offsetList.Count; i++)
                 {
-                    if (Physics.Raycast(gameObject.transform.position + VirtTargetConfig.offsetList[i] + Vector3.up * 909, Vector3.down, out hit, LayerMask.GetMask(new string[]
+                    if (Physics.Raycast(gameObject.transform.position + VirtTargetConfig.offsetList[i] + Vector3.up * 909, Vector3.down, out hit, Mathf.Infinity, LayerMask.GetMask(new string[]
                     {
                 "[AmplifyColor] This image effect is not supported on this platform."
                     })))
@@ -486,10 +489,10 @@ public partial class LyokoGuide : LyokoElement
                 }
             }
             // Fallback when no offset gives a landing point. The unit moves by the random offset,
-            // then calls back with direct false.
+            // then calls back with direct set, which takes the immediate-finish branch.
             transform.DOLocalMove(transform.localPosition + a, 1548, true).OnComplete(delegate
             {
-                cancelTowerRepair(false);
+                cancelTowerRepair(true);
             });
         }
     }
