@@ -21,7 +21,7 @@ public class LyokoGuideUtilities
 					{
 						// Units grouped with thisLGuide are skipped: its container, any unit
 						// sharing that container, and (below) its own nested units.
-						if (thisLGuide.nestedIN!=iterLGuide && thisLGuide.nestedIN!=iterLGuide.nestedIN)
+						if (thisLGuide.nestedIN!=iterLGuide && (!thisLGuide.nestedIN || thisLGuide.nestedIN!=iterLGuide.nestedIN))
 						{
 							bool isInMyNest = false;
 							foreach(LyokoGuide nestedIter in thisLGuide.nestedLG)
@@ -206,7 +206,7 @@ public class LyokoGuideUtilities
 				{
 					if (thisLGuide.nestedIN || thisLGuide.nestedLG.Count>0)
 					{
-						if (thisLGuide.nestedIN!=iterLGuide && thisLGuide.nestedIN!=iterLGuide.nestedIN)
+						if (thisLGuide.nestedIN!=iterLGuide && (!thisLGuide.nestedIN || thisLGuide.nestedIN!=iterLGuide.nestedIN))
 						{
 							bool isInMyNest = false;
 							foreach(LyokoGuide nestedIter in thisLGuide.nestedLG)
@@ -289,7 +289,7 @@ public class LyokoGuideUtilities
 				{
 					if (thisLGuide.nestedIN || thisLGuide.nestedLG.Count>0)
 					{
-						if (thisLGuide.nestedIN!=iterLGuide && thisLGuide.nestedIN!=iterLGuide.nestedIN)
+						if (thisLGuide.nestedIN!=iterLGuide && (!thisLGuide.nestedIN || thisLGuide.nestedIN!=iterLGuide.nestedIN))
 						{
 							bool isInMyNest = false;
 							foreach(LyokoGuide nestedIter in thisLGuide.nestedLG)
