@@ -346,8 +346,8 @@ public class MainTimer
     }
 
     /// <summary>
-    /// Call once per frame. Each call adds Time.deltaTime * Time.timeScale, so frame time is
-    /// counted twice-scaled: at timeScale 0.5 a 0.02 s frame adds 0.01, and speed 2 needs about 200
+    /// Call once per frame. Each call adds Time.deltaTime, which already includes timeScale: at
+    /// timeScale 0.5 a 0.02 s real frame adds 0.01, and speed 2 needs about 200
     /// frames. It returns true only on the frame the count reaches speed.
     /// </summary>
     public bool incrementReach()
@@ -357,7 +357,7 @@ public class MainTimer
         // timeScale 0, nothing accumulates either.
         if (!Paused && !Stopped && Running && speed != 999f)
         {
-            count += Time.deltaTime * Time.timeScale;
+            count += Time.deltaTime;
 
             if (count >= speed)
             {
