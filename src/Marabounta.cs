@@ -48,13 +48,14 @@ public class Marabounta : MonoBehaviour
                     // lengthRayTest 30, they find ground from 10 units above to 20 units below it.
                     Vector3     legoTv = new Vector3(0, offsetRayTest, 0);
                     RaycastHit  hit;
+                    RaycastHit  hitOccupied;
 
                     // The first ray checks that the neighbour is on territory. The second checks
                     // whether a particle already covers it. A new one is spawned only for
                     // territory that is not yet covered.
                     if (Physics.Raycast(forward + currentParticule.transform.position + legoTv, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (Physics.Raycast(forward + currentParticule.transform.position + legoTv, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (Physics.Raycast(forward + currentParticule.transform.position + legoTv, Vector3.down, out hitOccupied, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             // Red marks a side that is already occupied. Blue marks a side where a
                             // particle is spawned. The debug lines are 100 long, longer than the
@@ -70,7 +71,7 @@ public class Marabounta : MonoBehaviour
                     // Same test for the back side.
                     if (Physics.Raycast(back + currentParticule.transform.position + legoTv, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (Physics.Raycast(back + currentParticule.transform.position + legoTv, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (Physics.Raycast(back + currentParticule.transform.position + legoTv, Vector3.down, out hitOccupied, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(back + currentParticule.transform.position + legoTv, back + currentParticule.transform.position + legoTv + Vector3.down * 100, Color.red);
                         }
@@ -84,7 +85,7 @@ public class Marabounta : MonoBehaviour
                     // Same test for the left side.
                     if (Physics.Raycast(left + currentParticule.transform.position + legoTv, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (Physics.Raycast(left + currentParticule.transform.position + legoTv, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (Physics.Raycast(left + currentParticule.transform.position + legoTv, Vector3.down, out hitOccupied, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(left + currentParticule.transform.position + legoTv, left + currentParticule.transform.position + legoTv + Vector3.down * 100, Color.red);
                         }
@@ -98,7 +99,7 @@ public class Marabounta : MonoBehaviour
                     // Same test for the right side.
                     if (Physics.Raycast(right + currentParticule.transform.position + legoTv, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (Physics.Raycast(right + currentParticule.transform.position + legoTv, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (Physics.Raycast(right + currentParticule.transform.position + legoTv, Vector3.down, out hitOccupied, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(right + currentParticule.transform.position + legoTv, right + currentParticule.transform.position + legoTv + Vector3.down * 100, Color.red);
                         }
