@@ -77,9 +77,9 @@ public class MeduseFonctions : CreatureUnique
                 this.modePouvoir = MedusePower.Xanatifier;
             }
         }
-        else if (SavedPreferences.xanaScyphozoaSteal.currentValue > 1)
+        else if (SavedPreferences.xanaScyphozoaSteal.currentValue > 0)
             this.modePouvoir = MedusePower.volMemoire;
-        else if (SavedPreferences.xanaScyphozoaXanafie.currentValue > 1)
+        else if (SavedPreferences.xanaScyphozoaXanafie.currentValue > 0)
         {
             Debug.LogError((object)"setXanafie but shouldn't");
             this.modePouvoir = MedusePower.Xanatifier;
