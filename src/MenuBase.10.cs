@@ -15,9 +15,9 @@ public partial class MenuBase : MonoBehaviour
 	public static void test( MenuButton bl, BtnLineAction blAction )
 	{
 
-		// Starts at main. Only nothing skips showMenu at the end, so any call where no branch sets
-		// another mode still ends by showing main.
-		MenuBaseModes _change = MenuBaseModes.main;
+		// Starts at nothing, which skips showMenu at the end, so any call where no branch sets
+		// another mode leaves the menu as it is.
+		MenuBaseModes _change = MenuBaseModes.nothing;
 
 		// The type is matched exactly, so a subclass of ButtonItem does not enter here. A
 		// ButtonItem also fails the ButtonLine test below and falls through to the else branch.
@@ -75,7 +75,7 @@ public partial class MenuBase : MonoBehaviour
 						if (blAction == BtnLineAction.Click){
 							if (Screen.fullScreen)
 							{
-								Screen.fullScreen = true;
+								Screen.fullScreen = false;
 								bl.setText(blAction,  "TowerInterface_Appear", MSG.getWord("_Value3"), true, true);
 							}
 							else
@@ -185,7 +185,7 @@ public partial class MenuBase : MonoBehaviour
 
 						if (!isPAUSEMENU)
 						{
-							if (blAction == BtnLineAction.Init)
+							if (blAction == BtnLineAction.Click)
 							{
 								// Preferences are reset to their defaults before the menu
 								// switches, so the next page shows the default values.
@@ -801,7 +801,7 @@ public partial class MenuBase : MonoBehaviour
 							{
 								autoCoCoeurVBL.BL_setValue(blAction, SavedPreferences.autoConnexionCoeurVirtuel, true, true, true);
 							}
-							if (SavedPreferences.aelitaOnLyoko.currentValue == 0)
+							if (SavedPreferences.aelitaOnLyoko.currentValue == 1)
 							{
 								aelitaBL.BL_setValue(blAction, SavedPreferences.aelitaOnLyoko, true, false, true);
 							}
