@@ -64,9 +64,9 @@ public partial class MenuBase : MonoBehaviour
 					bl.pushOnOff(blAction, SavedPreferences.subtitles, false, false, false);
 					break;
 				case 3:
-					// On Init the label reflects the current fullscreen state. In the windowed
+					// On click the label reflects the current fullscreen state. In the windowed
 					// branch the resolution is also forced, with the fullscreen flag set to true.
-					if (blAction == BtnLineAction.Init)
+					if (blAction == BtnLineAction.Click)
 					{
 						if (Screen.fullScreen)
 						{
@@ -131,7 +131,7 @@ public partial class MenuBase : MonoBehaviour
 					}
 					break;
 				case 7:
-					if (blAction == BtnLineAction.Init)
+					if (blAction == BtnLineAction.Click)
 					{
 						// The loading filter is shown before leaving fullscreen and opening the
 						// folder in the system file browser.
@@ -171,7 +171,7 @@ public partial class MenuBase : MonoBehaviour
 					// menu id -54 does nothing at all.
 					if (!isPAUSEMENU)
 					{
-						if (blAction == BtnLineAction.Init)
+						if (blAction == BtnLineAction.Click)
 						{
 							SavedPreferences.resetToDefault();
 							menuBaseModes = MenuBaseModes.othergames;
@@ -304,7 +304,7 @@ public partial class MenuBase : MonoBehaviour
 					}
 					break;
 				case 26:
-					if (blAction == BtnLineAction.Init)
+					if (blAction == BtnLineAction.Click)
 					{
 						BanqueSonore.Instance.sourceBruitagesMenu.PlayOneShot(BanqueSonore.Instance.sonMenuBtnSelect);
 						// The choice depends on the current screen. From credits it goes back to
@@ -362,7 +362,7 @@ public partial class MenuBase : MonoBehaviour
 					}
 					break;
 				case 1:
-					if (blAction == BtnLineAction.Init)
+					if (blAction == BtnLineAction.Click)
 					{
 						menuBaseModes = MenuBaseModes.partieperso;
 					}
@@ -372,7 +372,7 @@ public partial class MenuBase : MonoBehaviour
 					}
 					break;
 				case 2:
-					if (blAction == BtnLineAction.Init)
+					if (blAction == BtnLineAction.Click)
 					{
 						VarG.gameType_Untranslated = " ";
 						// The music fade is set to ignore timeScale, so it still runs while time
@@ -408,7 +408,7 @@ public partial class MenuBase : MonoBehaviour
 					}
 					break;
 				case 5:
-					if (blAction == BtnLineAction.Init)
+					if (blAction == BtnLineAction.Click)
 					{
 						Screen.fullScreen = true;
 						FiltresSystem.instance._fChargement.afficherZneD();
@@ -429,7 +429,7 @@ public partial class MenuBase : MonoBehaviour
 					}
 					break;
 				case 6:
-					if (blAction == BtnLineAction.Init)
+					if (blAction == BtnLineAction.Click)
 					{
 						Screen.fullScreen = false;
 						FiltresSystem.instance._fChargement.afficherIRBR();
@@ -464,7 +464,7 @@ public partial class MenuBase : MonoBehaviour
 			}
 			else if (bl.id == 29)
 			{
-				if (blAction == BtnLineAction.Init)
+				if (blAction == BtnLineAction.Click)
 				{
 					BanqueSonore.Instance.sourceBruitagesMenu.PlayOneShot(BanqueSonore.Instance.sonMenuBtnRetour);
 					if (isPAUSEMENU && currentMenuMode != MenuBaseModes.config_generale && currentMenuMode != MenuBaseModes.othergames_config_reglages_gameplay)
@@ -513,10 +513,9 @@ public partial class MenuBase : MonoBehaviour
 					break;
 				}
 			}
-			// This second block for the nothing screen also runs, after the first one, for the
-			// same ids 0 to 5. That means one event on this screen can play two sounds and set two
-			// labels.
-			if (currentMenuMode == MenuBaseModes.nothing)
+			// This block handles the control settings screen: camera sensitivity and key
+			// bindings for ids 0 to 5.
+			if (currentMenuMode == MenuBaseModes.config_controle)
 			{
 				if (blAction == BtnLineAction.Click && bl.id != -88)
 				{
@@ -687,7 +686,7 @@ public partial class MenuBase : MonoBehaviour
 					}
 					break;
 				case -110:
-					if (blAction == BtnLineAction.Init)
+					if (blAction == BtnLineAction.Click)
 					{
 						// The game only starts when isMinimumAttack passes. Otherwise the
 						// minimum-attack popup is shown and nothing else happens.
