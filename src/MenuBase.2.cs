@@ -721,7 +721,7 @@ public partial class MenuBase : MonoBehaviour
                                 autoCoLyokoBL.actionB(blAction, SavedPreferences.autoConnexionLyoko, true, true);
                             if (SavedPreferences.autoConnexionCoeurVirtuel.currentValue == 1)
                                 autoCoCoeurVBL.actionB(blAction, SavedPreferences.autoConnexionCoeurVirtuel, true, true);
-                            if (SavedPreferences.aelitaOnLyoko.currentValue == 1)
+                            if (SavedPreferences.aelitaOnLyoko.currentValue == 1 && aelitaBL != null)
                                 aelitaBL.actionB(blAction, SavedPreferences.aelitaOnLyoko, true, true);
                         }
                         break;
