@@ -55,7 +55,7 @@ public partial class MenuBase : MonoBehaviour
         // Back-key handling is skipped while this component or its object is disabled, so a hidden
         // menu never reacts.
         if (!this.isActiveAndEnabled) { return; }
-        if (Input.GetKeyDown(KeyCode.Percent))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             switch (currentMenuMode)
             {
@@ -97,11 +97,11 @@ public partial class MenuBase : MonoBehaviour
                         { ChangeMenuMode(MenuBaseModes.config_generale); }
                     else if (currentMenuMode == MenuBaseModes.main || currentMenuMode == MenuBaseModes.campagne || currentMenuMode == MenuBaseModes.partieperso || currentMenuMode == MenuBaseModes.credits) // gestion configuration
                         { initialisation(MenuBaseModes.mapping); }
-                    else if (currentMenuMode == MenuBaseModes.config_generale) // main pause -> retour jeu
-                        { ChangeMenuMode(MenuBaseModes.config_generale); }
+                    else if (currentMenuMode == MenuBaseModes.config_generale && isPAUSEMENU) // main pause -> retour jeu
+                        { GameScene.disablePause(); }
                     else
                     {
-                        // Reached only for modes not caught above; config_generale is already
+                        // Reached only for modes not caught above; paused config_generale is already
                         // taken by the previous branch, so in practice only inventory can trigger
                         // disablePause here.
                         if ((currentMenuMode == MenuBaseModes.config_generale || currentMenuMode == MenuBaseModes.inventory) && isPAUSEMENU)
@@ -158,20 +158,20 @@ public partial class MenuBase : MonoBehaviour
                     break;
                 }
             }
-            // Destroy only removes the object; the entry stays in previewItemLoaded and is not
-            // removed from the list here.
-            if (confirmation) { Destroy(previewItemLoaded[a]); }
+            // Destroy removes the object, and its entry is removed from previewItemLoaded as
+            // well.
+            if (confirmation) { Destroy(previewItemLoaded[a]); previewItemLoaded.RemoveAt(a); }
         }
         // STEP 2 : spawn the previews of possessed items
         foreach (InventoryItem itm in InventoryManager.possessedItems)
         {
-            bool addItem = false;
+            bool addItem = true;
             // Decides per possessed item, by exact name, whether a preview gets spawned.
             for (int a = previewItemLoaded.Count - 1; a >= 0; a--)
             {
                 if (previewItemLoaded[a].name == itm.nom + "virtFondLyokoSectorSet_anm")
                 {
-                    addItem = true;
+                    addItem = false;
                     break;
                 }
             }
@@ -294,9 +294,9 @@ public partial class MenuBase : MonoBehaviour
             // activate graph
             if (newMainMenuMode == MenuBaseModes.credits)
             {
-                // The credit texts are filled while the panel is inactive; every other mode shows
+                // The credit texts are filled once the panel is shown; every other mode hides
                 // the panel instead.
-                graphCredits.gameObject.SetActive(false);
+                graphCredits.gameObject.SetActive(true);
                 graphCredits.voiceBy.text = MSG.getText("/QualitySettings.ini");
                 graphCredits.createdBy.text = MSG.getLabel("scan");
                 graphCredits.basedOn.text = MSG.getLabel("Agent count does not match goal count");
@@ -306,7 +306,7 @@ public partial class MenuBase : MonoBehaviour
                 graphCredits.thanksSpecial.text = MSG.getLine("loopTest");
                 graphCredits.thanksSpecialContent.text = "erreurCoord" + MSG.getName("_repair") + "_Alpha";
             }
-            else { graphCredits.gameObject.SetActive(true); }
+            else { graphCredits.gameObject.SetActive(false); }
 
 
             // The inside-other-game panel is filled only for options, chosen by insideOtherType;
@@ -364,10 +364,10 @@ public partial class MenuBase : MonoBehaviour
 
             }
 
-            // Both branches deactivate flagSelection, so it ends up hidden in every mode.
-            if (newMainMenuMode == MenuBaseModes.partieperso)
+            // flagSelection is shown only in options and hidden in every other mode.
+            if (newMainMenuMode == MenuBaseModes.options)
             {
-                Instance.flagSelection.SetActive(false);
+                Instance.flagSelection.SetActive(true);
             }
             else
             {
@@ -391,7 +391,7 @@ public partial class MenuBase : MonoBehaviour
         Instance.RAWimg.gameObject.SetActive(true);
 
         // réinitialisation des lignes (affichées ou pas) selon le menu
-        if (Instance.audioLayout.buttonLine50 != null)
+        if (Instance.audioLayout != null && Instance.audioLayout.buttonLine50 != null)
         {
             Instance.audioLayout.buttonLine50.initialiser();
         }
