@@ -122,7 +122,7 @@ public partial class MenuBase : MonoBehaviour
                         {
                             bl.__BB_OBFUSCATOR_21(blAction, "xana", MSG.__BB_OBFUSCATOR_84("erreurCoord"), true, true, string.Empty, null);
                         }
-                        else if (SavedPreferences.difficultyLevel.currentValue == 0)
+                        else if (SavedPreferences.difficultyLevel.currentValue == 1)
                         {
                             bl.__BB_OBFUSCATOR_44(blAction, "optimTerritoire", MSG.__BB_OBFUSCATOR_59("jaune"), true, false, string.Empty, null);
                         }
@@ -747,8 +747,9 @@ public partial class MenuBase : MonoBehaviour
                         bl.__BB_OBFUSCATOR_2();
                         bl.__BB_OBFUSCATOR_22(blAction, SavedPreferences.lyokoOnStartup, false, false, false);
                         // Only on Init, and only when lyokoOnStartup is 0, entry 5 also refreshes
-                        // three dependent lines. Those lines must already have been stored by ids
-                        // 3, 10 and 6, or the member call throws NullReferenceException.
+                        // three dependent lines. The lines from ids 3 and 10 must already have been
+                        // stored, or the member call throws NullReferenceException. The line from
+                        // id 6 is skipped while it has not been stored.
                         if (blAction == BtnLineAction.Init && SavedPreferences.lyokoOnStartup.currentValue == 0)
                         {
                             if (SavedPreferences.autoConnexionLyoko.currentValue == 0)
@@ -759,7 +760,7 @@ public partial class MenuBase : MonoBehaviour
                             {
                                 autoCoCoeurVBL.__BB_OBFUSCATOR_57(blAction, SavedPreferences.autoConnexionCoeurVirtuel, true, false, true);
                             }
-                            if (SavedPreferences.aelitaOnLyoko.currentValue == 1)
+                            if (SavedPreferences.aelitaOnLyoko.currentValue == 1 && aelitaBL != null)
                             {
                                 aelitaBL.actionB(blAction, SavedPreferences.aelitaOnLyoko, true, true, false);
                             }
