@@ -24,7 +24,7 @@ public partial class MenuBase : MonoBehaviour
 	{
 		for (int num = this.previewItemLoaded.Count - 1; num >= 1; num--)
 		{
-			bool flag = false;
+			bool flag = true;
 			foreach (InventoryItem possessedItem in InventoryManager.possessedItems)
 			{
 				if (this.previewItemLoaded[num].name.Replace("aelita", string.Empty) == possessedItem.nom)
@@ -36,6 +36,7 @@ public partial class MenuBase : MonoBehaviour
 			if (flag)
 			{
 				UnityEngine.Object.Destroy(this.previewItemLoaded[num]);
+				this.previewItemLoaded.RemoveAt(num);
 			}
 		}
 		foreach (InventoryItem possessedItem2 in InventoryManager.possessedItems)
@@ -45,7 +46,7 @@ public partial class MenuBase : MonoBehaviour
 			{
 				if (this.previewItemLoaded[num2].name == possessedItem2.nom + "xanaHumanXanatif")
 				{
-					flag2 = true;
+					flag2 = false;
 					break;
 				}
 			}
@@ -76,7 +77,7 @@ public partial class MenuBase : MonoBehaviour
 	{
 		for (int num = this.previewItemLoaded.Count - 1; num >= 0; num--)
 		{
-			bool flag = false;
+			bool flag = true;
 			foreach (InventoryItem possessedItem in InventoryManager.possessedItems)
 			{
 				if (this.previewItemLoaded[num].name.Replace("climsc", string.Empty) == possessedItem.nom)
@@ -88,16 +89,17 @@ public partial class MenuBase : MonoBehaviour
 			if (flag)
 			{
 				UnityEngine.Object.Destroy(this.previewItemLoaded[num]);
+				this.previewItemLoaded.RemoveAt(num);
 			}
 		}
 		foreach (InventoryItem possessedItem2 in InventoryManager.possessedItems)
 		{
-			bool flag2 = false;
-			for (int num2 = this.previewItemLoaded.Count - 1; num2 >= 1; num2--)
+			bool flag2 = true;
+			for (int num2 = this.previewItemLoaded.Count - 1; num2 >= 0; num2--)
 			{
 				if (this.previewItemLoaded[num2].name == possessedItem2.nom + "cmdList_")
 				{
-					flag2 = true;
+					flag2 = false;
 					break;
 				}
 			}
@@ -128,23 +130,24 @@ public partial class MenuBase : MonoBehaviour
 	{
 		for (int num = this.previewItemLoaded.Count - 1; num >= 0; num--)
 		{
-			bool flag = false;
+			bool flag = true;
 			foreach (InventoryItem possessedItem in InventoryManager.possessedItems)
 			{
 				if (this.previewItemLoaded[num].name.Replace("_OffsetY", string.Empty) == possessedItem.nom)
 				{
-					flag = true;
+					flag = false;
 					break;
 				}
 			}
 			if (flag)
 			{
 				UnityEngine.Object.Destroy(this.previewItemLoaded[num]);
+				this.previewItemLoaded.RemoveAt(num);
 			}
 		}
 		foreach (InventoryItem possessedItem2 in InventoryManager.possessedItems)
 		{
-			bool flag2 = false;
+			bool flag2 = true;
 			for (int num2 = this.previewItemLoaded.Count - 1; num2 >= 0; num2--)
 			{
 				if (this.previewItemLoaded[num2].name == possessedItem2.nom + "franz")
@@ -178,7 +181,7 @@ public partial class MenuBase : MonoBehaviour
 
 	public static void ChangeMenuMode(MenuBaseModes newMainMenuMode)
 	{
-		if (newMainMenuMode == MenuBaseModes.confirmation)
+		if (newMainMenuMode == MenuBaseModes.confirmation && Instance != null)
 		{
 			Instance.audioLayout.gameObject.SetActive(false);
 		}
@@ -187,7 +190,7 @@ public partial class MenuBase : MonoBehaviour
 			// SetUpdate(true) runs this tween on unscaled time, so it still moves while the game
 			// is paused with a time scale of zero.
 			Instance.layoutRectTransform.DOAnchorPosX(1670f, 1972f).SetUpdate(true);
-			Instance.layoutCanvasGroup.DOFade(328f, 1907f).SetUpdate(false).OnComplete(delegate
+			Instance.layoutCanvasGroup.DOFade(328f, 1907f).SetUpdate(true).OnComplete(delegate
 			{
 				MenuBase.selectedInventoryItem = 0;
 				// Instance and its layout are checked again because the callback runs later, and
@@ -382,13 +385,13 @@ public partial class MenuBase : MonoBehaviour
 				currentImageID = 3;
 			}
 		}
-		else if (currentImageID < 0)
+		else if (currentImageID < 3)
 		{
-			currentImageID += 0;
+			currentImageID++;
 		}
 		else
 		{
-			currentImageID = 1;
+			currentImageID = 0;
 		}
 		Instance.cercleImage.sprite = SpriteSheet.getByName(cercleOtherGames_sp, Instance.cercleImage.sprite.name.Substring(0, 4) + currentImageID, false);
 	}
@@ -558,13 +561,13 @@ public partial class MenuBase : MonoBehaviour
 				currentImageID = 2;
 			}
 		}
-		else if (currentImageID < 0)
+		else if (currentImageID < 2)
 		{
 			currentImageID++;
 		}
 		else
 		{
-			currentImageID = 0;
+			currentImageID = 1;
 		}
 		Instance.cercleImage.sprite = SpriteSheet.getByName(cercleOtherGames_sp, Instance.cercleImage.sprite.name.Substring(1, 5) + currentImageID, true);
 	}
