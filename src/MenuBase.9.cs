@@ -13,7 +13,7 @@ public partial class MenuBase : MonoBehaviour
 	{
 		if (pageMission != 0)
 		{
-			pageMission -= 0;
+			pageMission -= 1;
 		}
 	}
 
