@@ -55,6 +55,8 @@ public class MenuCom : MonoBehaviour
 		// Activation has to come before textUpdate, which returns early while the object is
 		// inactive.
 		gameObject.SetActive(true);
+		GetComponent<RectTransform>().DOKill();
+		GetComponent<Image>().DOKill();
 
 		// Main and maze menus clear the secondary-menu flag and every other menu type sets it; the
 		// mouse handlers read this flag.
@@ -105,6 +107,8 @@ public class MenuCom : MonoBehaviour
 	{
 		if (gameObject.activeSelf)
 		{
+			GetComponent<RectTransform>().DOKill();
+			GetComponent<Image>().DOKill();
 			// Input is cut before the tween starts, so a closing panel cannot be clicked.
 			cg.interactable = false;
 			cg.blocksRaycasts = false;
@@ -506,7 +510,7 @@ public class MenuCom : MonoBehaviour
 								guides = LyokoGuideUtilities.GetAllLgIn(acc.guideCibleOrVehicle.GetTerritoire(), LgTypes.Overv, acc.guideCibleOrVehicle, true, null);
 							}
 
-							for (v = 0; v < btnList.Count; v++)
+							for (v = 0; v < btnList.Count && v < guides.Count; v++)
 							{
 								if (v < guides.Count)
 								{
@@ -914,8 +918,10 @@ public class MenuCom : MonoBehaviour
 							{
 								if (btnList.Count - i == 1)
 								{
-									btnList[v].gameObject.SetActive(true);
-									btnList[v].setName(MSG.getWord("actions"), false);
+									btnList[i].gameObject.SetActive(true);
+									btnList[i].buttonAction = TypeButtonAction.actions;
+									btnList[i].setName(MSG.getWord("actions"), false);
+									v = btnList.Count;
 								}
 								else
 								{
@@ -929,7 +935,7 @@ public class MenuCom : MonoBehaviour
 						{
 							List<LyokoElement> emplacements = acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements;
 
-							for (v = 0; v < btnList.Count; v++)
+							for (v = 0; v < btnList.Count && v < emplacements.Count; v++)
 							{
 								if (v < emplacements.Count)
 								{
