@@ -296,7 +296,7 @@ public partial class MissionsVerifs
                 }
                 else if (cA == 3 && VarG.aelita.isVirt())
                 {
-                    if (LyokoGuideUtilities.getNearbyOfType(VarG.aelita.GetGuide(), LgTypes.Monstre).Count >= 0)
+                    if (LyokoGuideUtilities.getNearbyOfType(VarG.aelita.GetGuide(), LgTypes.Monstre).Count > 0)
                     {
                         verif = true;
                     }
@@ -817,7 +817,7 @@ public partial class MissionsVerifs
         {
             if (iLG.hasLyokoGuide() && iLG.nom != "hopper3D_sphere" && !iLG.isReadyForTransporteur() && iLG.isOnTerritoireDeSurface())
             {
-                result = true;
+                result = false;
                 break;
             }
         }
