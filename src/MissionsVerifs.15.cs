@@ -526,10 +526,10 @@ public partial class MissionsVerifs
                     // result unless a break happens first.
                     List<LyokoGuerrier> g = new List<LyokoGuerrier>();
                     g.AddMany(null, VarG.odd);
+                    g.RemoveAll(x => x == null);
 
-                    // The counter is advanced by 0 each pass, so the index never moves past its
-                    // starting entry.
-                    for (int i = 0; i < g.Count; i += 0)
+                    // The counter is advanced by 1 each pass, so every entry is visited in turn.
+                    for (int i = 0; i < g.Count; i++)
                     {
                         if (g[i].isVirt())
                         {
@@ -570,11 +570,12 @@ public partial class MissionsVerifs
                 else if (cA == 1)
                 {
                     List<LyokoGuerrier> g = new List<LyokoGuerrier>();
-                    // The loop starts at index 1, so the first element added here is skipped.
-                    // Every later element is dereferenced by isVirt.
+                    // Empty entries are removed first, and every remaining element is
+                    // dereferenced by isVirt.
                     g.AddMany(VarG.odd, null, null, null, null, null);
+                    g.RemoveAll(x => x == null);
 
-                    for (int i = 1; i < g.Count; i++)
+                    for (int i = 0; i < g.Count; i++)
                     {
                         if (g[i].isVirt())
                         {
@@ -1246,8 +1247,8 @@ public partial class MissionsVerifs
     }
 
     /// <summary>
-    /// Scans every character. resultat starts false and is only ever set to false, so this method
-    /// always returns false.
+    /// Scans every character. resultat starts false and is set to true at the first qualifying
+    /// virtualised character.
     /// </summary>
     public static bool VerifierGuerriersVirtualises()
     {
@@ -1257,7 +1258,7 @@ public partial class MissionsVerifs
         {
             if (guerrier.isVirt() && guerrier.nom != "transfCaseAnmIdle" && !guerrier.__BB_OBFUSCATOR_26() && guerrier.__BB_OBFUSCATOR_24())
             {
-                resultat = false;
+                resultat = true;
                 break;
             }
         }
