@@ -314,14 +314,17 @@ public partial class MissionsVerifs
 			{
 				if (cA == 0)
 				{
-					// Entries added as null are read through list[i].isVirt() in the loop below,
-					// so the loop reaches them whenever an earlier entry does not break out first.
+					// Entries added as null are skipped in the loop below and leave verif as it is.
 					List<LyokoGuerrier> list = new List<LyokoGuerrier>();
 					list.AddMany(VarG.odd, VarG.aelita, null);
 					// verif ends as false if any character checked is not virtualised or is not
 					// near or inside a tower.
 					for (int i = 0; i < list.Count; i++)
 					{
+						if (list[i] == null)
+						{
+							continue;
+						}
 						if (list[i].isVirt())
 						{
 							IDLGtest = list[i].getGuideIndex();
@@ -365,6 +368,10 @@ public partial class MissionsVerifs
 					list2.AddMany(VarG.aelita, VarG.odd, null, null, null, null, null, null);
 					for (int j = 0; j < list2.Count; j++)
 					{
+						if (list2[j] == null)
+						{
+							continue;
+						}
 						if (list2[j].isVirt())
 						{
 							IDLGtest = list2[j].getGuideRef();
