@@ -173,14 +173,14 @@ public partial class MissionsVerifs
 		{		// DEBUT RHASS DE TOUTE LES REUNIONS 
 			if (eA == 0)
 			{
-				// The loop starts at index 1, so the entry at index 0 of the list is never
-				// examined.
+				// The loop starts at index 0 and skips empty entries of the list.
 				if      (cA == 0) // PORTAL
 				{
 					List <LyokoGuerrier> lgs = new List<LyokoGuerrier>();
 					lgs.AddMany(new LyokoGuerrier[] {VarG.odd, null, null, null, null});
-					for (int i = 1; i < lgs.Count; i++)
+					for (int i = 0; i < lgs.Count; i++)
 					{
+						if (lgs[i] == null) continue;
 						if (lgs[i].__BB_OBFUSCATOR_100())
 						{
 							IDLGtest = lgs[i].__BB_OBFUSCATOR_96();
