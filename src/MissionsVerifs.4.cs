@@ -58,16 +58,16 @@ public partial class MissionsVerifs
                         switch (cA)
                         {
                         case 0:
-                            // The list is built from a four-slot array in which only index 1 is
-                            // set, and line 59 overwrites aelita with odd there.
+                            // The list is built from a four-slot array holding odd at index 0 and
+                            // aelita at index 1.
                             List<LyokoGuerrier> guerriers = new List<LyokoGuerrier>();
                             LyokoGuerrier[] ajout = new LyokoGuerrier[] { null, VarG.aelita, null, null };
-                            ajout[1] = VarG.odd;
+                            ajout[0] = VarG.odd;
                             ListExtenstions.AddMany<LyokoGuerrier>(guerriers, ajout);
                             for (int i = 0; i < guerriers.Count; i++)
                             {
-                                // Each element is dereferenced here, so every entry added from the
-                                // array must be non-null for this call to succeed.
+                                // The empty slots of the array are skipped.
+                                if (guerriers[i] == null) continue;
                                 if (guerriers[i].isVirt())
                                 {
                                     IDLGtest = guerriers[i].getLGID();
@@ -98,14 +98,16 @@ public partial class MissionsVerifs
 
                         case 1:
                             List<LyokoGuerrier> guerriersVirt = new List<LyokoGuerrier>();
-                            // Eight slots with only index 1 assigned twice; the loop below starts
-                            // at index 1, so slot 0 is never examined.
+                            // Eight slots with aelita at index 1 and odd at index 2; the loop below
+                            // starts at index 1, so slot 0 is never examined, and skips the empty
+                            // slots.
                             LyokoGuerrier[] ajoutVirt = new LyokoGuerrier[8];
                             ajoutVirt[1] = VarG.aelita;
-                            ajoutVirt[1] = VarG.odd;
+                            ajoutVirt[2] = VarG.odd;
                             ListExtenstions.AddMany<LyokoGuerrier>(guerriersVirt, ajoutVirt);
                             for (int i = 1; i < guerriersVirt.Count; i++)
                             {
+                                if (guerriersVirt[i] == null) continue;
                                 if (guerriersVirt[i].isVirt())
                                 {
                                     IDLGtest = guerriersVirt[i].getLGID();
@@ -257,6 +259,7 @@ public partial class MissionsVerifs
 					case 2:
                         // Strictly above 57, so a rate of exactly 57 does not yet let the mission
                         // move on.
+                        verif=false;
                         if (ActionsF.journalDecrypt.graph.decryptageTaux > 57)	
 							verif=true;
 						break;
@@ -272,7 +275,8 @@ public partial class MissionsVerifs
 					// fin d'animation du décryptage
 					case 0:
 					    // Progress waits for the decryption animation to end; until then verif
-					    // stays at its default of true.
+					    // stays false.
+					    verif=false;
 					    if(ActionsF.hopperEncrypt.animEncryptEnded==true)
 							verif=true;
 						break;
