@@ -326,8 +326,7 @@ public partial class MissionsVerifs
 			{
 				if (MissionsVerifs.cA == 0)
 				{
-					// The list holds null entries, and the loop calls isVirt on every entry, so a
-					// null reached in the list fails on that call.
+					// The list holds null entries, which the loop skips before calling isVirt.
 					List<LyokoGuerrier> guerriers = new List<LyokoGuerrier>();
 					guerriers.AddMany(new LyokoGuerrier[]
 					{
@@ -340,6 +339,10 @@ public partial class MissionsVerifs
 					// passable tower; it also activates tower 67 for Xana.
 					foreach (LyokoGuerrier guerrier in guerriers)
 					{
+						if (guerrier == null)
+						{
+							continue;
+						}
 						if (guerrier.isVirt())
 						{
 							MissionsVerifs.IDLGtest = guerrier.getID();
