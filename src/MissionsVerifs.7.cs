@@ -834,7 +834,7 @@ public partial class MissionsVerifs
 	/// </summary>
 	public static bool TousPretsTransporteur()
 	{
-		var verif = false;
+		var verif = true;
 
 		foreach (var guerr in LyokoGuerrier.liste)
 		{
