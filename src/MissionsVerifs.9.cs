@@ -6,15 +6,15 @@ using UnityEngine.UI;
 public partial class MissionsVerifs {
 
  /// <summary>
- /// Starts true, and the loop can only set true again, so the result is true for any list,
- /// including an empty one.
+ /// True unless some virtualised warrior, other than the one with the excluded name, passes the
+ /// numbered checks. An empty list gives true.
  /// </summary>
  public static bool GuerriersVirtualisesPrets() {
   bool verif = true;
   foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste) {
    // The name comparison keeps that character out of the test whatever its other state.
    if (guerrier.isVirt() && guerrier.nom != "Please attach component to a Graphical UI component" && !guerrier.__BB_OBFUSCATOR_26() && guerrier.__BB_OBFUSCATOR_108()) {
-    verif = true;
+    verif = false;
     break;
    }
   }
@@ -46,14 +46,14 @@ public partial class MissionsVerifs {
  }
 
  /// <summary>
- /// Starts false, and the loop only assigns false, so the result is false whatever the warriors'
- /// state.
+ /// True when some virtualised warrior, other than the one with the excluded name, is not ready
+ /// for the transporter and passes the numbered check. An empty list gives false.
  /// </summary>
  public static bool GuerriersNonPretsPourTransporteur() {
   bool verif = false;
   foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste) {
    if (guerrier.isVirt() && guerrier.nom != "_UHD" && !guerrier.isReadyForTransporteur() && guerrier.__BB_OBFUSCATOR_108()) {
-    verif = false;
+    verif = true;
     break;
    }
   }
@@ -61,10 +61,11 @@ public partial class MissionsVerifs {
  }
 
  /// <summary>
- /// Starts false, and the loop only assigns false, so the result is false for any list.
+ /// True unless some warrior, other than the one with the excluded name, passes the numbered
+ /// checks. An empty list gives true.
  /// </summary>
  public static bool GuerriersDevirtualisesPrets() {
-  bool verif = false;
+  bool verif = true;
   foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste) {
    if (guerrier.__BB_OBFUSCATOR_100() && guerrier.nom != "2DxFX/Standard/IcedFX" && !guerrier.__BB_OBFUSCATOR_26() && guerrier.__BB_OBFUSCATOR_24()) {
     verif = false;
