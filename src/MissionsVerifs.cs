@@ -331,7 +331,7 @@ public partial class MissionsVerifs
                     for (var j = 1; j < big1.Count; j++)
                     {
                         // A null slot or a failing test falls to the else below, which sets verif
-                        // to true.
+                        // to false.
                         if (big1[j] != null && big1[j].__BB_OBFUSCATOR_100())
                         {
                             IDLGtest = big1[j].__BB_OBFUSCATOR_96();
@@ -356,12 +356,12 @@ public partial class MissionsVerifs
                             }
                             else
                             {
-                                verif = true;
+                                verif = false;
                             }
                         }
                         else
                         {
-                            verif = true;
+                            verif = false;
                         }
                     }
                 }
