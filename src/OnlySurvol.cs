@@ -44,7 +44,7 @@ public class OnlySurvol : MonoBehaviour {
 
 		if (updateGraphsWithGUO) {
 			var guo = new GraphUpdateObject (bounds);
-            int LOGICSWITCH = 1;
+            int LOGICSWITCH = survoltag;
 			// Pathfinding tags range from 0 to 31.
 			if (LOGICSWITCH > 31) {
                 UnityEngine.Debug.LogError("tag > 31");
