@@ -254,7 +254,7 @@ public partial class OptimizationManager : MonoBehaviour
     public void AddMotionBlur()
     {
 
-        if (RTCamVmap && !RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0)
+        if (RTCamVmap && !RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1)
         {
             RTCamVmap.AddComponent<CameraMotionBlur>();
 
@@ -280,7 +280,7 @@ public partial class OptimizationManager : MonoBehaviour
             motionBlur.enabled = true;
         }
 
-        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
+        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
             RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
         }
@@ -325,12 +325,12 @@ public partial class OptimizationManager : MonoBehaviour
 
         if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
         }
 
         if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
         }
     }
 
@@ -366,14 +366,14 @@ public partial class OptimizationManager : MonoBehaviour
             motionBlur.enabled = true;
         }
 
-        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
+        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
         }
 
         if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
         }
     }
 
