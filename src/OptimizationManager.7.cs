@@ -95,14 +95,14 @@ public partial class OptimizationManager : MonoBehaviour
         }
         // This branch and the next one run on every call, so a change of preference is picked up
         // without a quality change.
-        if ((RTCamVmap) && (RTCamVmap.GetComponent<CameraMotionBlur>()) && (SavedPreferences.motionBlur.currentValue == 0) && (!RTCamVmap.GetComponent<CameraMotionBlur>().enabled))
+        if ((RTCamVmap) && (RTCamVmap.GetComponent<CameraMotionBlur>()) && (SavedPreferences.motionBlur.currentValue == 1) && (!RTCamVmap.GetComponent<CameraMotionBlur>().enabled))
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
         }
 
         if ((RTCamVmap) && (RTCamVmap.GetComponent<CameraMotionBlur>()) && (SavedPreferences.motionBlur.currentValue == 0) && (RTCamVmap.GetComponent<CameraMotionBlur>().enabled))
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
         }
     }
 
@@ -357,14 +357,14 @@ public partial class OptimizationManager : MonoBehaviour
                 a.enabled = false;
             }
         }
-        if ((RTCamVmap) && (RTCamVmap.GetComponent<CameraMotionBlur>()) && (SavedPreferences.motionBlur.currentValue == 0) && (!RTCamVmap.GetComponent<CameraMotionBlur>().enabled))
+        if ((RTCamVmap) && (RTCamVmap.GetComponent<CameraMotionBlur>()) && (SavedPreferences.motionBlur.currentValue == 1) && (!RTCamVmap.GetComponent<CameraMotionBlur>().enabled))
         {
             RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
         }
 
         if ((RTCamVmap) && (RTCamVmap.GetComponent<CameraMotionBlur>()) && (SavedPreferences.motionBlur.currentValue == 0) && (RTCamVmap.GetComponent<CameraMotionBlur>().enabled))
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
         }
     }
 
