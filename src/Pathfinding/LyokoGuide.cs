@@ -315,9 +315,9 @@ using DG.Tweening;
                 #region attaque coeur
                 if (T_AttaquerCoeur.incrementReach())
                 {
-                    // The core attack stops only when the order is attackCore and the core's total
-                    // has reached zero or less.
-                    if (savedOrderType == Order.attackCore && ActionsF.carthageCoreStatus.graph.getTotal() <= 0)
+                    // The core attack stops when the order is no longer attackCore or the core's
+                    // total has reached zero or less.
+                    if (savedOrderType != Order.attackCore || ActionsF.carthageCoreStatus.graph.getTotal() <= 0)
                     {
                         stopAttaqueCoeur();
                     }
@@ -469,11 +469,10 @@ using DG.Tweening;
                                         if (Vector3.Distance(transform.position, g.graph.battleZone.transform.position) < g.graph.battleZone.transform.localScale.x)
                                         {
                                             g.graph.combatScene.addBattleGuide(this, true);
+                                            // Only the first battle zone containing the unit is joined.
+                                            break;
                                         }
                                     }
-                                    // The break runs on the first pass whatever the checks found,
-                                    // so only the first battle in the list is ever tested.
-                                    break;
                                 }
                             }
                         }
