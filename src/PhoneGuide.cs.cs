@@ -274,7 +274,7 @@ public class PhoneGuide : MonoBehaviour
 			// next waypoint is obj_factory; from anywhere else it is obj_bridge.
 			if (lg.objectif.inUsine)
 			{
-				if (lg.objectifLastReached.nom == "obj_bridge" && lg.objectifAlternatif.nom != "obj_factory")
+				if (lg.objectifLastReached.nom == "obj_bridge" && (lg.objectifAlternatif == null || lg.objectifAlternatif.nom != "obj_factory"))
 				{
 					lg.setObjectif(RealObjectif.getByName("obj_factory"), true);
 				}
