@@ -86,7 +86,7 @@ public class PhoneLiberation : MonoBehaviour
                         }
                         blocJaugeTxt.SetActive(true);
                         blocageInfoTXT.gameObject.SetActive(false);
-                        if (ActionsF.telephone.appelLG.liberationProgress >= 100)
+                        if (ActionsF.telephone.appelLG.liberationProgress >= 1)
                         {
                             ActionsF.telephone.mVoix(false, false);
                         }
