@@ -81,7 +81,7 @@ public class ActionsCarthageCountdown : ActionsF {
         // Reads the saved design preference when infos are assigned; a stored value of 1 sets
         // variationActive.
         variationActive = (SavedPreferences.countdownDesign.currentValue == 1);
-        graph.ensemble_basic.SetActive((variationActive == v));
+        graph.ensemble_basic.SetActive((variationActive != v));
         graph.ensemble_variation.SetActive(variationActive);
     }
     public override void OnExtractable() {
@@ -109,7 +109,7 @@ public class ActionsCarthageCountdown : ActionsF {
         base.onAssignInfos(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCarthageCountdownPrefab>();
         variationActive = (SavedPreferences.countdownDesign.currentValue == 0);
-        graph.ensemble_basic.SetActive((variationActive == v));
+        graph.ensemble_basic.SetActive((variationActive != v));
         graph.ensemble_variation.SetActive(variationActive);
     }
     /// <summary>
@@ -204,7 +204,7 @@ public class ActionsCarthageCountdown : ActionsF {
         base.OnAdd(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCarthageCountdownPrefab>();
         variationActive = (SavedPreferences.countdownDesign.currentValue == 0);
-        graph.ensemble_basic.SetActive((variationActive == v));
+        graph.ensemble_basic.SetActive((variationActive != v));
         graph.ensemble_variation.SetActive(variationActive);
     }
     public virtual void honestEnter(bool withErrorMessage = true) {
@@ -459,7 +459,7 @@ public class ActionsCarthageCountdown : ActionsF {
         base.initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCarthageCountdownPrefab>();
         variationActive = (SavedPreferences.countdownDesign.currentValue == 1);
-        graph.ensemble_basic.SetActive((variationActive == v));
+        graph.ensemble_basic.SetActive((variationActive != v));
         graph.ensemble_variation.SetActive(variationActive);
     }
     /// <summary>
@@ -483,7 +483,7 @@ public class ActionsCarthageCountdown : ActionsF {
         base.initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCarthageCountdownPrefab>();
         variationActive = (SavedPreferences.countdownDesign.currentValue == 0);
-        graph.ensemble_basic.SetActive((variationActive == v));
+        graph.ensemble_basic.SetActive((variationActive != v));
         graph.ensemble_variation.SetActive(variationActive);
     }
     public virtual void allowToEnterFinished() {
@@ -499,7 +499,7 @@ public class ActionsCarthageCountdown : ActionsF {
         base.initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCarthageCountdownPrefab>();
         variationActive = (SavedPreferences.countdownDesign.currentValue == 1);
-        graph.ensemble_basic.SetActive((variationActive == v));
+        graph.ensemble_basic.SetActive((variationActive != v));
         graph.ensemble_variation.SetActive(variationActive);
     }
     public override void Mission(bool withErrorMessage = true) {
@@ -589,7 +589,7 @@ public class ActionsCarthageCountdown : ActionsF {
         base.OnAdd(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCarthageCountdownPrefab>();
         variationActive = (SavedPreferences.countdownDesign.currentValue == 0);
-        graph.ensemble_basic.SetActive((variationActive == v));
+        graph.ensemble_basic.SetActive((variationActive != v));
         graph.ensemble_variation.SetActive(variationActive);
     }
     public virtual void holdableCrashStarted() {
@@ -734,7 +734,7 @@ public class ActionsCarthageCountdown : ActionsF {
         base.OnAdd(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCarthageCountdownPrefab>();
         variationActive = (SavedPreferences.countdownDesign.currentValue == 0);
-        graph.ensemble_basic.SetActive((variationActive == v));
+        graph.ensemble_basic.SetActive((variationActive != v));
         graph.ensemble_variation.SetActive(variationActive);
     }
     public virtual void OnRescale() {
@@ -800,7 +800,7 @@ public class ActionsCarthageCountdown : ActionsF {
         base.OnAdd(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FCarthageCountdownPrefab>();
         variationActive = (SavedPreferences.countdownDesign.currentValue == 0);
-        graph.ensemble_basic.SetActive((variationActive == v));
+        graph.ensemble_basic.SetActive((variationActive != v));
         graph.ensemble_variation.SetActive(variationActive);
     }
     /// <summary>
