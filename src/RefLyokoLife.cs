@@ -120,7 +120,7 @@ public class RefLyokoLife : ScriptableObject {
 					c5.init (refListe [i].nom, "franz", "manta");
 					break;
 				}
-				refListe [i].comboListe.AddMany (c1, c2, c3, c4);
+				refListe [i].comboListe.AddMany (c1, c2, c3, c4, c5);
 			}
 		}
 	}
