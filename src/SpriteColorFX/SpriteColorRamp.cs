@@ -54,7 +54,7 @@ namespace SpriteColorFX {
             } else { Debug.LogWarning("'"+ gameObject.name + "' without SpriteRenderer, SpriteColorRamp disabled."); enabled = false; }
         }
         void OnDisable() {
-            if (spriteRenderer != null && spriteRenderer.material != null && spriteRenderer.material.name == "Sprites/Default") spriteRenderer.material = new Material(Shader.Find("Sprites/Default"));
+            if (spriteRenderer != null && spriteRenderer.material != null && spriteRenderer.material.name == "Sprite/SpriteColorRamp") spriteRenderer.material = new Material(Shader.Find("Sprites/Default"));
         }
     }
 }
