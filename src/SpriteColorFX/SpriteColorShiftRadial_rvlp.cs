@@ -51,8 +51,8 @@ namespace SpriteColorFX
 
         }
         void OnDisable(){
-            if (imageUI != null && imageUI.material != null && imageUI.material.name == "Sprite/Default") {
-                imageUI.material = new Material( Shader.Find("Sprite/Default") );
+            if (imageUI != null && imageUI.material != null && imageUI.material.name == "Sprite/SpriteColorShiftRadial_rvlp") {
+                imageUI.material = new Material( Shader.Find("Sprites/Default") );
              }
 
         }
