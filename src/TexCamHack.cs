@@ -20,14 +20,17 @@ public class TexCamHack : MonoBehaviour
             ray = camTexture.ViewportPointToRay(new Vector3(hit.textureCoord.x, hit.textureCoord.y, 0));
             Debug.DrawRay(ray.origin, ray.direction * 1000, Color.white, 1);
 
-            // The surface is hidden before the second cast, so the camera ray cannot hit it.
-            hit.transform.gameObject.SetActive(false);
+            // The surface is hidden during the second cast, so the camera ray cannot hit it.
+            var surface = hit.transform.gameObject;
+            surface.SetActive(false);
 
             if (Physics.Raycast(ray, out hit))
             {
                 Debug.Log("hit " + hit.collider);
                 hit.transform.gameObject.SetActive(false);
             }
+
+            surface.SetActive(true);
         }
     }
 }
