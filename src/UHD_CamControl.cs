@@ -30,7 +30,7 @@ public class UHD_CamControl : MonoBehaviour
         // run after disabling.
         targetRotation = transformTarget.rotation;
         targetRotationY = transformTarget.localRotation.eulerAngles.y;
-        targetRotationX = transformTarget.localRotation.eulerAngles.x;
+        targetRotationX = Mathf.DeltaAngle(0f, transformTarget.localRotation.eulerAngles.x);
     }
 
     void Update()

@@ -30,5 +30,13 @@ namespace UnityEngine
 		public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
 		public static int Clamp(int value, int min, int max) => value < min ? min : value > max ? max : value;
 		public static float Clamp01(float value) => value < 0f ? 0f : value > 1f ? 1f : value;
+
+		/// <summary>The shortest signed difference from current to target, in degrees (-180 to 180).</summary>
+		public static float DeltaAngle(float current, float target)
+		{
+			float d = (target - current) % 360f;
+			if (d < 0f) d += 360f;
+			return d > 180f ? d - 360f : d;
+		}
 	}
 }
