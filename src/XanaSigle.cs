@@ -72,14 +72,16 @@ public class XanaSigle : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the emblem. It does nothing when the object is already active, so a second call cannot
-    /// restart the animation.
+    /// Shows the emblem. It does nothing when the object is already active and not hiding, so a
+    /// second call cannot restart the animation.
     /// </summary>
     public void Afficher(bool direct = false)
     {
         Debug.Log("affichage");
-        if (base.gameObject.activeSelf)
+        if (base.gameObject.activeSelf && !DOTween.IsTweening(this))
             return;
+        DOTween.Kill(this);
+        image.DOKill();
         // Activation comes before the tweens. DOTween still starts tweens on an inactive object,
         // but the image would not render during the transition.
         base.gameObject.SetActive(true);
@@ -177,7 +179,7 @@ public class XanaSigle : MonoBehaviour
                 image.DOFade(0f, 0.5f);
                 // Fade and shrink share the 0.5 second duration, so the emblem is invisible by the
                 // time End deactivates it.
-                base.gameObject.transform.DOScale(0.75f, 0.5f).OnComplete(delegate ()
+                base.gameObject.transform.DOScale(0.75f, 0.5f).SetId(this).OnComplete(delegate ()
                 {
                     // Deactivating here rather than before the tween keeps the object rendering
                     // until the fade has finished.

@@ -10,5 +10,11 @@ namespace DG.Tweening
 		{
 			return TweenManager.Kill(targetOrId, complete);
 		}
+
+		/// <summary>Whether a live tween has targetOrId as its target or id.</summary>
+		public static bool IsTweening(object targetOrId)
+		{
+			return TweenManager.ByTarget(targetOrId).Count > 0;
+		}
 	}
 }

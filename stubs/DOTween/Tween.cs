@@ -9,6 +9,7 @@ namespace DG.Tweening
 	public abstract class Tween
 	{
 		internal object target;
+		internal object id;
 		internal float duration;
 		internal float delay;
 		internal Ease easeType = EaseManager.DefaultEase;

@@ -11,6 +11,14 @@ namespace DG.Tweening
 			return t;
 		}
 
+		/// <summary>Sets the id that DOTween.Kill and DOTween.IsTweening find the tween by.</summary>
+		public static T SetId<T>(this T t, object id) where T : Tween
+		{
+			if (t == null || !t.active) return t;
+			t.id = id;
+			return t;
+		}
+
 		public static T SetEase<T>(this T t, Ease ease) where T : Tween
 		{
 			if (t == null || !t.active) return t;

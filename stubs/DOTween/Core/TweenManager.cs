@@ -48,13 +48,13 @@ namespace DG.Tweening.Core
 			tweens.RemoveAll(t => !t.active);
 		}
 
-		/// <summary>Live tweens whose target is the given object.</summary>
+		/// <summary>Live tweens whose target or id is the given object.</summary>
 		internal static List<Tween> ByTarget(object target)
 		{
 			List<Tween> found = new List<Tween>();
 			foreach (Tween t in tweens)
 			{
-				if (t.active && ReferenceEquals(t.target, target)) found.Add(t);
+				if (t.active && (ReferenceEquals(t.target, target) || Equals(t.id, target))) found.Add(t);
 			}
 			return found;
 		}
