@@ -114,7 +114,14 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 		if (__MainTex2)
 		{
 			__MainTex2.wrapMode = TextureWrapMode.Repeat;
-			GetComponent<Renderer>().sharedMaterial.SetTexture ("en", __MainTex2);
+			if (GetComponent<Renderer>() != null)
+			{
+				GetComponent<Renderer>().sharedMaterial.SetTexture ("en", __MainTex2);
+			}
+			else if (CanvasImage != null)
+			{
+				CanvasImage.material.SetTexture ("en", __MainTex2);
+			}
 		}
 	}
 
