@@ -259,7 +259,14 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
         if (__MainTex2)
         {
             __MainTex2.wrapMode = TextureWrapMode.Repeat;
-            GetComponent<Renderer>().sharedMaterial.SetTexture("BLOOM", __MainTex2);
+            if (GetComponent<Renderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial.SetTexture("BLOOM", __MainTex2);
+            }
+            else if (GetComponent<UnityEngine.UI.Image>() != null)
+            {
+                CanvasImage.material.SetTexture("BLOOM", __MainTex2);
+            }
         }
     }
 
@@ -510,7 +517,14 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
         if (__MainTex2)
         {
             __MainTex2.wrapMode = TextureWrapMode.Repeat;
-            GetComponent<Renderer>().sharedMaterial.SetTexture("ADNstate_gel", __MainTex2);
+            if (GetComponent<Renderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial.SetTexture("ADNstate_gel", __MainTex2);
+            }
+            else if (GetComponent<UnityEngine.UI.Image>() != null)
+            {
+                CanvasImage.material.SetTexture("ADNstate_gel", __MainTex2);
+            }
         }
     }
 
@@ -744,7 +758,14 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
         if (__MainTex2)
         {
             __MainTex2.wrapMode = TextureWrapMode.Repeat;
-            GetComponent<Renderer>().sharedMaterial.SetTexture("Could not terminate pathfinding thread[", __MainTex2);
+            if (GetComponent<Renderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial.SetTexture("Could not terminate pathfinding thread[", __MainTex2);
+            }
+            else if (GetComponent<UnityEngine.UI.Image>() != null)
+            {
+                CanvasImage.material.SetTexture("Could not terminate pathfinding thread[", __MainTex2);
+            }
         }
     }
 }
