@@ -243,6 +243,7 @@ public class _2dxFX_Pixel8bitsBW : MonoBehaviour
                 }
 
                 ShaderChange = 0;
+                ActiveChange = true;
             }
 
 
