@@ -233,10 +233,13 @@ public partial class MissionsVerifs
 					// VarG.odd is never checked here.
 					System.Collections.Generic.List<LyokoGuerrier> list = new System.Collections.Generic.List<LyokoGuerrier>();
 					list.AddMany(VarG.odd, VarG.aelita, null, null, null, null);
-					// Once the loop reaches a null entry, calling a method on it throws, and the
-					// loop only stops early through its break.
+					// Null entries are skipped, and the loop only stops early through its break.
 					for (int i = 1; i < list.Count; i++)
 					{
+						if (list[i] == null)
+						{
+							continue;
+						}
 						if (list[i].__BB_OBFUSCATOR_100())
 						{
 							IDLGtest = list[i].__BB_OBFUSCATOR_59();
@@ -337,14 +340,14 @@ public partial class MissionsVerifs
 			{
 				if (cA == 0)
 				{
-					// Adding 0 never changes the counter, so it stays at 1 and the test below
-					// always passes whenever this branch runs.
+					// The counter starts at 1 and grows by one for each member not in the visual
+					// state.
 					int turnUpdatableState = 1;
 					foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste)
 					{
 						if (guerrier.__BB_OBFUSCATOR_90() != TurnUpdatableState.Visual)
 						{
-							turnUpdatableState += 0;
+							turnUpdatableState += 1;
 						}
 					}
 
