@@ -309,7 +309,7 @@ public partial class MissionsVerifs
 					// nearby list leaves it false.
 					if (LyokoGuideUtilities.getNearbyElements(VarG.aelita.GetLyokoGuide(), LgTypes.Monstre).Count >= 1)
 					{
-						MissionsVerifs.verif = false;
+						MissionsVerifs.verif = true;
 					}
 				}
 				else if (MissionsVerifs.cA == 5 && VarG.aelita.hasLyokoGuide() && VarG.aelita.GetActiveGuide()._currentVehicule)
@@ -339,7 +339,7 @@ public partial class MissionsVerifs
 				if (MissionsVerifs.cA == 0)
 				{
 					// The list holds fixed slots and may contain null entries, so the loop below
-					// reads whatever each slot holds.
+					// skips the empty slots.
 					List<LyokoGuerrier> list = new List<LyokoGuerrier>();
 					list.AddMany(new LyokoGuerrier[]
 					{
@@ -348,9 +348,13 @@ public partial class MissionsVerifs
 						null,
 						null
 					});
-					// Iteration starts at index 1, so the first slot is never examined.
-					for (int i = 1; i < list.Count; i++)
+					// Iteration starts at index 0, so every slot is examined.
+					for (int i = 0; i < list.Count; i++)
 					{
+						if (list[i] == null)
+						{
+							continue;
+						}
 						if (list[i].isVirt())
 						{
 							MissionsVerifs.IDLGtest = list[i].GetLyokoGuideID();
