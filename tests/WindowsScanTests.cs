@@ -58,6 +58,23 @@ public class WindowsScanTests : GameStart
     }
 
     [Fact]
+    public void AConnectionClosedBeforeItEndsGivesItsEnergyBack()
+    {
+        NewGame();
+        Terminal("lyoko connection");
+        var connection = ActionsF.connexionLyoko;
+        Host("ActionsF.connexionLyoko.connexion false");
+        int energy = Energy;
+        // The player connects, then closes the window while the squares are still lighting up.
+        Host("ActionsF.connexionLyoko.connexion true", "wait 1");
+        Assert.Equal(energy - DepensesEnergy.connexionLyoko.maintien, Energy);
+        Host("click Fenetre_lyokoconnect/ihd", "wait 5");
+        Assert.False(connection.etatConnexion);
+        Assert.Equal(energy, Energy);
+        NoFault();
+    }
+
+    [Fact]
     public void AWarriorTransferredIsScannedThenVirtualisedAtTheChosenTower()
     {
         NewGame();
