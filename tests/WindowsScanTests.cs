@@ -218,11 +218,20 @@ public class WindowsScanTests : GameStart
         Assert.Empty(VarG.devirtliste);
         Assert.False(card.IsOpen());
         Assert.All(Scanner.liste, scanner => Assert.Equal(string.Empty, scanner.id_int));
-        // He is back in the factory, in his scanner; once he has stepped out of it, he is transferred and virtualised again
-        // (the link closed first: no transfer while it is open).
+        // He is back in the factory, in his scanner; once he has stepped out of it, his transfer is refused while more than
+        // six of the twelve hours that his return costs are left (the link closed first: no transfer while it is open).
         Assert.Equal(WorldType.factory, VarG.odd.world);
         Assert.Same(Scanner.getScanner(0).scanographe.inside, VarG.odd.objectifLastReached);
-        Host("wait 4", "click Fenetre_transition/ihd", "wait 2");
+        Host("wait 4", "click Fenetre_transition/ihd", "wait 2", "click barreTransfert_btn", "wait 1.5", "BarreTransfert.transferer odd", "wait 1");
+        Assert.Contains(MSG.getWord("cannotRevirtYet"), LastMessage);
+        Assert.False(VarG.odd.isTransf());
+        Assert.All(Scanner.liste, scanner => Assert.Equal(string.Empty, scanner.id_int));
+        // The clock's wait screen runs those hours (it needs the automatic superscan, which only a first game has on:
+        // ClockTests); then he is transferred and virtualised again.
+        ActionsF.superscan.autoSuperscanner(true, true);
+        Host("click barreTransfert_btn", "wait 1.5", "click waitButton");
+        for (int t = 0; t < 30 && VarG.odd.GetSpanTime_TillNextVirt().Hours >= 6; t++) Host("wait 1");
+        Host("key KeypadEnter", "wait 2");
         Virtualise("odd");
         NoFault();
     }
