@@ -214,9 +214,14 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
             // Repeat wrapping lets scrolled UVs tile the pattern instead of smearing the edge
             // pixels.
             __MainTex2.wrapMode = TextureWrapMode.Repeat;
-            // This always goes through Renderer, so on an object that has only an Image and no
-            // Renderer, GetComponent returns null here.
-            GetComponent<Renderer>().sharedMaterial.SetTexture("codesADNvol", __MainTex2);
+            if (GetComponent<Renderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial.SetTexture("codesADNvol", __MainTex2);
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material.SetTexture("codesADNvol", __MainTex2);
+            }
         }
     }
 
@@ -418,7 +423,14 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
             // Clamp stops the texture at its edges, so scrolled offsets outside 0–1 repeat the
             // border pixels.
             __MainTex2.wrapMode = TextureWrapMode.Clamp;
-            GetComponent<Renderer>().sharedMaterial.SetTexture("SomeCoroutine", __MainTex2);
+            if (GetComponent<Renderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial.SetTexture("SomeCoroutine", __MainTex2);
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material.SetTexture("SomeCoroutine", __MainTex2);
+            }
         }
     }
 
