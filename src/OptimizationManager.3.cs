@@ -19,7 +19,7 @@ public partial class OptimizationManager : MonoBehaviour {
 	public void RefreshVelocityCamera () {
 
 		// The GetComponent check means the blur is added only once, not on every frame.
-		if (RTCamVmap && !RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0) {
+		if (RTCamVmap && !RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1) {
 			RTCamVmap.AddComponent<CameraMotionBlur> ();
 			CameraMotionBlur cMBlur = RTCamVmap.GetComponent<CameraMotionBlur> ();
 			cMBlur.transform.parent = RTCamVmap.gameObject.transform;
@@ -46,7 +46,7 @@ public partial class OptimizationManager : MonoBehaviour {
 		}
 
 		if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && RTCamVmap.GetComponent<CameraMotionBlur>().enabled) {
-			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
 		}
 	}
 
