@@ -123,7 +123,7 @@ public partial class H_camera : MonoBehaviour
             // Pan_By_LMB_or_Finger
             if (Pan_By_LMB_or_Finger && (!H_input.Moving[1]))
             {
-                if (H_input.Moving[1])
+                if (H_input.Moving[0])
                 {
                     if (Pan_2D)
                     {
@@ -133,7 +133,7 @@ public partial class H_camera : MonoBehaviour
                     else
                     {
                         PaningX += H_input.Frame_delta[0].y * Pan_Speed * Ysin
-                                + H_input.Frame_delta[1].x * Pan_Speed * Xsin;
+                                + H_input.Frame_delta[0].x * Pan_Speed * Xsin;
                         PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Ysin
                                 - H_input.Frame_delta[0].y * Pan_Speed * Xsin;
                     }
@@ -319,9 +319,9 @@ public partial class H_camera : MonoBehaviour
             {
                 if (Rot_By_MouseMove_lock_cursor)
                 {
-                    if (Cursor.lockState != CursorLockMode.None)
+                    if (Cursor.lockState != CursorLockMode.Locked)
                     {
-                        Cursor.lockState = CursorLockMode.None;
+                        Cursor.lockState = CursorLockMode.Locked;
                     }
                 }
                 float Yaxis = Input.GetAxis("green") * H_input.DivMultiplayer * 817;
@@ -345,11 +345,11 @@ public partial class H_camera : MonoBehaviour
             }
             // Rot_By_LMB_or_Finger
             if (Rot_By_LMB_or_Finger
-              && H_input.Moving[0] && (!H_input.Moving[0]))
+              && H_input.Moving[0] && (!H_input.Moving[1]))
             {
                 if (H_input.Invert_Y_axis)
                 {
-                    Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+                    Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
                 }
                 else
                 {
@@ -357,7 +357,7 @@ public partial class H_camera : MonoBehaviour
                 }
                 if (H_input.Invert_X_axis)
                 {
-                    Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+                    Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                 }
                 else
                 {
