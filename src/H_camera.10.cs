@@ -160,12 +160,12 @@ public partial class H_camera : MonoBehaviour
                 else
                 {
                     PaningX += H_input.Frame_delta[0].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin;
-                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * cos - H_input.Frame_delta[1].y * Pan_Speed * sin;
+                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cos - H_input.Frame_delta[0].y * Pan_Speed * sin;
                 }
             }
 
             //camera pan by mouse Rmb or two fingers
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (Pan_2D)
                 {
@@ -318,9 +318,7 @@ public partial class H_camera : MonoBehaviour
             if (Rot_By_MouseMove)
             {
 
-                // The cursor is locked only when it is already in some locked state. A cursor in
-                // None mode is left free.
-                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None)
+                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
                 {
                     Cursor.lockState = CursorLockMode.Locked;
                 }
