@@ -143,8 +143,8 @@ public partial class H_camera : MonoBehaviour {
           {
               if (Pan_2D == false)
               {
-                  PaningX += H_input.Frame_delta[1].y * Pan_Speed * (Val_Y) + H_input.Frame_delta[0].x * Pan_Speed * (Val_X);
-                  PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * (Val_Y) - H_input.Frame_delta[1].y * Pan_Speed * (Val_X);
+                  PaningX += H_input.Frame_delta[0].y * Pan_Speed * (Val_Y) + H_input.Frame_delta[0].x * Pan_Speed * (Val_X);
+                  PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * (Val_Y) - H_input.Frame_delta[0].y * Pan_Speed * (Val_X);
               }
               else
               {
@@ -155,7 +155,7 @@ public partial class H_camera : MonoBehaviour {
       }
       if (Pan_By_RMB_or_TwoFingers == true)
       {
-          if ((H_input.Moving[0] == true))
+          if ((H_input.Moving[1] == true))
           {
               if (Pan_2D == false)
               {
@@ -354,7 +354,7 @@ public partial class H_camera : MonoBehaviour {
                 }
                 else
                 {
-                    Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
+                    Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
                 }
                 if (H_input.Invert_X_axis == true)
                 {
