@@ -527,12 +527,12 @@ public partial class LyokoGuide : LyokoElement
 
 	private void get_if_Spirit_is_in_Skidbladnir()
 	{
-		// The ray is cast straight down from 86 units above the unit. The layer mask is passed as
-		// the float maxDistance argument, not as the mask.
+		// The ray is cast straight down from 86 units above the unit, unlimited in length, on the
+		// layer of the mask only.
 		Vector3 origin = base.gameObject.transform.position + Vector3.up * 86f;
 		Vector3 direction = Vector3.down;
 		RaycastHit raycastHit;
-		if (Physics.Raycast(origin, direction, out raycastHit, (float)LayerMask.GetMask(new string[]
+		if (Physics.Raycast(origin, direction, out raycastHit, Mathf.Infinity, LayerMask.GetMask(new string[]
 		{
 			"terrainFix"
 		})))
