@@ -42,6 +42,29 @@ public class WorldTests : LyokoTest
         NoFault();
     }
 
+    [Fact]
+    public void ACardsListOfMonstersDropsOneThatIsDevirtualised()
+    {
+        CustomGame();
+        var card = Com("aelita");
+        Order("aelita", List, Button(card, List, MSG.getWord("sortirT")));
+        Play(5, () => !Aelita.inTour && Aelita.lgTransition == LgTransitions.nothing);
+        // Two monsters at her sector's last tower, far from her, created as XANA creates them; her card lists them.
+        var kankrelat = LyokoGuide.create("kankrelat", CRDManager.c(Aelita.GetTerritoire(), Aelita.GetTerritoire().listeTours.Count));
+        var krabe = LyokoGuide.create("krabe", CRDManager.c(Aelita.GetTerritoire(), Aelita.GetTerritoire().listeTours.Count));
+        Host("wait 1");
+        Order("aelita", Main, MonstersSlot);
+        var monsters = card.graph.menuSecondaire.btnList;
+        Assert.True(monsters[1].gameObject.activeSelf);
+
+        // One is devirtualised while the list is open: the card's refresh shows the other alone.
+        kankrelat.devirtualiser(false);
+        Host("wait 2");
+        Assert.Equal(krabe.nomTraduit, monsters[0].txt.text);
+        Assert.False(monsters[1].gameObject.activeSelf);
+        NoFault();
+    }
+
     // The rules of the world, each on a started game; states that a player would take long to reach are brought about through the
     // game's own calls, said where they are.
 
