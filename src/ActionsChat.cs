@@ -12,7 +12,7 @@ public class ActionsChat : ActionsF {
         base.__BB_OBFUSCATOR_6(fenetreGameObject);
         // GetComponent returns null when the content object carries no FChatPrefab, and graph is
         // then left null.
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public virtual void actionVideA() {
     }
@@ -20,7 +20,7 @@ public class ActionsChat : ActionsF {
     }
     public virtual void initialisationC(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_28(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public override void __BB_OBFUSCATOR_9(bool withErrorMessage = true) {
         // etat 0 is the only state that opens the window; any other value shows a notice instead,
@@ -35,7 +35,7 @@ public class ActionsChat : ActionsF {
         // This variant hands setup to base.initialisation rather than to another base setup
         // method; the lookup that follows is the same.
         base.initialisation(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public override void __BB_OBFUSCATOR_5() {
     }
@@ -43,11 +43,11 @@ public class ActionsChat : ActionsF {
     }
     public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject) {
         base.initialisation(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public override void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_28(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     /// <summary>
     /// When the window is not in state 0, nothing is reopened or reset; a red notice is shown with
@@ -73,7 +73,7 @@ public class ActionsChat : ActionsF {
     }
     public override void __BB_OBFUSCATOR_18(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_28(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true) {
         if (etat == 0u) {
@@ -88,7 +88,7 @@ public class ActionsChat : ActionsF {
     /// </summary>
     public override void initialisation(FContentPrefab fenetreGameObject) {
         base.initialisation(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public override void __BB_OBFUSCATOR_7(bool withErrorMessage = true) {
         if (etat == 0u) {
@@ -99,11 +99,11 @@ public class ActionsChat : ActionsF {
     }
     public override void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_28(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public virtual void initialisationD(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_28(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     /// <summary>
     /// Every argument is passed unchanged to the base constructor, so defaults such as "unnamed"
@@ -122,7 +122,7 @@ public class ActionsChat : ActionsF {
     }
     public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_6(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public virtual void executionB(bool withErrorMessage = true) {
         if (etat == 0u) {
@@ -140,7 +140,7 @@ public class ActionsChat : ActionsF {
     }
     public override void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject) {
         base.initialisation(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public virtual void actionVideD() {
     }
@@ -153,7 +153,7 @@ public class ActionsChat : ActionsF {
     }
     public virtual void initialisationF(FContentPrefab fenetreGameObject) {
         base.initialisation(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public override void __BB_OBFUSCATOR_3() {
     }
@@ -169,15 +169,15 @@ public class ActionsChat : ActionsF {
     }
     public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_28(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public virtual void initialisationB(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_6(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public virtual void initialisationE(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_28(fenetreGameObject);
-        graph = ((UnityEngine.Component)fenetreGameObject).GetComponent<FChatPrefab>();
+        graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public virtual void actionVideE() {
     }

@@ -131,7 +131,7 @@ public class ActionsClimSc : ActionsF
 		base.initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FClimScPrefab>();
 		energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, string.Empty);
-		((Behaviour)graph.lumiere.GetComponent<Image>()).enabled = true;
+		graph.lumiere.GetComponent<Image>().enabled = true;
 	}
 
 	public virtual bool __BB_OBFUSCATOR_26()
@@ -367,7 +367,7 @@ public class ActionsClimSc : ActionsF
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FClimScPrefab>();
 		energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 1, string.Empty);
-		((Behaviour)graph.lumiere.GetComponent<Image>()).enabled = true;
+		graph.lumiere.GetComponent<Image>().enabled = true;
 	}
 
 	public void __BB_OBFUSCATOR_46()
@@ -442,7 +442,7 @@ public class ActionsClimSc : ActionsF
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FClimScPrefab>();
 		energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, string.Empty);
-		((Behaviour)graph.lumiere.GetComponent<Image>()).enabled = true;
+		graph.lumiere.GetComponent<Image>().enabled = true;
 	}
 
 	/// <summary>
@@ -752,7 +752,7 @@ public class ActionsClimSc : ActionsF
 		base.initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FClimScPrefab>();
 		energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, string.Empty);
-		((Behaviour)graph.lumiere.GetComponent<Image>()).enabled = true;
+		graph.lumiere.GetComponent<Image>().enabled = true;
 	}
 
 	public void __BB_OBFUSCATOR_25()

@@ -1089,7 +1089,7 @@ public class ActionsConsoleCode : ActionsF
     {
         base.initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FConsoleCodePrefab>();
-        etapes.AddMany(ActionsF.rvlp, ActionsF.inhibiteurs, (ActionsF)null, (ActionsF)null, (ActionsF)null, (ActionsF)null, (ActionsF)null);
+        etapes.AddMany(ActionsF.rvlp, ActionsF.inhibiteurs, null, null, null, null, null);
     }
 
     public virtual void __BB_OBFUSCATOR_88()

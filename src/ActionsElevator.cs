@@ -59,7 +59,7 @@ public class ActionsElevator : ActionsF
     {
         // Each _From3DElement callback returns early while the 2D map is inactive, since animators
         // on an inactive object cannot be played.
-        if (!((Behaviour)graph3D).isActiveAndEnabled)
+        if (!graph3D.isActiveAndEnabled)
         {
             return;
         }
@@ -91,7 +91,7 @@ public class ActionsElevator : ActionsF
 
     public void OpenDoorCoulissante_From3DElement(int _doorID)
     {
-        if (!((Behaviour)graph3D).isActiveAndEnabled)
+        if (!graph3D.isActiveAndEnabled)
         {
             return;
         }
@@ -102,7 +102,7 @@ public class ActionsElevator : ActionsF
 
     public void CloseDoorCoulissante_From3DElement(int _doorID)
     {
-        if (!((Behaviour)graph3D).isActiveAndEnabled)
+        if (!graph3D.isActiveAndEnabled)
         {
             return;
         }
@@ -112,7 +112,7 @@ public class ActionsElevator : ActionsF
 
     public void OpenDoor_From3DElement(int _doorID)
     {
-        if (!((Behaviour)graph3D).isActiveAndEnabled)
+        if (!graph3D.isActiveAndEnabled)
         {
             return;
         }
@@ -133,7 +133,7 @@ public class ActionsElevator : ActionsF
 
     public void CloseDoor_From3DElement(int _doorID)
     {
-        if (!((Behaviour)graph3D).isActiveAndEnabled)
+        if (!graph3D.isActiveAndEnabled)
         {
             return;
         }
@@ -153,7 +153,7 @@ public class ActionsElevator : ActionsF
    //quand le mode lock du elevator3D se termine, avec l'etat du bouton qu'il traverse je peux connaitre le sens de lecture
    public void LockDoor_From3DElement(bool direct=false)
    {
-       if (!((Behaviour)graph3D).isActiveAndEnabled)
+       if (!graph3D.isActiveAndEnabled)
        {
             return;
        }

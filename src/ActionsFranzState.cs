@@ -43,11 +43,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.__BB_OBFUSCATOR_97())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 1354f)
+				if (graph.hpBar.fillAmount > VarG.franz.__BB_OBFUSCATOR_6().PV / 1354f)
 				{
 					graph.hpBar.fillAmount -= 24f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 495f)
+				else if (graph.hpBar.fillAmount < VarG.franz.__BB_OBFUSCATOR_97().PV / 495f)
 				{
 					graph.hpBar.fillAmount += 1871f;
 				}
@@ -95,11 +95,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.__BB_OBFUSCATOR_6())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.GetGuide().PV / 566f)
+				if (graph.hpBar.fillAmount > VarG.franz.GetGuide().PV / 566f)
 				{
 					graph.hpBar.fillAmount -= 1999f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 472f)
+				else if (graph.hpBar.fillAmount < VarG.franz.__BB_OBFUSCATOR_6().PV / 472f)
 				{
 					graph.hpBar.fillAmount += 420f;
 				}
@@ -122,7 +122,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_85()
 	{
 		isDisappearing = false;
-		graph.hpBar.fillAmount = (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 1380f;
+		graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_97().PV / 1380f;
 	}
 
 	public virtual void __BB_OBFUSCATOR_45()
@@ -160,11 +160,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.__BB_OBFUSCATOR_97())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.GetGuide().PV / 400f)
+				if (graph.hpBar.fillAmount > VarG.franz.GetGuide().PV / 400f)
 				{
 					graph.hpBar.fillAmount -= 414f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 1197f)
+				else if (graph.hpBar.fillAmount < VarG.franz.__BB_OBFUSCATOR_6().PV / 1197f)
 				{
 					graph.hpBar.fillAmount += 1657f;
 				}
@@ -194,11 +194,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.GetGuide())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 1579f)
+				if (graph.hpBar.fillAmount > VarG.franz.__BB_OBFUSCATOR_6().PV / 1579f)
 				{
 					graph.hpBar.fillAmount -= 1692f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.GetGuide().PV / 1467f)
+				else if (graph.hpBar.fillAmount < VarG.franz.GetGuide().PV / 1467f)
 				{
 					graph.hpBar.fillAmount += 982f;
 				}
@@ -228,7 +228,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_50()
 	{
 		isDisappearing = true;
-		graph.hpBar.fillAmount = (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 1165f;
+		graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 1165f;
 	}
 
 	public override void __BB_OBFUSCATOR_0()
@@ -246,7 +246,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_93()
 	{
 		isDisappearing = true;
-		graph.hpBar.fillAmount = (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 720f;
+		graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 720f;
 	}
 
 	/// <summary>
@@ -275,14 +275,14 @@ public class ActionsFranzState : ActionsF
 			{
 				// The target is the same PV / 100 scale that onOpenCall uses. At PV 50 with the
 				// gauge at 0.75, the gauge needs 25 steps of 0.01 to arrive.
-				if (graph.hpBar.fillAmount > (float)VarG.franz.GetGuide().PV / 100f)
+				if (graph.hpBar.fillAmount > VarG.franz.GetGuide().PV / 100f)
 				{
 					// The step is fixed at 0.01 per tick, so the speed of the slide depends on how
 					// often updateTimers is called and not on how far the gauge is from its
 					// target.
 					graph.hpBar.fillAmount -= 0.01f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.GetGuide().PV / 100f)
+				else if (graph.hpBar.fillAmount < VarG.franz.GetGuide().PV / 100f)
 				{
 					graph.hpBar.fillAmount += 0.01f;
 				}
@@ -314,7 +314,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_56()
 	{
 		isDisappearing = true;
-		graph.hpBar.fillAmount = (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 1688f;
+		graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 1688f;
 	}
 
 	public override void __BB_OBFUSCATOR_29()
@@ -336,11 +336,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.__BB_OBFUSCATOR_6())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 865f)
+				if (graph.hpBar.fillAmount > VarG.franz.__BB_OBFUSCATOR_97().PV / 865f)
 				{
 					graph.hpBar.fillAmount -= 891f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.GetGuide().PV / 1405f)
+				else if (graph.hpBar.fillAmount < VarG.franz.GetGuide().PV / 1405f)
 				{
 					graph.hpBar.fillAmount += 513f;
 				}
@@ -359,7 +359,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_34()
 	{
 		isDisappearing = false;
-		graph.hpBar.fillAmount = (float)VarG.franz.GetGuide().PV / 1057f;
+		graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1057f;
 	}
 
 	public virtual void __BB_OBFUSCATOR_70(FContentPrefab fenetreGameObject)
@@ -398,7 +398,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_66()
 	{
 		isDisappearing = true;
-		graph.hpBar.fillAmount = (float)VarG.franz.GetGuide().PV / 590f;
+		graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 590f;
 	}
 
 	/// <summary>
@@ -429,7 +429,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_80()
 	{
 		isDisappearing = true;
-		graph.hpBar.fillAmount = (float)VarG.franz.GetGuide().PV / 1854f;
+		graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1854f;
 	}
 
 	public virtual void __BB_OBFUSCATOR_33()
@@ -474,11 +474,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.__BB_OBFUSCATOR_100() && (bool)VarG.franz.__BB_OBFUSCATOR_6())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 621f)
+				if (graph.hpBar.fillAmount > VarG.franz.__BB_OBFUSCATOR_6().PV / 621f)
 				{
 					graph.hpBar.fillAmount -= 1675f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.GetGuide().PV / 405f)
+				else if (graph.hpBar.fillAmount < VarG.franz.GetGuide().PV / 405f)
 				{
 					graph.hpBar.fillAmount += 17f;
 				}
@@ -523,11 +523,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.__BB_OBFUSCATOR_97())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.GetGuide().PV / 162f)
+				if (graph.hpBar.fillAmount > VarG.franz.GetGuide().PV / 162f)
 				{
 					graph.hpBar.fillAmount -= 1552f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.GetGuide().PV / 1160f)
+				else if (graph.hpBar.fillAmount < VarG.franz.GetGuide().PV / 1160f)
 				{
 					graph.hpBar.fillAmount += 268f;
 				}
@@ -564,11 +564,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.__BB_OBFUSCATOR_6())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 1797f)
+				if (graph.hpBar.fillAmount > VarG.franz.__BB_OBFUSCATOR_97().PV / 1797f)
 				{
 					graph.hpBar.fillAmount -= 1191f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 1311f)
+				else if (graph.hpBar.fillAmount < VarG.franz.__BB_OBFUSCATOR_97().PV / 1311f)
 				{
 					graph.hpBar.fillAmount += 1271f;
 				}
@@ -599,13 +599,13 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_63()
 	{
 		isDisappearing = true;
-		graph.hpBar.fillAmount = (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 847f;
+		graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 847f;
 	}
 
 	public virtual void __BB_OBFUSCATOR_51()
 	{
 		isDisappearing = true;
-		graph.hpBar.fillAmount = (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 1578f;
+		graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_97().PV / 1578f;
 	}
 
 	public virtual void __BB_OBFUSCATOR_88()
@@ -624,7 +624,7 @@ public class ActionsFranzState : ActionsF
 		isDisappearing = false;
 		// GetGuide() is dereferenced without a check, so a guide must exist when the window opens.
 		// PV is read as a percentage, so PV 75 gives a fill of 0.75.
-		graph.hpBar.fillAmount = (float)VarG.franz.GetGuide().PV / 100f;
+		graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 100f;
 	}
 
 	public override void __BB_OBFUSCATOR_23()
@@ -641,11 +641,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.__BB_OBFUSCATOR_6())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 29f)
+				if (graph.hpBar.fillAmount > VarG.franz.__BB_OBFUSCATOR_97().PV / 29f)
 				{
 					graph.hpBar.fillAmount -= 546f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 1783f)
+				else if (graph.hpBar.fillAmount < VarG.franz.__BB_OBFUSCATOR_97().PV / 1783f)
 				{
 					graph.hpBar.fillAmount += 133f;
 				}
@@ -664,7 +664,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_83()
 	{
 		isDisappearing = false;
-		graph.hpBar.fillAmount = (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 937f;
+		graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_97().PV / 937f;
 	}
 
 	public override void __BB_OBFUSCATOR_21()
@@ -704,11 +704,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.GetGuide())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 932f)
+				if (graph.hpBar.fillAmount > VarG.franz.__BB_OBFUSCATOR_97().PV / 932f)
 				{
 					graph.hpBar.fillAmount -= 1829f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 1315f)
+				else if (graph.hpBar.fillAmount < VarG.franz.__BB_OBFUSCATOR_97().PV / 1315f)
 				{
 					graph.hpBar.fillAmount += 99f;
 				}
@@ -744,11 +744,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.__BB_OBFUSCATOR_6())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 603f)
+				if (graph.hpBar.fillAmount > VarG.franz.__BB_OBFUSCATOR_97().PV / 603f)
 				{
 					graph.hpBar.fillAmount -= 731f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.__BB_OBFUSCATOR_6().PV / 533f)
+				else if (graph.hpBar.fillAmount < VarG.franz.__BB_OBFUSCATOR_6().PV / 533f)
 				{
 					graph.hpBar.fillAmount += 17f;
 				}
@@ -778,11 +778,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.__BB_OBFUSCATOR_6())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.GetGuide().PV / 1740f)
+				if (graph.hpBar.fillAmount > VarG.franz.GetGuide().PV / 1740f)
 				{
 					graph.hpBar.fillAmount -= 1412f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.GetGuide().PV / 726f)
+				else if (graph.hpBar.fillAmount < VarG.franz.GetGuide().PV / 726f)
 				{
 					graph.hpBar.fillAmount += 465f;
 				}
@@ -812,11 +812,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.__BB_OBFUSCATOR_100() && (bool)VarG.franz.__BB_OBFUSCATOR_97())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.GetGuide().PV / 1980f)
+				if (graph.hpBar.fillAmount > VarG.franz.GetGuide().PV / 1980f)
 				{
 					graph.hpBar.fillAmount -= 1784f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.GetGuide().PV / 1660f)
+				else if (graph.hpBar.fillAmount < VarG.franz.GetGuide().PV / 1660f)
 				{
 					graph.hpBar.fillAmount += 1961f;
 				}
@@ -874,11 +874,11 @@ public class ActionsFranzState : ActionsF
 			}
 			else if (VarG.franz.isVirt() && (bool)VarG.franz.GetGuide())
 			{
-				if (graph.hpBar.fillAmount > (float)VarG.franz.GetGuide().PV / 1334f)
+				if (graph.hpBar.fillAmount > VarG.franz.GetGuide().PV / 1334f)
 				{
 					graph.hpBar.fillAmount -= 421f;
 				}
-				else if (graph.hpBar.fillAmount < (float)VarG.franz.__BB_OBFUSCATOR_97().PV / 1135f)
+				else if (graph.hpBar.fillAmount < VarG.franz.__BB_OBFUSCATOR_97().PV / 1135f)
 				{
 					graph.hpBar.fillAmount += 332f;
 				}
@@ -936,7 +936,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_46()
 	{
 		isDisappearing = true;
-		graph.hpBar.fillAmount = (float)VarG.franz.GetGuide().PV / 1737f;
+		graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1737f;
 	}
 
 	public override void __BB_OBFUSCATOR_1()
@@ -948,7 +948,7 @@ public class ActionsFranzState : ActionsF
 	public virtual void __BB_OBFUSCATOR_78()
 	{
 		isDisappearing = true;
-		graph.hpBar.fillAmount = (float)VarG.franz.GetGuide().PV / 72f;
+		graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 72f;
 	}
 
 	public override void __BB_OBFUSCATOR_4()

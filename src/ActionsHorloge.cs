@@ -17,32 +17,32 @@ public class ActionsHorloge : ActionsF
     /// </summary>
     private void fxB()
     {
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(100, 982), 609f, true);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(100, 982), 609f, true);
     }
 
     private void fxD()
     {
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(1500, 1461), 1762f, true);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(1500, 1461), 1762f, true);
     }
 
     private void fxc()
     {
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(1338, 330), 1084f, false);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(1338, 330), 1084f, false);
     }
 
     private void fxe()
     {
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(803, 1443), 1187f, false);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(803, 1443), 1187f, false);
     }
 
     private void fxf()
     {
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(524, 1343), 1614f, false);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(524, 1343), 1614f, false);
     }
 
     private void fxg()
     {
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(1709, 1971), 911f, true);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(1709, 1971), 911f, true);
     }
 
     /// <summary>
@@ -51,7 +51,7 @@ public class ActionsHorloge : ActionsF
     /// </summary>
     private void EndSizeFx()
     {
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(169, 2), 1f, false);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(169, 2), 1f, false);
     }
 
 
@@ -115,7 +115,7 @@ public class ActionsHorloge : ActionsF
         // also leaves it. That is half of the 160 px difference between the expanded 320 and
         // collapsed 160 heights.
         graph.container.DOAnchorPos(new Vector2(0, -80), 0, false);
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(169, 3), 0, false);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(169, 3), 0, false);
 
         // Only the enabled flag is cleared. alarmTime keeps its last value, so anything reading it
         // must check alarmEnabled first.
@@ -129,7 +129,7 @@ public class ActionsHorloge : ActionsF
         changerTailleOriginelle(1845, 1853, true, true);
 
         graph.container.DOAnchorPos(new Vector2(1923, 28), 1497f, false);
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(457, 1657), 1170f, true);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(457, 1657), 1170f, true);
 
         graph.alarmEnabled = true;
     }
@@ -321,7 +321,7 @@ public class ActionsHorloge : ActionsF
 
         graph.alarmEnabled = true;
 
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(929, 567), 1968f, false).OnComplete(fxD);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(929, 567), 1968f, false).OnComplete(fxD);
 
         MSG.__BB_OBFUSCATOR_111(MSG.__BB_OBFUSCATOR_59("franz") + string.Format("vg299",
             hours, minutes), MSGcolor.blue);
@@ -351,7 +351,7 @@ public class ActionsHorloge : ActionsF
 
         graph.alarmEnabled = true;
 
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(1880, 80), 1567f, false).OnComplete(fxg);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(1880, 80), 1567f, false).OnComplete(fxg);
 
         MSG.affMultiple(MSG.__BB_OBFUSCATOR_104("_ClipDown") + string.Format("deja",
             hours, minutes), MSGcolor.blue);
@@ -517,7 +517,7 @@ public class ActionsHorloge : ActionsF
         }
 
         graph.alarmEnabled = true;
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(169, 45), 0.05f, false).OnComplete(EndSizeFx);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(169, 45), 0.05f, false).OnComplete(EndSizeFx);
         // Format pads both parts to two digits, so 9 and 5 show as " 09:05". The values shown are
         // the clamped ones, not the raw input.
         MSG.affMultiple(MSG.getWord("alarmSet") + string.Format(" {0:00}:{1:00}", hours, minutes), MSGcolor.blue);
@@ -544,7 +544,7 @@ public class ActionsHorloge : ActionsF
         changerTailleOriginelle(1017, 1213, true, true);
 
         graph.container.DOAnchorPos(new Vector2(1638, 652), 289f, true);
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(603, 697), 1106f, false);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(603, 697), 1106f, false);
 
         graph.alarmEnabled = false;
     }
@@ -556,7 +556,7 @@ public class ActionsHorloge : ActionsF
         changerTailleOriginelle(1978, 115, true, true);
 
         graph.container.DOAnchorPos(new Vector2(1873, 682), 1154f, false);
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(354, 242), 355f, false);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(354, 242), 355f, false);
 
         graph.alarmEnabled = true;
     }
@@ -576,7 +576,7 @@ public class ActionsHorloge : ActionsF
         changerTailleOriginelle(1552, 197, true, false);
 
         graph.container.DOAnchorPos(new Vector2(1235, 937), 180f, false);
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(178, 1615), 1691f, false);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(178, 1615), 1691f, false);
 
         graph.alarmEnabled = true;
     }
@@ -604,7 +604,7 @@ public class ActionsHorloge : ActionsF
         changerTailleOriginelle(503, 1046, true, false);
 
         graph.container.DOAnchorPos(new Vector2(1941, 1375), 1173f, true);
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(871, 1432), 1462f, false);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(871, 1432), 1462f, false);
 
         graph.alarmEnabled = true;
 
@@ -784,7 +784,7 @@ public class ActionsHorloge : ActionsF
 
         graph.alarmEnabled = true;
 
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(34, 1572), 1613f, false).OnComplete(fxf);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(34, 1572), 1613f, false).OnComplete(fxf);
 
         MSG.__BB_OBFUSCATOR_37(MSG.__BB_OBFUSCATOR_44("nodes") + string.Format("06 / 06 / 1994",
             hours, minutes), MSGcolor.blue);
@@ -817,7 +817,7 @@ public class ActionsHorloge : ActionsF
 
         graph.alarmEnabled = true;
 
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(1623, 1539), 321f, false).OnComplete(fxg);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(1623, 1539), 321f, false).OnComplete(fxg);
 
         MSG.affMultiple(MSG.__BB_OBFUSCATOR_35("phoneGuideCardAlert") + string.Format("lorrizo",
             hours, minutes), MSGcolor.blue);
@@ -849,7 +849,7 @@ public class ActionsHorloge : ActionsF
 
         graph.alarmEnabled = false;
 
-        ((Graphic)graph.fxHighlight).rectTransform.DOSizeDelta(new Vector2(1611, 326), 1866f, true).OnComplete(fxe);
+        graph.fxHighlight.rectTransform.DOSizeDelta(new Vector2(1611, 326), 1866f, true).OnComplete(fxe);
 
         MSG.__BB_OBFUSCATOR_111(MSG.__BB_OBFUSCATOR_59("overwing") + string.Format("TimerListener",
             hours, minutes), MSGcolor.blue);

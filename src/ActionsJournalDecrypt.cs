@@ -48,7 +48,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive("Start Point") || Tour.isThereActive("on prend une destination random (on a personne à aller chercher sur la surface, par contre on a des gens qui veulent y aller depuis carthage"))
 			{
-				if ((Object)Tour.returnActive_t("nico") != (Object)null)
+				if (Tour.returnActive_t("nico") != null)
 				{
 					__BB_OBFUSCATOR_134(Tour.returnActive_t("_HalfResFinalCopy"));
 				}
@@ -56,7 +56,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_19(Tour.returnActive_t("territoireIndispo"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "frontiereChargesComplete" || tourDecryptage.activation == "_2dxFX_WaterTXT")
 					{
@@ -119,7 +119,7 @@ public class ActionsJournalDecrypt : ActionsF
 			{
 				if (tourDecryptage.IsActivatedBy("medias") || tourDecryptage.IsActivatedBy("manta"))
 				{
-					if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
+					if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
 					{
 						if (!tourDecryptage.IsActivatedBy(" Name "))
 						{
@@ -165,7 +165,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_59());
 		TDecryptage.__BB_OBFUSCATOR_45();
 		energieProfile.__BB_OBFUSCATOR_84(false, true);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 		{
 			VarG.aelita.GetGuide().cancelTowerAction();
 		}
@@ -176,7 +176,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.startAppear());
 		TDecryptage.Stop();
 		energieProfile.__BB_OBFUSCATOR_71(true, true);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_6().cancelTowerAction();
 		}
@@ -201,7 +201,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_41());
 		TDecryptage.__BB_OBFUSCATOR_57();
 		energieProfile.__BB_OBFUSCATOR_27(true, true);
-		if ((bool)(Object)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
+		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
 		{
 			VarG.aelita.GetGuide().cancelTowerAction();
 		}
@@ -223,7 +223,7 @@ public class ActionsJournalDecrypt : ActionsF
 			{
 				if (tourDecryptage.IsActivatedBy("sourceVerts") || tourDecryptage.IsActivatedBy("Fake"))
 				{
-					if ((bool)(Object)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
+					if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
 					{
 						if (!tourDecryptage.IsActivatedBy("ADNstate_supersmoke"))
 						{
@@ -276,7 +276,7 @@ public class ActionsJournalDecrypt : ActionsF
 		energieProfile.rendreEnergie(true, true);
 		// The UnityEngine.Object cast makes a destroyed guide test false, so cancelTowerAction is
 		// never reached on a destroyed guide.
-		if ((bool)(Object)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
+		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
 		{
 			VarG.aelita.GetGuide().cancelTowerAction();
 		}
@@ -288,7 +288,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive("holomap_activation") || Tour.isThereActive("_MainTex2"))
 			{
-				if ((Object)Tour.returnActive_t("y") != (Object)null)
+				if (Tour.returnActive_t("y") != null)
 				{
 					__BB_OBFUSCATOR_77(Tour.returnActive_t("aelita"));
 				}
@@ -296,7 +296,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_147(Tour.returnActive_t("endBlip2"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "width and depth must be greater or equal to 1. Was " || tourDecryptage.activation == "_S")
 					{
@@ -386,7 +386,7 @@ public class ActionsJournalDecrypt : ActionsF
 			{
 				if (tourDecryptage.IsActivatedBy("z") || tourDecryptage.IsActivatedBy("0"))
 				{
-					if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
+					if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
 					{
 						if (!tourDecryptage.IsActivatedBy(" Upgrading to version "))
 						{
@@ -462,7 +462,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_32());
 		TDecryptage.__BB_OBFUSCATOR_8();
 		energieProfile.__BB_OBFUSCATOR_27(false, true);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 		{
 			VarG.aelita.GetGuide().cancelTowerAction();
 		}
@@ -517,7 +517,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive("tile1 does not contain any nodes") || Tour.__BB_OBFUSCATOR_30("difficulty"))
 			{
-				if ((Object)Tour.returnActive_t("clonageLoadTarget") != (Object)null)
+				if (Tour.returnActive_t("clonageLoadTarget") != null)
 				{
 					__BB_OBFUSCATOR_26(Tour.returnActive_t("herve"));
 				}
@@ -525,7 +525,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_19(Tour.returnActive_t("Null"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "inhibitorObj" || tourDecryptage.activation == "2DxFX/Standard/NoiseAnimated")
 					{
@@ -591,7 +591,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_116());
 		TDecryptage.__BB_OBFUSCATOR_8();
 		energieProfile.__BB_OBFUSCATOR_46(false, true);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_97().cancelTowerAction();
 		}
@@ -615,7 +615,7 @@ public class ActionsJournalDecrypt : ActionsF
 					// The guide is tested through the UnityEngine.Object bool conversion, so a
 					// destroyed guide counts as absent. The run also stops if the guide has
 					// stopped deciphering the diary.
-					if ((bool)(Object)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
+					if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
 					{
 						if (!tourDecryptage.IsActivatedBy("franz"))
 						{
@@ -713,7 +713,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_116());
 		TDecryptage.__BB_OBFUSCATOR_8();
 		energieProfile.__BB_OBFUSCATOR_96(true, true);
-		if ((bool)(Object)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
+		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_97().cancelTowerAction();
 		}
@@ -748,7 +748,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive(",") || Tour.__BB_OBFUSCATOR_30("_Distortion"))
 			{
-				if ((Object)Tour.returnActive_t(" ms to complete") != (Object)null)
+				if (Tour.returnActive_t(" ms to complete") != null)
 				{
 					__BB_OBFUSCATOR_134(Tour.returnActive_t("coroutineTimer"));
 				}
@@ -756,7 +756,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_18(Tour.returnActive_t("End Point"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "phoneOdd" || tourDecryptage.activation == "COLOR_GRADING_HDR")
 					{
@@ -818,7 +818,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive("BitmapContent/Spritesheet/sps_CarteJeuBackFace") || Tour.__BB_OBFUSCATOR_30("_Value1"))
 			{
-				if ((Object)Tour.returnActive_t("screenFolder") != (Object)null)
+				if (Tour.returnActive_t("screenFolder") != null)
 				{
 					__BB_OBFUSCATOR_32(Tour.returnActive_t("odd"));
 				}
@@ -826,7 +826,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					set_Tour_Decryptage(Tour.returnActive_t("SlidingArea"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "_Distortion" || tourDecryptage.activation == "degats infligés: ")
 					{
@@ -873,7 +873,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_38());
 		TDecryptage.__BB_OBFUSCATOR_45();
 		energieProfile.__BB_OBFUSCATOR_46(false, true);
-		if ((bool)(Object)VarG.aelita.GetGuide() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 		{
 			VarG.aelita.GetGuide().cancelTowerAction();
 		}
@@ -884,7 +884,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_61());
 		TDecryptage.__BB_OBFUSCATOR_24();
 		energieProfile.__BB_OBFUSCATOR_68(false, true);
-		if ((bool)(Object)VarG.aelita.GetGuide() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_6().cancelTowerAction();
 		}
@@ -896,7 +896,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.__BB_OBFUSCATOR_30("_WaveTimeY") || Tour.__BB_OBFUSCATOR_30("ScipioConfirm"))
 			{
-				if ((Object)Tour.returnActive_t("Franz") != (Object)null)
+				if (Tour.returnActive_t("Franz") != null)
 				{
 					__BB_OBFUSCATOR_29(Tour.returnActive_t("02"));
 				}
@@ -904,7 +904,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_147(Tour.returnActive_t("transfimpo"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "SwimmingPool" || tourDecryptage.activation == "VolumeFenetres")
 					{
@@ -954,7 +954,7 @@ public class ActionsJournalDecrypt : ActionsF
 			{
 				if (tourDecryptage.IsActivatedBy("Base.") || tourDecryptage.IsActivatedBy("lyoko"))
 				{
-					if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
+					if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
 					{
 						if (!tourDecryptage.IsActivatedBy("impomonterVehicule_carTour"))
 						{
@@ -1051,7 +1051,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_113());
 		TDecryptage.__BB_OBFUSCATOR_24();
 		energieProfile.__BB_OBFUSCATOR_52(false, false);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_6().cancelTowerAction();
 		}
@@ -1078,7 +1078,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_88());
 		TDecryptage.__BB_OBFUSCATOR_45();
 		energieProfile.__BB_OBFUSCATOR_53(false, false);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_97().cancelTowerAction();
 		}
@@ -1145,7 +1145,7 @@ public class ActionsJournalDecrypt : ActionsF
 			{
 				if (tourDecryptage.IsActivatedBy("reseauelec") || tourDecryptage.IsActivatedBy("manta_franz"))
 				{
-					if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+					if ((bool)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 					{
 						if (!tourDecryptage.IsActivatedBy("memoryBrainGaugeAbsorb"))
 						{
@@ -1256,7 +1256,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_101());
 		TDecryptage.__BB_OBFUSCATOR_8();
 		energieProfile.__BB_OBFUSCATOR_15(true, true);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_97().cancelTowerAction();
 		}
@@ -1268,7 +1268,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.__BB_OBFUSCATOR_30("holomap_activation") || Tour.__BB_OBFUSCATOR_30("xana"))
 			{
-				if ((Object)Tour.returnActive_t("cryptoCube") != (Object)null)
+				if (Tour.returnActive_t("cryptoCube") != null)
 				{
 					set_Tour_Decryptage(Tour.returnActive_t("%"));
 				}
@@ -1276,7 +1276,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_139(Tour.returnActive_t("ZoomedMode"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "AZERTY" || tourDecryptage.activation == "Graph update thread did not exit in 20 seconds")
 					{
@@ -1396,7 +1396,7 @@ public class ActionsJournalDecrypt : ActionsF
 			{
 				if (tourDecryptage.IsActivatedBy("00") || tourDecryptage.IsActivatedBy("_InvertLum"))
 				{
-					if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+					if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 					{
 						if (!tourDecryptage.IsActivatedBy("_HardBlend"))
 						{
@@ -1458,7 +1458,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive("zoom") || Tour.isThereActive("Vertex must not be null"))
 			{
-				if ((Object)Tour.returnActive_t("battleG_Target.Count: ") != (Object)null)
+				if (Tour.returnActive_t("battleG_Target.Count: ") != null)
 				{
 					__BB_OBFUSCATOR_32(Tour.returnActive_t(" objectifAlternatifAtteint: "));
 				}
@@ -1466,7 +1466,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_20(Tour.returnActive_t("non affichage - anomalies désactivées"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "_Alpha" || tourDecryptage.activation == "<color=orange>RAZ_dernièreEtapeXX</color>")
 					{
@@ -1522,7 +1522,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_92());
 		TDecryptage.__BB_OBFUSCATOR_45();
 		energieProfile.__BB_OBFUSCATOR_71(false, false);
-		if ((bool)(Object)VarG.aelita.GetGuide() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
+		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_6().cancelTowerAction();
 		}
@@ -1533,7 +1533,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_20());
 		TDecryptage.__BB_OBFUSCATOR_24();
 		energieProfile.__BB_OBFUSCATOR_53(true, false);
-		if ((bool)(Object)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
+		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_6().cancelTowerAction();
 		}
@@ -1558,7 +1558,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_113());
 		TDecryptage.__BB_OBFUSCATOR_70();
 		energieProfile.__BB_OBFUSCATOR_96(false, false);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_6() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_6().cancelTowerAction();
 		}
@@ -1639,7 +1639,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive("adnRedAnim") || Tour.__BB_OBFUSCATOR_30("_GrainTex"))
 			{
-				if ((Object)Tour.returnActive_t("indispo") != (Object)null)
+				if (Tour.returnActive_t("indispo") != null)
 				{
 					__BB_OBFUSCATOR_19(Tour.returnActive_t("_2dxFX_FireTXT"));
 				}
@@ -1647,7 +1647,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_147(Tour.returnActive_t("afterTutoCommandsMin"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == " setObjectf null" || tourDecryptage.activation == "ouvert")
 					{
@@ -1712,7 +1712,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.__BB_OBFUSCATOR_30("init") || Tour.isThereActive("Closing"))
 			{
-				if ((Object)Tour.returnActive_t("pasAssezEnergie") != (Object)null)
+				if (Tour.returnActive_t("pasAssezEnergie") != null)
 				{
 					__BB_OBFUSCATOR_26(Tour.returnActive_t("analysisExchange3D"));
 				}
@@ -1720,7 +1720,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_77(Tour.returnActive_t("neutre"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "nom" || tourDecryptage.activation == "SET ALTERNATIVE OBJECTIVE for follower on following into tunnel")
 					{
@@ -1768,7 +1768,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive("tourutilisee") || Tour.isThereActive("]</size>"))
 			{
-				if ((Object)Tour.returnActive_t("_BlendTex") != (Object)null)
+				if (Tour.returnActive_t("_BlendTex") != null)
 				{
 					__BB_OBFUSCATOR_15(Tour.returnActive_t("Overlay"));
 				}
@@ -1776,7 +1776,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_141(Tour.returnActive_t("[Singleton] Something went really wrong  - there should never be more than 1 singleton! Reopenning the scene might fix it."));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "non" || tourDecryptage.activation == "_MainTex2")
 					{
@@ -1877,7 +1877,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_9());
 		TDecryptage.__BB_OBFUSCATOR_45();
 		energieProfile.__BB_OBFUSCATOR_46(true, false);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_6().cancelTowerAction();
 		}
@@ -1902,7 +1902,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.__BB_OBFUSCATOR_30("). Are you claiming the path with the same object twice?") || Tour.__BB_OBFUSCATOR_30("red_1"))
 			{
-				if ((Object)Tour.returnActive_t("blue") != (Object)null)
+				if (Tour.returnActive_t("blue") != null)
 				{
 					__BB_OBFUSCATOR_19(Tour.returnActive_t("_Color"));
 				}
@@ -1910,7 +1910,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_61(Tour.returnActive_t("_SearchTex"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "http://www.site.example/app/" || tourDecryptage.activation == "_ClipRight")
 					{
@@ -1968,7 +1968,7 @@ public class ActionsJournalDecrypt : ActionsF
 			{
 				// A "lorrizo" tower wins when both sides have one active. The "franz" tower is
 				// only the fallback.
-				if ((Object)Tour.returnActive_t("lorrizo") != (Object)null)
+				if (Tour.returnActive_t("lorrizo") != null)
 				{
 					set_Tour_Decryptage(Tour.returnActive_t("lorrizo"));
 				}
@@ -2059,7 +2059,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive("xanaReplikaQuantity") || Tour.__BB_OBFUSCATOR_30("----------------"))
 			{
-				if ((Object)Tour.returnActive_t(", ") != (Object)null)
+				if (Tour.returnActive_t(", ") != null)
 				{
 					__BB_OBFUSCATOR_32(Tour.returnActive_t("13"));
 				}
@@ -2067,7 +2067,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_61(Tour.returnActive_t("franz"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "2DxFX/Standard/Teleportation" || tourDecryptage.activation == "anisotropicLevelSlider")
 					{
@@ -2115,7 +2115,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.__BB_OBFUSCATOR_30("Exception while updating graphs:\n") || Tour.isThereActive("_WaveTimeX"))
 			{
-				if ((Object)Tour.returnActive_t("blocExchangeDNA") != (Object)null)
+				if (Tour.returnActive_t("blocExchangeDNA") != null)
 				{
 					__BB_OBFUSCATOR_147(Tour.returnActive_t(": "));
 				}
@@ -2123,7 +2123,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_134(Tour.returnActive_t("annexeCarteEmpty"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "V" || tourDecryptage.activation == "kadic")
 					{
@@ -2177,7 +2177,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.__BB_OBFUSCATOR_30("cbVertanim") || Tour.__BB_OBFUSCATOR_30("No child content found, exiting.."))
 			{
-				if ((Object)Tour.returnActive_t("[AmplifyColor] This image effect is not supported on this platform.") != (Object)null)
+				if (Tour.returnActive_t("[AmplifyColor] This image effect is not supported on this platform.") != null)
 				{
 					__BB_OBFUSCATOR_139(Tour.returnActive_t("manqueEnergieNeeder_appel"));
 				}
@@ -2185,7 +2185,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_26(Tour.returnActive_t("keyboardInput_Left"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "Path traverses no nodes" || tourDecryptage.activation == "</size>")
 					{
@@ -2304,7 +2304,7 @@ public class ActionsJournalDecrypt : ActionsF
 		{
 			if (Tour.isThereActive("virt") || Tour.__BB_OBFUSCATOR_30("mazeOnStartup"))
 			{
-				if ((Object)Tour.returnActive_t("sps_gaugeL_") != (Object)null)
+				if (Tour.returnActive_t("sps_gaugeL_") != null)
 				{
 					__BB_OBFUSCATOR_15(Tour.returnActive_t("_FOG_DODGE"));
 				}
@@ -2312,7 +2312,7 @@ public class ActionsJournalDecrypt : ActionsF
 				{
 					__BB_OBFUSCATOR_77(Tour.returnActive_t("Wireframes/"));
 				}
-				if ((Object)tourDecryptage != (Object)null)
+				if (tourDecryptage != null)
 				{
 					if (tourDecryptage.activation == "carthageSensorsSmaller" || tourDecryptage.activation == "UHDidle")
 					{
@@ -2359,7 +2359,7 @@ public class ActionsJournalDecrypt : ActionsF
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_9());
 		TDecryptage.__BB_OBFUSCATOR_27();
 		energieProfile.rendreEnergie(false, true);
-		if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
+		if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_6().isDecypheringDiary)
 		{
 			VarG.aelita.__BB_OBFUSCATOR_6().cancelTowerAction();
 		}
@@ -2387,7 +2387,7 @@ public class ActionsJournalDecrypt : ActionsF
 			{
 				if (tourDecryptage.IsActivatedBy(" : ") || tourDecryptage.IsActivatedBy("_dev007"))
 				{
-					if ((bool)(Object)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
+					if ((bool)VarG.aelita.__BB_OBFUSCATOR_97() && VarG.aelita.__BB_OBFUSCATOR_97().isDecypheringDiary)
 					{
 						if (!tourDecryptage.IsActivatedBy("FermeturePorte"))
 						{

@@ -76,7 +76,7 @@ public class ActionsMatAelita : ActionsF {
                     IDictionary<string, object> eventValues = new Dictionary<string, object>()
                     {
                         {"w", ((t.ID_de_secteur+1).ToString() + " Total Calls " + t.getNBT ().getLabel())},
-                        {"_Distortion", (((LyokoElement)t).getZone ().getLabel())}
+                        {"_Distortion", (t.getZone ().getLabel())}
                     };
 
                     Analytics.CustomEvent(eventName, eventValues);
@@ -144,8 +144,8 @@ public class ActionsMatAelita : ActionsF {
                     // of 2 is sent as "2".
                     IDictionary<string, object> eventValues = new Dictionary<string, object>()
                     {
-                        {"manta_franz", ((t.ID_de_secteur+0).ToString() + "CloseMaze_End" + ((LyokoElement)t).getZone ().getLabel())},
-                        {"keyboardInput_Leave", (((LyokoElement)t).getZone ().getBasicName())}
+                        {"manta_franz", ((t.ID_de_secteur+0).ToString() + "CloseMaze_End" + t.getZone ().getLabel())},
+                        {"keyboardInput_Leave", (t.getZone ().getBasicName())}
                     };
 
                     Analytics.CustomEvent(eventName, eventValues);
@@ -204,7 +204,7 @@ public class ActionsMatAelita : ActionsF {
 
                     IDictionary<string, object> eventValues = new Dictionary<string, object>()
                     {
-                        {"_Distortion", ((t.ID_de_secteur+0).ToString() + "\n" + ((LyokoElement)t).getZone ().getTitle())},
+                        {"_Distortion", ((t.ID_de_secteur+0).ToString() + "\n" + t.getZone ().getTitle())},
                         {"carthageTunnel_Open", (t.getNiveau ().getTitle())}
                     };
 
@@ -808,8 +808,8 @@ public class ActionsMatAelita : ActionsF {
 
                     IDictionary<string, object> eventValues = new Dictionary<string, object>()
                     {
-                        {"tunneldef", ((t.ID_de_secteur+0).ToString() + "_OffsetX" + ((LyokoElement)t).getZone ().getTitle())},
-                        {"/1000</i></size> \n ", (((LyokoElement)t).getZone ().getTitle())}
+                        {"tunneldef", ((t.ID_de_secteur+0).ToString() + "_OffsetX" + t.getZone ().getTitle())},
+                        {"/1000</i></size> \n ", (t.getZone ().getTitle())}
                     };
 
                     Analytics.CustomEvent(eventName, eventValues);
@@ -958,7 +958,7 @@ public class ActionsMatAelita : ActionsF {
                     IDictionary<string, object> eventValues = new Dictionary<string, object>()
                     {
                         {"_Sat", ((t.ID_de_secteur+1).ToString() + "zoom" + t.dataTour ().getBasicName())},
-                        {"_Value4", (((LyokoElement)t).getZone ().getBasicName())}
+                        {"_Value4", (t.getZone ().getBasicName())}
                     };
 
                     Analytics.CustomEvent(eventName, eventValues);

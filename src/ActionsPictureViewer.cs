@@ -288,7 +288,7 @@ public class ActionsPictureViewer : ActionsF
 		// The cast throws InvalidCastException if the prefab is not an FPictureViewerPrefab,
 		// before the pool is touched; the base initialisation has already run by then.
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -299,7 +299,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -310,7 +310,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -652,7 +652,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1025,7 +1025,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1171,7 +1171,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1182,7 +1182,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1193,7 +1193,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1204,7 +1204,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1215,7 +1215,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1226,7 +1226,7 @@ public class ActionsPictureViewer : ActionsF
 		base.initialisation(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1241,7 +1241,7 @@ public class ActionsPictureViewer : ActionsF
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1252,7 +1252,7 @@ public class ActionsPictureViewer : ActionsF
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}
@@ -1266,7 +1266,7 @@ public class ActionsPictureViewer : ActionsF
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
 		
 		graph = (FPictureViewerPrefab) fenetreGameObject;
-		graph.ac = (ActionsPictureViewer) this;
+		graph.ac = this;
 		
 		liste.Add(this);
 	}

@@ -98,7 +98,7 @@ public class ActionsReseauElec : ActionsF {
 		graph.chargeTXT.text = string.Format("{0:00}", decompte);
 		
 		// Charge 0 to 100 maps to a vertical gauge scale of 0 to 1, so 37 gives 0.37.
-		graph.chargeJauge.transform.localScale = new Vector3 (1, (float)decompte/100, 1);
+		graph.chargeJauge.transform.localScale = new Vector3 (1, decompte / 100, 1);
 	}
 	override public void raz () {
 		decompte = 0;

@@ -25,7 +25,7 @@ public class ActionsXanaCode : ActionsF {
 	public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_1(this);
 	}
 
@@ -37,7 +37,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_67(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_37(this);
 	}
 
@@ -56,7 +56,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_134(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_30(this);
 	}
 
@@ -82,7 +82,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_132(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_10(this);
 	}
 
@@ -100,7 +100,7 @@ public class ActionsXanaCode : ActionsF {
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_14(this);
 	}
 
@@ -135,7 +135,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_74(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_23(this);
 	}
 
@@ -148,7 +148,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_10(this);
 	}
 
@@ -160,7 +160,7 @@ public class ActionsXanaCode : ActionsF {
 	public override void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_10(this);
 	}
 
@@ -183,14 +183,14 @@ public class ActionsXanaCode : ActionsF {
 	public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_10(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_30(this);
 	}
 
@@ -202,7 +202,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_102(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_44(this);
 	}
 
@@ -214,14 +214,14 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_117(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_18(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_91(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_37(this);
 	}
 
@@ -237,7 +237,7 @@ public class ActionsXanaCode : ActionsF {
 	public override void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_19(this);
 	}
 
@@ -255,14 +255,14 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_125(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_21(this);
 	}
 
 	public override void __BB_OBFUSCATOR_1(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_23(this);
 	}
 
@@ -290,21 +290,21 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_72(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_41(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_51(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_44(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_18(this);
 	}
 
@@ -316,14 +316,14 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_85(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_14(this);
 	}
 
 	public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_14(this);
 	}
 
@@ -358,7 +358,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_57(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_44(this);
 	}
 
@@ -376,7 +376,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_137(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_30(this);
 	}
 
@@ -394,21 +394,21 @@ public class ActionsXanaCode : ActionsF {
 	public override void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_37(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_101(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_38(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_133(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_8(this);
 	}
 
@@ -431,7 +431,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_98(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_18(this);
 	}
 
@@ -443,7 +443,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_33(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_30(this);
 	}
 
@@ -456,7 +456,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_108(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_32(this);
 	}
 
@@ -529,7 +529,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_124(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_14(this);
 	}
 
@@ -542,14 +542,14 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_86(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_30(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_143(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_32(this);
 	}
 
@@ -582,14 +582,14 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_84(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_41(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_65(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_44(this);
 	}
 
@@ -616,7 +616,7 @@ public class ActionsXanaCode : ActionsF {
 	public override void __BB_OBFUSCATOR_7(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_37(this);
 	}
 
@@ -649,14 +649,14 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_18(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_114(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_32(this);
 	}
 
@@ -668,14 +668,14 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_28(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_7(this);
 	}
 
 	public virtual void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_10(this);
 	}
 
@@ -694,7 +694,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_6(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_20(this);
 	}
 
@@ -742,7 +742,7 @@ public class ActionsXanaCode : ActionsF {
 	public override void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_19(this);
 	}
 
@@ -789,7 +789,7 @@ public class ActionsXanaCode : ActionsF {
 	public override void initialisation(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		// The view gets a reference back to this action so its own events can reach it. The two
 		// objects point at each other from here on.
 		graph.setAction(this);
@@ -798,7 +798,7 @@ public class ActionsXanaCode : ActionsF {
 	public virtual void __BB_OBFUSCATOR_44(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_21(this);
 	}
 }

@@ -29,10 +29,10 @@ public class CameraPupitreSwitch : MonoBehaviour
             mainCamera.targetTexture = null;
             mainCamera.orthographicSize = 1f;
             eventStage.worldCamera = mainCamera;
-            musicObject.transform.SetParent(((Component)mainCamera).transform);
+            musicObject.transform.SetParent(mainCamera.transform);
             musicObject.transform.localPosition = Vector3.zero;
-            ((Behaviour)playerCamera).enabled = false;
-            ((Component)playerCamera).gameObject.SetActive(value: false);
+            playerCamera.enabled = false;
+            playerCamera.gameObject.SetActive(value: false);
 			RealWorldStage.SetPupitreCamPlayer(false);
 			GameScene.UpdateFocus();
             // The filter and subtitles are reparented to the canvas of the active view; the shared
@@ -45,15 +45,15 @@ public class CameraPupitreSwitch : MonoBehaviour
 		else
 		{
             VarG.useInterfaceCam = false;
-            ((Component)playerCamera).gameObject.SetActive(value: true);
-			((Behaviour)playerCamera).enabled = true;
+            playerCamera.gameObject.SetActive(value: true);
+			playerCamera.enabled = true;
             // The stage canvas becomes world-space so it can show inside the lab while the main
             // camera renders into the console texture.
             GameScene.stageRef.GetComponent<Canvas>().renderMode = RenderMode.WorldSpace;
             mainCamera.targetTexture = rt_ecran;
             mainCamera.orthographicSize = 1.78f;
 			eventStage.worldCamera = playerCamera;
-            musicObject.transform.SetParent(((Component)playerCamera).transform);
+            musicObject.transform.SetParent(playerCamera.transform);
             musicObject.transform.localPosition = Vector3.zero;
             RealWorldStage.SetPupitreCamPlayer(true);
 			// Clears the UI selection so no console element keeps keyboard or gamepad focus in the
@@ -70,11 +70,11 @@ public class CameraPupitreSwitch : MonoBehaviour
 		// Zero offsets stretch the overlay to fill its new parent.
 		filtreR.GetComponent<RectTransform>().offsetMin = new Vector2(0f, 0f);
 		filtreR.GetComponent<RectTransform>().offsetMax = new Vector2(0f, 0f);
-		((Transform)filtreR.GetComponent<RectTransform>()).localScale = Vector3.one;
+		filtreR.GetComponent<RectTransform>().localScale = Vector3.one;
         subtitles.transform.localPosition = Vector3.zero;
         subtitles.GetComponent<RectTransform>().offsetMin = new Vector2(0f, 0f);
         subtitles.GetComponent<RectTransform>().offsetMax = new Vector2(0f, 0f);
-        ((Transform)subtitles.GetComponent<RectTransform>()).localScale = Vector3.one;
+        subtitles.GetComponent<RectTransform>().localScale = Vector3.one;
         Debug.Log("IFSCLcamera Switch!");
         CursorVisibility.Check();
     }

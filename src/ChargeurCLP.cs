@@ -14,7 +14,7 @@ public class ChargeurCLP : UnityEngine.MonoBehaviour
         {
             // Random.Range with int bounds excludes 10000, so values run from 10.00 to 99.99;
             // Floor has no effect on an integer.
-            this.texte.text = (UnityEngine.Mathf.Floor((float)UnityEngine.Random.Range(1000, 10000)) / 100f).ToString();
+            this.texte.text = (UnityEngine.Mathf.Floor(UnityEngine.Random.Range(1000, 10000)) / 100f).ToString();
         }
     }
 

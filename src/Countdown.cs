@@ -34,7 +34,7 @@ public class Countdown : MonoBehaviour
 		// In the last ten seconds the sound fades to 0.35 over three seconds; this runs on every
 		// refresh in that window.
 		if(timer.x == 0 && timer.y <= 10){
-			if(audioSource != null && (AudioSource)audioSource != (AudioSource)null)
+			if(audioSource != null && audioSource != null)
 			audioSource.DOFade(0.35F,3F);
 		}
 		if (displayLessThan60s)
@@ -110,7 +110,7 @@ public class Countdown : MonoBehaviour
 	
 	public void endAll(bool isEND = false,bool forceTo0 = true)
 	{
-		if(audioSource != null && (AudioSource)audioSource != (AudioSource)null)
+		if(audioSource != null && audioSource != null)
 		{
 			audioSource.DOFade(0,0.5F);
 			audioSource.mute = true;
@@ -180,7 +180,7 @@ public class Countdown : MonoBehaviour
 			}
 			blueSec = UnityEngine.Random.Range(100000,400001);
 			// Sound is unmuted only while the linked action is visible.
-			if ((linkedActionF != null) && (linkedActionF.isVisible()) && (audioSource != (AudioSource)null))
+			if ((linkedActionF != null) && (linkedActionF.isVisible()) && (audioSource != null))
 			{
 				audioSource.mute = false;
 			}

@@ -35,7 +35,7 @@ public class CursorVisibility : MonoBehaviour
 		}
 		// currentScreen is cast to int and compared with 0. Any other value counts as an info
 		// screen being open.
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			ApplyOuvertScene();
 			return;
 		}
@@ -72,7 +72,7 @@ public class CursorVisibility : MonoBehaviour
 			ApplyMemoireScene();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			ApplyObstacleScene();
 			return;
 		}
@@ -109,7 +109,7 @@ public class CursorVisibility : MonoBehaviour
 			ApplyObstacleScene();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			ApplyPapersScene();
 			return;
 		}
@@ -205,7 +205,7 @@ public class CursorVisibility : MonoBehaviour
 			ApplySegmentTypeScene();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			ApplyPictureViewerScene();
 			return;
 		}
@@ -240,7 +240,7 @@ public class CursorVisibility : MonoBehaviour
 			ApplyNavGraphScene();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			ApplyOuvertScene();
 			return;
 		}
@@ -302,7 +302,7 @@ public class CursorVisibility : MonoBehaviour
 			makeVisible();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			ApplySegmentTypeScene();
 			return;
 		}
@@ -401,7 +401,7 @@ public class CursorVisibility : MonoBehaviour
 			makeVisible();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			makeVisible();
 			return;
 		}
@@ -488,7 +488,7 @@ public class CursorVisibility : MonoBehaviour
 			ApplyMemoireScene();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			ApplyPapersScene();
 			return;
 		}
@@ -536,7 +536,7 @@ public class CursorVisibility : MonoBehaviour
 			makeVisible();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			makeVisible();
 			return;
 		}
@@ -586,7 +586,7 @@ public class CursorVisibility : MonoBehaviour
 			ApplyObstacleScene();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			ApplyUtf8Scene();
 			return;
 		}
@@ -619,7 +619,7 @@ public class CursorVisibility : MonoBehaviour
 			ApplyPictureViewerScene();
 			return;
 		}
-		if ((int)RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
+		if (RealWorldStage.instance.realInfoScreen.currentScreen != 0) {
 			ApplySegmentTypeScene();
 			return;
 		}

@@ -147,7 +147,7 @@ public class Fenetre : MonoBehaviour
 		if (!minimized)
 		{
 			RectTransform component2 = ombreB.transform.GetComponent<RectTransform>();
-			Vector2 toValue2 = new Vector2((openLargeur + (float)facteurOmbreX) * facteurReduction, (openHauteur + (float)facteurOmbreY) * facteurReduction);
+			Vector2 toValue2 = new Vector2((openLargeur + facteurOmbreX) * facteurReduction, (openHauteur + facteurOmbreY) * facteurReduction);
 			component2.DOSizeDelta(toValue2, 0.5f).SetEase(Ease.OutExpo);
 			RectTransform component3 = GetComponent<RectTransform>();
 			Vector2 toValue3 = new Vector2(openLargeur * facteurReduction, openHauteur * facteurReduction);
@@ -156,7 +156,7 @@ public class Fenetre : MonoBehaviour
 		else
 		{
 			RectTransform component4 = ombreB.transform.GetComponent<RectTransform>();
-			Vector2 toValue4 = new Vector2((openLargeur + (float)facteurOmbreX) * facteurReduction, 0f);
+			Vector2 toValue4 = new Vector2((openLargeur + facteurOmbreX) * facteurReduction, 0f);
 			component4.DOSizeDelta(toValue4, 0.5f).SetEase(Ease.OutExpo);
 			RectTransform component5 = GetComponent<RectTransform>();
 			Vector2 toValue5 = new Vector2(openLargeur * facteurReduction, 0f);
@@ -403,7 +403,7 @@ public class Fenetre : MonoBehaviour
 			GetComponent<RectTransform>().sizeDelta = new Vector2(openLargeur * facteurReduction, 0f);
 			// The shadow is the window size plus a fixed margin, scaled. For example, 400x300 at
 			// factor 1 gives 410x340.
-			ombreB.GetComponent<RectTransform>().sizeDelta = new Vector2((openLargeur + (float)facteurOmbreX) * facteurReduction, (openHauteur + (float)facteurOmbreY) * facteurReduction);
+			ombreB.GetComponent<RectTransform>().sizeDelta = new Vector2((openLargeur + facteurOmbreX) * facteurReduction, (openHauteur + facteurOmbreY) * facteurReduction);
 			init_Ombres();
 			ombreB.SetActive(value: false);
 			// etat 2 marks the window as opening. SomeCoroutineX checks this value to decide
@@ -649,7 +649,7 @@ public class Fenetre : MonoBehaviour
 		if (!minimized)
 		{
 			RectTransform component = ombreB.transform.GetComponent<RectTransform>();
-			Vector2 toValue = new Vector2((openLargeur + (float)facteurOmbreX) * facteurReduction, (openHauteur + (float)facteurOmbreY) * facteurReduction);
+			Vector2 toValue = new Vector2((openLargeur + facteurOmbreX) * facteurReduction, (openHauteur + facteurOmbreY) * facteurReduction);
 			component.DOSizeDelta(toValue, 0.5f).SetEase(Ease.OutExpo);
 			RectTransform component2 = GetComponent<RectTransform>();
 			Vector2 toValue2 = new Vector2(openLargeur * facteurReduction, openHauteur * facteurReduction);
@@ -658,7 +658,7 @@ public class Fenetre : MonoBehaviour
 		else
 		{
 			RectTransform component3 = ombreB.transform.GetComponent<RectTransform>();
-			Vector2 toValue3 = new Vector2((openLargeur + (float)facteurOmbreX) * facteurReduction, 0f);
+			Vector2 toValue3 = new Vector2((openLargeur + facteurOmbreX) * facteurReduction, 0f);
 			component3.DOSizeDelta(toValue3, 0.5f).SetEase(Ease.OutExpo);
 			RectTransform component4 = GetComponent<RectTransform>();
 			Vector2 toValue4 = new Vector2(openLargeur * facteurReduction, 0f);
@@ -876,7 +876,7 @@ public class Fenetre : MonoBehaviour
 		// 112.5.
 		GetComponent<RectTransform>().localPosition = new Vector3(GetComponent<RectTransform>().localPosition.x, GetComponent<RectTransform>().localPosition.y - openHauteur * facteurReduction / 2f, 1f);
 		ombreB.transform.GetComponent<RectTransform>().transform.localScale = new Vector3(1f, 1f, 1f);
-		ombreB.transform.GetComponent<RectTransform>().sizeDelta = new Vector3((openLargeur + (float)facteurOmbreX) * facteurReduction, (openHauteur + (float)facteurOmbreY) * facteurReduction, 1f);
+		ombreB.transform.GetComponent<RectTransform>().sizeDelta = new Vector3((openLargeur + facteurOmbreX) * facteurReduction, (openHauteur + facteurOmbreY) * facteurReduction, 1f);
 		ombreB.transform.GetComponent<RectTransform>().localPosition = new Vector3(facteurPosOmbreX, facteurPosOmbreY, 1f);
 		fixCS_tailleAndReduc(direct: true);
 		if ((rangementActif && actionType != ActionsF.carteScannTrans.GetType()) || (actionType != ActionsF.firewall.GetType() || actionType != ActionsF.xanaTerrestre.GetType()))
@@ -943,7 +943,7 @@ public class Fenetre : MonoBehaviour
 		if (!isCST || (isCST && !ActionsF.transition.shouldCardBeReduced()))
 		{
 			RectTransform component = ombreB.transform.GetComponent<RectTransform>();
-			Vector2 toValue = new Vector2((openLargeur + (float)facteurOmbreX) * facteurReduction, (openHauteur + (float)facteurOmbreY) * facteurReduction);
+			Vector2 toValue = new Vector2((openLargeur + facteurOmbreX) * facteurReduction, (openHauteur + facteurOmbreY) * facteurReduction);
 			component.DOSizeDelta(toValue, openSpeed).SetEase(Ease.InOutCirc);
 			component.transform.DOScaleY(1f, openSpeed).SetEase(Ease.InOutCirc);
 			RectTransform component2 = GetComponent<RectTransform>();
@@ -955,7 +955,7 @@ public class Fenetre : MonoBehaviour
 		else
 		{
 			RectTransform component3 = ombreB.transform.GetComponent<RectTransform>();
-			Vector2 toValue3 = new Vector2((openLargeur + (float)facteurOmbreX) * facteurReduction, (openHauteur + (float)facteurOmbreY) * facteurReduction);
+			Vector2 toValue3 = new Vector2((openLargeur + facteurOmbreX) * facteurReduction, (openHauteur + facteurOmbreY) * facteurReduction);
 			component3.DOSizeDelta(toValue3, 0.01f).SetEase(Ease.InOutCirc);
 			component3.transform.DOScaleY(0f, 0.01f).SetEase(Ease.InOutCirc);
 			myTween = content.gameObject.transform.GetComponent<RectTransform>().transform.DOScaleY(1f * facteurReduction, 0.01f).SetEase(Ease.InOutCirc);
@@ -1087,7 +1087,7 @@ public class Fenetre : MonoBehaviour
 			Vector2 toValue = new Vector2(openLargeur * facteurReduction, 0f);
 			component.DOSizeDelta(toValue, 0.5f).SetEase(Ease.InOutExpo);
 			RectTransform component2 = ombreB.GetComponent<RectTransform>();
-			Vector2 toValue2 = new Vector2((openLargeur + (float)facteurOmbreX) * facteurReduction, (float)facteurOmbreY * facteurReduction);
+			Vector2 toValue2 = new Vector2((openLargeur + facteurOmbreX) * facteurReduction, facteurOmbreY * facteurReduction);
 			component2.DOSizeDelta(toValue2, 0.5f).SetEase(Ease.InOutExpo);
 			RectTransform component3 = content.gameObject.transform.GetComponent<RectTransform>();
 			// Deletion is triggered only when the content has collapsed: OnComplete runs the
@@ -1308,7 +1308,7 @@ public class Fenetre : MonoBehaviour
 			GetComponent<RectTransform>().localPosition = new Vector3(GetComponent<RectTransform>().localPosition.x, GetComponent<RectTransform>().localPosition.y + openHauteur * facteurReduction / 2f, 1f);
 		}
 		ombreB.transform.GetComponent<RectTransform>().transform.localScale = new Vector3(1f, 1f, 1f);
-		ombreB.transform.GetComponent<RectTransform>().sizeDelta = new Vector3((openLargeur + (float)facteurOmbreX) * facteurReduction, (float)facteurOmbreY * facteurReduction, 1f);
+		ombreB.transform.GetComponent<RectTransform>().sizeDelta = new Vector3((openLargeur + facteurOmbreX) * facteurReduction, facteurOmbreY * facteurReduction, 1f);
 		ombreB.transform.GetComponent<RectTransform>().localPosition = new Vector3(facteurPosOmbreX, facteurPosOmbreY, 1f);
 		UnityEngine.Debug.Log("suite minimisation de la fenetre" + nf);
 		if (!isCST)

@@ -124,9 +124,9 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         // The z angle is the clock value times a per-unit factor plus an offset. For example, hour
         // 3 gives 3 * 1691 + 18 = 5091 degrees. Quaternion.Euler handles angles above 360.
-        this.hoursArrow.localRotation = Quaternion.Euler(1675f, 1170f, (float)VarG.fictionalTime.Hour * 1691f + 18f);
-        this.minutesArrow.localRotation = Quaternion.Euler(1173f, 1970f, (float)VarG.fictionalTime.Minute * 524f + 36f);
-        this.secondsArrow.localRotation = Quaternion.Euler(205f, 943f, (float)VarG.fictionalTime.Second * 995f + 569f);
+        this.hoursArrow.localRotation = Quaternion.Euler(1675f, 1170f, VarG.fictionalTime.Hour * 1691f + 18f);
+        this.minutesArrow.localRotation = Quaternion.Euler(1173f, 1970f, VarG.fictionalTime.Minute * 524f + 36f);
+        this.secondsArrow.localRotation = Quaternion.Euler(205f, 943f, VarG.fictionalTime.Second * 995f + 569f);
         // The alarm is checked before the key and attack checks, so a due alarm closes the overlay
         // even if a key was pressed on the same step.
         if (ActionsF.horloge.graph.alarmEnabled)
@@ -434,9 +434,9 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         // The hand angle is value * factor + offset. For example, hour 2 gives 2 * 1313 + 1478 =
         // 4104 degrees.
-        this.hoursArrow.localRotation = Quaternion.Euler(1622f, 1998f, (float)VarG.fictionalTime.Hour * 1313f + 1478f);
-        this.minutesArrow.localRotation = Quaternion.Euler(370f, 405f, (float)VarG.fictionalTime.Minute * 122f + 1486f);
-        this.secondsArrow.localRotation = Quaternion.Euler(1126f, 1914f, (float)VarG.fictionalTime.Second * 1047f + 495f);
+        this.hoursArrow.localRotation = Quaternion.Euler(1622f, 1998f, VarG.fictionalTime.Hour * 1313f + 1478f);
+        this.minutesArrow.localRotation = Quaternion.Euler(370f, 405f, VarG.fictionalTime.Minute * 122f + 1486f);
+        this.secondsArrow.localRotation = Quaternion.Euler(1126f, 1914f, VarG.fictionalTime.Second * 1047f + 495f);
         if (ActionsF.horloge.graph.alarmEnabled)
         {
             // Due when the remaining TimeSpan is zero or less.
@@ -617,9 +617,9 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         // Angle is value * factor + offset. For example, minute 10 on the minutes hand gives 10 *
         // 817 + 1142 = 9312 degrees.
-        this.hoursArrow.localRotation = Quaternion.Euler(1797f, 1505f, (float)VarG.fictionalTime.Hour * 1608f + 804f);
-        this.minutesArrow.localRotation = Quaternion.Euler(31f, 1819f, (float)VarG.fictionalTime.Minute * 817f + 1142f);
-        this.secondsArrow.localRotation = Quaternion.Euler(550f, 130f, (float)VarG.fictionalTime.Second * 435f + 1265f);
+        this.hoursArrow.localRotation = Quaternion.Euler(1797f, 1505f, VarG.fictionalTime.Hour * 1608f + 804f);
+        this.minutesArrow.localRotation = Quaternion.Euler(31f, 1819f, VarG.fictionalTime.Minute * 817f + 1142f);
+        this.secondsArrow.localRotation = Quaternion.Euler(550f, 130f, VarG.fictionalTime.Second * 435f + 1265f);
         if (ActionsF.horloge.graph.alarmEnabled)
         {
             // This comparison is <= 1. CompareTo only returns -1, 0 or 1, so the branch is taken
@@ -845,9 +845,9 @@ public partial class FiltreWaitTime : MonoBehaviour
         }
         // Angle is value * factor + offset. For example, second 5 gives 5 * 1859 + 3 = 9298
         // degrees.
-        this.hoursArrow.localRotation = Quaternion.Euler(384f, 1065f, (float)VarG.fictionalTime.Hour * 379f + 198f);
-        this.minutesArrow.localRotation = Quaternion.Euler(1166f, 1206f, (float)VarG.fictionalTime.Minute * 101f + 1692f);
-        this.secondsArrow.localRotation = Quaternion.Euler(536f, 712f, (float)VarG.fictionalTime.Second * 1859f + 3f);
+        this.hoursArrow.localRotation = Quaternion.Euler(384f, 1065f, VarG.fictionalTime.Hour * 379f + 198f);
+        this.minutesArrow.localRotation = Quaternion.Euler(1166f, 1206f, VarG.fictionalTime.Minute * 101f + 1692f);
+        this.secondsArrow.localRotation = Quaternion.Euler(536f, 712f, VarG.fictionalTime.Second * 1859f + 3f);
         if (ActionsF.horloge.graph.alarmEnabled)
         {
             // Due when the remaining TimeSpan is zero or less.

@@ -7,7 +7,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 	{
 		// The callback runs only when the fade completes. If the tween is killed first, it never
 		// runs.
-		DG.Tweening.TweenSettingsExtensions.OnComplete(DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 1046f, 1665f), (DG.Tweening.TweenCallback)__BB_OBFUSCATOR_112);
+		DG.Tweening.TweenSettingsExtensions.OnComplete(DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 1046f, 1665f), __BB_OBFUSCATOR_112);
 	}
 
 	public void StartWaiting(bool onOff, bool direct = false, string endMessage = "")
@@ -213,7 +213,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 	public void FadeAndHide()
 	{
 		// Hide runs only after the fade completes, so the overlay stays visible while it fades.
-		DG.Tweening.TweenSettingsExtensions.OnComplete(DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 1179f, 1027f), (DG.Tweening.TweenCallback)Hide);
+		DG.Tweening.TweenSettingsExtensions.OnComplete(DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 1179f, 1027f), Hide);
 	}
 
 	/// <summary>
@@ -260,7 +260,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 	public void FadeAndRelease()
 	{
 		// The callback is tied to the end of the fade, not to the start of it.
-		DG.Tweening.TweenSettingsExtensions.OnComplete(DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 731f, 963f), (DG.Tweening.TweenCallback)__BB_OBFUSCATOR_20);
+		DG.Tweening.TweenSettingsExtensions.OnComplete(DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 731f, 963f), __BB_OBFUSCATOR_20);
 	}
 
 	/// <summary>
@@ -271,7 +271,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 	{
 		// If this tween is killed before it completes, OnComplete never runs and the object stays
 		// active.
-		DG.Tweening.TweenSettingsExtensions.OnComplete(DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 0f, 1f), (DG.Tweening.TweenCallback)delegate
+		DG.Tweening.TweenSettingsExtensions.OnComplete(DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 0f, 1f), delegate
 		{
 			base.gameObject.SetActive(value: false);
 		});

@@ -64,7 +64,7 @@ public class FranzFonctions : MonoBehaviour
 		Vector3 localPosition = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 313f;
 		// The vehicle's height is the negated sea level, so a sea level of 10 places it at y =
 		// -10. The horizontal position stays 313 units along the jump point's forward axis.
-		localPosition.y = (float)(-currentGuide.getSafeTerritoire().GetDigitalSeaLevel());
+		localPosition.y = -currentGuide.getSafeTerritoire().GetDigitalSeaLevel();
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		// The player guide is moved onto the vehicle before grouping, so the two start out at the
 		// same spot.
@@ -122,7 +122,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.LogWarning("yumi");
 		}
 		Vector3 localPosition = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 451f;
-		localPosition.y = (float)(-currentGuide.GetTerritoire().GetDigitalSeaLevel());
+		localPosition.y = -currentGuide.GetTerritoire().GetDigitalSeaLevel();
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
 		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(mondeVirt: false))

@@ -55,7 +55,7 @@ public class GardienFonctions : CreatureUnique
 
 	public void RAZ(bool depuisDevirt = false)
 		{
-		UnityEngine.Debug.Log((object)"razGardien");
+		UnityEngine.Debug.Log("razGardien");
 
 		if (depuisDevirt)
 			razClassique();

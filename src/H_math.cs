@@ -14,16 +14,16 @@ public class H_math : MonoBehaviour
 	public static void Flow(ref Vector2 who, Vector2 to, int mul, int div)
 	{
 		float num = Time.deltaTime * 10f;
-		who.x += ((who.x * (float)mul + to.x) / (float)div - who.x) * num;
-		who.y += ((who.y * (float)mul + to.y) / (float)div - who.y) * num;
+		who.x += ((who.x * mul + to.x) / div - who.x) * num;
+		who.y += ((who.y * mul + to.y) / div - who.y) * num;
 	}
 
 	public static void Flow(ref Vector3 who, Vector3 to, int mul, int div)
 	{
 		float num = Time.deltaTime * 10f;
-		who.x += ((who.x * (float)mul + to.x) / (float)div - who.x) * num;
-		who.y += ((who.y * (float)mul + to.y) / (float)div - who.y) * num;
-		who.z += ((who.z * (float)mul + to.z) / (float)div - who.z) * num;
+		who.x += ((who.x * mul + to.x) / div - who.x) * num;
+		who.y += ((who.y * mul + to.y) / div - who.y) * num;
+		who.z += ((who.z * mul + to.z) / div - who.z) * num;
 	}
 
 	public static float RADcos(float corner)
@@ -221,7 +221,7 @@ public class H_math : MonoBehaviour
 	/// </summary>
 	public static void FlowNoTimeFactor(ref float who, float to, int mul, int div)
 	{
-		who = (who * (float)mul + to) / (float)div;
+		who = (who * mul + to) / div;
 	}
 
 	/// <summary>
@@ -311,7 +311,7 @@ public class H_math : MonoBehaviour
 		// Entry i holds sin(i degrees), so any lookup has a resolution of one whole degree.
 		for (int i = 0; i < 360; i++)
 		{
-			sincostable[i] = Mathf.Sin(0.017453292f * (float)i);
+			sincostable[i] = Mathf.Sin(0.017453292f * i);
 		}
 	}
 
@@ -503,7 +503,7 @@ public class H_math : MonoBehaviour
 	public static float PI = 3.14159274f;
 	public static void Flow(ref float who, float to, int mul = 1, int div = 2)
 	{
-		who += ((who * (float)mul + to) / (float)div - who) * Time.deltaTime * 10f;
+		who += ((who * mul + to) / div - who) * Time.deltaTime * 10f;
 	}
 
 	public static float GRADcos(float corner)
@@ -546,8 +546,8 @@ public class H_math : MonoBehaviour
 	public static void FlowRapid(ref Vector2 who, Vector2 to, int mul, int div)
 	{
 		float num = Time.deltaTime * 1686f;
-		who.x += ((who.x * (float)mul + to.x) / (float)div - who.x) * num;
-		who.y += ((who.y * (float)mul + to.y) / (float)div - who.y) * num;
+		who.x += ((who.x * mul + to.x) / div - who.x) * num;
+		who.y += ((who.y * mul + to.y) / div - who.y) * num;
 	}
 
 	public static void FadeStep(ref float who, float to, float StepAutoTF)
@@ -588,8 +588,8 @@ public class H_math : MonoBehaviour
 	public static void FlowQuick(ref Vector2 who, Vector2 to, int mul, int div)
 	{
 		float num = Time.deltaTime * 1066f;
-		who.x += ((who.x * (float)mul + to.x) / (float)div - who.x) * num;
-		who.y += ((who.y * (float)mul + to.y) / (float)div - who.y) * num;
+		who.x += ((who.x * mul + to.x) / div - who.x) * num;
+		who.y += ((who.y * mul + to.y) / div - who.y) * num;
 	}
 
 	/// <summary>

@@ -22,7 +22,7 @@ public class LG_3dSwap : MonoBehaviour {
 			foreach( Transform child in LGModel_skinnedContainer.transform ) { Object.DestroyObject(child.gameObject) ;	}
 
 			GameObject skinnedPrefab = GetSkinnedMeshPrefab(LGname, costumeID, isEarth) ;
-			GameObject skinned = Instantiate(skinnedPrefab, LGModel_skinnedContainer.transform) as GameObject ;
+			GameObject skinned = Instantiate(skinnedPrefab, LGModel_skinnedContainer.transform) ;
 			// Destroy is deferred to the end of the frame, so this loop also visits the old
 			// children that are about to be removed.
 			foreach (Transform child in LGModel_skinnedContainer.transform) {

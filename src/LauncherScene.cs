@@ -220,7 +220,7 @@ public class LauncherScene : MonoBehaviour
             int index = i;
             GameObject thisButton = Instantiate(launcherButtonPrefab);
             thisButton.SetActive(true);
-            thisButton.GetComponentInChildren<Text>().text = ((object)qualities[i]).ToString();
+            thisButton.GetComponentInChildren<Text>().text = qualities[i].ToString();
             thisButton.GetComponent<Toggle>().onValueChanged.AddListener(delegate { SetQuality(index); });
             thisButton.transform.SetParent(qualityPanel.transform, false);
           

@@ -60,7 +60,7 @@ public class LifeFormElevator2D : MonoBehaviour
             }
             // Characters waiting outside line up by ID, three units apart, shifted by
             // distanceFromElevator; ID 2 at distance 0 lands at x = 21.
-            this.newXPos = new Vector3(15f + (float)this.ID * 3f + distanceFromElevator, base.transform.localPosition.y, base.transform.localPosition.z);
+            this.newXPos = new Vector3(15f + ID * 3f + distanceFromElevator, base.transform.localPosition.y, base.transform.localPosition.z);
             base.transform.localPosition = newXPos;
         }
     }
@@ -170,7 +170,7 @@ public class LifeFormElevator2D : MonoBehaviour
         }
         // Stops any earlier slide so two moves never fight over the position.
         base.transform.DOKill(false);
-        base.transform.DOLocalMoveX(15f + (float)this.ID * 3f, 2f, false).OnComplete(new TweenCallback(() => { this.LeftElevator(); this.LeaveTransitionEnded(); }));
+        base.transform.DOLocalMoveX(15f + ID * 3f, 2f, false).OnComplete(new TweenCallback(() => { this.LeftElevator(); this.LeaveTransitionEnded(); }));
     }
 
     public void EnterElevator()
@@ -187,6 +187,6 @@ public class LifeFormElevator2D : MonoBehaviour
         base.transform.SetParent(ActionsF.elevator.graph3D.miniBox.transform);
         base.transform.DOKill(false);
         // Inside the box characters pack two units apart; ID 3 ends at x = 4.
-        base.transform.DOLocalMoveX(-2f + (float)this.ID * 2f, 2f, false).OnComplete(new TweenCallback(() => { this.EnteredElevator(); this.EnterTransitionEnded(); }));
+        base.transform.DOLocalMoveX(-2f + ID * 2f, 2f, false).OnComplete(new TweenCallback(() => { this.EnteredElevator(); this.EnterTransitionEnded(); }));
     }
 }

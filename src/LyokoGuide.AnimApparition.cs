@@ -14,7 +14,7 @@ public partial class LyokoGuide : LyokoElement
 			// On a vehicle, the driver looked up by name is the one who dismounts and moves on; if
 			// no guide has that name, nothing happens.
 			LyokoGuide byName = LyokoGuide.getByName(_currentVehiculeAction.getConducteur());
-			if ((UnityEngine.Object)byName != (UnityEngine.Object)null)
+			if (byName != null)
 			{
 				byName.descendre_vehicule(true);
 				byName.approcher_interfaceSuite();
@@ -22,7 +22,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 		else
 		{
-			if ((bool)(UnityEngine.Object)_currentVehicule)
+			if ((bool)_currentVehicule)
 			{
 				// Dismounting comes first so that approcher_interfaceSuite runs on a guide that is
 				// no longer riding.
@@ -33,7 +33,7 @@ public partial class LyokoGuide : LyokoElement
 	}
 	private void deleteObjectifAlternatif(bool getBackOriginalObjectif = false)
 	{
-		if ((UnityEngine.Object)objectifAlternatif != (UnityEngine.Object)null)
+		if (objectifAlternatif != null)
 		{
 			objectifAlternatif = null;
 		}
@@ -53,7 +53,7 @@ public partial class LyokoGuide : LyokoElement
 		carthagePos = CarthagePos.inDomeVoid;
 		lgTransition = LgTransitions.nothing;
 		triggerCollider.enabled = true;
-		((Behaviour)AI).enabled = true;
+		AI.enabled = true;
 		// lastPosition is synced to the current position before RVO is re-enabled, so the
 		// controller resumes from where the tween left the guide.
 		rvoController.lastPosition = base.transform.localPosition;
@@ -87,7 +87,7 @@ public partial class LyokoGuide : LyokoElement
 				// every other type through devirtualiser.
 				if (!isVehicule())
 				{
-					if ((int)lgType == 0)
+					if (lgType == 0)
 					{
 						devirtR(false, false, false);
 					}
@@ -124,7 +124,7 @@ public partial class LyokoGuide : LyokoElement
 	}
 	private void deleteObjectifAlternatifForce(bool getBackOriginalObjectif = false)
 	{
-		if ((UnityEngine.Object)objectifAlternatif != (UnityEngine.Object)null)
+		if (objectifAlternatif != null)
 		{
 			objectifAlternatif = null;
 		}
@@ -144,7 +144,7 @@ public partial class LyokoGuide : LyokoElement
 		carthagePos = CarthagePos.inCoreRoom;
 		lgTransition = LgTransitions.nothing;
 		triggerCollider.enabled = true;
-		((Behaviour)AI).enabled = true;
+		AI.enabled = true;
 		rvoController.lastPosition = base.transform.localPosition;
 		rvoController.gravity = true;
 		EnableRvoController(true);
@@ -233,7 +233,7 @@ public partial class LyokoGuide : LyokoElement
 		// happens only when the guide's room matches the side the elevator is parked on.
 		if (ascenseur.status != 0)
 		{
-			if ((UnityEngine.Object)ascenseur == (UnityEngine.Object)CarthageAscenseur.ascenseurDome)
+			if (ascenseur == CarthageAscenseur.ascenseurDome)
 			{
 				if (carthagePos == CarthagePos.inDomeElevatorRoom && ascenseur.status == ElevatorStatus.isAtPrimaryPosition)
 				{
@@ -246,7 +246,7 @@ public partial class LyokoGuide : LyokoElement
 					return;
 				}
 			}
-			else if ((UnityEngine.Object)ascenseur == (UnityEngine.Object)CarthageAscenseur.ascenseurGarage)
+			else if (ascenseur == CarthageAscenseur.ascenseurGarage)
 			{
 				if (carthagePos == CarthagePos.inGarageElevatorRoom && ascenseur.status == ElevatorStatus.isAtPrimaryPosition)
 				{
@@ -268,9 +268,9 @@ public partial class LyokoGuide : LyokoElement
 	{
 		// A fall starts only once: not while already falling, never for Xform3, and never for a
 		// guide nested in another.
-		if (!enChute && lgType != LgTypes.Xform3 && (UnityEngine.Object)nestedIN == (UnityEngine.Object)null)
+		if (!enChute && lgType != LgTypes.Xform3 && nestedIN == null)
 		{
-			if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.getLGselected() == (UnityEngine.Object)this)
+			if (ActionsF.carteVirtuelle.camStrategicRTS.getLGselected() == this)
 			{
 				GameScene.objectiveLine.hideRender();
 			}
@@ -289,7 +289,7 @@ public partial class LyokoGuide : LyokoElement
 		// Only the first opposant that still exists and isn't nested turns to face this guide.
 		foreach (BattleGuide battleG_Opposant in currentCombatScene.battleG_Opposants)
 		{
-			if (battleG_Opposant.doExists() && (UnityEngine.Object)battleG_Opposant.linkedGuide.nestedIN == (UnityEngine.Object)null)
+			if (battleG_Opposant.doExists() && battleG_Opposant.linkedGuide.nestedIN == null)
 			{
 				battleG_Opposant.linkedGuide.lookAt(this);
 				break;
@@ -302,18 +302,18 @@ public partial class LyokoGuide : LyokoElement
 	}
 	private void monter_tourSuite(bool direct = false)
 	{
-		Debug.Log((object)("monterTourSuite direct: " + direct));
+		Debug.Log("monterTourSuite direct: " + direct);
 		lgTransition = LgTransitions.tourUp;
 		// The direct path plays the same move in 0.01 s and skips the superscan box call.
 		if (direct)
 		{
-			((Component)this).transform.DORotate(Vector3.zero, 0.01f);
-			((Component)this).transform.DOLocalMove(((Component)Tour.getByID(id_UNIV_tourEntrable)).transform.localPosition + Vector3.up * 30f, 0.01f).OnComplete((TweenCallback)monter_tourEnd);
+			this.transform.DORotate(Vector3.zero, 0.01f);
+			this.transform.DOLocalMove(Tour.getByID(id_UNIV_tourEntrable).transform.localPosition + Vector3.up * 30f, 0.01f).OnComplete(monter_tourEnd);
 		}
 		else
 		{
-			((Component)this).transform.DORotate(Vector3.zero, 2f);
-			((Component)this).transform.DOLocalMove(((Component)Tour.getByID(id_UNIV_tourEntrable)).transform.localPosition + Vector3.up * 30f, 2.2f).OnComplete((TweenCallback)monter_tourEnd);
+			this.transform.DORotate(Vector3.zero, 2f);
+			this.transform.DOLocalMove(Tour.getByID(id_UNIV_tourEntrable).transform.localPosition + Vector3.up * 30f, 2.2f).OnComplete(monter_tourEnd);
 			ActionsF.superscan.graph.callBox(LyokoGuerrier.getByName(nom), true);
 		}
 	}

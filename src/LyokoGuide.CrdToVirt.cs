@@ -186,8 +186,8 @@ public partial class LyokoGuide : LyokoElement
                 tpossible = true;
                 // Random.Range with ints excludes the maximum, so x is in -400..400 and z is in
                 // -250..250, in territory-local units.
-                virtCRD = new Vector3((float)Mathf.FloorToInt(Random.Range(-400, 401)), 0.0f,
-                                  (float)Mathf.FloorToInt(Random.Range(-250, 251)));
+                virtCRD = new Vector3(Mathf.FloorToInt(Random.Range(-400, 401)), 0.0f,
+                                  Mathf.FloorToInt(Random.Range(-250, 251)));
                 // Candidates inside a no-virtualisation zone are drawn again, at most 1000 times.
                 // If every draw fails, the last candidate is kept.
                 if (NoVirtZone.IsInNoVirt(this.GetTerritoire().transform.TransformPoint(virtCRD), this.GetTerritoire()))
@@ -907,8 +907,8 @@ public partial class LyokoGuide : LyokoElement
             {
                 ;
                 tpossible = true;
-                virtCRD = new Vector3((float)Mathf.FloorToInt(Random.Range(76, 79)), 660.0f,
-                                  (float)Mathf.FloorToInt(Random.Range(-69, -174)));
+                virtCRD = new Vector3(Mathf.FloorToInt(Random.Range(76, 79)), 660.0f,
+                                  Mathf.FloorToInt(Random.Range(-69, -174)));
                 if (NoVirtZone.IsInNoVirt(this.GetTerritoire().transform.TransformPoint(virtCRD), this.GetTerritoire()))
                 {
                     tpossible = false;

@@ -628,7 +628,7 @@ public partial class LyokoGuide : LyokoElement
             {
                 // Random.Range with ints excludes the upper bound, so each axis offset is one of
                 // -2..2 and the unit steps off within a 5x5 area around the vehicle.
-                Vector3 b = new Vector3((float)UnityEngine.Random.Range(-2, 3), 0f, (float)UnityEngine.Random.Range(-2, 3));
+                Vector3 b = new Vector3(UnityEngine.Random.Range(-2, 3), 0f, UnityEngine.Random.Range(-2, 3));
                 RaycastHit raycastHit;
                 // Here the mask is passed correctly with a 500 unit range; a miss means the random
                 // exit point is over void, so the offsets in VirtTargetConfig are tried instead.

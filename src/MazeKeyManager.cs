@@ -77,7 +77,7 @@ public class MazeKeyManager
                 // KEY BLIP
 
                 blip = UnityEngine.Object.Instantiate(
-                    (UnityEngine.Object)MazeKeyManager.prefabBlipkey,
+                    prefabBlipkey,
                     this.mazeSpecialTiles[i].gameObject.transform) as GameObject;
                 blip.SetActive(true);
                 this.mazeSpecialTiles[i].Init(this, true);
@@ -92,7 +92,7 @@ public class MazeKeyManager
                 // ENEMY BLIP
 
                 blip = UnityEngine.Object.Instantiate(
-                    (UnityEngine.Object)MazeKeyManager.prefabBlipenemy,
+                    prefabBlipenemy,
                     this.mazeSpecialTiles[i].gameObject.transform) as GameObject;
                 blip.SetActive(true);
                 // Enemy tiles are activated explicitly because CallIfSpecialTile skips inactive
@@ -164,7 +164,7 @@ public class MazeKeyManager
             // Destroy is deferred to the end of the frame, so the children can still be enumerated
             // while they are marked.
             foreach (UnityEngine.Transform transform in mazeSpecialTile.gameObject.transform)
-                UnityEngine.Object.Destroy((UnityEngine.Object) transform.gameObject);
+                UnityEngine.Object.Destroy(transform.gameObject);
             mazeSpecialTile.Reset();
         }
     }
@@ -190,7 +190,7 @@ public class MazeKeyManager
     {
         this.mazeSpecialTiles = t.mazeSpecialTiles;
         // Prefabs are static and loaded once, shared by every manager instance.
-        if (MazeKeyManager.prefabBlipkey == (UnityEngine.Object) null)
+        if (MazeKeyManager.prefabBlipkey == null)
         {
             MazeKeyManager.prefabBlipkey = Resources.Load("FX/FX_BlipCarthageKey_Prefab");
             MazeKeyManager.prefabBlipenemy = Resources.Load("FX/FX_BlipCarthageEnemy_Prefab");

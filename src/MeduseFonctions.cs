@@ -49,7 +49,7 @@ public class MeduseFonctions : CreatureUnique
         // (999), or the hero is already under Xana control.
         if (LG.nom == "franz" || LyokoGuide.identifierGuide("meduse") == 999 || LyokoGuerrier.getByName(LG.nom).controleXana)
             return false;
-        if ((Object)LG._currentVehicule)
+        if (LG._currentVehicule)
             LG.descendre_vehicule(true);
         this.LGunderControl = LyokoGuerrier.getByName(LG.nom);
         LG.paralyser(true);
@@ -69,11 +69,11 @@ public class MeduseFonctions : CreatureUnique
         {
             if (LyokoGuerrier.getByName(LG.nom).hasDevirtMortelle())
                 this.modePouvoir = MedusePower.volMemoire;
-            else if (Mathf.FloorToInt((float)UnityEngine.Random.Range(0, SavedPreferences.xanaScyphozoaSteal.currentValue + SavedPreferences.xanaScyphozoaXanafie.currentValue)) < SavedPreferences.xanaScyphozoaSteal.currentValue)
+            else if (Mathf.FloorToInt(UnityEngine.Random.Range(0, SavedPreferences.xanaScyphozoaSteal.currentValue + SavedPreferences.xanaScyphozoaXanafie.currentValue)) < SavedPreferences.xanaScyphozoaSteal.currentValue)
                 this.modePouvoir = MedusePower.volMemoire;
             else
             {
-                Debug.LogError((object)"setXanafie but shouldn't");
+                Debug.LogError("setXanafie but shouldn't");
                 this.modePouvoir = MedusePower.Xanatifier;
             }
         }
@@ -81,19 +81,19 @@ public class MeduseFonctions : CreatureUnique
             this.modePouvoir = MedusePower.volMemoire;
         else if (SavedPreferences.xanaScyphozoaXanafie.currentValue > 0)
         {
-            Debug.LogError((object)"setXanafie but shouldn't");
+            Debug.LogError("setXanafie but shouldn't");
             this.modePouvoir = MedusePower.Xanatifier;
         }
         else
         {
             this.modePouvoir = MedusePower.volMemoire;
-            Debug.LogWarning((object)"par defaut -> la méduse va faire un vol memoire, mais là aucune des deux options n'est activée");
+            Debug.LogWarning("par defaut -> la méduse va faire un vol memoire, mais là aucune des deux options n'est activée");
         }
         // The mode and hero are handed to memoireLG before the timer starts, so the first tick has
         // its state.
         ActionsF.memoireLG.setModeM(this.modePouvoir);
         ActionsF.memoireLG.setLG(this.LGunderControl);
-        Debug.Log((object)("setLGuidecontrol_meduseFonctions_" + LG.nom + " " + this.LGunderControl.memoire));
+        Debug.Log("setLGuidecontrol_meduseFonctions_" + LG.nom + " " + this.LGunderControl.memoire);
         this.T_utilisePouvoir.Start();
         return true;
     }
@@ -105,14 +105,14 @@ public class MeduseFonctions : CreatureUnique
 
     public void EndPouvoir()
     {
-        Debug.Log((object)"EndPouvoir");
+        Debug.Log("EndPouvoir");
         ActionsF.memoireLG.maj();
         this.RAZ(true);
     }
 
     public void StopperPouvoir()
     {
-        Debug.Log((object)"StopperPouvoir");
+        Debug.Log("StopperPouvoir");
         if (this.LGunderControl == null)
             return;
         // The hero is cleared before maj so the display refreshes without them. Later calls return
@@ -142,26 +142,26 @@ public class MeduseFonctions : CreatureUnique
     {
         if (this.modePouvoir == MedusePower.volMemoire)
         {
-            if ((double)this.LGunderControl.memoire <= 5.0)
+            if (LGunderControl.memoire <= 5.0)
             {
                 this.LGunderControl.memoire = 0;
                 this.LGunderControl.perdreCodeADN();
                 this.EndPouvoir();
             }
             else
-                this.LGunderControl.memoire -= Mathf.FloorToInt((float)this.vitessePouvoir[SavedPreferences.difficultyLevel.currentValue] * Time.timeScale);
+                this.LGunderControl.memoire -= Mathf.FloorToInt(this.vitessePouvoir[SavedPreferences.difficultyLevel.currentValue] * Time.timeScale);
         }
         if (this.modePouvoir == MedusePower.Xanatifier)
         {
-            if ((double)this.LGunderControl.memoire >= 9995.0)
+            if (LGunderControl.memoire >= 9995.0)
             {
                 this.LGunderControl.memoire = 9999;
-                Debug.LogError((object)"setXanafie but shouldn't");
+                Debug.LogError("setXanafie but shouldn't");
                 this.LGunderControl.Xanatifier(false, false);
                 this.EndPouvoir();
             }
             else
-                this.LGunderControl.memoire += Mathf.FloorToInt((float)this.vitessePouvoir[SavedPreferences.difficultyLevel.currentValue] * Time.timeScale);
+                this.LGunderControl.memoire += Mathf.FloorToInt(this.vitessePouvoir[SavedPreferences.difficultyLevel.currentValue] * Time.timeScale);
         }
         ActionsF.memoireLG.maj();
     }

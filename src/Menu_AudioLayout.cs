@@ -43,9 +43,9 @@ public class Menu_AudioLayout : MonoBehaviour
 
 	public void Start()
 	{
-		this.musicSlider.value = (float)SavedPreferences.musicVolume.currentValue;
-		this.sfxSlider.value = (float)SavedPreferences.sfxVolume.currentValue;
-		this.voiceSlider.value = (float)SavedPreferences.voiceVolume.currentValue;
+		this.musicSlider.value = SavedPreferences.musicVolume.currentValue;
+		this.sfxSlider.value = SavedPreferences.sfxVolume.currentValue;
+		this.voiceSlider.value = SavedPreferences.voiceVolume.currentValue;
 	}
 
 	public void Update()
@@ -69,7 +69,7 @@ public class Menu_AudioLayout : MonoBehaviour
 	/// </summary>
 	private static float LinearToDecibel(int hundredValue)
 	{
-		float num = (float)hundredValue / 100f;
+		float num = hundredValue / 100f;
 		float result;
 		// Log10 of zero is negative infinity, so silence is sent as -100 dB instead, a finite
 		// value the mixer can take.

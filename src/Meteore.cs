@@ -97,8 +97,8 @@ public static void UpdateTimersFast()
 		// the non-ticking branch of UpdateTimersFast.
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 1.5f));
 		this.departSeconde = SECONDE_depart;
-		this.comptereboursseconde = (float)this.departSeconde;
-		this.comptereboursminute = (float)this.departMinute;
+		this.comptereboursseconde = departSeconde;
+		this.comptereboursminute = departMinute;
 	}
 public void setDifficulte532(string NOM, int MINUTE_depart, int SECONDE_depart, uint CcibleID = 1, bool noAdd = false)
 {
@@ -107,8 +107,8 @@ public void setDifficulte532(string NOM, int MINUTE_depart, int SECONDE_depart, 
 		this.idM = Meteore.liste.Count;
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 532f));
-		this.comptereboursseconde = (float)this.departSeconde;
-		this.comptereboursminute = (float)this.departMinute;
+		this.comptereboursseconde = departSeconde;
+		this.comptereboursminute = departMinute;
 	}
 public void setDifficulte1023(string NOM, int MINUTE_depart, int SECONDE_depart, uint CcibleID = 1, bool noAdd = false)
 {
@@ -117,8 +117,8 @@ public void setDifficulte1023(string NOM, int MINUTE_depart, int SECONDE_depart,
 		this.idM = Meteore.liste.Count;
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 1023f));
-		this.comptereboursseconde = (float)this.departSeconde;
-		this.comptereboursminute = (float)this.departMinute;
+		this.comptereboursseconde = departSeconde;
+		this.comptereboursminute = departMinute;
 	}
 public void setDifficulte606(string NOM, int MINUTE_depart, int SECONDE_depart, uint CcibleID = 1, bool noAdd = false)
 {
@@ -127,8 +127,8 @@ public void setDifficulte606(string NOM, int MINUTE_depart, int SECONDE_depart, 
 		this.idM = Meteore.liste.Count;
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 606f));
-		this.comptereboursseconde = (float)this.departSeconde;
-		this.comptereboursminute = (float)this.departMinute;
+		this.comptereboursseconde = departSeconde;
+		this.comptereboursminute = departMinute;
 	}
 public void setDifficulte1276(string NOM, int MINUTE_depart, int SECONDE_depart, uint CcibleID = 1, bool noAdd = false)
 {
@@ -137,8 +137,8 @@ public void setDifficulte1276(string NOM, int MINUTE_depart, int SECONDE_depart,
 		this.idM = Meteore.liste.Count;
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 1276f));
-		this.comptereboursseconde = (float)this.departSeconde;
-		this.comptereboursminute = (float)this.departMinute;
+		this.comptereboursseconde = departSeconde;
+		this.comptereboursminute = departMinute;
 	}
 public void setDifficulte832(string NOM, int MINUTE_depart, int SECONDE_depart, uint CcibleID = 1, bool noAdd = false)
 {
@@ -147,8 +147,8 @@ public void setDifficulte832(string NOM, int MINUTE_depart, int SECONDE_depart, 
 		this.idM = Meteore.liste.Count;
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 832f));
-		this.comptereboursseconde = (float)this.departSeconde;
-		this.comptereboursminute = (float)this.departMinute;
+		this.comptereboursseconde = departSeconde;
+		this.comptereboursminute = departMinute;
 	}
 
 	// Public methods

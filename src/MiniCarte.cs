@@ -97,8 +97,8 @@ public class MiniCarte : MonoBehaviour
 				this.lastHeight = unvailableHeights;
 				// Any running move or rotate tween is killed so it cannot fight the new slot.
 				base.transform.DOKill(false);
-				base.transform.DOLocalMove(new Vector3(6f, (float)(7 + 3 * unvailableHeights), 0f), t, false);
-				base.transform.DOLocalRotate(new Vector3(0f, (float)(70 * unvailableHeights), 0f), t, RotateMode.Fast);
+				base.transform.DOLocalMove(new Vector3(6f, 7 + 3 * unvailableHeights, 0f), t, false);
+				base.transform.DOLocalRotate(new Vector3(0f, 70 * unvailableHeights, 0f), t, RotateMode.Fast);
 			}
 		}
 	}
@@ -299,7 +299,7 @@ public class MiniCarte : MonoBehaviour
 								num++;
 							}
 							// This writes to this card through linkedGuide.Mcarte.
-							this.linkedGuide.Mcarte.transform.localPosition = Vector3.right * -MiniCarte.ecartMiniCard_Nested * (float)num;
+							this.linkedGuide.Mcarte.transform.localPosition = Vector3.right * -MiniCarte.ecartMiniCard_Nested * num;
 							if (base.transform.parent != this.linkedGuide.nestedIN.Mcarte.transform)
 							{
 								base.transform.SetParent(this.linkedGuide.nestedIN.Mcarte.transform);
@@ -336,7 +336,7 @@ public class MiniCarte : MonoBehaviour
 							// For example, 2 nested guides give -2.8.
 							if (this.linkedPoint.elementType == ElementTypes.LyokoGuide && this.linkedGuide.nestedLG.Count > 0)
 							{
-								a = GameScene.Instance.strategyCam.gameObject.transform.right * ((float)this.linkedGuide.nestedLG.Count * MiniCarte.ecartMiniCard_NestedSelect - 10f);
+								a = GameScene.Instance.strategyCam.gameObject.transform.right * (linkedGuide.nestedLG.Count * MiniCarte.ecartMiniCard_NestedSelect - 10f);
 							}
 							else
 							{
@@ -365,7 +365,7 @@ public class MiniCarte : MonoBehaviour
 									float num2 = -10.04f;
 									if (this.hasLinkedGuide && this.linkedGuide.nestedLG.Count > 0)
 									{
-										num2 += (float)this.linkedGuide.nestedLG.Count * MiniCarte.ecartMiniCard_NestedSelect;
+										num2 += linkedGuide.nestedLG.Count * MiniCarte.ecartMiniCard_NestedSelect;
 									}
 									base.transform.DOLocalMove(new Vector3(num2, 6f, 16f), 0.1f, false);
 								}

@@ -124,7 +124,7 @@ public partial class MissionsVerifs {
                 {
                     verif = true;
                 }
-                else if (cA == 0 && ((UnityEngine.Behaviour)ActionsF.transition.graph.virtFond).enabled) //attente de la materialisation dans la tour du starter
+                else if (cA == 0 && ActionsF.transition.graph.virtFond.enabled) //attente de la materialisation dans la tour du starter
                 {
                     verif = false;
                 }

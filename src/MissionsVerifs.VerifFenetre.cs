@@ -332,7 +332,7 @@ public partial class MissionsVerifs
 								if (Tour.__BB_OBFUSCATOR_45(LyokoGuide.__BB_OBFUSCATOR_76(IDLGtest).id_UNIV_tourEntrable).passage && LyokoGuide.getByID(IDLGtest).inTour)
 								{
 									verif = true;
-									Debug.Log((object)("RemoveHighlight" + Tour.__BB_OBFUSCATOR_45(LyokoGuide.getByID(IDLGtest).id_UNIV_tourEntrable).__BB_OBFUSCATOR_7().ID_de_secteur));
+									Debug.Log("RemoveHighlight" + Tour.__BB_OBFUSCATOR_45(LyokoGuide.getByID(IDLGtest).id_UNIV_tourEntrable).__BB_OBFUSCATOR_7().ID_de_secteur);
 									// This side effect runs during the check itself, so it happens
 									// at most once per call, on the frame the condition is met.
 									Camps.xana.__BB_OBFUSCATOR_86(110, false, TypeAttaque.NonHumanXanatif);

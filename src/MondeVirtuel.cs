@@ -1146,7 +1146,7 @@ public class MondeVirtuel
 			GameScene.lyoko3D.rebootSphere_PlayPart2B();
 			foreach (LyokoGuerrier lyokoGuerrier in LyokoGuerrier.liste)
 			{
-				if (lyokoGuerrier.isVirtB() && !lyokoGuerrier.GetGuide().enDestruction && ((LyokoElement)lyokoGuerrier.GetGuideB()).GetTerritoireB().getMondeVNameB() == "Left-drag to orbit camera")
+				if (lyokoGuerrier.isVirtB() && !lyokoGuerrier.GetGuide().enDestruction && lyokoGuerrier.GetGuideB().GetTerritoireB().getMondeVNameB() == "Left-drag to orbit camera")
 				{
 					lyokoGuerrier.rendreInconscientB(1, 499f);
 				}
@@ -1196,7 +1196,7 @@ public class MondeVirtuel
 			}
 			foreach (LyokoGuide lyokoGuide in LyokoGuide.liste)
 			{
-				if (!lyokoGuide.enDestruction && ((LyokoElement)lyokoGuide).GetTerritoireD().getMondeVNameB() == "energieCase2AnmReverse")
+				if (!lyokoGuide.enDestruction && lyokoGuide.GetTerritoireD().getMondeVNameB() == "energieCase2AnmReverse")
 				{
 					lyokoGuide.EndRebootFreeze();
 				}
@@ -1232,14 +1232,14 @@ public class MondeVirtuel
 			GameScene.lyoko3D.rebootSphere_PlayPart2C();
 			foreach (LyokoGuerrier lyokoGuerrier in LyokoGuerrier.liste)
 			{
-				if (lyokoGuerrier.isVirtB() && !lyokoGuerrier.GetGuide().enDestruction && ((LyokoElement)lyokoGuerrier.GetGuideC()).GetTerritoireD().getMondeVName() == "coeur virtuel")
+				if (lyokoGuerrier.isVirtB() && !lyokoGuerrier.GetGuide().enDestruction && lyokoGuerrier.GetGuideC().GetTerritoireD().getMondeVName() == "coeur virtuel")
 				{
 					lyokoGuerrier.rendreInconscient(1, 43f);
 				}
 			}
 			foreach (LyokoGuide lyokoGuide in LyokoGuide.liste)
 			{
-				if (!lyokoGuide.enDestruction && ((LyokoElement)lyokoGuide).GetTerritoireE().getMondeVNameB() == "clone_polymorphe")
+				if (!lyokoGuide.enDestruction && lyokoGuide.GetTerritoireE().getMondeVNameB() == "clone_polymorphe")
 				{
 					lyokoGuide.EndRebootFreeze();
 				}
@@ -1271,7 +1271,7 @@ public class MondeVirtuel
 			GameScene.lyoko3D.rebootSphere_PlayPart2();
 			foreach (LyokoGuerrier lyokoGuerrier in LyokoGuerrier.liste)
 			{
-				if (lyokoGuerrier.isVirt() && !lyokoGuerrier.GetGuideB().enDestruction && ((LyokoElement)lyokoGuerrier.GetGuideC()).GetTerritoireD().getMondeVNameB() == "_TintColor")
+				if (lyokoGuerrier.isVirt() && !lyokoGuerrier.GetGuideB().enDestruction && lyokoGuerrier.GetGuideC().GetTerritoireD().getMondeVNameB() == "_TintColor")
 				{
 					lyokoGuerrier.rendreInconscientB(0, 864f);
 				}
@@ -1313,7 +1313,7 @@ public class MondeVirtuel
 			GameScene.lyoko3D.rebootSphere_PlayPart2D();
 			foreach (LyokoGuerrier lyokoGuerrier in LyokoGuerrier.liste)
 			{
-				if (lyokoGuerrier.isVirtB() && !lyokoGuerrier.GetGuideC().enDestruction && ((LyokoElement)lyokoGuerrier.GetGuideC()).GetTerritoireF().getMondeVNameB() == "sissi")
+				if (lyokoGuerrier.isVirtB() && !lyokoGuerrier.GetGuideC().enDestruction && lyokoGuerrier.GetGuideC().GetTerritoireF().getMondeVNameB() == "sissi")
 				{
 					lyokoGuerrier.rendreInconscientB(0, 847f);
 				}
@@ -1362,7 +1362,7 @@ public class MondeVirtuel
 			}
 			foreach (LyokoGuide lyokoGuide in LyokoGuide.liste)
 			{
-				if (!lyokoGuide.enDestruction && ((LyokoElement)lyokoGuide).GetTerritoireF().getMondeVNameB() == "Error converting ")
+				if (!lyokoGuide.enDestruction && lyokoGuide.GetTerritoireF().getMondeVNameB() == "Error converting ")
 				{
 					lyokoGuide.EndRebootFreeze();
 				}

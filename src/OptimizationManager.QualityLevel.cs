@@ -12,8 +12,8 @@ public partial class OptimizationManager : MonoBehaviour
 		// The superscan image reads from the SuperscanTowerField3D camera, not from
 		// RTCamSuperscan.
 		ActionsF.superscan.graph.rawImage.texture = SuperscanTowerField3D.instance.cam.targetTexture;
-		((Component)ActionsF.transition.graph.choiceLG).GetComponent<RawImage>().texture = RTCam_LG_virt.GetComponent<Camera>().targetTexture;
-		((Component)ActionsF.transition.graph.choiceLG).GetComponent<RawImage>().texture = RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture;
+		ActionsF.transition.graph.choiceLG.GetComponent<RawImage>().texture = RTCam_LG_virt.GetComponent<Camera>().targetTexture;
+		ActionsF.transition.graph.choiceLG.GetComponent<RawImage>().texture = RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture;
 		ActionsF.transition.graph.rawLyokoMap.texture = RTCamLyokoMap.GetComponent<Camera>().targetTexture;
 		ActionsF.carteVille.graph.rawCityMap.texture = RTCam_CityMap.GetComponent<Camera>().targetTexture;
 		ActionsF.carteVille.graph.rawCityMapFree.texture = RTCam_CityMapFree.GetComponent<Camera>().targetTexture;
@@ -25,8 +25,8 @@ public partial class OptimizationManager : MonoBehaviour
 		// level 1 they keep their state.
 		if (qualityLevel != 1)
 		{
-			((Behaviour)colorCorrection).enabled = false;
-			((Behaviour)vignette).enabled = true;
+			colorCorrection.enabled = false;
+			vignette.enabled = true;
 		}
 		// Each guide in LyokoGuide.liste is updated; an empty list updates nothing.
 		foreach (LyokoGuide item in LyokoGuide.liste)
@@ -39,8 +39,8 @@ public partial class OptimizationManager : MonoBehaviour
 	{
 		ActionsF.carteVirtuelle.graph.rawImageVmap.texture = RTCamVmap.GetComponent<Camera>().targetTexture;
 		ActionsF.superscan.graph.rawImage.texture = SuperscanTowerField3D.instance.cam.targetTexture;
-		((Component)ActionsF.transition.graph.choiceLG).GetComponent<RawImage>().texture = RTCam_LG_virt.GetComponent<Camera>().targetTexture;
-		((Component)ActionsF.transition.graph.choiceLG).GetComponent<RawImage>().texture = RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture;
+		ActionsF.transition.graph.choiceLG.GetComponent<RawImage>().texture = RTCam_LG_virt.GetComponent<Camera>().targetTexture;
+		ActionsF.transition.graph.choiceLG.GetComponent<RawImage>().texture = RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture;
 		ActionsF.transition.graph.rawLyokoMap.texture = RTCamLyokoMap.GetComponent<Camera>().targetTexture;
 		ActionsF.carteVille.graph.rawCityMap.texture = RTCam_CityMap.GetComponent<Camera>().targetTexture;
 		ActionsF.carteVille.graph.rawCityMapFree.texture = RTCam_CityMapFree.GetComponent<Camera>().targetTexture;
@@ -52,8 +52,8 @@ public partial class OptimizationManager : MonoBehaviour
 		// level 4 they keep their state.
 		if (qualityLevel != 4)
 		{
-			((Behaviour)colorCorrection).enabled = false;
-			((Behaviour)vignette).enabled = true;
+			colorCorrection.enabled = false;
+			vignette.enabled = true;
 		}
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
@@ -66,33 +66,33 @@ public partial class OptimizationManager : MonoBehaviour
 		// In TurnVeryLow the locator has bloom and anti-aliasing off, and CamPlayerFactory and
 		// CamVisual lose every effect except the CamVisual vignette.
 		RTCamVmap.GetComponent<Camera>().targetTexture = rTex_vmapSD;
-		((Behaviour)RTCamLocator.GetComponent<BloomOptimized>()).enabled = false;
-		((Behaviour)RTCamLocator.GetComponent<Antialiasing>()).enabled = false;
+		RTCamLocator.GetComponent<BloomOptimized>().enabled = false;
+		RTCamLocator.GetComponent<Antialiasing>().enabled = false;
 		RTCamLocator.GetComponent<Camera>().targetTexture.filterMode = FilterMode.Bilinear;
-		((Behaviour)RTCamSuperscan.GetComponent<Bloom>()).enabled = true;
-		((Behaviour)RTCamSuperscan.GetComponent<BlurOptimized>()).enabled = false;
+		RTCamSuperscan.GetComponent<Bloom>().enabled = true;
+		RTCamSuperscan.GetComponent<BlurOptimized>().enabled = false;
 		RTCamSuperscan.GetComponent<Camera>().targetTexture = rTex_superscanLow;
-		((Behaviour)RTCam_LG_virt.GetComponent<Antialiasing>()).enabled = false;
+		RTCam_LG_virt.GetComponent<Antialiasing>().enabled = false;
 		RTCam_LG_virt.GetComponent<Camera>().targetTexture = rTex_lgSD;
 		RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture = rTex_lgSD;
 		RTCamLyokoMap.GetComponent<Camera>().targetTexture = rTex_lyokoMapSD;
-		((Behaviour)RTCamLyokoMap.GetComponent<Antialiasing>()).enabled = false;
+		RTCamLyokoMap.GetComponent<Antialiasing>().enabled = false;
 		RTCam_CityMap.GetComponent<Camera>().targetTexture = rTex_cmSD;
 		RTCam_CityMapFree.GetComponent<Camera>().targetTexture = rTex_cmSD;
-		((Behaviour)RTCam_GyroMap.GetComponent<Antialiasing>()).enabled = false;
+		RTCam_GyroMap.GetComponent<Antialiasing>().enabled = false;
 		RTCam_GyroMap.GetComponent<Camera>().targetTexture = rTex_gyroSD;
 		RTCam_Fusion.GetComponent<Camera>().targetTexture = rTex_lgFusionSD;
-		((Behaviour)RTCam_Fusion.GetComponent<VignetteAndChromaticAberration>()).enabled = false;
+		RTCam_Fusion.GetComponent<VignetteAndChromaticAberration>().enabled = false;
 		RTCam_Confusion.GetComponent<Camera>().targetTexture = rTex_lgConfusionSD;
-		((Behaviour)RTCam_Confusion.GetComponent<BloomOptimized>()).enabled = true;
-		((Behaviour)RTCam_Confusion.GetComponent<VignetteAndChromaticAberration>()).enabled = true;
+		RTCam_Confusion.GetComponent<BloomOptimized>().enabled = true;
+		RTCam_Confusion.GetComponent<VignetteAndChromaticAberration>().enabled = true;
 		RTCam_Echange.GetComponent<Camera>().targetTexture = rTex_lgEchangeSD;
-		((Behaviour)RTCam_Echange.GetComponent<Bloom>()).enabled = false;
-		((Behaviour)((Component)CamVisual).GetComponent<VignetteAndChromaticAberration>()).enabled = true;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<BloomOptimized>()).enabled = false;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<Antialiasing>()).enabled = false;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<ScreenSpaceAmbientOcclusion>()).enabled = false;
-		((Behaviour)((Component)CamVisual).GetComponent<Antialiasing>()).enabled = false;
+		RTCam_Echange.GetComponent<Bloom>().enabled = false;
+		CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;
+		CamPlayerFactory.GetComponent<BloomOptimized>().enabled = false;
+		CamPlayerFactory.GetComponent<Antialiasing>().enabled = false;
+		CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = false;
+		CamVisual.GetComponent<Antialiasing>().enabled = false;
 	}
 
 	public void ApplyFastQuality()
@@ -100,10 +100,10 @@ public partial class OptimizationManager : MonoBehaviour
 		// The camera effect settings below run after the texture switch, so they override any
 		// state it set for the same components.
 		TurnLow();
-		((Behaviour)colorCorrection).enabled = false;
-		((Behaviour)vignette).enabled = true;
-		((Behaviour)((Component)CamVisual).GetComponent<VignetteAndChromaticAberration>()).enabled = true;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<ScreenSpaceAmbientOcclusion>()).enabled = true;
+		colorCorrection.enabled = false;
+		vignette.enabled = true;
+		CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;
+		CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = true;
 	}
 
 	public void ApplyHighLight()
@@ -111,10 +111,10 @@ public partial class OptimizationManager : MonoBehaviour
 		// TurnHigh enables the CamVisual vignette and SSAO. The lines after it then switch both
 		// off again, so they must stay after the call.
 		TurnHigh();
-		((Behaviour)colorCorrection).enabled = false;
-		((Behaviour)vignette).enabled = true;
-		((Behaviour)((Component)CamVisual).GetComponent<VignetteAndChromaticAberration>()).enabled = false;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<ScreenSpaceAmbientOcclusion>()).enabled = false;
+		colorCorrection.enabled = false;
+		vignette.enabled = true;
+		CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
+		CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = false;
 	}
 
 	public void ApplyUltraQualityWithColor()
@@ -122,45 +122,45 @@ public partial class OptimizationManager : MonoBehaviour
 		// The overrides run after TurnVeryHigh, so colour correction, vignette and SSAO end
 		// up enabled whatever it set.
 		TurnVeryHigh();
-		((Behaviour)colorCorrection).enabled = true;
-		((Behaviour)vignette).enabled = true;
-		((Behaviour)((Component)CamVisual).GetComponent<VignetteAndChromaticAberration>()).enabled = true;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<ScreenSpaceAmbientOcclusion>()).enabled = true;
+		colorCorrection.enabled = true;
+		vignette.enabled = true;
+		CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;
+		CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = true;
 	}
 
 	public void TurnNormal()
 	{
-		((Behaviour)RTCamVmap.GetComponent<BloomOptimized>()).enabled = true;
+		RTCamVmap.GetComponent<BloomOptimized>().enabled = true;
 		RTCamVmap.GetComponent<Camera>().targetTexture = rTex_vmapHD;
-		((Behaviour)RTCamLocator.GetComponent<BloomOptimized>()).enabled = true;
-		((Behaviour)RTCamLocator.GetComponent<Antialiasing>()).enabled = false;
+		RTCamLocator.GetComponent<BloomOptimized>().enabled = true;
+		RTCamLocator.GetComponent<Antialiasing>().enabled = false;
 		RTCamLocator.GetComponent<Camera>().targetTexture.filterMode = FilterMode.Bilinear;
-		((Behaviour)RTCamSuperscan.GetComponent<Bloom>()).enabled = true;
+		RTCamSuperscan.GetComponent<Bloom>().enabled = true;
 		RTCamSuperscan.GetComponent<Bloom>().quality = Bloom.BloomQuality.Cheap;
-		((Behaviour)RTCamSuperscan.GetComponent<BlurOptimized>()).enabled = false;
+		RTCamSuperscan.GetComponent<BlurOptimized>().enabled = false;
 		RTCamSuperscan.GetComponent<Camera>().targetTexture = rTex_superscanNormal;
-		((Behaviour)RTCam_LG_virt.GetComponent<Antialiasing>()).enabled = true;
+		RTCam_LG_virt.GetComponent<Antialiasing>().enabled = true;
 		RTCam_LG_virt.GetComponent<Camera>().targetTexture = rTex_lgHD;
 		RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture = rTex_lgHD;
 		RTCamLyokoMap.GetComponent<Camera>().targetTexture = rTex_lyokoMapHD;
-		((Behaviour)RTCamLyokoMap.GetComponent<Antialiasing>()).enabled = false;
+		RTCamLyokoMap.GetComponent<Antialiasing>().enabled = false;
 		RTCam_CityMap.GetComponent<Camera>().targetTexture = rTex_cmHD;
 		RTCam_CityMapFree.GetComponent<Camera>().targetTexture = rTex_cmHD;
-		((Behaviour)RTCam_GyroMap.GetComponent<Antialiasing>()).enabled = false;
+		RTCam_GyroMap.GetComponent<Antialiasing>().enabled = false;
 		// In TurnNormal the gyro map stays on the SD texture, while the other maps use HD.
 		RTCam_GyroMap.GetComponent<Camera>().targetTexture = rTex_gyroSD;
 		RTCam_Fusion.GetComponent<Camera>().targetTexture = rTex_lgFusionHD;
-		((Behaviour)RTCam_Fusion.GetComponent<VignetteAndChromaticAberration>()).enabled = false;
+		RTCam_Fusion.GetComponent<VignetteAndChromaticAberration>().enabled = false;
 		RTCam_Confusion.GetComponent<Camera>().targetTexture = rTex_lgConfusionHD;
-		((Behaviour)RTCam_Confusion.GetComponent<BloomOptimized>()).enabled = true;
-		((Behaviour)RTCam_Confusion.GetComponent<VignetteAndChromaticAberration>()).enabled = false;
+		RTCam_Confusion.GetComponent<BloomOptimized>().enabled = true;
+		RTCam_Confusion.GetComponent<VignetteAndChromaticAberration>().enabled = false;
 		RTCam_Echange.GetComponent<Camera>().targetTexture = rTex_lgEchangeHD;
-		((Behaviour)RTCam_Echange.GetComponent<Bloom>()).enabled = true;
-		((Behaviour)((Component)CamVisual).GetComponent<VignetteAndChromaticAberration>()).enabled = false;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<BloomOptimized>()).enabled = false;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<Antialiasing>()).enabled = false;
-		((Behaviour)((Component)CamPlayerFactory).GetComponent<ScreenSpaceAmbientOcclusion>()).enabled = false;
-		((Behaviour)((Component)CamVisual).GetComponent<Antialiasing>()).enabled = false;
+		RTCam_Echange.GetComponent<Bloom>().enabled = true;
+		CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
+		CamPlayerFactory.GetComponent<BloomOptimized>().enabled = false;
+		CamPlayerFactory.GetComponent<Antialiasing>().enabled = false;
+		CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = false;
+		CamVisual.GetComponent<Antialiasing>().enabled = false;
 	}
 
 	public static void raz()
@@ -226,7 +226,7 @@ public partial class OptimizationManager : MonoBehaviour
 		{
 			RTCamVmap.AddComponent<CameraMotionBlur>();
 			CameraMotionBlur blur = RTCamVmap.GetComponent<CameraMotionBlur>();
-			((Component)blur).transform.parent = RTCamVmap.gameObject.transform;
+			blur.transform.parent = RTCamVmap.gameObject.transform;
 			blur.filterType = (CameraMotionBlur.MotionBlurFilter)7;
 			// A new prefab instance is created each time the blur is added. It is used here only
 			// to supply the three shaders.
@@ -246,17 +246,17 @@ public partial class OptimizationManager : MonoBehaviour
 			blur.velocityDownsample = 0;
 			blur.jitter = 1753f;
 			blur.noiseTexture = noiseTexture;
-			((Behaviour)blur).enabled = true;
+			blur.enabled = true;
 		}
 		// The next two checks bring the enabled flag in line with the preference. A preference
 		// value other than 0 or 1 leaves the flag unchanged.
-		if ((bool)RTCamVmap && (bool)RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !((Behaviour)RTCamVmap.GetComponent<CameraMotionBlur>()).enabled)
+		if ((bool)RTCamVmap && (bool)RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 		{
-			((Behaviour)RTCamVmap.GetComponent<CameraMotionBlur>()).enabled = true;
+			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
 		}
-		if ((bool)RTCamVmap && (bool)RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && ((Behaviour)RTCamVmap.GetComponent<CameraMotionBlur>()).enabled)
+		if ((bool)RTCamVmap && (bool)RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 		{
-			((Behaviour)RTCamVmap.GetComponent<CameraMotionBlur>()).enabled = false;
+			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
 		}
 	}
 
@@ -268,7 +268,7 @@ public partial class OptimizationManager : MonoBehaviour
 		{
 			RTCamVmap.AddComponent<CameraMotionBlur>();
 			CameraMotionBlur blur = RTCamVmap.GetComponent<CameraMotionBlur>();
-			((Component)blur).transform.parent = RTCamVmap.gameObject.transform;
+			blur.transform.parent = RTCamVmap.gameObject.transform;
 			// These settings differ from the ones in PrepareMotionBlur. Whichever method adds the
 			// component first decides the values it keeps, because neither method adds a second
 			// one.
@@ -288,15 +288,15 @@ public partial class OptimizationManager : MonoBehaviour
 			blur.velocityDownsample = 1;
 			blur.jitter = 1696f;
 			blur.noiseTexture = noiseTexture;
-			((Behaviour)blur).enabled = false;
+			blur.enabled = false;
 		}
-		if ((bool)RTCamVmap && (bool)RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !((Behaviour)RTCamVmap.GetComponent<CameraMotionBlur>()).enabled)
+		if ((bool)RTCamVmap && (bool)RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 		{
-			((Behaviour)RTCamVmap.GetComponent<CameraMotionBlur>()).enabled = true;
+			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
 		}
-		if ((bool)RTCamVmap && (bool)RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && ((Behaviour)RTCamVmap.GetComponent<CameraMotionBlur>()).enabled)
+		if ((bool)RTCamVmap && (bool)RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 		{
-			((Behaviour)RTCamVmap.GetComponent<CameraMotionBlur>()).enabled = false;
+			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
 		}
 	}
 }

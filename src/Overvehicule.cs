@@ -77,7 +77,7 @@ public class Overvehicule {
 		}
 	}
 	public void SetUHD(GameObject uhdNew) {
-		UHD = (GameObject)Object.Instantiate(uhdNew, GameScene.stage3D.transform);
+		UHD = Object.Instantiate(uhdNew, GameScene.stage3D.transform);
 		UHDanimator = UHD.GetComponent<Animator>();
 		UHD.SetActive (false);
 	}

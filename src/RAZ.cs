@@ -48,17 +48,17 @@ public class RAZ : MonoBehaviour
 			}
 			if (LyokoGuide.listeFMD[i].nom == "franz")
 			{
-				UnityEngine.Debug.Log((object)"hopper non détruit parce qu'il est trop fort");
+				UnityEngine.Debug.Log("hopper non détruit parce qu'il est trop fort");
 			}
 			else if (LyokoGuide.listeFMD[i].nom == "aelita" && VarG.franz.isVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
 			{
-				UnityEngine.Debug.Log((object)"aelita non détruite dans RVLP parce que dans bulle Hopper");
+				UnityEngine.Debug.Log("aelita non détruite dans RVLP parce que dans bulle Hopper");
 			}
 			else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
 			{
 				if (!excludeLyokoWarriors)
 				{
-					UnityEngine.Debug.Log((object)("setInDevirt " + LyokoGuide.listeFMD[i].nom));
+					UnityEngine.Debug.Log("setInDevirt " + LyokoGuide.listeFMD[i].nom);
 					// Devirtualising a warrior goes through LyokoGuerrier rather than
 					// devirtualiser so its devirt state is set.
 					LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).setInDevirt(false, false, fromRVLP, false);
@@ -72,11 +72,11 @@ public class RAZ : MonoBehaviour
 			{
 				if (fromRVLP && LyokoGuide.listeFMD[i].nom == "meduse" && VarG.meduseFonction.isUsingItsPower())
 				{
-					UnityEngine.Debug.Log((object)"meduse non détruite par le rvlp car elle utilise son pouvoir");
+					UnityEngine.Debug.Log("meduse non détruite par le rvlp car elle utilise son pouvoir");
 				}
 				else if (fromRVLP && LyokoGuide.listeFMD[i].nom == "gardien" && VarG.gardienFonction.LGunderControl != null)
 				{
-					UnityEngine.Debug.Log((object)"gardien non détruit par le rvlp car il utilise son pouvoir");
+					UnityEngine.Debug.Log("gardien non détruit par le rvlp car il utilise son pouvoir");
 				}
 				else
 				{
@@ -127,7 +127,7 @@ public class RAZ : MonoBehaviour
 	/// </summary>
 	public static void by_restart(bool razNoFlashback = true, bool razKeepInventory = false)
 	{
-		Debug.Log((object)"-----------------------RAZ CALL-----------------------");
+		Debug.Log("-----------------------RAZ CALL-----------------------");
 		// restarting stays true for the whole sequence so other code can tell a reset is running;
 		// it is only cleared on the last line, so an exception part-way leaves it true.
 		restarting = true;
@@ -178,14 +178,14 @@ public class RAZ : MonoBehaviour
 		ActionsF.carthageTunnel.raz();
 		ActionsF.horloge.raz();
 		ActionsF.camerasUsine.debrouillageALL();
-		UnityEngine.Debug.Log((object)"<color=orange>RAZ_STEP_0</color>");
+		UnityEngine.Debug.Log("<color=orange>RAZ_STEP_0</color>");
 		if (razNoFlashback)
 		{
 			LyokoGuerrierUtilities.raz();
 		}
-		UnityEngine.Debug.Log((object)"<color=orange>RAZ_STEP_1</color>");
+		UnityEngine.Debug.Log("<color=orange>RAZ_STEP_1</color>");
 		GaugeVirtualObject.razALL();
-		UnityEngine.Debug.Log((object)"<color=orange>RAZ_STEP_2</color>");
+		UnityEngine.Debug.Log("<color=orange>RAZ_STEP_2</color>");
 		BarreTransfert.raz(true);
 		LyokoElement.razALL();
 		if (razNoFlashback)
@@ -193,11 +193,11 @@ public class RAZ : MonoBehaviour
 			Scanner.vraieRAZ_all();
 		}
 		ActionsComCarte.razLock();
-		UnityEngine.Debug.Log((object)"<color=orange>RAZ_STEP_3</color>");
+		UnityEngine.Debug.Log("<color=orange>RAZ_STEP_3</color>");
 		EnergieFournisseur.razALL();
 		Supercalculateurs.razALL();
 		ActionsF.energieTransfert.raz();
-		UnityEngine.Debug.Log((object)"<color=orange>RAZ_STEP_4</color>");
+		UnityEngine.Debug.Log("<color=orange>RAZ_STEP_4</color>");
 		if (razNoFlashback)
 		{
 			Tour.razAllTours(false);
@@ -220,9 +220,9 @@ public class RAZ : MonoBehaviour
 		{
 			Fenetre.razAll();
 		}
-		UnityEngine.Debug.Log((object)"<color=orange>RAZ_dernièreEtapeXX</color>");
+		UnityEngine.Debug.Log("<color=orange>RAZ_dernièreEtapeXX</color>");
 		ActionsF.climSc.razClim();
-		UnityEngine.Debug.Log((object)"<color=green>RAZ_dernièreEtape</color>");
+		UnityEngine.Debug.Log("<color=green>RAZ_dernièreEtape</color>");
 		ActionsF.connexionLyoko.raz();
 		EnergieNeeder.razALL();
 		ActionsF.terminal.raz();
@@ -250,7 +250,7 @@ public class RAZ : MonoBehaviour
 			RealObjectif.razAll();
 		}
 		CombatScene.razAll();
-		Debug.Log((object)"suiteRAZ");
+		Debug.Log("suiteRAZ");
 		ActionsF.television.razAll();
 		ActionsF.journalFranz.razAll();
 		ActionsF.journalDecrypt.raz();
@@ -258,7 +258,7 @@ public class RAZ : MonoBehaviour
 		Fx_Vmap.razAll();
 		CarthageAppearPointElement.razAll();
 		RealWorldStage.instance.Raz();
-		Debug.Log((object)"suiteRAZ344");
+		Debug.Log("suiteRAZ344");
 		OptimizationManager.raz();
 		restarting = false;
 	}
@@ -314,7 +314,7 @@ public class RAZ : MonoBehaviour
 	/// </summary>
 	public static void by_rvlp()
 	{
-		Debug.Log((object)"RAZbyRVLP");
+		Debug.Log("RAZbyRVLP");
 		foreach (LyokoGuerrier item in LyokoGuerrier.liste)
 		{
 			item.fastDnaErrorToLost();

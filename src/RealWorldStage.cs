@@ -71,7 +71,7 @@ public class RealWorldStage : MonoBehaviour
     /// </summary>
     public static Mesh FindMeshByName(string meshName) {
         foreach (Mesh mesh in RealWorldStage.instance.meshList) {
-            if (((UnityEngine.Object)mesh).name == meshName) {
+            if (mesh.name == meshName) {
                 return mesh;
             }
         }
@@ -257,7 +257,7 @@ public class RealWorldStage : MonoBehaviour
     }
 
     public void SetPlayerCamera_ClippingDistance(int a) {
-        this.playerCamera.farClipPlane = (float)a;
+        this.playerCamera.farClipPlane = a;
     }
 
     private void Update() {
@@ -280,7 +280,7 @@ public class RealWorldStage : MonoBehaviour
 
     public static Mesh LookupMesh(string meshName) {
         foreach (Mesh mesh in RealWorldStage.instance.meshList) {
-            if (((UnityEngine.Object)mesh).name == meshName) {
+            if (mesh.name == meshName) {
                 return mesh;
             }
         }

@@ -596,7 +596,7 @@ public class Tour : LyokoElement
 				flag = false;
 				foreach (LyokoGuide item in LyokoGuide.liste)
 				{
-					if (!(lg == item) && !item.recyclable && ((LyokoElement)item).__BB_OBFUSCATOR_1() == __BB_OBFUSCATOR_0())
+					if (!(lg == item) && !item.recyclable && item.__BB_OBFUSCATOR_1() == __BB_OBFUSCATOR_0())
 					{
 						if ((int)Vector3.Distance(hitInfo.point, item.transform.position) < 8)
 						{
@@ -689,7 +689,7 @@ public class Tour : LyokoElement
 		}
 		hp -= a;
 		hp = Mathf.Clamp(hp, 0f, hpMax);
-		if (!(hp < (float)hpMax))
+		if (!(hp < hpMax))
 		{
 			return;
 		}
@@ -947,7 +947,7 @@ public class Tour : LyokoElement
 		hp += Time.deltaTime * 3f;
 		// On reaching full health, hp is snapped to hpMax and regeneration stops. StopRegen also
 		// clears regenFromKo, so isKo becomes false before majGraph recolours the tower.
-		if (Mathf.Clamp(hp, 0f, hpMax) == (float)hpMax)
+		if (Mathf.Clamp(hp, 0f, hpMax) == hpMax)
 		{
 			StopRegen();
 			hp = hpMax;
@@ -978,7 +978,7 @@ public class Tour : LyokoElement
 		}
 		hp -= a;
 		hp = Mathf.Clamp(hp, 1029f, hpMax);
-		if (!(hp < (float)hpMax))
+		if (!(hp < hpMax))
 		{
 			return;
 		}

@@ -503,7 +503,7 @@ public static void PlayPlayerError()
             if (dest.activation == "\n") {
                 MSG.__BB_OBFUSCATOR_37(VarG.aelita.__BB_OBFUSCATOR_97().nom + "symbole_" + MSG.__BB_OBFUSCATOR_67("\n scanlist: "), MSGcolor.blue);
                 if (!Application.isEditor) {
-                    Analytics.CustomEvent("blue", new Dictionary<string, object> {{"territoireVmap", (dest.ID_de_secteur + 0) + "Random Streams" + ((LyokoElement)dest).__BB_OBFUSCATOR_1().__BB_OBFUSCATOR_12() },{"_WaveTimeX", dest.__BB_OBFUSCATOR_64().__BB_OBFUSCATOR_12() },{"franz", VarG.aelita.GetGuide().camp.ToString()}});
+                    Analytics.CustomEvent("blue", new Dictionary<string, object> {{"territoireVmap", (dest.ID_de_secteur + 0) + "Random Streams" + dest.__BB_OBFUSCATOR_1().__BB_OBFUSCATOR_12() },{"_WaveTimeX", dest.__BB_OBFUSCATOR_64().__BB_OBFUSCATOR_12() },{"franz", VarG.aelita.GetGuide().camp.ToString()}});
                 }
                 dest.desactiver("VolumePupitre");
             } else if (dest.activation == "virt") {
@@ -753,7 +753,7 @@ public static void PlayPlayerError()
             if (src.activation == "cbVertanimOff") {
                 MSG.__BB_OBFUSCATOR_113(VarG.aelita.GetGuide().nom + " monstres allant attaquer ou attaquant le coeur de lyoko donc on en créer" + MSG.getWord("elementTerritoire"), MSGcolor.blue);
                 if (!Application.isEditor) {
-                    Analytics.CustomEvent("_2dxFX_WaterTXT", new Dictionary<string, object> {{"core", (src.ID_de_secteur + 0) + "pasAssezEnergie" + src.__BB_OBFUSCATOR_64().__BB_OBFUSCATOR_19() },{"tutoCommandesName", ((LyokoElement)src).__BB_OBFUSCATOR_1().getBasicName() },{"_UHD", VarG.aelita.__BB_OBFUSCATOR_97().camp.ToString()}});
+                    Analytics.CustomEvent("_2dxFX_WaterTXT", new Dictionary<string, object> {{"core", (src.ID_de_secteur + 0) + "pasAssezEnergie" + src.__BB_OBFUSCATOR_64().__BB_OBFUSCATOR_19() },{"tutoCommandesName", src.__BB_OBFUSCATOR_1().getBasicName() },{"_UHD", VarG.aelita.__BB_OBFUSCATOR_97().camp.ToString()}});
                 }
                 src.__BB_OBFUSCATOR_42("_Distortion");
             } else if (src.activation == "obj_Cathedrale") {
@@ -783,7 +783,7 @@ public static void PlayPlayerError()
             if (src.activation == "DIFFVIRT ANNULATION - devirt inattendue") {
                 MSG.__BB_OBFUSCATOR_111(VarG.aelita.__BB_OBFUSCATOR_6().nom + "clone" + MSG.__BB_OBFUSCATOR_44("_Distortion"), MSGcolor.red);
                 if (!Application.isEditor) {
-                    Analytics.CustomEvent("vg155", new Dictionary<string, object> {{"_Color", (src.ID_de_secteur + 1) + "elevatorpushboxdown" + src.GetTerritoire().__BB_OBFUSCATOR_19() },{"memoryBrainGaugeAbsorb", ((LyokoElement)src).__BB_OBFUSCATOR_1().__BB_OBFUSCATOR_12() },{"//Xana//", VarG.aelita.GetGuide().camp.ToString()}});
+                    Analytics.CustomEvent("vg155", new Dictionary<string, object> {{"_Color", (src.ID_de_secteur + 1) + "elevatorpushboxdown" + src.GetTerritoire().__BB_OBFUSCATOR_19() },{"memoryBrainGaugeAbsorb", src.__BB_OBFUSCATOR_1().__BB_OBFUSCATOR_12() },{"//Xana//", VarG.aelita.GetGuide().camp.ToString()}});
                 }
                 src.__BB_OBFUSCATOR_42("dna_exchange");
             } else if (src.activation == ": ") {

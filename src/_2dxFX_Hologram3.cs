@@ -68,16 +68,16 @@ public class _2dxFX_Hologram3 : MonoBehaviour {
 			ActiveChange = true;
 			tempMaterial = new Material(Shader.Find(shader));
 			tempMaterial.hideFlags = HideFlags.None;
-			if(gameObject.GetComponent<SpriteRenderer>() != null){GetComponent<Renderer>().sharedMaterial = tempMaterial as Material;}
-			else if(gameObject.GetComponent<UnityEngine.UI.Image>() != null){CanvasImage.material = tempMaterial as Material;}
+			if(gameObject.GetComponent<SpriteRenderer>() != null){GetComponent<Renderer>().sharedMaterial = tempMaterial;}
+			else if(gameObject.GetComponent<UnityEngine.UI.Image>() != null){CanvasImage.material = tempMaterial;}
 		}
 		else
 		{
 			// ForceMaterial is shared, so changing its shader here affects every object using it.
 			ForceMaterial.shader = Shader.Find(shader);
 			ForceMaterial.hideFlags = HideFlags.None;
-			if(gameObject.GetComponent<SpriteRenderer>() != null){GetComponent<Renderer>().sharedMaterial = ForceMaterial as Material;}
-			else if(gameObject.GetComponent<UnityEngine.UI.Image>() != null){CanvasImage.material = ForceMaterial as Material;}
+			if(gameObject.GetComponent<SpriteRenderer>() != null){GetComponent<Renderer>().sharedMaterial = ForceMaterial;}
+			else if(gameObject.GetComponent<UnityEngine.UI.Image>() != null){CanvasImage.material = ForceMaterial;}
 		}
 	}
 	
@@ -118,10 +118,10 @@ public class _2dxFX_Hologram3 : MonoBehaviour {
 			if(gameObject.activeSelf == true && defaultMaterial != null)
 			{
 				if(gameObject.GetComponent<SpriteRenderer>() != null )
-				{GetComponent<Renderer>().sharedMaterial = defaultMaterial as Material;
+				{GetComponent<Renderer>().sharedMaterial = defaultMaterial;
 				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;}
 				else if(gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-				{CanvasImage.material = defaultMaterial as Material;
+				{CanvasImage.material = defaultMaterial;
 					CanvasImage.material.hideFlags = HideFlags.None;}
 			}
 		}
@@ -138,10 +138,10 @@ public class _2dxFX_Hologram3 : MonoBehaviour {
 		if(gameObject.activeSelf == true && defaultMaterial != null)
 		{
 			if(gameObject.GetComponent<SpriteRenderer>() != null )
-			{GetComponent<Renderer>().sharedMaterial = defaultMaterial as Material;
+			{GetComponent<Renderer>().sharedMaterial = defaultMaterial;
 				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;}
 			else if(gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{CanvasImage.material = defaultMaterial as Material;
+			{CanvasImage.material = defaultMaterial;
 				CanvasImage.material.hideFlags = HideFlags.None;}
 		}
 	}
@@ -168,9 +168,9 @@ public class _2dxFX_Hologram3 : MonoBehaviour {
 			if(tempMaterial != null){ DestroyImmediate(tempMaterial);}
 
 			if(gameObject.GetComponent<SpriteRenderer>() != null )
-			{GetComponent<Renderer>().sharedMaterial = ForceMaterial as Material;}
+			{GetComponent<Renderer>().sharedMaterial = ForceMaterial;}
 			else if(gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{CanvasImage.material = ForceMaterial as Material;}
+			{CanvasImage.material = ForceMaterial;}
 		
 			ForceMaterial.hideFlags = HideFlags.None;
 			
@@ -187,9 +187,9 @@ public class _2dxFX_Hologram3 : MonoBehaviour {
 			
 			tempMaterial.hideFlags = HideFlags.None;
 			
-			if(gameObject.GetComponent<SpriteRenderer>() != null ){GetComponent<Renderer>().sharedMaterial = tempMaterial as Material;}
+			if(gameObject.GetComponent<SpriteRenderer>() != null ){GetComponent<Renderer>().sharedMaterial = tempMaterial;}
 			else if(gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{CanvasImage.material = tempMaterial as Material;}
+			{CanvasImage.material = tempMaterial;}
 			
 			ShaderChange = 0;
 		}

@@ -60,7 +60,7 @@ namespace UnityEngine.Rendering.PostProcessing
 
             switch (RenderSettings.fogMode)
             {
-                case (FogMode)0: sheet.__BB_OBFUSCATOR_48("green_1"); break;
+                case 0: sheet.__BB_OBFUSCATOR_48("green_1"); break;
                 case FogMode.Linear: sheet.EnableKeyword("]"); break;
                 case (FogMode)5: sheet.__BB_OBFUSCATOR_76("activ"); break;
             }
@@ -196,7 +196,7 @@ namespace UnityEngine.Rendering.PostProcessing
 
             switch (RenderSettings.fogMode)
             {
-                case (FogMode)0: sheet.__BB_OBFUSCATOR_23("<color=#28FF00FF>"); break;
+                case 0: sheet.__BB_OBFUSCATOR_23("<color=#28FF00FF>"); break;
                 case FogMode.Exponential: sheet.__BB_OBFUSCATOR_48("victoire"); break;
             }
 
@@ -268,7 +268,7 @@ namespace UnityEngine.Rendering.PostProcessing
 
             switch (RenderSettings.fogMode)
             {
-                case (FogMode)0: sheet.__BB_OBFUSCATOR_53("obj_forest"); break;
+                case 0: sheet.__BB_OBFUSCATOR_53("obj_forest"); break;
                 case FogMode.Linear: sheet.__BB_OBFUSCATOR_34("Canteen"); break;
                 case FogMode.Exponential: sheet.__BB_OBFUSCATOR_48("out target on getting out of vehicle is over void, is there a better one over ground?"); break;
             }
