@@ -395,7 +395,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("gameOver_spectre" + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("xanadesactive" + rapport);
@@ -422,7 +422,7 @@ public class ActionsAnomalie : ActionsF {
 			// The first pop-up in list order whose etat is 0 is taken. Only one window is opened
 			// per call, and the order of registration decides which one is reused.
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					// The window is opened before its text is set, because its widgets exist only
 					// once it is open.
@@ -493,7 +493,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("liste: " + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("ouvertureAnomalie " + rapportToTranslate);
@@ -531,7 +531,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("liste: " + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("ouvertureAnomalie " + rapport);
@@ -551,7 +551,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("waitMore" + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("_Alpha" + rapport);
@@ -582,7 +582,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("\nCallback references " + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("kankrelat" + rapport);
@@ -605,7 +605,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("sps_dnaPortrait_" + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("elevator2D_internalDoorClose" + rapport);
@@ -624,7 +624,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("TooMuchMonstersInBattle or Not enough FreeBattleGuides" + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("ZoomedMode" + rapport);
@@ -643,7 +643,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("Nov" + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("AP_PV_AnimBitmap_" + rapport);
@@ -663,7 +663,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("sector5" + liste.Count);
 			for(int i = 0; i < liste.Count; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("FOG_EXP2" + rapportToTranslate);
@@ -696,7 +696,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("_Alpha" + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("_Speed" + rapportToTranslate);
@@ -728,7 +728,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("clone" + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("_Value4" + rapportToTranslate);
@@ -761,7 +761,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("climScOff" + liste.Count);
 			for(int i = 0; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("franz" + rapportToTranslate);
@@ -794,7 +794,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("<color=cyan>" + liste.Count);
 			for(int i = 1; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("_Alpha" + rapportToTranslate);
@@ -835,7 +835,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("UI Extensions/UIMultiply" + liste.Count);
 			for(int i = 1; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("master_Pro" + rapportToTranslate);
@@ -867,7 +867,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("Agent count does not match goal count" + liste.Count);
 			for(int i = 0; i < liste.Count; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("carreVertAnmOff" + rapportToTranslate);
@@ -900,7 +900,7 @@ public class ActionsAnomalie : ActionsF {
 		if (activation){
 			Debug.Log ("meduse" + liste.Count);
 			for(int i = 1; i < liste.Count ; i++){
-				if (liste[i].etat == 0){
+				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
 					Debug.Log ("_OffsetX" + rapportToTranslate);

@@ -117,7 +117,7 @@ public class ActionsCarteScann : ActionsF
   {
     foreach (ActionsCarteScann a in listeDevirt)
     {
-      if (a.etat == 0)
+      if (a.etat == eFenetre.ferme)
       {
         a.Execution(true);
         // Must be set before the open completes, because onOpenFinished reads it to choose the
@@ -177,7 +177,7 @@ public class ActionsCarteScann : ActionsF
   {
     foreach (ActionsCarteScann a in listeDevirt)
     {
-      if (a.etat == 0)
+      if (a.etat == eFenetre.ferme)
       {
         a.Execution(false);
         a.scannedWhenOpen = false;
@@ -500,7 +500,7 @@ public class ActionsCarteScann : ActionsF
   {
     foreach (ActionsCarteScann a in listeDevirt)
     {
-      if (a.etat == 0)
+      if (a.etat == eFenetre.ferme)
       {
         a.Execution(false);
         a.scannedWhenOpen = false;
@@ -667,7 +667,7 @@ public class ActionsCarteScann : ActionsF
   {
     foreach (ActionsCarteScann a in listeDevirt)
     {
-      if (a.etat == 0)
+      if (a.etat == eFenetre.ferme)
       {
         a.__BB_OBFUSCATOR_13(false);
         a.scannedWhenOpen = false;
@@ -831,7 +831,7 @@ public class ActionsCarteScann : ActionsF
   {
     foreach (ActionsCarteScann a in listeDevirt)
     {
-      if (a.etat == 0)
+      if (a.etat == eFenetre.ferme)
       {
         a.__BB_OBFUSCATOR_13(true);
         a.scannedWhenOpen = true;
@@ -1242,7 +1242,7 @@ public class ActionsCarteScann : ActionsF
     /// </summary>
     public static void openDevirtForAlt5(LyokoGuerrier LG){
         foreach(ActionsCarteScann a in listeDevirt){
-            if(a.etat == 0){
+            if(a.etat == eFenetre.ferme){
                 a.__BB_OBFUSCATOR_13(false);
                 a.scannedWhenOpen = false;
                 a.raz();
@@ -1289,7 +1289,7 @@ public class ActionsCarteScann : ActionsF
     /// </summary>
     public static void openDevirtForAlt6(LyokoGuerrier LG){
         foreach(ActionsCarteScann a in listeDevirt){
-            if(a.etat == 0){
+            if(a.etat == eFenetre.ferme){
                 a.__BB_OBFUSCATOR_13(false);
                 a.scannedWhenOpen = false;
                 a.__BB_OBFUSCATOR_14();
@@ -1319,7 +1319,7 @@ public class ActionsCarteScann : ActionsF
     /// </summary>
     public static void openDevirtForAlt7(LyokoGuerrier LG){
         foreach(ActionsCarteScann a in listeDevirt){
-            if(a.etat == 0){
+            if(a.etat == eFenetre.ferme){
                 a.__BB_OBFUSCATOR_13(false);
                 a.scannedWhenOpen = false;
                 a.raz();
@@ -1409,7 +1409,7 @@ public class ActionsCarteScann : ActionsF
     /// </summary>
     public static void openDevirtForAlt8(LyokoGuerrier LG){
         foreach(ActionsCarteScann a in listeDevirt){
-            if(a.etat == 0){
+            if(a.etat == eFenetre.ferme){
                 a.__BB_OBFUSCATOR_13(true);
                 a.scannedWhenOpen = true;
                 a.raz();
@@ -2163,7 +2163,7 @@ public class ActionsCarteScann : ActionsF
     /// </summary>
     public static void openDevirtForAlt9(LyokoGuerrier LG){
         foreach(ActionsCarteScann a in listeDevirt){
-            if(a.etat == 0){
+            if(a.etat == eFenetre.ferme){
                 a.__BB_OBFUSCATOR_13(true);
                 a.scannedWhenOpen = true;
                 a.__BB_OBFUSCATOR_14();

@@ -182,7 +182,7 @@ public class ActionsCarteVille : ActionsF
 
 
         //animation de zoom
-        if (etat != 0)
+        if (etat != eFenetre.ferme)
         {
             if (zoomType != zoomOnType.powerplant)
             {
@@ -269,7 +269,7 @@ public class ActionsCarteVille : ActionsF
         //fade de la couleur grise puisqu'on la fait apparaître de togglerlequelopenepasexecute
         //on peut zoomer sur le graph qui a deja zoome sur les liste de phone, s'il en existent : donc on annule ce dernier
 
-        if (etat != 0)
+        if (etat != eFenetre.ferme)
         {
             PortraitPhoneLoc.deselectAny();
 

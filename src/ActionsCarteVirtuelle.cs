@@ -93,7 +93,7 @@ public class ActionsCarteVirtuelle : ActionsF
         if (!IsOpen(false))
         {
             Execution(false);
-            if (etat == 0u) return;
+            if (etat == eFenetre.ferme) return;
         }
         if (crd == null || crd.GetTerritoire() == null)
         {

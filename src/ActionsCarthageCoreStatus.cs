@@ -33,7 +33,7 @@ public class ActionsCarthageCoreStatus : ActionsF
     // comme les autres fenetres de Carthage : ouverte seulement avec l'accès virtuel
     public override void Execution(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {

@@ -163,7 +163,7 @@ public class ActionsCarthageCountdown : ActionsF {
     /// red instead.
     /// </summary>
     public override void Call(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             // Readiness is checked only after etat, so an open window always gets the "already"
             // message, whatever state the access is in.
@@ -208,7 +208,7 @@ public class ActionsCarthageCountdown : ActionsF {
         graph.ensemble_variation.SetActive(variationActive);
     }
     public virtual void honestEnter(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -322,7 +322,7 @@ public class ActionsCarthageCountdown : ActionsF {
     /// message when the window is open.
     /// </summary>
     public override void Extraction(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -362,7 +362,7 @@ public class ActionsCarthageCountdown : ActionsF {
     public override void honestEnterCall() {
     }
     public virtual void allowToEnter(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -379,7 +379,7 @@ public class ActionsCarthageCountdown : ActionsF {
         }
     }
     public override void Boost(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -396,7 +396,7 @@ public class ActionsCarthageCountdown : ActionsF {
         }
     }
     public virtual void Interplay(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -503,7 +503,7 @@ public class ActionsCarthageCountdown : ActionsF {
         graph.ensemble_variation.SetActive(variationActive);
     }
     public override void Mission(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -615,7 +615,7 @@ public class ActionsCarthageCountdown : ActionsF {
         }
     }
     public virtual void quickSand(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -637,7 +637,7 @@ public class ActionsCarthageCountdown : ActionsF {
     /// shows.
     /// </summary>
     public override void Launch(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -670,7 +670,7 @@ public class ActionsCarthageCountdown : ActionsF {
         }
     }
     public virtual void holdableCrash(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -691,7 +691,7 @@ public class ActionsCarthageCountdown : ActionsF {
     public virtual void allowToEnterStarted() {
     }
     public virtual void unholdableCrash(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -758,7 +758,7 @@ public class ActionsCarthageCountdown : ActionsF {
         }
     }
     public virtual void resumeCrash(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -823,7 +823,7 @@ public class ActionsCarthageCountdown : ActionsF {
     /// done, and a second request while open shows the "already open" message in blue.
     /// </summary>
     public override void Execution(bool withErrorMessage = true) {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {

@@ -123,7 +123,7 @@ public class ActionsCarthageTunnel : ActionsF
     /// </summary>
     public override void Execution(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -219,7 +219,7 @@ public class ActionsCarthageTunnel : ActionsF
     /// </summary>
     public virtual void ExecutionAlt1(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -252,7 +252,7 @@ public class ActionsCarthageTunnel : ActionsF
     }
     public virtual void ExecutionAlt2(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -325,7 +325,7 @@ public class ActionsCarthageTunnel : ActionsF
     }
     public virtual void ExecutionAlt3(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -343,7 +343,7 @@ public class ActionsCarthageTunnel : ActionsF
     }
     public virtual void ExecutionAlt4(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -406,7 +406,7 @@ public class ActionsCarthageTunnel : ActionsF
     }
     public override void __BB_OBFUSCATOR_28(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -424,7 +424,7 @@ public class ActionsCarthageTunnel : ActionsF
     }
     public override void __BB_OBFUSCATOR_11(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -442,7 +442,7 @@ public class ActionsCarthageTunnel : ActionsF
     }
     public override void __BB_OBFUSCATOR_22(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {
@@ -460,7 +460,7 @@ public class ActionsCarthageTunnel : ActionsF
     }
     public override void __BB_OBFUSCATOR_14(bool withErrorMessage = true)
     {
-        if (etat == 0u)
+        if (etat == eFenetre.ferme)
         {
             if (GameScene.gProcedures.virtualAccess.etat)
             {

@@ -25,7 +25,7 @@ public class ActionsChat : ActionsF {
     public override void __BB_OBFUSCATOR_9(bool withErrorMessage = true) {
         // etat 0 is the only state that opens the window; any other value shows a notice instead,
         // and withErrorMessage is not read.
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_0(string.Empty, MSGcolor.blue);
@@ -54,7 +54,7 @@ public class ActionsChat : ActionsF {
     /// an empty text argument.
     /// </summary>
     public override void __BB_OBFUSCATOR_1(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.affDEJAouvert(string.Empty, MSGcolor.red);
@@ -65,7 +65,7 @@ public class ActionsChat : ActionsF {
     public virtual void actionVideC() {
     }
     public virtual void executionA(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.affDEJAouvert(string.Empty, MSGcolor.red);
@@ -76,7 +76,7 @@ public class ActionsChat : ActionsF {
         graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.red);
@@ -91,7 +91,7 @@ public class ActionsChat : ActionsF {
         graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public override void __BB_OBFUSCATOR_7(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_92(string.Empty, MSGcolor.red);
@@ -114,7 +114,7 @@ public class ActionsChat : ActionsF {
     public override void __BB_OBFUSCATOR_30() {
     }
     public override void __BB_OBFUSCATOR_20(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_0(string.Empty, MSGcolor.blue);
@@ -125,14 +125,14 @@ public class ActionsChat : ActionsF {
         graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
     public virtual void executionB(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_25(string.Empty, MSGcolor.blue);
         }
     }
     public virtual void executionC(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_92(string.Empty, MSGcolor.red);
@@ -145,7 +145,7 @@ public class ActionsChat : ActionsF {
     public virtual void actionVideD() {
     }
     public override void __BB_OBFUSCATOR_23(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_25(string.Empty, MSGcolor.blue);
@@ -198,14 +198,14 @@ public class ActionsChat : ActionsF {
     /// blue with an empty text argument.
     /// </summary>
     public override void Execution(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
         }
     }
     public override void __BB_OBFUSCATOR_6(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_25(string.Empty, MSGcolor.blue);
@@ -214,14 +214,14 @@ public class ActionsChat : ActionsF {
     public virtual void actionVideH() {
     }
     public virtual void executionD(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.red);
         }
     }
     public override void __BB_OBFUSCATOR_10(bool withErrorMessage = true) {
-        if (etat == 0u) {
+        if (etat == eFenetre.ferme) {
             ouvrir();
         } else {
             MSG.__BB_OBFUSCATOR_25(string.Empty, MSGcolor.red);

@@ -441,7 +441,7 @@ public class ActionsComCarte : ActionsF
             // The card only refreshes in etat 1 or 2. The driver/vehicle choice is recomputed on
             // each refresh, because the fighter can board or leave a vehicle while the card is
             // open.
-            if (etat == 1 || etat == 2)
+            if (etat == eFenetre.ouvert || etat == eFenetre.ouvertureEnCours)
             {
                 if (guideCible.isConducteur())
                     guideCibleOrVehicle = guideCible._currentVehicule; //si le LG est conducteur on prends les caractérisqtiques du véhicule

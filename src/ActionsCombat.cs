@@ -415,7 +415,7 @@ public class ActionsCombat : ActionsF
 		// collision starts no battle.
 		foreach (ActionsCombat actionsCombat in liste)
 		{
-			if (actionsCombat.recyclable && actionsCombat.etat == 0u)
+			if (actionsCombat.recyclable && actionsCombat.etat == eFenetre.ferme)
 			{
 				actionsCombat.recyclable = false;
 				actionsCombat.Execution(true);
@@ -607,7 +607,7 @@ public class ActionsCombat : ActionsF
 		}
 		foreach (ActionsCombat actionsCombat in liste)
 		{
-			if (actionsCombat.recyclable && actionsCombat.etat == 0u)
+			if (actionsCombat.recyclable && actionsCombat.etat == eFenetre.ferme)
 			{
 				actionsCombat.recyclable = true;
 				actionsCombat.launchWindow(false);
@@ -638,7 +638,7 @@ public class ActionsCombat : ActionsF
 		}
 		foreach (ActionsCombat actionsCombat in liste)
 		{
-			if (actionsCombat.recyclable && actionsCombat.etat == 0u)
+			if (actionsCombat.recyclable && actionsCombat.etat == eFenetre.ferme)
 			{
 				actionsCombat.recyclable = false;
 				actionsCombat.Execution(false);
@@ -669,7 +669,7 @@ public class ActionsCombat : ActionsF
 		}
 		foreach (ActionsCombat actionsCombat in liste)
 		{
-			if (actionsCombat.recyclable && actionsCombat.etat == 0u)
+			if (actionsCombat.recyclable && actionsCombat.etat == eFenetre.ferme)
 			{
 				actionsCombat.recyclable = false;
 				actionsCombat.launchWindow(false);
@@ -727,7 +727,7 @@ public class ActionsCombat : ActionsF
 		}
 		foreach (ActionsCombat actionsCombat in liste)
 		{
-			if (actionsCombat.recyclable && actionsCombat.etat == 0u)
+			if (actionsCombat.recyclable && actionsCombat.etat == eFenetre.ferme)
 			{
 				actionsCombat.recyclable = true;
 				actionsCombat.Execution(true);

@@ -16,7 +16,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	/// Same guard as Execution: a zero etat opens the window, any other value only shows a message.
 	/// </summary>
 	public override void __BB_OBFUSCATOR_4(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.__BB_OBFUSCATOR_0(string.Empty, MSGcolor.blue);
@@ -33,7 +33,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	}
 	
 	public override void __BB_OBFUSCATOR_5(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.__BB_OBFUSCATOR_25(string.Empty, MSGcolor.red);
@@ -41,7 +41,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	}
 	
 	public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.affDEJAouvert(string.Empty, MSGcolor.red);
@@ -52,7 +52,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	}
 	
 	public override void __BB_OBFUSCATOR_18(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.__BB_OBFUSCATOR_0(string.Empty, MSGcolor.blue);
@@ -63,7 +63,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	}
 	
 	public override void __BB_OBFUSCATOR_2(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.blue);
@@ -81,7 +81,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	/// already-open message in blue and leaves the window as it is.
 	/// </summary>
 	public override void Execution(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
@@ -89,7 +89,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	}
 	
 	public override void __BB_OBFUSCATOR_26(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.blue);
@@ -97,7 +97,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	}
 	
 	public override void __BB_OBFUSCATOR_17(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.red);
@@ -105,7 +105,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	}
 	
 	public override void __BB_OBFUSCATOR_27(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.__BB_OBFUSCATOR_92(string.Empty, MSGcolor.blue);
@@ -142,7 +142,7 @@ public class ActionsDigitalSeaSensors : ActionsF {
 	}
 	
 	public override void __BB_OBFUSCATOR_24(bool withErrorMessage = true) {
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir();
 		} else {
 			MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.blue);

@@ -395,7 +395,7 @@ public class ActionsF  {
     {
         // A fully open window (etat 1) is closed. Any other state goes through Execution, with its
         // flashback and connection checks.
-        if (etat == 1) fermer();
+        if (etat == eFenetre.ouvert) fermer();
         else Execution();
     }
 
@@ -404,7 +404,7 @@ public class ActionsF  {
     {
         // Inverse test: a closed window (etat 0) gets fermer, and any open state goes to
         // Execution.
-        if (etat == 0) fermer();
+        if (etat == eFenetre.ferme) fermer();
         else Execution();
     }
 
@@ -413,7 +413,7 @@ public class ActionsF  {
     {
         // Opens only from state 0. In any other state, and only when messages are allowed, it
         // reports "already open" and lets a linked procedure react through msg_deja_init.
-        if (etat == 0) this.fenetre.ouvrir(withErrorMessage);
+        if (etat == eFenetre.ferme) this.fenetre.ouvrir(withErrorMessage);
         else if (withErrorMessage)
         {
             MSG.affDEJAouvert(this.fenetre.nf, MSGcolor.blue);
@@ -1541,7 +1541,7 @@ public class ActionsF  {
             // Each action restarts at step 0 and closed state, so a restart begins from the same
             // state as the first launch.
             a.etape = 0;
-            a.etat = 0;
+            a.etat = eFenetre.ferme;
 
             // One Fenetre prefab is instantiated per action from Resources "Autres/Fenetre". Each
             // window is then set up from the values the constructor stored.
@@ -1570,12 +1570,12 @@ public class ActionsF  {
         // completely = true counts only state 1. The default also counts state 2 as open.
         if (completely)
         {
-            if (this.etat == 1) return true;
+            if (this.etat == eFenetre.ouvert) return true;
             else return false;
         }
         else
         {
-            if (this.etat == 1 || this.etat == 2) return true;
+            if (this.etat == eFenetre.ouvert || this.etat == eFenetre.ouvertureEnCours) return true;
             else return false;
         }
     }

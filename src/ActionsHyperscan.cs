@@ -19,7 +19,7 @@ public class ActionsHyperscan : ActionsF
 	public override void __BB_OBFUSCATOR_16(bool withErrorMessage = true)
 	{
 		// etat 0 is the only state that leads to ouvrir().
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -32,7 +32,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_42(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -68,7 +68,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_71(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -106,7 +106,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_59(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -119,7 +119,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_36(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -131,7 +131,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_87(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -167,7 +167,7 @@ public class ActionsHyperscan : ActionsF
 
 	public override void __BB_OBFUSCATOR_20(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -189,7 +189,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_68(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -201,7 +201,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_69(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -219,7 +219,7 @@ public class ActionsHyperscan : ActionsF
 
 	public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -231,7 +231,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_37(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -263,7 +263,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_89(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -275,7 +275,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_64(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -297,7 +297,7 @@ public class ActionsHyperscan : ActionsF
 
 	public override void __BB_OBFUSCATOR_10(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -313,7 +313,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_54(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -335,7 +335,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_57(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -368,7 +368,7 @@ public class ActionsHyperscan : ActionsF
 	{
 		// A plain equality test, so every non-zero state, including any transitional one, takes
 		// the message branch.
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -426,7 +426,7 @@ public class ActionsHyperscan : ActionsF
 
 	public override void __BB_OBFUSCATOR_13(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -448,7 +448,7 @@ public class ActionsHyperscan : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_34(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -460,7 +460,7 @@ public class ActionsHyperscan : ActionsF
 
 	public override void __BB_OBFUSCATOR_21(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -472,7 +472,7 @@ public class ActionsHyperscan : ActionsF
 
 	public override void __BB_OBFUSCATOR_28(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -558,7 +558,7 @@ public class ActionsHyperscan : ActionsF
 
 	public override void __BB_OBFUSCATOR_2(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}

@@ -73,7 +73,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_28(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_126(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.Execution(true);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.__BB_OBFUSCATOR_13(true);
 								}
@@ -313,7 +313,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_14(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_18(energieProfile, DepensesEnergy.decryptageJournal.maintien, true);
 								ActionsF.journalDecrypt.__BB_OBFUSCATOR_13(false);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.Execution(false);
 								}
@@ -542,7 +542,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_28(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_62(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.__BB_OBFUSCATOR_13(false);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.Execution(true);
 								}
@@ -773,7 +773,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_41(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_26(energieProfile, DepensesEnergy.decryptageJournal.maintien, true);
 								ActionsF.journalDecrypt.Execution(true);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.__BB_OBFUSCATOR_13(true);
 								}
@@ -843,7 +843,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_41(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_51(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.__BB_OBFUSCATOR_13(true);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.Execution(false);
 								}
@@ -921,7 +921,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_62(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_20(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.Execution(false);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.__BB_OBFUSCATOR_13(false);
 								}
@@ -1293,7 +1293,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_77(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_26(energieProfile, DepensesEnergy.decryptageJournal.maintien, true);
 								ActionsF.journalDecrypt.__BB_OBFUSCATOR_13(true);
-								if (ActionsF.journalFranz.etat != 1)
+								if (ActionsF.journalFranz.etat != eFenetre.ouvert)
 								{
 									ActionsF.journalFranz.Execution(false);
 								}
@@ -1483,7 +1483,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_77(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_20(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.Execution(false);
-								if (ActionsF.journalFranz.etat != 1)
+								if (ActionsF.journalFranz.etat != eFenetre.ouvert)
 								{
 									ActionsF.journalFranz.__BB_OBFUSCATOR_13(false);
 								}
@@ -1664,7 +1664,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_84(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_115(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.Execution(false);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.__BB_OBFUSCATOR_13(true);
 								}
@@ -1737,7 +1737,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_41(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_137(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.__BB_OBFUSCATOR_13(false);
-								if (ActionsF.journalFranz.etat != 1)
+								if (ActionsF.journalFranz.etat != eFenetre.ouvert)
 								{
 									ActionsF.journalFranz.__BB_OBFUSCATOR_13(false);
 								}
@@ -1793,7 +1793,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.getByName(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_51(energieProfile, DepensesEnergy.decryptageJournal.maintien, true);
 								ActionsF.journalDecrypt.Execution(false);
-								if (ActionsF.journalFranz.etat != 1)
+								if (ActionsF.journalFranz.etat != eFenetre.ouvert)
 								{
 									ActionsF.journalFranz.Execution(true);
 								}
@@ -1927,7 +1927,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_78(tourDecryptage.activation).energyManager.SendTo(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.Execution(true);
-								if (ActionsF.journalFranz.etat != 1)
+								if (ActionsF.journalFranz.etat != eFenetre.ouvert)
 								{
 									ActionsF.journalFranz.Execution(true);
 								}
@@ -2012,7 +2012,7 @@ public class ActionsJournalDecrypt : ActionsF
 								ActionsF.journalDecrypt.Execution(false);
 								// The diary window is executed whenever its etat is anything but
 								// 1.
-								if (ActionsF.journalFranz.etat != 1)
+								if (ActionsF.journalFranz.etat != eFenetre.ouvert)
 								{
 									ActionsF.journalFranz.Execution(true);
 								}
@@ -2084,7 +2084,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_32(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_7(energieProfile, DepensesEnergy.decryptageJournal.maintien, true);
 								ActionsF.journalDecrypt.__BB_OBFUSCATOR_13(false);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.__BB_OBFUSCATOR_13(true);
 								}
@@ -2140,7 +2140,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_32(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_27(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.Execution(false);
-								if (ActionsF.journalFranz.etat != 1)
+								if (ActionsF.journalFranz.etat != eFenetre.ouvert)
 								{
 									ActionsF.journalFranz.__BB_OBFUSCATOR_13(false);
 								}
@@ -2202,7 +2202,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_28(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_26(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.Execution(false);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.Execution(true);
 								}
@@ -2329,7 +2329,7 @@ public class ActionsJournalDecrypt : ActionsF
 								}
 								Camps.__BB_OBFUSCATOR_7(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_51(energieProfile, DepensesEnergy.decryptageJournal.maintien, true);
 								ActionsF.journalDecrypt.Execution(true);
-								if (ActionsF.journalFranz.etat != 0)
+								if (ActionsF.journalFranz.etat != eFenetre.ferme)
 								{
 									ActionsF.journalFranz.Execution(true);
 								}

@@ -109,7 +109,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
         // shows the step through onOpenFinished.
         if (dit)
         {
-            if (etat == 1)
+            if (etat == eFenetre.ouvert)
             {
                 callSuite();
             }

@@ -273,7 +273,7 @@ public class ActionsMatAelita : ActionsF {
     {
         bool renvoieVrai = true;
 
-        if (etat == 0 || etat == 4)
+        if (etat == eFenetre.ferme || etat == 4)
         {
 
             MSG.affAlert ("_MainTex2", MSGcolor.blue);
@@ -333,7 +333,7 @@ public class ActionsMatAelita : ActionsF {
     {
         bool renvoieVrai = false;
 
-        if (etat == 0 || etat == 6)
+        if (etat == eFenetre.ferme || etat == 6)
         {
             MSG.affLine(" / World : ", MSGcolor.white);
             renvoieVrai = true;
@@ -632,7 +632,7 @@ public class ActionsMatAelita : ActionsF {
     public void lancer()
 	{
 		bool renvoieVrai = false;
-		if (etat == 0 || etat == 3)
+		if (etat == eFenetre.ferme || etat == eFenetre.fermetureEnCours)
 		{
 			MSG.aff ("devImpoAelita", MSGcolor.grey);
 			renvoieVrai = false;
@@ -1093,7 +1093,7 @@ public class ActionsMatAelita : ActionsF {
     {
         bool renvoieVrai = false;
 
-        if (etat == 0 || etat == 1)
+        if (etat == eFenetre.ferme || etat == eFenetre.ouvert)
         {
             MSG.affError(" ", MSGcolor.orange);
             renvoieVrai = false;
@@ -1124,7 +1124,7 @@ public class ActionsMatAelita : ActionsF {
     {
         bool renvoieVrai = true;
 
-        if (etat == 0 || etat == 7)
+        if (etat == eFenetre.ferme || etat == 7)
         {
             MSG.aff("windowedModeToggle", MSGcolor.green);
             renvoieVrai = false;

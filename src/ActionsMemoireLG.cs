@@ -17,7 +17,7 @@ public class ActionsMemoireLG : ActionsF
     {
         // Nothing is refreshed while etat is 0 or 3, so the text fields and mode keep their last
         // values.
-        if (etat == 0 || etat == 3)
+        if (etat == eFenetre.ferme || etat == eFenetre.fermetureEnCours)
         {
             return;
         }
@@ -115,7 +115,7 @@ public class ActionsMemoireLG : ActionsF
                 graph.animator.Play("memoryWindowAppear");
                 // The init sound plays only when etat is 2; the end sounds in modes 3 and 4 play
                 // regardless of etat.
-                if (etat == 2)
+                if (etat == eFenetre.ouvertureEnCours)
                 {
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMemoireInit);
                 }
@@ -129,7 +129,7 @@ public class ActionsMemoireLG : ActionsF
 
             case 1:
                 graph.animator.Play("memoryWindowAppear");
-                if (etat == 2)
+                if (etat == eFenetre.ouvertureEnCours)
                 {
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMemoireInit);
                 }
@@ -143,7 +143,7 @@ public class ActionsMemoireLG : ActionsF
 
             case 2:
                 graph.animator.Play("memoryWindowAppear");
-                if (etat == 2)
+                if (etat == eFenetre.ouvertureEnCours)
                 {
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMemoireInit);
                 }

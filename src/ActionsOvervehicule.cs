@@ -908,7 +908,7 @@ public class ActionsOvervehicule : ActionsF
         // even if one was asked for.
         if (VarG.isFl && !isFlEnabled)
             return;
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             // A vehicle that is already in use is ignored silently, with no message.
             if (!link.isUsed())
@@ -998,7 +998,7 @@ public class ActionsOvervehicule : ActionsF
     {
         if (VarG.isFl && !isFlEnabled)
             return;
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (link.__BB_OBFUSCATOR_36())
             {
@@ -1074,7 +1074,7 @@ public class ActionsOvervehicule : ActionsF
     {
         if (VarG.isFl && !isFlEnabled)
             return;
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (link.__BB_OBFUSCATOR_66())
             {
@@ -1153,7 +1153,7 @@ public class ActionsOvervehicule : ActionsF
     {
         if (VarG.isFl && !isFlEnabled)
             return;
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (link.__BB_OBFUSCATOR_83())
             {
@@ -1228,7 +1228,7 @@ public class ActionsOvervehicule : ActionsF
     {
         if (VarG.isFl && !isFlEnabled)
             return;
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (link.__BB_OBFUSCATOR_68())
             {
@@ -1307,7 +1307,7 @@ public class ActionsOvervehicule : ActionsF
     {
         if (VarG.isFl && !isFlEnabled)
             return;
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (link.__BB_OBFUSCATOR_36())
             {
@@ -1383,7 +1383,7 @@ public class ActionsOvervehicule : ActionsF
     {
         if (VarG.isFl && !isFlEnabled)
             return;
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             if (link.__BB_OBFUSCATOR_67())
             {

@@ -80,7 +80,7 @@ public class ActionsPictureViewer : ActionsF
 		// state, the call does nothing and gives no message.
 		for (int c = 0; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				// fileName is set before the graph is loaded and opened, so a repeat call made
 				// during the opening already finds this viewer.
@@ -129,7 +129,7 @@ public class ActionsPictureViewer : ActionsF
 		// it is free. Example: with 3 viewers where only liste[0] has etat == 0, nothing opens.
 		for (int c = 1; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -221,7 +221,7 @@ public class ActionsPictureViewer : ActionsF
 		
 		for (int c = 0; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -371,7 +371,7 @@ public class ActionsPictureViewer : ActionsF
 		
 		for (int c = 0; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -412,7 +412,7 @@ public class ActionsPictureViewer : ActionsF
 		
 		for (int c = 0; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -563,7 +563,7 @@ public class ActionsPictureViewer : ActionsF
 		
 		for (int c = 0; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -627,7 +627,7 @@ public class ActionsPictureViewer : ActionsF
 		
 		for (int c = 0; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -709,7 +709,7 @@ public class ActionsPictureViewer : ActionsF
 		// Starts at index 1, so liste[0] is skipped when looking for a free viewer.
 		for (int c = 1; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -767,7 +767,7 @@ public class ActionsPictureViewer : ActionsF
 		
 		for (int c = 0; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -815,7 +815,7 @@ public class ActionsPictureViewer : ActionsF
 		
 		for (int c = 0; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -852,7 +852,7 @@ public class ActionsPictureViewer : ActionsF
 		// Starts at index 1; liste[0] is never reused here.
 		for (int c = 1; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -889,7 +889,7 @@ public class ActionsPictureViewer : ActionsF
 		// Starts at index 1; liste[0] is never reused here.
 		for (int c = 1; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				
@@ -949,7 +949,7 @@ public class ActionsPictureViewer : ActionsF
 		// Starts at index 1; liste[0] is never reused here.
 		for (int c = 1; c < liste.Count; c++)
 		{
-			if (liste[c].etat == 0)
+			if (liste[c].etat == eFenetre.ferme)
 			{
 				liste[c].fileName = _fileName;
 				

@@ -70,7 +70,7 @@ public class ActionsReplikaFactory : ActionsF
 	{
 		// An etat of 0 means the panel is closed; any other value counts as open and only produces
 		// a notice.
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_13 (string.Empty, MSGcolor.blue);
@@ -89,7 +89,7 @@ public class ActionsReplikaFactory : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_57 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_25 (string.Empty, MSGcolor.red);
@@ -158,7 +158,7 @@ public class ActionsReplikaFactory : ActionsF
 
 	public override void __BB_OBFUSCATOR_18 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_92 (string.Empty, MSGcolor.red);
@@ -175,7 +175,7 @@ public class ActionsReplikaFactory : ActionsF
 
 	public override void __BB_OBFUSCATOR_25 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_25 (string.Empty, MSGcolor.blue);
@@ -190,7 +190,7 @@ public class ActionsReplikaFactory : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_38 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_92 (string.Empty, MSGcolor.blue);
@@ -261,7 +261,7 @@ public class ActionsReplikaFactory : ActionsF
 
 	public override void __BB_OBFUSCATOR_29 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_92 (string.Empty, MSGcolor.blue);
@@ -294,7 +294,7 @@ public class ActionsReplikaFactory : ActionsF
 
 	public override void __BB_OBFUSCATOR_8 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_92 (string.Empty, MSGcolor.blue);
@@ -303,7 +303,7 @@ public class ActionsReplikaFactory : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_48 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_13 (string.Empty, MSGcolor.red);
@@ -316,7 +316,7 @@ public class ActionsReplikaFactory : ActionsF
 	/// </summary>
 	public override void Execution (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			// Calling this twice in a row on a closed panel opens it once and then shows the
@@ -331,7 +331,7 @@ public class ActionsReplikaFactory : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_54 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.affDEJAouvert (string.Empty, MSGcolor.blue);
@@ -344,7 +344,7 @@ public class ActionsReplikaFactory : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_43 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.affDEJAouvert (string.Empty, MSGcolor.blue);

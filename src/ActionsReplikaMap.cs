@@ -19,7 +19,7 @@ public class ActionsReplikaMap : ActionsF
 	/// </summary>
 	public override void Execution (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.affDEJAouvert (string.Empty, MSGcolor.blue);
@@ -42,7 +42,7 @@ public class ActionsReplikaMap : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_53 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_13 (string.Empty, MSGcolor.blue);
@@ -97,7 +97,7 @@ public class ActionsReplikaMap : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_34 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_0 (string.Empty, MSGcolor.red);
@@ -116,7 +116,7 @@ public class ActionsReplikaMap : ActionsF
 
 	public override void __BB_OBFUSCATOR_6 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_25 (string.Empty, MSGcolor.red);
@@ -145,7 +145,7 @@ public class ActionsReplikaMap : ActionsF
 
 	public override void __BB_OBFUSCATOR_27 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_92 (string.Empty, MSGcolor.red);
@@ -172,7 +172,7 @@ public class ActionsReplikaMap : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_51 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_13 (string.Empty, MSGcolor.blue);
@@ -207,7 +207,7 @@ public class ActionsReplikaMap : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_48 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.affDEJAouvert (string.Empty, MSGcolor.blue);
@@ -220,7 +220,7 @@ public class ActionsReplikaMap : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_46 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_25 (string.Empty, MSGcolor.blue);
@@ -239,7 +239,7 @@ public class ActionsReplikaMap : ActionsF
 
 	public override void __BB_OBFUSCATOR_2 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_0 (string.Empty, MSGcolor.red);
@@ -262,7 +262,7 @@ public class ActionsReplikaMap : ActionsF
 
 	public override void __BB_OBFUSCATOR_4 (bool withErrorMessage = true)
 	{
-		if (etat == 0u) {
+		if (etat == eFenetre.ferme) {
 			ouvrir ();
 		} else {
 			MSG.__BB_OBFUSCATOR_92 (string.Empty, MSGcolor.red);

@@ -258,7 +258,7 @@ public class ActionsRvlp : ActionsF
                 initDate();
                 // The timer starts only when etat is 1 or 2; with desactiver set, the time is
                 // written but the timer and date are left alone.
-                if (etat == 1 || etat == 2)
+                if (etat == eFenetre.ouvert || etat == eFenetre.ouvertureEnCours)
                 {
                     T_Rvlp.Start();
                 }

@@ -82,7 +82,7 @@ public class ActionsSatControl : ActionsF
     /// </summary>
     public void selectSatA(int a)
     {
-        if ((etat == 0) && (debloquage))
+        if ((etat == eFenetre.ferme) && (debloquage))
         {
             // The frame x is 976 minus 49 per slot. For example, a = 3 gives 829.
             graph.satCadreSelection.transform.localPosition = new Vector2(976f + (a * -49), graph.satCadreSelection.transform.localPosition.y);
@@ -102,7 +102,7 @@ public class ActionsSatControl : ActionsF
 
     public void selectSatB(int a)
     {
-        if ((etat == 0) && (debloquage))
+        if ((etat == eFenetre.ferme) && (debloquage))
         {
             graph.satCadreSelection.transform.localPosition = new Vector2(1753f + (a * 110), graph.satCadreSelection.transform.localPosition.y);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatControlChoice);
@@ -224,7 +224,7 @@ public class ActionsSatControl : ActionsF
     /// </summary>
     public void selectionnerSat(int a)
     {
-        if ((etat == 1) && (debloquage))
+        if ((etat == eFenetre.ouvert) && (debloquage))
         {
             // The selection frame moves 70 units per slot from -279.3. For example, a = 2 gives x
             // = -139.3. The y position is kept. The value a also indexes Meteore.liste and
@@ -441,7 +441,7 @@ public class ActionsSatControl : ActionsF
     /// </summary>
     public void onMoveEndA()
     {
-        if ((etat == 1) && (debloquage))
+        if ((etat == eFenetre.ouvert) && (debloquage))
         {
             satPlanif.__BB_OBFUSCATOR_48(selectionSat);
         }
@@ -573,7 +573,7 @@ public class ActionsSatControl : ActionsF
 
     public void selectSatC(int a)
     {
-        if ((etat == 0) && (debloquage))
+        if ((etat == eFenetre.ferme) && (debloquage))
         {
             graph.satCadreSelection.transform.localPosition = new Vector2(99f + (a * -64), graph.satCadreSelection.transform.localPosition.y);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatControlChoice);
@@ -879,7 +879,7 @@ public class ActionsSatControl : ActionsF
     /// </summary>
     public void onMoveEndB()
     {
-        if ((etat == 0) && (debloquage))
+        if ((etat == eFenetre.ferme) && (debloquage))
         {
             satPlanif.__BB_OBFUSCATOR_55(selectionSat);
         }
@@ -906,7 +906,7 @@ public class ActionsSatControl : ActionsF
 
     public void onMoveEndC()
     {
-        if ((etat == 1) && (debloquage))
+        if ((etat == eFenetre.ouvert) && (debloquage))
         {
             satPlanif.__BB_OBFUSCATOR_21(selectionSat);
         }
@@ -1116,7 +1116,7 @@ public class ActionsSatControl : ActionsF
 
     public void selectSatD(int a)
     {
-        if ((etat == 0) && (debloquage))
+        if ((etat == eFenetre.ferme) && (debloquage))
         {
             graph.satCadreSelection.transform.localPosition = new Vector2(557f + (a * -22), graph.satCadreSelection.transform.localPosition.y);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatControlChoice);
@@ -1152,7 +1152,7 @@ public class ActionsSatControl : ActionsF
     /// </summary>
     public void endMove()
     {
-        if ((etat == 1) && (debloquage))
+        if ((etat == eFenetre.ouvert) && (debloquage))
         {
             // Passes the stored index, not the tween target, so the index must still be the one
             // set by the selection that started the move.
@@ -1315,7 +1315,7 @@ public class ActionsSatControl : ActionsF
     /// </summary>
     public void selectSatE(int a)
     {
-        if ((etat == 1) && (debloquage))
+        if ((etat == eFenetre.ouvert) && (debloquage))
         {
             // The frame x is 67 plus 31 per slot. For example, a = 4 gives 191.
             graph.satCadreSelection.transform.localPosition = new Vector2(67f + (a * 31), graph.satCadreSelection.transform.localPosition.y);
@@ -1435,7 +1435,7 @@ public class ActionsSatControl : ActionsF
     /// </summary>
     public void selectSatF(int a)
     {
-        if ((etat == 0) && (debloquage))
+        if ((etat == eFenetre.ferme) && (debloquage))
         {
             graph.satCadreSelection.transform.localPosition = new Vector2(1877f + (a * -119), graph.satCadreSelection.transform.localPosition.y);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatControlChoice);
@@ -1646,7 +1646,7 @@ public class ActionsSatControl : ActionsF
     /// </summary>
     public void selectSatG(int a)
     {
-        if ((etat == 0) && (debloquage))
+        if ((etat == eFenetre.ferme) && (debloquage))
         {
             graph.satCadreSelection.transform.localPosition = new Vector2(1122f + (a * 33), graph.satCadreSelection.transform.localPosition.y);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatControlChoice);
@@ -1679,7 +1679,7 @@ public class ActionsSatControl : ActionsF
     /// </summary>
     public void selectSatH(int a)
     {
-        if ((etat == 0) && (debloquage))
+        if ((etat == eFenetre.ferme) && (debloquage))
         {
             graph.satCadreSelection.transform.localPosition = new Vector2(478f + (a * 76), graph.satCadreSelection.transform.localPosition.y);
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatControlChoice);

@@ -206,7 +206,7 @@ public class ActionsSatPlanif : ActionsF
 	{
 		selectMeteoreID = id;
 		// Execution runs only when etat is 0; the second test can never change that result.
-		if (etat == 0 && etat != 2)
+		if (etat == eFenetre.ferme && etat != eFenetre.ouvertureEnCours)
 		{
 			Execution(true);
 		}

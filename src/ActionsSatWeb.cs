@@ -39,7 +39,7 @@ public class ActionsSatWeb : ActionsF
     /// </summary>
     public void __BB_OBFUSCATOR_33()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 3)
             {
@@ -55,7 +55,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_97()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 5)
             {
@@ -71,7 +71,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_57()
     {
-        if (this.etat == 1U)
+        if (this.etat == eFenetre.ouvert)
         {
             if (this.positionID == 7)
             {
@@ -110,7 +110,7 @@ public class ActionsSatWeb : ActionsF
     /// </summary>
     public void __BB_OBFUSCATOR_102()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 0)
             {
@@ -130,7 +130,7 @@ public class ActionsSatWeb : ActionsF
     /// </summary>
     public void __BB_OBFUSCATOR_31()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 1)
             {
@@ -146,7 +146,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_62()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 2)
             {
@@ -165,7 +165,7 @@ public class ActionsSatWeb : ActionsF
     /// </summary>
     public void __BB_OBFUSCATOR_6()
     {
-        if (this.etat == 1U)
+        if (this.etat == eFenetre.ouvert)
         {
             if (this.positionID == 2)
             {
@@ -185,7 +185,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_3()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 2)
             {
@@ -222,7 +222,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_63()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 5)
             {
@@ -246,7 +246,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_74()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 8)
             {
@@ -262,7 +262,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_15()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 2)
             {
@@ -283,7 +283,7 @@ public class ActionsSatWeb : ActionsF
     /// </summary>
     public void ouvrirControleSatellite()
     {
-        if (this.etat == 1U)
+        if (this.etat == eFenetre.ouvert)
         {
             if (this.positionID == 2)
             {
@@ -324,7 +324,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_108()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 4)
             {
@@ -344,7 +344,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_0()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 3)
             {
@@ -369,7 +369,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_87()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 8)
             {
@@ -400,7 +400,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_91()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 3)
             {
@@ -427,7 +427,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_42()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 8)
             {
@@ -459,7 +459,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_20()
     {
-        if (this.etat == 1U)
+        if (this.etat == eFenetre.ouvert)
         {
             if (this.positionID == 8)
             {
@@ -510,7 +510,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_45()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 5)
             {
@@ -548,7 +548,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_96()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 6)
             {
@@ -569,7 +569,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_82()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 3)
             {
@@ -615,7 +615,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_8()
     {
-        if (this.etat == 0U)
+        if (this.etat == eFenetre.ferme)
         {
             if (this.positionID == 3)
             {
@@ -720,7 +720,7 @@ public class ActionsSatWeb : ActionsF
     }
     public void __BB_OBFUSCATOR_2()
     {
-        if (this.etat == 1U)
+        if (this.etat == eFenetre.ouvert)
         {
             if (this.positionID == 5)
             {
@@ -796,7 +796,7 @@ public class ActionsSatWeb : ActionsF
     /// </summary>
     public void __BB_OBFUSCATOR_79()
     {
-        if (this.etat == 1U)
+        if (this.etat == eFenetre.ouvert)
         {
             if (this.positionID == 4)
             {
@@ -827,7 +827,7 @@ public class ActionsSatWeb : ActionsF
     /// </summary>
     public void __BB_OBFUSCATOR_92()
     {
-        if (this.etat == 1U)
+        if (this.etat == eFenetre.ouvert)
         {
             if (this.positionID == 0)
             {
@@ -860,7 +860,7 @@ public class ActionsSatWeb : ActionsF
 
     public void __BB_OBFUSCATOR_73()
     {
-        if (this.etat == 1U)
+        if (this.etat == eFenetre.ouvert)
         {
             if (this.positionID == 4)
             {
@@ -899,7 +899,7 @@ public class ActionsSatWeb : ActionsF
     /// </summary>
     public void __BB_OBFUSCATOR_110()
     {
-        if (this.etat == 1U)
+        if (this.etat == eFenetre.ouvert)
         {
             if (this.positionID == 1)
             {

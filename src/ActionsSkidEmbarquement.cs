@@ -40,7 +40,7 @@ public class ActionsSkidEmbarquement : ActionsF
     /// </summary>
     public override void Execution(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -71,7 +71,7 @@ public class ActionsSkidEmbarquement : ActionsF
     /// </summary>
     public override void __BB_OBFUSCATOR_2(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -159,7 +159,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public override void __BB_OBFUSCATOR_22(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -175,7 +175,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public override void __BB_OBFUSCATOR_25(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -193,7 +193,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public override void __BB_OBFUSCATOR_28(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -213,7 +213,7 @@ public class ActionsSkidEmbarquement : ActionsF
     /// </summary>
     public virtual void __BB_OBFUSCATOR_31(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -250,7 +250,7 @@ public class ActionsSkidEmbarquement : ActionsF
     /// </summary>
     public virtual void __BB_OBFUSCATOR_36(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -308,7 +308,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_50(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -380,7 +380,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_68(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -392,7 +392,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_69(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -412,7 +412,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_72(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -424,7 +424,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_73(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -436,7 +436,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_74(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -458,7 +458,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_77(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -474,7 +474,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_80(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -496,7 +496,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_84(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -508,7 +508,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_85(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -520,7 +520,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_86(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -544,7 +544,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_91(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -556,7 +556,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_92(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -580,7 +580,7 @@ public class ActionsSkidEmbarquement : ActionsF
 
     public virtual void __BB_OBFUSCATOR_98(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }

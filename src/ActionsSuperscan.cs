@@ -233,7 +233,7 @@ public class ActionsSuperscan : ActionsF
     public void alertedesactivation(int IDtour_se_desactivant)
     {
         // etat 0 is treated as closed; deactivation of other towers is ignored.
-        if (etat != 0 && IDUniv_tour_aff == IDtour_se_desactivant && !recherche_en_cours && animEnded)
+        if (etat != eFenetre.ferme && IDUniv_tour_aff == IDtour_se_desactivant && !recherche_en_cours && animEnded)
             suiteX();
     }
 
@@ -256,7 +256,7 @@ public class ActionsSuperscan : ActionsF
     {
         // Refresh runs only while the window is fully open (etat 1), not paused and not searching,
         // every majInfosTimer tick.
-        if (!recherche_en_cours && !VarG.modePause && etat == 1 && graph.infoTourTXT.IsActive())
+        if (!recherche_en_cours && !VarG.modePause && etat == eFenetre.ouvert && graph.infoTourTXT.IsActive())
         {
             if (IDUniv_tour_aff != -1)
             {

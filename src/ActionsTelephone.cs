@@ -342,7 +342,7 @@ public class ActionsTelephone : ActionsF {
 	/// </summary>
 	public void mVoix(bool auto = true, bool onOFF = false)
 	{
-		if (ActionsF.telephone.etat == 1)
+		if (ActionsF.telephone.etat == eFenetre.ouvert)
 		{
 			if (auto)
 			{

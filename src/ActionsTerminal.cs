@@ -167,7 +167,7 @@ public partial class ActionsTerminal : ActionsF
 	{
 		// Input is accepted only while this terminal holds focus, the game is not paused and etat
 		// is 1.
-		if( ( GameScene.focusOn == ActionsF.terminal ) && !VarG.modePause && etat == 1 )
+		if( ( GameScene.focusOn == ActionsF.terminal ) && !VarG.modePause && etat == eFenetre.ouvert )
 		{
 			string randomSaisie = graph.commandes.text;
 			
@@ -215,7 +215,7 @@ public partial class ActionsTerminal : ActionsF
 
 	public void callEnterAlternatif()
 	{
-		if( ( GameScene.focusOn == ActionsF.terminal ) && !VarG.modePause && etat == 1 )
+		if( ( GameScene.focusOn == ActionsF.terminal ) && !VarG.modePause && etat == eFenetre.ouvert )
 		{
 			string randomSaisie = graph.commandes.text;
 			

@@ -1986,7 +1986,7 @@ public class ActionsTransition : ActionsF
         Debug.Log("endAnimVirt");
         // The transfer is only carried out while the window state is 1. The auto-close below still
         // runs whatever the state.
-        if (etat == 1)
+        if (etat == eFenetre.ouvert)
         {
             //info si on a un monstre séléctioné pour tracker directement le monstre
             bool savcrdOBJ = false;

@@ -14,7 +14,7 @@ public class ActionsTranslationMap : ActionsF
 	{
 		// ouvrir runs only while etat is 0. Any other value takes the message branch instead, so a
 		// repeated trigger does not reach ouvrir again while etat stays nonzero.
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -54,7 +54,7 @@ public class ActionsTranslationMap : ActionsF
 
 	public override void Execution(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -69,7 +69,7 @@ public class ActionsTranslationMap : ActionsF
 	}
 	public override void DblClick(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -85,7 +85,7 @@ public class ActionsTranslationMap : ActionsF
 
     public override void displayHelp(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == eFenetre.ferme)
         {
             ouvrir();
         }
@@ -101,7 +101,7 @@ public class ActionsTranslationMap : ActionsF
 
 	public override void middleClick(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -113,7 +113,7 @@ public class ActionsTranslationMap : ActionsF
 
 	public override void oneFingerTap(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}
@@ -125,7 +125,7 @@ public class ActionsTranslationMap : ActionsF
 
 	public override void twoFingerTap(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			ouvrir();
 		}

@@ -34,7 +34,7 @@ public class ActionsVideoCd : ActionsF
 	/// </summary>
 	public override void Execution(bool withErrorMessage = true) {
 		// With etat at 0 the window is treated as not active, so there is nothing to report.
-		if (etat == 0) {return;}
+		if (etat == eFenetre.ferme) {return;}
 
 		// The message text is empty, so affDEJAouvert supplies its own wording. The colour blue
 		// marks this as information rather than an error.
@@ -58,7 +58,7 @@ public class ActionsVideoCd : ActionsF
 	/// Like Execution, this is silent when etat is 0. It reports in red instead of blue.
 	/// </summary>
 	public virtual void __BB_OBFUSCATOR_35(bool withErrorMessage = true) {
-		if (etat == 0) {return;}
+		if (etat == eFenetre.ferme) {return;}
 
 		MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.red);
 
@@ -83,13 +83,13 @@ public class ActionsVideoCd : ActionsF
 		// implement in derived classes' override
 	}
 	public virtual void __BB_OBFUSCATOR_40(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.affDEJAouvert(string.Empty, MSGcolor.red);
 
 	}
 	public virtual void __BB_OBFUSCATOR_41(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_92("", MSGcolor.red);
 
@@ -151,7 +151,7 @@ public class ActionsVideoCd : ActionsF
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
 	public virtual void __BB_OBFUSCATOR_61(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_25("", MSGcolor.red);
 
@@ -210,7 +210,7 @@ public class ActionsVideoCd : ActionsF
       }
     }
 	public virtual void __BB_OBFUSCATOR_79(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_92("", MSGcolor.blue);
 
@@ -229,7 +229,7 @@ public class ActionsVideoCd : ActionsF
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
 	public virtual void __BB_OBFUSCATOR_83(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 
@@ -256,7 +256,7 @@ public class ActionsVideoCd : ActionsF
 		// implement in derived classes' override
 	}
 	public virtual void __BB_OBFUSCATOR_90(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_92("", MSGcolor.blue);
 
@@ -277,7 +277,7 @@ public class ActionsVideoCd : ActionsF
 		// implement in derived classes' override
 	}
 	public virtual void __BB_OBFUSCATOR_95(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_25("", MSGcolor.red);
 
@@ -354,7 +354,7 @@ public class ActionsVideoCd : ActionsF
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
 	public virtual void __BB_OBFUSCATOR_118(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_0(string.Empty, MSGcolor.red);
 
@@ -374,14 +374,14 @@ public class ActionsVideoCd : ActionsF
 	/// This is silent when etat is 0. Otherwise it shows an empty-text blue message through MSG.
 	/// </summary>
 	public override void __BB_OBFUSCATOR_0(bool withErrorMessage = true) {
-		if (etat == 0) {return;}
+		if (etat == eFenetre.ferme) {return;}
 
 		MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.blue);
 
 	}
 
 	public override void __BB_OBFUSCATOR_1(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_25("", MSGcolor.red);
 
@@ -408,7 +408,7 @@ public class ActionsVideoCd : ActionsF
 			// implement in derived classes' override
 		}
 	public override void __BB_OBFUSCATOR_8(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.blue);
 
@@ -425,21 +425,21 @@ public class ActionsVideoCd : ActionsF
       }
     }
 	public override void __BB_OBFUSCATOR_11(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_0(string.Empty, MSGcolor.red);
 
 	}
 
 	public override void __BB_OBFUSCATOR_12(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_13(string.Empty, MSGcolor.red);
 
 	}
 
 	public override void __BB_OBFUSCATOR_13(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_0(string.Empty, MSGcolor.blue);
 
@@ -455,7 +455,7 @@ public class ActionsVideoCd : ActionsF
 	}
 
 	public override void __BB_OBFUSCATOR_17(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_25(string.Empty, MSGcolor.red);
 
@@ -510,7 +510,7 @@ public class ActionsVideoCd : ActionsF
       }
     }
 	public override void __BB_OBFUSCATOR_26(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_92(string.Empty, MSGcolor.red);
 
@@ -534,14 +534,14 @@ public class ActionsVideoCd : ActionsF
 	/// This has the same etat guard as Execution. The message is blue and has empty text.
 	/// </summary>
 	public override void __BB_OBFUSCATOR_30(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_92(string.Empty, MSGcolor.blue);
 
 	}
 
 	public virtual void __BB_OBFUSCATOR_31(bool withErrorMessage = true) {
-			if (etat == 0) {return;}
+			if (etat == eFenetre.ferme) {return;}
 
 			MSG.__BB_OBFUSCATOR_92(string.Empty, MSGcolor.blue);
 

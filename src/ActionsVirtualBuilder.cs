@@ -27,7 +27,7 @@ public class ActionsVirtualBuilder : ActionsF
     {
         // Only state 0 opens the window; any other state shows the already-open notice instead,
         // and withErrorMessage does not change this.
-        if (this.etat == 0)
+        if (this.etat == eFenetre.ferme)
         {
             this.ouvrir();
         }

@@ -194,7 +194,7 @@ public class ActionsVisuelUHD : ActionsF {
 				this.setVisual(true, false, false);
 				// The annex is only toggled when etat is 1. annexeClose guards each Play so the
 				// open and close animations are not restarted every tick.
-				if (this.etat == 1u) {
+				if (this.etat == eFenetre.ouvert) {
 					if (this.g.hasComCarte()) {
 						if (!this.annexeClose) {
 							this.annexeClose = true;

@@ -211,7 +211,7 @@ public class BarreTransfert
 				}
 			}
 
-			if (ActionsF.transition.etat == 1)
+			if (ActionsF.transition.etat == eFenetre.ouvert)
 			{
 				ActionsF.transition.updateCasesNoms();
 			}
@@ -284,7 +284,7 @@ public class BarreTransfert
 
 		// Opening the bar is refused while the transition is in any state other than 0, but
 		// closing it (moved true) is always allowed, so the bar can never get stuck out.
-		if (ActionsF.transition.etat == 0 ||  moved)
+		if (ActionsF.transition.etat == eFenetre.ferme ||  moved)
 		{
 			deplacementbarretransf();
 		}

@@ -17,7 +17,7 @@ public class Barretransfgraph : MonoBehaviour {
     public void pushFront() {
         transform.SetAsLastSibling();
         // Called after moving this panel last, so the firewall overlay ends up above it.
-        if (ActionsF.firewall.etat != 0)
+        if (ActionsF.firewall.etat != eFenetre.ferme)
             ActionsF.firewall.pushFront(false);
     }
 

@@ -272,7 +272,7 @@ public class Fenetre : MonoBehaviour
 	/// </summary>
 	public void ouvrir(bool withErrorMessage = false)
 	{
-		if (!ActionsF.connexionLyoko.etatConnexion && needConnexionLyoko && actionLink.etat != 3)
+		if (!ActionsF.connexionLyoko.etatConnexion && needConnexionLyoko && actionLink.etat != eFenetre.fermetureEnCours)
 		{
 			if (withErrorMessage)
 			{
@@ -408,7 +408,7 @@ public class Fenetre : MonoBehaviour
 			ombreB.SetActive(value: false);
 			// etat 2 marks the window as opening. SomeCoroutineX checks this value to decide
 			// between finishing the opening and deleting the window.
-			actionLink.etat = 2u;
+			actionLink.etat = eFenetre.ouvertureEnCours;
 			pushFront();
 			if (actionLink is ActionsCarteScann || actionLink is ActionsXanaTerrestre || actionLink is ActionsScannerIndiv)
 			{
@@ -476,7 +476,7 @@ public class Fenetre : MonoBehaviour
 		surbrillance.SetActive(value: false);
 		// etat 2 means the window is opening. Any other value, such as 3 after fermer, leads to
 		// deletion.
-		if (actionLink.etat == 2)
+		if (actionLink.etat == eFenetre.ouvertureEnCours)
 		{
 			ouverturesuite();
 		}
@@ -577,7 +577,7 @@ public class Fenetre : MonoBehaviour
 	/// </summary>
 	public void AgrandirTaille(bool manual = true)
 	{
-		if (minimized || !tailleReduite || actionLink.etat != 1)
+		if (minimized || !tailleReduite || actionLink.etat != eFenetre.ouvert)
 		{
 			if (manual)
 			{
@@ -612,7 +612,7 @@ public class Fenetre : MonoBehaviour
 	/// </summary>
 	public void ReduireTaille(bool manual = true)
 	{
-		if (minimized || tailleReduite || actionLink.etat != 1)
+		if (minimized || tailleReduite || actionLink.etat != eFenetre.ouvert)
 		{
 			if (manual)
 			{
@@ -704,7 +704,7 @@ public class Fenetre : MonoBehaviour
 		{
 			deactivateFollowMAJ = false;
 		}
-		actionLink.etat = 1u;
+		actionLink.etat = eFenetre.ouvert;
 		actionLink.onOpenFinished();
 		StopCoroutine("SomeCoroutine");
 	}
@@ -843,7 +843,7 @@ public class Fenetre : MonoBehaviour
 			obj.mute = false;
 		}
 		UnityEngine.Debug.Log("tentative d'agrandissement de la fenetre" + nf);
-		if (actionLink.etat != 1 || !minimized)
+		if (actionLink.etat != eFenetre.ouvert || !minimized)
 		{
 			return;
 		}
@@ -911,7 +911,7 @@ public class Fenetre : MonoBehaviour
 			return;
 		}
 		surbrillance.SetActive(value: false);
-		if (actionLink.etat != 2)
+		if (actionLink.etat != eFenetre.ouvertureEnCours)
 		{
 			suppression();
 		}
@@ -1053,7 +1053,7 @@ public class Fenetre : MonoBehaviour
 		{
 			BarreTransfert.graph.pushFront();
 		}
-		if (ActionsF.firewall.etat != 0)
+		if (ActionsF.firewall.etat != eFenetre.ferme)
 		{
 			ActionsF.firewall.pushFront(true);
 		}
@@ -1110,11 +1110,11 @@ public class Fenetre : MonoBehaviour
 	/// </summary>
 	public void fermer()
 	{
-		if (actionLink.etat != 0 && actionLink.etat != 3)
+		if (actionLink.etat != eFenetre.ferme && actionLink.etat != eFenetre.fermetureEnCours)
 		{
 			// etat is set to 3 before the animations start, so SomeCoroutineX later deletes the
 			// window instead of reopening it.
-			actionLink.etat = 3u;
+			actionLink.etat = eFenetre.fermetureEnCours;
 			bool suiteFaite = minimized;
 			if (suiteFaite)
 			{
@@ -1177,7 +1177,7 @@ public class Fenetre : MonoBehaviour
 		{
 			obj.mute = true;
 		}
-		if (!(actionLink.etat != 0))
+		if (!(actionLink.etat != eFenetre.ferme))
 		{
 			return;
 		}
@@ -1203,7 +1203,7 @@ public class Fenetre : MonoBehaviour
 		}
 		minimized = false;
 		// etat 0 marks the window as closed, so the next ouvrir can run again.
-		actionLink.etat = 0u;
+		actionLink.etat = eFenetre.ferme;
 	}
 
 	public void ranger()
@@ -1271,7 +1271,7 @@ public class Fenetre : MonoBehaviour
 	/// </summary>
 	public void suiteMinimisation()
 	{
-		if (actionLink.etat != 1 || minimized)
+		if (actionLink.etat != eFenetre.ouvert || minimized)
 		{
 			return;
 		}

@@ -46,7 +46,7 @@ public class FrontiereProfile
 
                 // The display is only refreshed while the transition is in state 1 or 2; progress
                 // still grows in other states.
-                if (ActionsF.transition.etat == 1 || ActionsF.transition.etat == 2)
+                if (ActionsF.transition.etat == eFenetre.ouvert || ActionsF.transition.etat == eFenetre.ouvertureEnCours)
                 {
                     ActionsF.transition.majEffacement(front.LGref.nom);
                 }

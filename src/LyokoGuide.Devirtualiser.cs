@@ -560,7 +560,7 @@ public partial class LyokoGuide : LyokoElement {
 			TowerInterior3D.action_startRetrieveData();
 			// Retrieving data requires the transition to be in state 1, so it is started if it is
 			// not.
-			if(ActionsF.transition.etat != 1) {
+			if(ActionsF.transition.etat != eFenetre.ouvert) {
 				ActionsF.transition.Execution(true);
 			}
 			break;

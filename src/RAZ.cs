@@ -106,7 +106,7 @@ public class RAZ : MonoBehaviour
 		}
 		VarG.scannliste.Clear();
 		VarG.transfertliste.Clear();
-		if (ActionsF.transition.etat != 0)
+		if (ActionsF.transition.etat != eFenetre.ferme)
 		{
 			ActionsF.transition.updateCasesNoms();
 		}
@@ -284,7 +284,7 @@ public class RAZ : MonoBehaviour
 			}
 		}
 		VarG.devirtliste.Clear();
-		if (ActionsF.transition.etat != 0)
+		if (ActionsF.transition.etat != eFenetre.ferme)
 		{
 			ActionsF.transition.updateCasesNoms();
 		}

@@ -70,7 +70,7 @@ public class ScannerObject : MonoBehaviour
 				gauges.gameObject.SetActive(value: true);
 				if (scannerMatch.puissance != currentAvancee)
 				{
-					if (ActionsF.scanners.etat == 1u || ActionsF.scanners.etat == 2u)
+					if (ActionsF.scanners.etat == eFenetre.ouvert || ActionsF.scanners.etat == eFenetre.ouvertureEnCours)
 					{
 						// Steps the displayed value at most 3 units per call toward puissance;
 						// e.g. 10 toward 25 gives 13, then 16. Once equal, the remaining

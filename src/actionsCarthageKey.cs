@@ -25,7 +25,7 @@ public class ActionsCarthageKey : ActionsF
 	{
 		// Same order as Execution: the etat check comes first, then virtual access readiness, and
 		// only then ouvrir.
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -73,7 +73,7 @@ public class ActionsCarthageKey : ActionsF
 	/// </summary>
 	public override void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -92,7 +92,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_34(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -123,7 +123,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_65(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -170,7 +170,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_54(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -194,7 +194,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_32(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -245,7 +245,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_53(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -274,7 +274,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_45(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -297,7 +297,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_69(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -357,7 +357,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public override void __BB_OBFUSCATOR_3(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -418,7 +418,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_63(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -458,7 +458,7 @@ public class ActionsCarthageKey : ActionsF
 	{
 		// Testing etat before virtual access means an open window shows the already-open message
 		// even while virtual access is not ready.
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			// Only this flag gates opening. Energy is not checked here, so opening does not depend
 			// on AskForEnergy.
@@ -564,7 +564,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public override void __BB_OBFUSCATOR_23(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
@@ -583,7 +583,7 @@ public class ActionsCarthageKey : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_71(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == eFenetre.ferme)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{
