@@ -372,9 +372,6 @@ public class ActionsClonageLG : ActionsF{
 		graph.mainArrowAnimator.Play("clonageWindow_idleStart",-1,0f);
 		graph.dna.Play("adnOff");
 		graph.dna1.Play("adnOff");
-		camera.enabled = false;
-		DoCloneOnOpened = null;
-		analysisAfterVirt = false;
 		playingWalk = false;
 	}
 }
