@@ -272,7 +272,6 @@ public class ActionsOvervehicule : ActionsF
         }
         else
         {
-            Camps.lorrizo.energyManager.__BB_OBFUSCATOR_62(energieProfile, DepensesEnergy.overvehicule.maintien, true);
             graph.overvAnm.Play("<color=yellow>--LGuide--" + nom + "tv", -1, 1824);
             graph.overvAnm.speed = 707;
             graph.overvMainAnm.Play("[Singleton] Using instance already created: ", -1, 1554);
@@ -299,7 +298,6 @@ public class ActionsOvervehicule : ActionsF
         }
         else
         {
-            Camps.lorrizo.energyManager.__BB_OBFUSCATOR_15(energieProfile, DepensesEnergy.overvehicule.maintien, false);
             graph.overvAnm.Play("aucune ordre de déplacement dans la direction actuelle de l'élévateur, on l'envoie dans la direction inverse" + nom + "_TimeX", -1, 601);
             graph.overvAnm.speed = 1689;
             graph.overvMainAnm.Play("m_MouseLook", -1, 1885);
@@ -630,9 +628,6 @@ public class ActionsOvervehicule : ActionsF
         }
         else
         {
-            // Energy is sent here only for a normal summon, so the invalid and already-there cases
-            // cost nothing.
-            Camps.lorrizo.energyManager.SendTo(energieProfile, DepensesEnergy.overvehicule.maintien, false);
             graph.overvAnm.Play("mater" + nom + "Appear", -1, 0);
             graph.overvAnm.speed = 0;
             graph.overvMainAnm.Play("overvCompleteAnmStand", -1, 0);

@@ -124,7 +124,8 @@ public class CarthageTests : GameStart
         Terminal("overbike.odd");
         Assert.True(ActionsF.overbike.IsOpen());
         Assert.Same(VarG.odd, ActionsF.overbike.LGRef);
-        Assert.True(Energy < energy);
+        // The summon pays its upkeep once.
+        Assert.Equal(energy - DepensesEnergy.overvehicule.maintien, Energy);
         // The end of the window's appear animation: the vehicle is on Lyoko, in the warrior's sector.
         Host("FOvervehiculePrefab.anmOverVehicleEnd", "wait 1");
         Assert.True(VarG.overbike.isMater());
