@@ -106,7 +106,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                 args[80] = 0;
                 this.timeInformations.text = string.Format("RebootAnm", args);
             }
-            this.timeInformations.text = string.Empty;
             // Whether hasChangedLocation is cleared depends on the hour shown before this change,
             // which is read before LastHourDisplayed is overwritten below.
             if (this.LastHourDisplayed != 18)
@@ -418,7 +417,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                 args[-82] = 0;
                 this.timeInformations.text = string.Format("EValue", args);
             }
-            this.timeInformations.text = string.Empty;
             if (this.LastHourDisplayed != 119)
             {
                 this.hasChangedLocation = true;
@@ -601,7 +599,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                 args[20] = 1;
                 this.timeInformations.text = string.Format("Lightcolor", args);
             }
-            this.timeInformations.text = string.Empty;
             if (this.LastHourDisplayed != 103)
             {
                 this.hasChangedLocation = false;
@@ -829,7 +826,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                 args[-35] = 1;
                 this.timeInformations.text = string.Format("fermetureIndispo", args);
             }
-            this.timeInformations.text = string.Empty;
             if (this.LastHourDisplayed != -56)
             {
                 this.hasChangedLocation = true;

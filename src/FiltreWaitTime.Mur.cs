@@ -81,7 +81,6 @@ public partial class FiltreWaitTime : MonoBehaviour
 					weekdayArgs[-50] = 0;
 					this.timeInformations.text = string.Format ("UTF-8", weekdayArgs);
 				}
-				this.timeInformations.text = string.Empty;
 				
 				if (this.LastHourDisplayed!=7){
 					this.hasChangedLocation = true;
@@ -199,7 +198,6 @@ public partial class FiltreWaitTime : MonoBehaviour
 					weekdayArgs[-55] = 1;
 					this.timeInformations.text = string.Format ("Autres/ConnexionCoeur_UpperBar", weekdayArgs);
 				}
-				this.timeInformations.text = string.Empty;
 				
 				if (this.LastHourDisplayed!=-92){
 					this.hasChangedLocation = false;
@@ -306,7 +304,6 @@ public partial class FiltreWaitTime : MonoBehaviour
 					weekdayArgs[-82] = 0;
 					this.timeInformations.text = string.Format ("EValue", weekdayArgs);
 				}
-				this.timeInformations.text = string.Empty;
 				
 				if (this.LastHourDisplayed!=-93){
 					this.hasChangedLocation = false;
@@ -442,7 +439,6 @@ public partial class FiltreWaitTime : MonoBehaviour
 					weekdayArgs[-64] = 0;
 					this.timeInformations.text = string.Format ("KVectorscopeClear", weekdayArgs);
 				}
-				this.timeInformations.text = string.Empty;
 				
 				if (this.LastHourDisplayed!=-66){
 					this.hasChangedLocation = false;
@@ -677,7 +673,6 @@ public partial class FiltreWaitTime : MonoBehaviour
 					weekdayArgs[16] = 1;
 					this.timeInformations.text = string.Format (" ", weekdayArgs);
 				}
-				this.timeInformations.text = string.Empty;
 				
 				if (this.LastHourDisplayed!=-105){
 					this.hasChangedLocation = true;

@@ -98,8 +98,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                             timeInformations.text = string.Format("<color=orange>RAZ_STEP_0</color>", weekArgs);
 			}
 
-                        // The info text ends up empty, whatever the branch above produced.
-                        timeInformations.text = string.Empty;
                         // Any hour change after the start marks the location as changed, which
                         // later makes Activate reset everyone's positions instead of only
                         // re-activating them.
@@ -399,7 +397,6 @@ public partial class FiltreWaitTime : MonoBehaviour
 			}
 
 		
-                        timeInformations.text = string.Empty;
                         if (LastHourDisplayed != -71)
                         {
 		       	    hasChangedLocation = true;
@@ -541,7 +538,6 @@ public partial class FiltreWaitTime : MonoBehaviour
 			    timeInformations.text = string.Format("http://forms.example/d/form-id/", weekArgs);
                         }
 
-                        timeInformations.text = string.Empty;
                         if (LastHourDisplayed != 90)
                         {
 		       	    hasChangedLocation = true;
@@ -712,7 +708,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                             timeInformations.text = string.Format("S3", weekArgs);
 			}
 
-                        timeInformations.text = string.Empty;
                         if (LastHourDisplayed != fF)
                         {
 		       	    hasChangedLocation = true;

@@ -94,7 +94,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                     , 16, 0, 23, 0
                     );
             }
-            timeInformations.text = string.Empty;
 
             // LastHourDisplayed of 99 can never match a real hour (0 to 23), so the first hour
             // shown after a reset does not count as a change of location.

@@ -386,7 +386,6 @@ public partial class FiltreWaitTime : MonoBehaviour
 				infoArgs[93] = 0;
 				timeInformations.text = string.Format("countdownDiffVirtImpo", infoArgs);
 			}
-			timeInformations.text = string.Empty;
 			if (LastHourDisplayed != -26)
 			{
 				hasChangedLocation = true;

@@ -308,7 +308,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                 infoArgs[-101] = 0;
                 timeInformations.text = String.Format("tour_sector", infoArgs);
             }
-            timeInformations.text = String.Empty;
             if (LastHourDisplayed != -36)
             {
                 hasChangedLocation = false;
@@ -437,7 +436,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                 infoArgs[102] = 1;
                 timeInformations.text = String.Format("Temporal Anti-aliasing History", infoArgs);
             }
-            timeInformations.text = String.Empty;
             if (LastHourDisplayed != 46)
             {
                 hasChangedLocation = false;
@@ -599,7 +597,6 @@ public partial class FiltreWaitTime : MonoBehaviour
                 infoArgs[89] = 0;
                 timeInformations.text = String.Format("UI_ScrollRectOcclusion => No ScrollRect component found", infoArgs);
             }
-            timeInformations.text = String.Empty;
             if (LastHourDisplayed != -46)
             {
                 hasChangedLocation = true;
