@@ -137,10 +137,9 @@ public class BattleZone : LyokoElement {
                         // Marks this offset as taken so the next call hands out a different spot
                         // until raz clears the list.
                         removedLocations.Add(new Vector2(position.x, position.z));
+                        // Stops at the first free offset; one that a guide blocks goes on to the next.
+                        break;
                     }
-                    // Stops at the first offset that hits ground even when a guide blocks it,
-                    // leaving the sentinel return.
-                    break;
                 }
             }
             Debug.DrawLine(transform.position + position + Vector3.up * 5, Vector3.down * 10, Color.grey, 7);

@@ -71,6 +71,22 @@ public class CombatTests : LyokoTest
     }
 
     [Fact]
+    public void ABattleZoneHandsOutTheNextFreeSpotWhenAGuideStandsOnOne()
+    {
+        CustomGame(monsters: true);
+        var card = Com("aelita");
+        Order("aelita", List, Button(card, List, MSG.getWord("sortirT")));
+        Play(300, () => Aelita.en_combatEnCours);
+        Host("wait 3");
+        // The two fighters took the zone's first two spots; the monster stepping onto the third leaves the fourth free.
+        var zone = Aelita.currentCombatScene.actionCombat.graph.battleZone;
+        var monstre = LyokoGuide.liste.Single(g => g.camp == Camps.xana && g.en_combatEnCours);
+        monstre.transform.position = zone.transform.position + VirtTargetConfig.offsetList[2];
+        Assert.NotEqual(new UnityEngine.Vector3(9999, 9999, 9999), zone.getCrdToMove());
+        NoFault();
+    }
+
+    [Fact]
     public void AWarriorWhoseBattleCardFallsToZeroLeavesLyoko()
     {
         CustomGame(monsters: true);
