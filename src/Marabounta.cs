@@ -24,11 +24,11 @@ public class Marabounta : MonoBehaviour
         if (index <= liste.Count)
         {
             // Once the index has run past the last particle, it wraps to the start and the list is
-            // re-sorted before the next pass.
+            // re-sorted, the particles not yet tested first, before the next pass.
             if (index == liste.Count)
             {
                 index = 0;
-                liste.Sort();
+                liste.Sort((a, b) => a.alreadyTested.CompareTo(b.alreadyTested));
             }
             // With an empty list the index still wraps to 0 and increments, so it stays between 0
             // and 1 until particles are registered.
