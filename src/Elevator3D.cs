@@ -236,16 +236,15 @@ public class Elevator3D : MonoBehaviour {
 		}
 
 		if (positionIndex == _indexEtage) {
-			// Closing is skipped as soon as any guide in the list is boarding by the freight lift,
-			// even if earlier guides already triggered a close.
+			// Closing is skipped as soon as any guide in the list is boarding by the freight lift.
 			if (closeIf_OpenAndAlreadyThere && dc.currentStatus == DoorStatus.Open) {
 				foreach (FactoryGuide fg in FactoryGuide.liste) {
 					if (fg.transition == TransitionFG.monteCharge && fg.isInsideElevator) {
 						return;
 					}
-					TryCloseDoor (false);
-					Debug.Log ("tryCloseDoor");
 				}
+				TryCloseDoor (false);
+				Debug.Log ("tryCloseDoor");
 			} else {
 				TryOpenDoor ();
 			}
