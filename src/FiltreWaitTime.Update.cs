@@ -89,9 +89,9 @@ public partial class FiltreWaitTime : MonoBehaviour
                         "{6} - {7:00}h{8:00} - {9:00}h{10:00}"
                     , MSG.getName("week")
                     , MSG.getName("obj_kadic")
-                    , 23, 0, 16, 0
+                    , 2, 0, 16, 0
                     , MSG.getName("obj_factory")
-                    , 16, 0, 23, 0
+                    , 16, 0, 2, 0
                     );
             }
 

@@ -30,8 +30,8 @@ public class ClockTests : GameStart
         // The screen shows the time from before its last step (a minute and a second at first), the day before past midnight.
         var shown = VarG.fictionalTime.AddSeconds(-61);
         Assert.Equal(string.Format("{0:00}.{1:00}.{2:0000}_", shown.Day, shown.Month, shown.Year), Wait.dateTXT.text);
-        // The hour's schedule: where the warriors are, Kadic or the factory.
-        Assert.Contains(MSG.getName("obj_kadic"), Wait.timeInformations.text);
+        // The hour's schedule: where the warriors are, Kadic from 2 a.m. and the factory.
+        Assert.Contains(MSG.getName("obj_kadic") + " - 02h00", Wait.timeInformations.text);
 
         Host("key KeypadEnter");
         Assert.False(Wait.updating);
