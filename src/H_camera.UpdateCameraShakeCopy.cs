@@ -482,7 +482,7 @@ public class H_camera : MonoBehaviour
 					Rot_Z += num11 * Rot_Speed;
 				}
 			}
-			if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+			if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if (H_input.Invert_Y_axis)
 				{
@@ -498,7 +498,7 @@ public class H_camera : MonoBehaviour
 				}
 				else
 				{
-					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
 				}
 			}
 			if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1])

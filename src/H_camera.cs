@@ -1253,8 +1253,7 @@ public partial class H_camera : MonoBehaviour{
 
 			
 			
-			// One-pointer panning needs Moving[0] without Moving[1]. Rotation below uses the
-			// reverse pairing, so a single drag never does both.
+			// One-pointer panning needs Moving[0] without Moving[1].
 			if(Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if(Pan_2D)
@@ -1484,8 +1483,7 @@ public partial class H_camera : MonoBehaviour{
 			
 
 			
-			// This is the reverse of the panning condition: Moving[1] set and Moving[0] clear.
-			if(Rot_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[0])
+			if(Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if(H_input.Invert_Y_axis)
 				{
@@ -1497,11 +1495,11 @@ public partial class H_camera : MonoBehaviour{
 				}
 				if(H_input.Invert_X_axis)
 				{
-					Rot_Z-=H_input.Frame_delta[1].x*Rot_Speed;
+					Rot_Z-=H_input.Frame_delta[0].x*Rot_Speed;
 				}
 				else
 				{
-					Rot_Z+=H_input.Frame_delta[1].x*Rot_Speed;
+					Rot_Z+=H_input.Frame_delta[0].x*Rot_Speed;
 				}
 			}
 			
