@@ -345,12 +345,12 @@ public partial class H_camera : MonoBehaviour
                 }
             }
 
-            if (Rot_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[0])
+            if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
 
                 if (H_input.Invert_Y_axis)
                 {
-                    Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+                    Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
                 }
                 else
                 {
@@ -359,7 +359,7 @@ public partial class H_camera : MonoBehaviour
 
                 if (H_input.Invert_X_axis)
                 {
-                    Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+                    Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                 }
                 else
                 {

@@ -478,12 +478,12 @@ public class H_camera : MonoBehaviour {
 			//---------------------- SET ROT BY FINGER --------
 			if (Rot_By_LMB_or_Finger)
 			{
-				if ( H_input.Moving[1] && ! H_input.Moving[1] )
+				if ( H_input.Moving[0] && ! H_input.Moving[1] )
 				{
 				if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; }
 				else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }
 					
-				if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; }
+				if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; }
 				else { Rot_Z += H_input.Frame_delta[0].x * Rot_Speed; }
 				}
 			}
