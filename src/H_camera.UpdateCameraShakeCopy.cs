@@ -293,17 +293,17 @@ public class H_camera : MonoBehaviour
 				PaningY = Pan_As_Align_To_Object.position.y;
 				PaningZ = Pan_As_Align_To_Object.position.z;
 			}
-			if (Pan_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[0])
+			if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if (Pan_2D)
 				{
 					PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-					PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+					PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 				}
 				else
 				{
 					PaningX += H_input.Frame_delta[0].y * Pan_Speed * num5 + H_input.Frame_delta[0].x * Pan_Speed * num6;
-					PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * num5 - H_input.Frame_delta[1].y * Pan_Speed * num6;
+					PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * num5 - H_input.Frame_delta[0].y * Pan_Speed * num6;
 				}
 			}
 			if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0])

@@ -259,17 +259,17 @@ public class H_camera : MonoBehaviour {
 
 			if (Pan_By_LMB_or_Finger)
 			{
-				if ( H_input.Moving[0] && ! H_input.Moving[0] )
+				if ( H_input.Moving[0] && ! H_input.Moving[1] )
 				{
 					if (Pan_2D)
 					{
 						PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-						PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+						PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 					}
 						else 
 					{
-						PaningX += H_input.Frame_delta[1].y * Pan_Speed * __SinZ   +   H_input.Frame_delta[1].x * Pan_Speed * __CosZ;
-						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * __SinZ   -   H_input.Frame_delta[1].y * Pan_Speed * __CosZ;
+						PaningX += H_input.Frame_delta[0].y * Pan_Speed * __SinZ   +   H_input.Frame_delta[0].x * Pan_Speed * __CosZ;
+						PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * __SinZ   -   H_input.Frame_delta[0].y * Pan_Speed * __CosZ;
 					}
 				}
 
