@@ -67,9 +67,8 @@ public partial class H_camera : MonoBehaviour {
               CamShk = MaximalShakingAccumulation;
           }            
        
-          // Decay only runs while CamShk is above 0.5, so a value between 0.1 and 0.5 stays until
-          // more shake is added. Once decay takes it below 0.1, it snaps to zero.
-          if (CamShk > 0.5f)
+          // Decay runs while CamShk is above zero. Once decay takes it below 0.1, it snaps to zero.
+          if (CamShk > 0)
           {
               CamShk -= ShakingFalloffSpeed * Time.deltaTime;
               if (CamShk < 0.1f)

@@ -175,15 +175,15 @@ public class H_camera : MonoBehaviour
             {
                 CamShk = MaximalShakingAccumulation;
             }
-            // Decay runs only above 0.001. Any value that falls under 0.005 is reset to 0.01, so
-            // falloff alone never brings CamShk back to zero.
+            // Decay runs only above 0.001. Any value that falls under 0.005 is reset to 0, so
+            // falloff brings CamShk back to zero.
             if (CamShk > 0.001f)
             {
                 CamShk = CamShk - (ShakingFalloffSpeed * Time.deltaTime);
 
                 if (CamShk < 0.005f)
                 {
-                    CamShk = 0.01f;
+                    CamShk = 0;
                 }
             }
 

@@ -76,11 +76,10 @@ public partial class H_camera : MonoBehaviour
             {
                 CamShk -= ShakingFalloffSpeed * Time.deltaTime;
 
-                // Once CamShk is positive, falloff never takes it below 1.2 here, so a triggered
-                // shake keeps a minimum strength instead of reaching zero.
+                // Once falloff takes CamShk below 1.2, it snaps to zero and the shake stops.
                 if (CamShk < 1.2f)
                 {
-                    CamShk = 1.2f;
+                    CamShk = 0;
                 }
             }
 

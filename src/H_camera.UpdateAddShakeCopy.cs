@@ -178,15 +178,14 @@ public class H_camera : MonoBehaviour
                 if(CamShk> MaximalShakingAccumulation)
                     CamShk = MaximalShakingAccumulation;
 
-                // Decay only runs above 0.2. If one falloff step overshoots below 0.1, the value
-                // is set to 0.15. Example: 0.25 minus a step of 0.2 gives 0.05, which becomes
-                // 0.15.
-                if (CamShk>0.2f)
+                // Decay runs above zero. If one falloff step takes the value below 0.1, it is set
+                // to 0. Example: 0.25 minus a step of 0.2 gives 0.05, which becomes 0.
+                if (CamShk>0)
                 {
                     CamShk -= ShakingFalloffSpeed * Time.deltaTime;
 
                     if (CamShk < 0.1f)
-                        CamShk = 0.15f;
+                        CamShk = 0;
 
                 }
                 // A new random direction is chosen only when this countdown runs out. Between

@@ -144,6 +144,24 @@ public class VendoredTests : GameTest
     }
 
     [Fact]
+    public void SpaceInTheDemoShakesTheCameraUntilTheShakeDiesDown()
+    {
+        H_camera.CurCamera = null;
+        new GameObject("H_core").AddComponent<H_input>();
+        var main = MakeCamera("mainCamera", true);
+        var sample = new GameObject("sample").AddComponent<Sample>();
+        sample.Cursor3D = new GameObject("cursor");
+        sample.DriftingTruck = new GameObject("truck");
+        var shake = typeof(H_camera).GetField("CamShk", BindingFlags.NonPublic | BindingFlags.Instance);
+        Engine.Step();
+        Engine.PressKey("Space");
+        Engine.Step();
+        Assert.True((float)shake.GetValue(main) > 0f);
+        Engine.Run(3f);
+        Assert.Equal(0f, (float)shake.GetValue(main));
+    }
+
+    [Fact]
     public void AccelerometerChoiceSurvivesARestart()
     {
         H_input.Accelerometr_Tilt = 0.6f;
