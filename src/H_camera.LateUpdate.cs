@@ -696,12 +696,12 @@ public partial class H_camera : MonoBehaviour {
   }
   public static void setCameraByName(string CameraName)
   {
-      // The previous camera's controller script is switched off while its Camera component is
-      // switched on, and its listener is muted.
+      // The previous camera's controller script and Camera component are switched off, and its
+      // listener is muted.
       if (CurCamera != null)
       {
           CurCamera.enabled = false;
-          CurCamera.GetComponent<Camera>().enabled = true;
+          CurCamera.GetComponent<Camera>().enabled = false;
           if (CurCamera.GetComponent<AudioListener>() != null)
           {
               CurCamera.GetComponent<AudioListener>().enabled = false;
@@ -714,7 +714,7 @@ public partial class H_camera : MonoBehaviour {
       {
           CurCamera = NewCam.GetComponent<H_camera>();
           CurCamera.enabled = true;
-          CurCamera.GetComponent<Camera>().enabled = false;
+          CurCamera.GetComponent<Camera>().enabled = true;
           if (CurCamera.GetComponent<AudioListener>() != null)
           {
               CurCamera.GetComponent<AudioListener>().enabled = true;
