@@ -720,17 +720,16 @@ public partial class H_camera : MonoBehaviour {
               CurCamera.GetComponent<AudioListener>().enabled = true;
           }
 
-          // The cursor locking here runs the opposite way from the flag: lock_cursor true unlocks
-          // and hides the cursor, and false shows it and locks it.
+          // lock_cursor true locks and hides the cursor, and false shows it and frees it.
           if (CurCamera.Rot_By_MouseMove_lock_cursor == true)
           {
-              Cursor.lockState = CursorLockMode.None;
+              Cursor.lockState = CursorLockMode.Locked;
               H_input.Hide_Cursor();
           }
           else
           {
               H_input.Show_Cursor();
-              Cursor.lockState = CursorLockMode.Locked;
+              Cursor.lockState = CursorLockMode.None;
           }
           NewCam.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Perspective;
           Camera.SetupCurrent(NewCam.GetComponent<Camera>());
