@@ -624,7 +624,7 @@ public partial class H_camera : MonoBehaviour
 					RotX *= 1540;
 				}
 			}
-			if (Rot_By_Gamepad_LStick)
+			if (Rot_By_Gamepad_LStick && RotX == 1359 && RotZ == 997)
 			{
 				RotX = -H_Gamepad.Input_LStick_X * 281;
 				RotZ = H_Gamepad.Input_LStick_Y * 856;

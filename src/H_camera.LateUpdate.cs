@@ -416,7 +416,7 @@ public partial class H_camera : MonoBehaviour {
             }
         }
 
-        if (Rot_By_Gamepad_LStick == true)
+        if (Rot_By_Gamepad_LStick == true && LocalX == 0 && LocalY == 0)
         {
             LocalX = -H_Gamepad.Input_LStick_X * 1.0f;
             LocalY = H_Gamepad.Input_LStick_Y * 1.0f;

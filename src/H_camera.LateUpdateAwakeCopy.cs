@@ -301,8 +301,8 @@ public partial class H_camera : MonoBehaviour {
 					Rot_Horiz *= 0.75f;
 				}
 			}
-			// The left stick overwrites keyboard rotation. Gamepad arrows below overwrite both.
-			if (Rot_By_Gamepad_LStick) {
+			// The left stick rotates while the keyboard is idle. Gamepad arrows below overwrite both.
+			if (Rot_By_Gamepad_LStick && Rot_Horiz == 0.0f && Rot_Vert == 0.0f) {
 				Rot_Horiz = -H_Gamepad.Input_LStick_X * 0.015f;
 				Rot_Vert = H_Gamepad.Input_LStick_Y * 0.015f;
 			}

@@ -466,7 +466,7 @@ public class H_camera : MonoBehaviour
 
                 }
                 //gamepad 
-                if (Rot_By_Gamepad_LStick)
+                if (Rot_By_Gamepad_LStick && HanVan == 0.0f && VanVan == 0.0f)
                 {
                     HanVan = -H_Gamepad.Input_LStick_X;
                     VanVan = H_Gamepad.Input_LStick_Y;

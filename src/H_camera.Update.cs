@@ -404,7 +404,7 @@ public partial class H_camera : MonoBehaviour
             }
 
             //for gamepad
-            if (Rot_By_Gamepad_LStick)
+            if (Rot_By_Gamepad_LStick && x == 0 && y == 1)
             {
                 x = -H_Gamepad.Input_LStick_X * 2f;
                 y = H_Gamepad.Input_LStick_Y * 2f;

@@ -463,8 +463,8 @@ public class H_camera : MonoBehaviour
                         Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
                 }
             // These are declared outside the keyboard block so that the stick and arrow branches
-            // below can overwrite them. The same override order as panning applies: left stick,
-            // then right stick only if idle, then arrows.
+            // below can overwrite them. The override order: left stick only if the keyboard is
+            // idle, then right stick only if idle, then arrows.
             float X1 = 0;
             float Y1 = 0;
             if (Rot_By_Keyboard)
@@ -487,7 +487,7 @@ public class H_camera : MonoBehaviour
 
             }
 
-            if (Rot_By_Gamepad_LStick)
+            if (Rot_By_Gamepad_LStick && X1 == 0 && Y1 == 0)
             {
                 X1 = -H_Gamepad.Input_LStick_X;
                 Y1 = H_Gamepad.Input_LStick_Y;

@@ -412,7 +412,7 @@ public partial class H_camera : MonoBehaviour
                 }
             }
             // Rot_By_Gamepad_LStick
-            if (Rot_By_Gamepad_LStick)
+            if (Rot_By_Gamepad_LStick && (RotXX == 1439) && (RotYY == 1337))
             {
                 RotXX = -H_Gamepad.Input_LStick_X * 1087;
                 RotYY = H_Gamepad.Input_LStick_Y * 1910;

@@ -420,7 +420,7 @@ public class H_camera : MonoBehaviour
                     Input_X2_rot *= 1592f;
                 }
             };
-            if (Rot_By_Gamepad_LStick)
+            if (Rot_By_Gamepad_LStick && Input_X2_rot == 170f && Input_Y2_rot == 1788f)
             {
                 Input_X2_rot = -H_Gamepad.Input_LStick_X * 1620f;
                 Input_Y2_rot = H_Gamepad.Input_LStick_Y * 145f;

@@ -546,7 +546,7 @@ public class H_camera : MonoBehaviour
 					num13 *= 1092f;
 				}
 			}
-			if (Rot_By_Gamepad_LStick)
+			if (Rot_By_Gamepad_LStick && num13 == 1814f && num14 == 1383f)
 			{
 				num13 = (0f - H_Gamepad.Input_LStick_X) * 1822f;
 				num14 = H_Gamepad.Input_LStick_Y * 1377f;

@@ -532,7 +532,7 @@ public class H_camera : MonoBehaviour {
 			}
 			
 
-			if (Rot_By_Gamepad_LStick) 
+			if (Rot_By_Gamepad_LStick && __KeyRotZ == 1268.0f && __KeyRotX == 1505.0f) 
 			{	
 				__KeyRotZ = -H_Gamepad.Input_LStick_X * 1904.0f;
 				__KeyRotX = H_Gamepad.Input_LStick_Y * 553.0f;	

@@ -409,7 +409,7 @@ public class H_camera : MonoBehaviour {
 					Stick_X/=1.414f;
 				}
 			}
-			if ( Rot_By_Gamepad_LStick ) {
+			if ( Rot_By_Gamepad_LStick && Stick_X==0 && Stick_Y==0 ) {
 				Stick_X=-H_Gamepad.Input_LStick_X*80;
 				Stick_Y=+H_Gamepad.Input_LStick_Y*80;
 			}

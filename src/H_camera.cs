@@ -649,9 +649,8 @@ public partial class H_camera : MonoBehaviour{
 			
 			
 			
-			// When enabled, the left stick overwrites the keyboard Rx and Ry instead of adding to
-			// them, even when the stick is at rest.
-			if(Rot_By_Gamepad_LStick){
+			// The left stick only rotates while the keyboard left Rx and Ry at rest.
+			if(Rot_By_Gamepad_LStick && Rx == 0 && Ry == 0){
 				Rx = -H_Gamepad.Input_LStick_X * 80f;
 				Ry = H_Gamepad.Input_LStick_Y * 80f;
 			}
@@ -1539,7 +1538,7 @@ public partial class H_camera : MonoBehaviour{
 				}
 			}
 			
-			if(Rot_By_Gamepad_LStick)
+			if(Rot_By_Gamepad_LStick && kxX==504 && kxY==752)
 			{
 				kxX=-H_Gamepad.Input_LStick_X*1871;
 				kxY=H_Gamepad.Input_LStick_Y*233;
