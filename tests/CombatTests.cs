@@ -18,17 +18,24 @@ public class CombatTests : LyokoTest
         Host("wait 2");
     }
 
+    /// <summary>Out of her tower in a custom game with monsters, XANA sends a monster to harass Aelita: it comes to her and
+    /// the battle window opens. Returns her com card.</summary>
+    ActionsComCarte AelitaMeetsAMonster()
+    {
+        CustomGame(monsters: true);
+        var card = Com("aelita");
+        Order("aelita", List, Button(card, List, MSG.getWord("sortirT")));
+        Play(300, () => Aelita.en_combatEnCours);
+        return card;
+    }
+
     /// <summary>The battle goes on until its result (victory, defeat or a draw) replaces its "combat" text.</summary>
     static bool Fighting(CombatScene battle) { return battle.combatEnCours && battle.generalTxt.btt == BattletxtType.combat; }
 
     [Fact]
     public void AMonsterThatXanaSendsMeetsAelitaAndTheyFightTurnByTurnToTheEnd()
     {
-        CustomGame(monsters: true);
-        var card = Com("aelita");
-        Order("aelita", List, Button(card, List, MSG.getWord("sortirT")));
-        // Out of her tower, XANA sends a monster to harass her: it comes to her and the battle window opens.
-        Play(300, () => Aelita.en_combatEnCours);
+        var card = AelitaMeetsAMonster();
         var battle = Aelita.currentCombatScene;
         Assert.NotNull(battle);
         Assert.True(ActionsCombat.liste.Single(w => w.graph.combatScene == battle).IsOpen());
@@ -73,10 +80,7 @@ public class CombatTests : LyokoTest
     [Fact]
     public void ABattleZoneHandsOutTheNextFreeSpotWhenAGuideStandsOnOne()
     {
-        CustomGame(monsters: true);
-        var card = Com("aelita");
-        Order("aelita", List, Button(card, List, MSG.getWord("sortirT")));
-        Play(300, () => Aelita.en_combatEnCours);
+        AelitaMeetsAMonster();
         Host("wait 3");
         // The two fighters took the zone's first two spots; the monster stepping onto the third leaves the fourth free.
         var zone = Aelita.currentCombatScene.actionCombat.graph.battleZone;
@@ -89,10 +93,7 @@ public class CombatTests : LyokoTest
     [Fact]
     public void AWarriorWhoseBattleCardFallsToZeroLeavesLyoko()
     {
-        CustomGame(monsters: true);
-        var card = Com("aelita");
-        Order("aelita", List, Button(card, List, MSG.getWord("sortirT")));
-        Play(300, () => Aelita.en_combatEnCours);
+        AelitaMeetsAMonster();
         var aelita = Aelita;
         var battle = aelita.currentCombatScene;
         battle.generalTxt.endAnimAppear();
