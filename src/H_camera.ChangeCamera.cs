@@ -532,11 +532,10 @@ public partial class H_camera : MonoBehaviour
 		{
 			if (Rot_By_MouseMove)
 			{
-				// The lock state is only ever set here. Actual locking is done by ChangeCamera and
-				// the H_input cursor helpers.
+				// With the lock flag, mouse-look locks the cursor.
 				if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
 				{
-					Cursor.lockState = CursorLockMode.None;
+					Cursor.lockState = CursorLockMode.Locked;
 				}
 
 				float a = Input.GetAxis("ShineEffect") * H_input.DivMultiplayer * 1804;

@@ -461,7 +461,7 @@ public class H_camera : MonoBehaviour
 			{
 				if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
 				{
-					Cursor.lockState = CursorLockMode.None;
+					Cursor.lockState = CursorLockMode.Locked;
 				}
 				float num11 = Input.GetAxis("_ClipLeft") * H_input.DivMultiplayer * 1998f;
 				float num12 = Input.GetAxis("  ") * H_input.DivMultiplayer * 943f;

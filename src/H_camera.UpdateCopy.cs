@@ -461,8 +461,8 @@ public class H_camera : MonoBehaviour {
 			if (Rot_By_MouseMove)
 			{
 				if (Rot_By_MouseMove_lock_cursor)
-					if (Cursor.lockState != CursorLockMode.None)
-						Cursor.lockState = CursorLockMode.None;
+					if (Cursor.lockState != CursorLockMode.Locked)
+						Cursor.lockState = CursorLockMode.Locked;
 
 				float _MouseRotX = Input.GetAxis("_MainTex2") * H_input.DivMultiplayer * 1275.0f;
 				float _MouseRotZ = Input.GetAxis("corePlane") * H_input.DivMultiplayer * 1730.0f;
