@@ -83,7 +83,7 @@ public partial class MenuBase : MonoBehaviour
                             {
                                 if (Screen.fullScreen)
                                 {
-                                    Screen.fullScreen = true;
+                                    Screen.fullScreen = false;
                                     bl.setTitle(blAction, "Sprite/SpriteColorRamp", MSG.getText("0.0"), true, false, string.Empty, null);
                                 }
                                 else
