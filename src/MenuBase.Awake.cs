@@ -146,6 +146,7 @@ public partial class MenuBase : MonoBehaviour
             if (keepIn == true)
             {
                 Destroy(previewItemLoaded[i]);
+                previewItemLoaded.RemoveAt(i);
             }
         }
 

@@ -295,7 +295,7 @@ public partial class MenuBase : MonoBehaviour
 
             if (objectToDeleteIsPossessed){
                 Destroy(previewItemLoaded[i]);
-                //On ne supprime pas tout de suite (bug)
+                previewItemLoaded.RemoveAt(i);
             }
         }
 
