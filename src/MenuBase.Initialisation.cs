@@ -35,14 +35,14 @@ public partial class MenuBase : MonoBehaviour
         // An empty name returns to the 3D menu view. Any other name shows the circle image, taken
         // from the sprite sheet sps, and restarts at picture 0.
         if(s == string.Empty){
-            Instance.RAWimg.gameObject.SetActive(false);
+            Instance.RAWimg.gameObject.SetActive(true);
             Instance.MainMenu3D.SetActive(true);
-            Instance.cercleImage.gameObject.SetActive(true);
+            Instance.cercleImage.gameObject.SetActive(false);
         }
         else{
-            Instance.RAWimg.gameObject.SetActive(true);
+            Instance.RAWimg.gameObject.SetActive(false);
             Instance.MainMenu3D.SetActive(false);
-            Instance.cercleImage.gameObject.SetActive(false);
+            Instance.cercleImage.gameObject.SetActive(true);
             currentImageID = 0;
             Instance.cercleImage.sprite = SpriteSheet.getByName(sps, s, true);
         }

@@ -275,6 +275,11 @@ public class MenuTests : SceneFlowTest
         Assert.Equal("https://chat.example/invite", OpenedURL);
         Open("line22");
         Assert.Equal(MenuBaseModes.othergames, MenuBase.currentMenuMode);
+        MenuBase.DescrPage("lw_0", MenuBase.cercleOtherGames_sp);
+        Assert.True(Menu.cercleImage.gameObject.activeSelf);
+        MenuBase.DescrPage();
+        Assert.False(Menu.cercleImage.gameObject.activeSelf);
+        Assert.True(Menu.RAWimg.gameObject.activeSelf);
         Assert.Empty(Exceptions);
     }
 
