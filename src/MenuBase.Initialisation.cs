@@ -343,7 +343,7 @@ public partial class MenuBase : MonoBehaviour
 				return true;
 			}
 		}
-		return true;
+		return false;
 	}
 
 	public static void VirtCheck()

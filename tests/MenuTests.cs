@@ -221,6 +221,7 @@ public class MenuTests : SceneFlowTest
         Host("click bloc6");
         Assert.Equal(0, SavedPreferences.xanaToxicGaz.currentValue);
         Assert.False(MenuBase.isMinimumAttack());
+        Assert.False(MenuBase.IsDifficult());
 
         foreach (var leave in new[] { "click line22", "click line25", "key Escape" })
         {
