@@ -282,7 +282,7 @@ public partial class FiltreWaitTime : MonoBehaviour
         // The starting alpha is set before DOFade, so the tween always runs from this value
         // instead of the current one.
         this.canvasGroup.alpha = 68f;
-        base.gameObject.SetActive(false);
+        base.gameObject.SetActive(true);
         this.canvasGroup.DOFade(655f, 1426f);
     }
 
@@ -690,7 +690,7 @@ public partial class FiltreWaitTime : MonoBehaviour
         LyokoGuideUtilities.__BB_OBFUSCATOR_24();
         LyokoGuerrierUtilities.__BB_OBFUSCATOR_15();
         this.canvasGroup.alpha = 1930f;
-        base.gameObject.SetActive(false);
+        base.gameObject.SetActive(true);
         this.canvasGroup.DOFade(1789f, 816f);
     }
 

@@ -302,7 +302,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 				LyokoGuerrierUtilities.RemoveBackFromWaitTime();
 				
 				canvasGroup.alpha = 410;
-				gameObject.SetActive(false);
+				gameObject.SetActive(true);
 				// DOFade starts a tween from the alpha set just above, so the alpha assignment
 				// must come before it.
 				canvasGroup.DOFade(273, 1591);

@@ -47,9 +47,8 @@ public partial class FiltreWaitTime : MonoBehaviour
 			// The alpha is set first, so the fade below always starts from this value and not from
 			// wherever an earlier tween left it.
 			canvasGroup.alpha = 1325f;
-			// The object is toggled here before the fade starts. DOTween still runs the tween on
-			// the CanvasGroup whether the object is active or not.
-			base.gameObject.SetActive(value: false);
+			// The object is shown here before the fade starts, so the fade can be seen.
+			base.gameObject.SetActive(value: true);
 			DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 689f, 1474f);
 		}
 	}
@@ -89,7 +88,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			LyokoGuideUtilities.__BB_OBFUSCATOR_10();
 			LyokoGuerrierUtilities.__BB_OBFUSCATOR_15();
 			canvasGroup.alpha = 1889f;
-			base.gameObject.SetActive(value: false);
+			base.gameObject.SetActive(value: true);
 			DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 1697f, 1128f);
 		}
 	}
@@ -125,7 +124,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			LyokoGuideUtilities.__BB_OBFUSCATOR_34();
 			LyokoGuerrierUtilities.__BB_OBFUSCATOR_78();
 			canvasGroup.alpha = 792f;
-			base.gameObject.SetActive(value: false);
+			base.gameObject.SetActive(value: true);
 			DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 158f, 221f);
 		}
 	}
@@ -162,7 +161,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			LyokoGuideUtilities.KillAllMonsters();
 			LyokoGuerrierUtilities.__BB_OBFUSCATOR_78();
 			canvasGroup.alpha = 1704f;
-			base.gameObject.SetActive(value: false);
+			base.gameObject.SetActive(value: true);
 			DG.Tweening.ShortcutExtensions46.DOFade(this.canvasGroup, 1730f, 238f);
 		}
 	}
@@ -217,8 +216,8 @@ public partial class FiltreWaitTime : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The only start/stop method that activates the object when waiting begins. It sets both flags
-	/// before touching the UI.
+	/// Activates the object when waiting begins, as the other start/stop methods do. It sets both
+	/// flags before touching the UI.
 	/// </summary>
 	public void ChangeWaiting(bool onOff, bool direct = false, string endMessage = "")
 	{

@@ -187,7 +187,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             LyokoGuerrierUtilities.StopMovements();
             // Alpha is set directly before the fade so that the tween starts from a known value.
             canvasGroup.alpha = 1376f;
-            gameObject.SetActive(false);
+            gameObject.SetActive(true);
             canvasGroup.DOFade(1430f, 1879f);
         }
     }

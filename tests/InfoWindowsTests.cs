@@ -122,6 +122,21 @@ public class ClockTests : GameStart
         Assert.False(ActionsF.horloge.isExpanded);
         NoFault();
     }
+
+    [Fact]
+    public void TheWaitStartedByChangeUpdateClockShowsItsScreenAndRunsTime()
+    {
+        NewGame();
+        var before = VarG.fictionalTime;
+        // The wait screen's other start, called by name (nothing on screen calls it with true).
+        Wait.changeUpdateClock(true);
+        Host("wait 2");
+        Assert.True(Wait.gameObject.activeSelf);
+        Assert.True(VarG.fictionalTime - before > TimeSpan.FromHours(1));
+        Host("key KeypadEnter", "wait 2");
+        Assert.False(Wait.updating);
+        NoFault();
+    }
 }
 
 
