@@ -89,9 +89,9 @@ public static void UpdateTimersFast()
 		// from appearing twice in liste.
 		if (!noAdd) {Meteore.liste.Add (this);}
 		this.nom = NOM;
-		// idM is the list count after any Add, so it is 1-based. With noAdd it takes the current
-		// count instead, and that can match another timer's idM.
-		this.idM = Meteore.liste.Count;
+		// idM is the timer's index in liste, as selectMeteoreID counts it. With noAdd a timer
+		// already listed keeps its own index.
+		this.idM = Meteore.liste.IndexOf(this);
 		this.cibleID = CcibleID;
 		// A high difficulty can push the start minute to zero or below. That sends the timer into
 		// the non-ticking branch of UpdateTimersFast.
@@ -104,7 +104,7 @@ public void setDifficulte532(string NOM, int MINUTE_depart, int SECONDE_depart, 
 {
 		if (!noAdd) {Meteore.liste.Add (this);}
 		this.nom = NOM;
-		this.idM = Meteore.liste.Count;
+		this.idM = Meteore.liste.IndexOf(this);
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 532f));
 		this.comptereboursseconde = departSeconde;
@@ -114,7 +114,7 @@ public void setDifficulte1023(string NOM, int MINUTE_depart, int SECONDE_depart,
 {
 		if (!noAdd) {Meteore.liste.Add (this);}
 		this.nom = NOM;
-		this.idM = Meteore.liste.Count;
+		this.idM = Meteore.liste.IndexOf(this);
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 1023f));
 		this.comptereboursseconde = departSeconde;
@@ -124,7 +124,7 @@ public void setDifficulte606(string NOM, int MINUTE_depart, int SECONDE_depart, 
 {
 		if (!noAdd) {Meteore.liste.Add (this);}
 		this.nom = NOM;
-		this.idM = Meteore.liste.Count;
+		this.idM = Meteore.liste.IndexOf(this);
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 606f));
 		this.comptereboursseconde = departSeconde;
@@ -134,7 +134,7 @@ public void setDifficulte1276(string NOM, int MINUTE_depart, int SECONDE_depart,
 {
 		if (!noAdd) {Meteore.liste.Add (this);}
 		this.nom = NOM;
-		this.idM = Meteore.liste.Count;
+		this.idM = Meteore.liste.IndexOf(this);
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 1276f));
 		this.comptereboursseconde = departSeconde;
@@ -144,7 +144,7 @@ public void setDifficulte832(string NOM, int MINUTE_depart, int SECONDE_depart, 
 {
 		if (!noAdd) {Meteore.liste.Add (this);}
 		this.nom = NOM;
-		this.idM = Meteore.liste.Count;
+		this.idM = Meteore.liste.IndexOf(this);
 		this.cibleID = CcibleID;
 		this.departMinute = (MINUTE_depart - Mathf.FloorToInt(DifficultyManager.level * 832f));
 		this.comptereboursseconde = departSeconde;
@@ -661,7 +661,7 @@ public void finirTransporteur()
 	}
 
 	/// <summary>
-	/// Standard setup: nine timers, all added to the list, so their idM values run from 1 to 9 in
+	/// Standard setup: nine timers, all added to the list, so their idM values run from 0 to 8 in
 	/// this order. Each start minute is shortened by floor(level * 1.5).
 	/// </summary>
 	public static void initialiserSystemeMeteores ()

@@ -321,6 +321,14 @@ public class SatelliteTests : DeskTest
         Assert.Equal(ActionsF.satControl.graph.CrdSats[2].localPosition, ActionsF.satControl.graph.cible.transform.localPosition);
         Assert.True(ActionsF.satPlanif.IsOpen(true));
         Assert.Equal(2, ActionsF.satPlanif.selectMeteoreID);
+        // XANA's meteor attack retargets another meteor (VG747): the chosen one's countdown still runs.
+        Camps.xana.activerTour(VarG.foret.listeTours[0].ID_universel, true, TypeAttaque.Meteore);
+        string decompte = ActionsF.satPlanif.graph.decompte.text;
+        Host("wait 2");
+        Assert.NotEqual(decompte, ActionsF.satPlanif.graph.decompte.text);
+        // The first satellite's planning shows its meteor's countdown.
+        Host("click sat0", "wait 2.5");
+        Assert.Equal(string.Format("{0:00}:{1:00}", Meteore.m0.comptereboursminute, (int)Meteore.m0.comptereboursseconde), ActionsF.satPlanif.graph.decompte.text);
 
         Host("click Fenetre_satcontrol/ihd", "wait 2");
         Assert.False(ActionsF.satPlanif.IsOpen());
