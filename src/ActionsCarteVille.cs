@@ -419,10 +419,10 @@ public class ActionsCarteVille : ActionsF
         else
         {
             // Past the end of the list (including an empty list, where the first call lands here)
-            // the ID goes back to 0, not -1, so the next call starts at entry 1 and entry 0 is not
-            // shown again by this path.
+            // the ID goes back to -1, as recherche_telephones sets it, so the next call starts
+            // again at entry 0.
             Debug.Log("maxportraits PHONE reached");
-            currentPortraitID = 0;
+            currentPortraitID = -1;
         }
     }
 

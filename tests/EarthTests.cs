@@ -493,6 +493,10 @@ public class CityMapTests : DeskTest
         Host("click phone_locate");
         Assert.False(first.selected);
         Assert.Same(PhoneGuide.get("ulrich"), CityMapObjects.Instance.locOnPhone);
+        // The last portrait's clip asks past the end of the list: the next call starts again at the first (its clip plays again).
+        for (int i = 2; i < 4; i++) ActionsF.carteVille.graph.portraits_GraphListe[i].GetComponent<PortraitPhoneLoc>().portraitPhoneCallnext();
+        first.portraitPhoneCallnext();
+        Assert.True(first.animator.enabled);
 
         ActionsF.carteVille.afficher_Kadic();
         Host("wait 1.5");
