@@ -629,7 +629,8 @@ public partial class LyokoGuide : LyokoElement
 		}
 		if (!Application.isEditor)
 		{
-			// Outside the editor this dereferences CRD_Extract, so a null argument throws here.
+			// Outside the editor this dereferences CRD_Extract, so a null argument throws here; a
+			// missing territory is sent as null and the creation is cancelled below.
 			Analytics.CustomEvent("createLyokoGuide", new Dictionary<string, object>
 			{
 				{
@@ -638,7 +639,7 @@ public partial class LyokoGuide : LyokoElement
 				},
 				{
 					"territoire",
-					CRD_Extract.GetTerritoire().getBasicName()
+					CRD_Extract.GetTerritoire()?.getBasicName()
 				},
 				{
 					"NBcopies",
@@ -653,6 +654,7 @@ public partial class LyokoGuide : LyokoElement
 			if (CRD_Extract.GetTerritoire() == null)
 			{
 				Debug.LogError("create " + REF_string + ": erreur de territoire, peut être que la référence à été supprimée entre temps (ex: aelita crève -> rttp -> hopper arrive) - creation du lyokoguide supprimé");
+				return null;
 			}
 			foreach (Tour tour in CRD_Extract.GetTerritoire().listeTours)
 			{

@@ -218,6 +218,8 @@ public class WorldTests : LyokoTest
         Host("wait 2");
         Assert.True(VarG.ulrich.GetSpanTime_TillNextVirt().TotalHours > 11);
         Assert.False(VarG.ulrich.isVirt());
+        // A guide asked at his place by his name (as Franz appears at Aelita's) is not created: off Lyoko, he has no sector.
+        Assert.Null(LyokoGuide.create("kankrelat", CRDManager.c("ulrich")));
         // Back less than six hours before he may be virtualised again: 10 life points and 1 action point.
         VarG.ulrich.SetRevirtableTime(VarG.fictionalTime.AddHours(2));
 
