@@ -743,8 +743,9 @@ public partial class MenuBase : MonoBehaviour
 					// Turning lyokoOnStartup off on click also switches the linked preferences.
 					// The auto-connection lines are driven through actionB, and the
 					// Aelita-on-Lyoko line through pushOnOff, only where the current value needs
-					// changing. Each stored line (autoCoLyokoBL, autoCoCoeurVBL, aelitaBL) must
-					// already have been set by its own case; if not, this throws.
+					// changing. The stored lines autoCoLyokoBL and autoCoCoeurVBL must already have
+					// been set by their own cases, or this throws; aelitaBL, stored on another
+					// screen, is skipped while it is not set.
 					if (blAction == BtnLineAction.Click && SavedPreferences.lyokoOnStartup.currentValue == 0)
 					{
 						if (SavedPreferences.autoConnexionLyoko.currentValue == 0)
@@ -755,7 +756,7 @@ public partial class MenuBase : MonoBehaviour
 						{
 							autoCoCoeurVBL.actionB(blAction, SavedPreferences.autoConnexionCoeurVirtuel, true, false, false);
 						}
-						if (SavedPreferences.aelitaOnLyoko.currentValue == 1)
+						if (SavedPreferences.aelitaOnLyoko.currentValue == 1 && aelitaBL != null)
 						{
 							aelitaBL.pushOnOff(blAction, SavedPreferences.aelitaOnLyoko, false, tournerBouton: true, true);
 						}

@@ -788,9 +788,9 @@ public partial class MenuBase : MonoBehaviour
 						bl.setOnOff();
 						bl.BL_setValue(blAction, SavedPreferences.lyokoOnStartup, false, true, true);
 						// Turning lyokoOnStartup off on a click also sets the dependent settings
-						// through their cached lines. Each of those lines must have gone through
-						// its own case beforehand, or its field is still unset when it is used
-						// here.
+						// through their cached lines. The auto-connection lines must have gone
+						// through their own cases beforehand, or their fields are still unset when
+						// used here; aelitaBL, cached on another screen, is skipped while unset.
 						if (blAction == BtnLineAction.Click && SavedPreferences.lyokoOnStartup.currentValue == 0)
 						{
 							if (SavedPreferences.autoConnexionLyoko.currentValue == 1)
@@ -801,7 +801,7 @@ public partial class MenuBase : MonoBehaviour
 							{
 								autoCoCoeurVBL.BL_setValue(blAction, SavedPreferences.autoConnexionCoeurVirtuel, true, true, true);
 							}
-							if (SavedPreferences.aelitaOnLyoko.currentValue == 1)
+							if (SavedPreferences.aelitaOnLyoko.currentValue == 1 && aelitaBL != null)
 							{
 								aelitaBL.BL_setValue(blAction, SavedPreferences.aelitaOnLyoko, true, false, true);
 							}
