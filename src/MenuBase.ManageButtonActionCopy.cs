@@ -183,9 +183,9 @@ public partial class MenuBase : MonoBehaviour
                         {
                             if (!isPAUSEMENU)
                             {
-                                if (blAction == BtnLineAction.Init)
+                                if (blAction == BtnLineAction.Click)
                                 {
-                                    // The reset happens on Init, before tempSetMode switches to
+                                    // The reset happens on Click, before tempSetMode switches to
                                     // mapping. The next screen is therefore built from the default
                                     // values.
                                     SavedPreferences.resetToDefault();

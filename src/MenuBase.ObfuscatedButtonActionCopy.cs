@@ -167,7 +167,7 @@ public partial class MenuBase : MonoBehaviour
                     case -94:
                         if (!isPAUSEMENU)
                         {
-                            if (blAction == BtnLineAction.Init)
+                            if (blAction == BtnLineAction.Click)
                             {
                                 // Preferences are reset before the mode switch is queued. The
                                 // screen that opens next then reads the default values.
