@@ -293,7 +293,7 @@ public partial class MenuBase : MonoBehaviour
                 }
             }
 
-            if (objectToDeleteIsPossessed){
+            if (!objectToDeleteIsPossessed){
                 Destroy(previewItemLoaded[i]);
                 previewItemLoaded.RemoveAt(i);
             }

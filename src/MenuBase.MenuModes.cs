@@ -144,7 +144,7 @@ public partial class MenuBase : MonoBehaviour
     /// </summary>
     private void RefreshPreviewItems()
     {
-        // STEP 1 : destroy the loaded previews of possessed items
+        // STEP 1 : destroy the loaded previews of items no longer possessed
         for (int a = previewItemLoaded.Count - 1; a >= 0; a--)
         {
             bool confirmation = false;
@@ -160,7 +160,7 @@ public partial class MenuBase : MonoBehaviour
             }
             // Destroy removes the object, and its entry is removed from previewItemLoaded as
             // well.
-            if (confirmation) { Destroy(previewItemLoaded[a]); previewItemLoaded.RemoveAt(a); }
+            if (!confirmation) { Destroy(previewItemLoaded[a]); previewItemLoaded.RemoveAt(a); }
         }
         // STEP 2 : spawn the previews of possessed items
         foreach (InventoryItem itm in InventoryManager.possessedItems)
