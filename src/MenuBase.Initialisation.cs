@@ -309,7 +309,7 @@ public partial class MenuBase : MonoBehaviour
                 }
             }
 
-            if (itemToCreateAlreadyExist){
+            if (!itemToCreateAlreadyExist){
 
                 GameObject go = Instantiate(Resources.Load("Weather"+a.nom+" "), previewItemContainer.transform) as GameObject;
                 go.name = a.nom + "x";
