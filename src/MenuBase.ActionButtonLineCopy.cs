@@ -740,7 +740,7 @@ public partial class MenuBase : MonoBehaviour
 				case 5:
 					bl.fakeOffParents();
 					bl.pushOnOff(blAction, SavedPreferences.lyokoOnStartup, ascendant: false, true, false);
-					// Turning lyokoOnStartup off on click also switches the linked preferences.
+					// Turning lyokoOnStartup off on click also switches off the linked preferences.
 					// The auto-connection lines are driven through actionB, and the
 					// Aelita-on-Lyoko line through pushOnOff, only where the current value needs
 					// changing. The stored lines autoCoLyokoBL and autoCoCoeurVBL must already have
@@ -748,11 +748,11 @@ public partial class MenuBase : MonoBehaviour
 					// screen, is skipped while it is not set.
 					if (blAction == BtnLineAction.Click && SavedPreferences.lyokoOnStartup.currentValue == 0)
 					{
-						if (SavedPreferences.autoConnexionLyoko.currentValue == 0)
+						if (SavedPreferences.autoConnexionLyoko.currentValue == 1)
 						{
 							autoCoLyokoBL.actionB(blAction, SavedPreferences.autoConnexionLyoko, false, tournerBouton: true, false);
 						}
-						if (SavedPreferences.autoConnexionCoeurVirtuel.currentValue == 0)
+						if (SavedPreferences.autoConnexionCoeurVirtuel.currentValue == 1)
 						{
 							autoCoCoeurVBL.actionB(blAction, SavedPreferences.autoConnexionCoeurVirtuel, true, false, false);
 						}
