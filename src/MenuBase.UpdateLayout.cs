@@ -70,15 +70,15 @@ public partial class MenuBase : MonoBehaviour
 		currentMenuMode = newMainMenuMode;
 		if (!isPAUSEMENU)
 		{
-			// In creditsComplets the credits graph is hidden while its texts are refilled. Every
-			// other mode shows it with whatever text it already holds.
+			// In creditsComplets the credits graph is shown and its texts are refilled. Every
+			// other mode hides it.
 			if (newMainMenuMode != MenuBaseModes.creditsComplets)
 			{
-				graphCredits.gameObject.SetActive(value: true);
+				graphCredits.gameObject.SetActive(value: false);
 			}
 			else
 			{
-				graphCredits.gameObject.SetActive(value: false);
+				graphCredits.gameObject.SetActive(value: true);
 				graphCredits.voiceBy.text = MSG.getLabel(" . ");
 				graphCredits.createdBy.text = MSG.getFormatted("{0:00}");
 				graphCredits.basedOn.text = MSG.getLabel(" ");
