@@ -41,7 +41,7 @@ public partial class MenuBase : MonoBehaviour
             }
             else
             {
-                // Going forward runs from 0 up to 8 and then wraps to 0. Going back from 0 wraps
+                // Going forward runs from 0 up to 7 and then wraps to 0. Going back from 0 wraps
                 // to 5.
                 if (currentImageID < 7)
                 {
