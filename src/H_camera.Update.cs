@@ -388,15 +388,15 @@ public partial class H_camera : MonoBehaviour
             }
 
             float x = 0f;
-            float y = 1f;
+            float y = 0f;
             if (Rot_By_Keyboard)
             {
-                if (Input.GetKey(Rot_key_Up)) y = 2f;
-                if (Input.GetKey(Rot_key_Down)) y = 0f;
-                if (Input.GetKey(Rot_key_Left)) x = 0f;
-                if (Input.GetKey(Rot_key_Right)) x = 2f;
+                if (Input.GetKey(Rot_key_Up)) y = 1f;
+                if (Input.GetKey(Rot_key_Down)) y = -1f;
+                if (Input.GetKey(Rot_key_Left)) x = -1f;
+                if (Input.GetKey(Rot_key_Right)) x = 1f;
                 // The same 0.7 diagonal scaling is used as for panning.
-                if (x != 1 & y != 1)
+                if (x != 0 & y != 0)
                 {
                     y *= 0.7f;
                     x *= 0.7f;
@@ -404,7 +404,7 @@ public partial class H_camera : MonoBehaviour
             }
 
             //for gamepad
-            if (Rot_By_Gamepad_LStick && x == 0 && y == 1)
+            if (Rot_By_Gamepad_LStick && x == 0 && y == 0)
             {
                 x = -H_Gamepad.Input_LStick_X * 2f;
                 y = H_Gamepad.Input_LStick_Y * 2f;

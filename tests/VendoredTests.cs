@@ -162,6 +162,30 @@ public class VendoredTests : GameTest
     }
 
     [Fact]
+    public void KeyboardMovesTheCameraOnlyWhileAKeyIsHeld()
+    {
+        H_camera.CurCamera = null;
+        new GameObject("H_core").AddComponent<H_input>();
+        var main = MakeCamera("mainCamera", true);
+        main.Rot_By_Keyboard = true;
+        main.Rot_By_Gamepad_LStick = false;
+        // The game paused: no FixedUpdate, and Update and LateUpdate steer the camera.
+        Time.timeScale = 0f;
+        Engine.Step();
+        float pitch = main.Rot_X;
+        Engine.Step();
+        Assert.Equal(pitch, main.Rot_X);
+
+        Engine.PressKey("UpArrow");
+        Engine.Step();
+        float up = main.Rot_X - pitch;
+        Engine.PressKey("DownArrow");
+        Engine.Step();
+        Assert.True(up < 0f);
+        Assert.Equal(-up, main.Rot_X - pitch - up, 3);
+    }
+
+    [Fact]
     public void AccelerometerChoiceSurvivesARestart()
     {
         H_input.Accelerometr_Tilt = 0.6f;
