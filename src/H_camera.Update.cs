@@ -182,12 +182,12 @@ public partial class H_camera : MonoBehaviour
             if (Pan_By_Keyboard)
             {
                 float x1 = 0f;
-                float y1 = 1f;
-                if (Input.GetKey(Pan_key_Up)) y1 = 2f;
-                if (Input.GetKey(Pan_key_Down)) y1 = 0f;
-                if (Input.GetKey(Pan_key_Left)) x1 = 0f;
-                if (Input.GetKey(Pan_key_Right)) x1 = 2f;
-                if (x1 != 1 & y1 != 1)
+                float y1 = 0f;
+                if (Input.GetKey(Pan_key_Up)) y1 = 1f;
+                if (Input.GetKey(Pan_key_Down)) y1 = -1f;
+                if (Input.GetKey(Pan_key_Left)) x1 = -1f;
+                if (Input.GetKey(Pan_key_Right)) x1 = 1f;
+                if (x1 != 0 & y1 != 0)
                 {
                     y1 *= 0.7f;
                     x1 *= 0.7f;

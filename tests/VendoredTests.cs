@@ -167,14 +167,15 @@ public class VendoredTests : GameTest
         H_camera.CurCamera = null;
         new GameObject("H_core").AddComponent<H_input>();
         var main = MakeCamera("mainCamera", true);
-        main.Rot_By_Keyboard = true;
+        main.Rot_By_Keyboard = main.Pan_By_Keyboard = main.Pan_2D = true;
         main.Rot_By_Gamepad_LStick = false;
         // The game paused: no FixedUpdate, and Update and LateUpdate steer the camera.
         Time.timeScale = 0f;
         Engine.Step();
-        float pitch = main.Rot_X;
+        float pitch = main.Rot_X, x = main.PaningX, y = main.PaningY;
         Engine.Step();
         Assert.Equal(pitch, main.Rot_X);
+        Assert.Equal((x, y), (main.PaningX, main.PaningY));
 
         Engine.PressKey("UpArrow");
         Engine.Step();
@@ -183,6 +184,14 @@ public class VendoredTests : GameTest
         Engine.Step();
         Assert.True(up < 0f);
         Assert.Equal(-up, main.Rot_X - pitch - up, 3);
+        Engine.PressKey("A");
+        Engine.Step();
+        float left = main.PaningX - x;
+        Engine.PressKey("D");
+        Engine.Step();
+        Assert.True(left < 0f);
+        Assert.Equal(-left, main.PaningX - x - left, 3);
+        Assert.Equal(y, main.PaningY);
     }
 
     [Fact]
