@@ -376,17 +376,17 @@ public partial class H_camera : MonoBehaviour
 					PaningZ -= H_input.Frame_delta [0].x * Pan_Speed * rotY - H_input.Frame_delta [0].y * Pan_Speed * rotX;
 				}
 			}
-			if (Pan_By_RMB_or_TwoFingers && H_input.Moving [0])
+			if (Pan_By_RMB_or_TwoFingers && H_input.Moving [1])
 			{
 				if (Pan_2D)
 				{
-					PaningX -= H_input.Frame_delta [0].x * Pan_Speed;
-					PaningY -= H_input.Frame_delta [0].y * Pan_Speed;
+					PaningX -= H_input.Frame_delta [1].x * Pan_Speed;
+					PaningY -= H_input.Frame_delta [1].y * Pan_Speed;
 				}
 				else
 				{
 					PaningX += H_input.Frame_delta [1].y * Pan_Speed * rotY + H_input.Frame_delta [1].x * Pan_Speed * rotX;
-					PaningZ -= H_input.Frame_delta [1].x * Pan_Speed * rotY - H_input.Frame_delta [0].y * Pan_Speed * rotX;
+					PaningZ -= H_input.Frame_delta [1].x * Pan_Speed * rotY - H_input.Frame_delta [1].y * Pan_Speed * rotX;
 				}
 			}
 			if (Pan_By_Keyboard)

@@ -159,12 +159,12 @@ public partial class H_camera : MonoBehaviour {
               if (Pan_2D == false)
               {
                   PaningX += H_input.Frame_delta[1].y * Pan_Speed * (Val_Y) + H_input.Frame_delta[1].x * Pan_Speed * (Val_X);
-                  PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * (Val_Y) - H_input.Frame_delta[0].y * Pan_Speed * (Val_X);
+                  PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * (Val_Y) - H_input.Frame_delta[1].y * Pan_Speed * (Val_X);
               }
               else
               {
                   PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-                  PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+                  PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
               }
           }
       }

@@ -247,11 +247,11 @@ public class H_camera : MonoBehaviour
                     if (Pan_2D)
                     {
                         PaningX = PaningX - H_input.Frame_delta[0].x * Pan_Speed;
-                        PaningY = PaningY - H_input.Frame_delta[1].y * Pan_Speed;
+                        PaningY = PaningY - H_input.Frame_delta[0].y * Pan_Speed;
                     }
                     else
                     {
-                        PaningX = PaningX + H_input.Frame_delta[1].y * Pan_Speed * rotSin + H_input.Frame_delta[0].x * Pan_Speed * rotCos;
+                        PaningX = PaningX + H_input.Frame_delta[0].y * Pan_Speed * rotSin + H_input.Frame_delta[0].x * Pan_Speed * rotCos;
                         PaningZ = PaningZ - (H_input.Frame_delta[0].x * Pan_Speed * rotSin - H_input.Frame_delta[0].y * Pan_Speed * rotCos);
                     }
                 }
@@ -263,11 +263,11 @@ public class H_camera : MonoBehaviour
                     if (Pan_2D)
                     {
                         PaningX = PaningX - H_input.Frame_delta[1].x * Pan_Speed;
-                        PaningY = PaningY - H_input.Frame_delta[0].y * Pan_Speed;
+                        PaningY = PaningY - H_input.Frame_delta[1].y * Pan_Speed;
                     }
                     else
                     {
-                        PaningX = PaningX + H_input.Frame_delta[0].y * Pan_Speed * rotSin + H_input.Frame_delta[0].x * Pan_Speed * rotCos;
+                        PaningX = PaningX + H_input.Frame_delta[1].y * Pan_Speed * rotSin + H_input.Frame_delta[1].x * Pan_Speed * rotCos;
                         PaningZ = PaningZ - (H_input.Frame_delta[1].x * Pan_Speed * rotSin - H_input.Frame_delta[1].y * Pan_Speed * rotCos);
                     }
                 }

@@ -168,8 +168,8 @@ public partial class H_camera : MonoBehaviour
             {
                 if (Pan_2D)
                 {
-                    PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-                    PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+                    PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+                    PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                 }
                 else
                 {

@@ -271,13 +271,13 @@ public class H_camera : MonoBehaviour
                     if (Pan_2D)
                     {
 
-                        PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+                        PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
                         PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                     }
                     else
                     {
-                        PaningX += H_input.Frame_delta[1].y * Pan_Speed * intenZ + H_input.Frame_delta[0].x * Pan_Speed * intenX;
-                        PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * intenZ - H_input.Frame_delta[1].y * Pan_Speed * intenX;
+                        PaningX += H_input.Frame_delta[1].y * Pan_Speed * intenZ + H_input.Frame_delta[1].x * Pan_Speed * intenX;
+                        PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * intenZ - H_input.Frame_delta[1].y * Pan_Speed * intenX;
                     }
 
                 }

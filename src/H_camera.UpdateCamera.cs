@@ -140,17 +140,17 @@ public partial class H_camera : MonoBehaviour
                 }
             }
             // Pan_By_RMB_or_TwoFingers
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (Pan_2D)
                 {
-                    PaningX -= (H_input.Frame_delta[0].x * Pan_Speed);
-                    PaningY -= (H_input.Frame_delta[0].y * Pan_Speed);
+                    PaningX -= (H_input.Frame_delta[1].x * Pan_Speed);
+                    PaningY -= (H_input.Frame_delta[1].y * Pan_Speed);
                 }
                 else
                 {
                     PaningX += H_input.Frame_delta[1].y * Pan_Speed * Ysin
-                            + H_input.Frame_delta[0].x * Pan_Speed * Xsin;
+                            + H_input.Frame_delta[1].x * Pan_Speed * Xsin;
                     PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * Ysin
                             - H_input.Frame_delta[1].y * Pan_Speed * Xsin;
                 }

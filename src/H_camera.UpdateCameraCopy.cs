@@ -247,13 +247,13 @@ public class H_camera : MonoBehaviour
 
                 if (Pan_2D)
                 {
-                    PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-                    PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+                    PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+                    PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                 }
                 else
                 {
-                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cos - H_input.Frame_delta[0].y * Pan_Speed * sin;
+                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * cos + H_input.Frame_delta[1].x * Pan_Speed * sin;
+                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * cos - H_input.Frame_delta[1].y * Pan_Speed * sin;
                 }
 
 

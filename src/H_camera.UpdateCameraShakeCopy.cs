@@ -306,17 +306,17 @@ public class H_camera : MonoBehaviour
 					PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * num5 - H_input.Frame_delta[0].y * Pan_Speed * num6;
 				}
 			}
-			if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
+			if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
 			{
 				if (Pan_2D)
 				{
-					PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-					PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+					PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+					PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
 				}
 				else
 				{
-					PaningX += H_input.Frame_delta[0].y * Pan_Speed * num5 + H_input.Frame_delta[1].x * Pan_Speed * num6;
-					PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * num5 - H_input.Frame_delta[1].y * Pan_Speed * num6;
+					PaningX += H_input.Frame_delta[1].y * Pan_Speed * num5 + H_input.Frame_delta[1].x * Pan_Speed * num6;
+					PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * num5 - H_input.Frame_delta[1].y * Pan_Speed * num6;
 				}
 			}
 			if (Pan_By_Keyboard)

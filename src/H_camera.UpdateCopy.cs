@@ -277,7 +277,7 @@ public class H_camera : MonoBehaviour {
 
 			if (Pan_By_RMB_or_TwoFingers)
 			{
-				if ( H_input.Moving[0] )
+				if ( H_input.Moving[1] )
 				{
 					if (Pan_2D)
 					{
@@ -286,8 +286,8 @@ public class H_camera : MonoBehaviour {
 					}
 						else
 					{
-						PaningX += H_input.Frame_delta[0].y * Pan_Speed * __SinZ   +   H_input.Frame_delta[0].x * Pan_Speed * __CosZ;
-						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * __SinZ   -   H_input.Frame_delta[0].y * Pan_Speed * __CosZ;
+						PaningX += H_input.Frame_delta[1].y * Pan_Speed * __SinZ   +   H_input.Frame_delta[1].x * Pan_Speed * __CosZ;
+						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * __SinZ   -   H_input.Frame_delta[1].y * Pan_Speed * __CosZ;
 					}
 				}
 			}

@@ -214,10 +214,10 @@ public class H_camera : MonoBehaviour {
 				if ( H_input.Moving[1]==true ) {
 					if ( Pan_2D == true ) {
 						PaningX -= H_input.Frame_delta[1].x*Pan_Speed;
-						PaningY -= H_input.Frame_delta[0].y*Pan_Speed;
+						PaningY -= H_input.Frame_delta[1].y*Pan_Speed;
 					} else {
 						PaningX += H_input.Frame_delta[1].y*Pan_Speed*powerZ5 + H_input.Frame_delta[1].x*Pan_Speed*powerX5;
-						PaningZ -= H_input.Frame_delta[0].x*Pan_Speed*powerZ5 - H_input.Frame_delta[1].y*Pan_Speed*powerX5;
+						PaningZ -= H_input.Frame_delta[1].x*Pan_Speed*powerZ5 - H_input.Frame_delta[1].y*Pan_Speed*powerX5;
 					}
 				}
 			}		

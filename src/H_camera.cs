@@ -373,13 +373,13 @@ public partial class H_camera : MonoBehaviour{
 			{
 				//1
 				if(Pan_2D){
-					PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+					PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
 					PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
 				}
 				else {
 					//Z axe of the scene
-					PaningX += (H_input.Frame_delta[0].y * Pan_Speed) *  X_axe_of_the_scene + (H_input.Frame_delta[0].x * Pan_Speed) * Y_axe_of_the_scene;
-					PaningZ -= (H_input.Frame_delta[0].x * Pan_Speed) * X_axe_of_the_scene - (H_input.Frame_delta[0].y * Pan_Speed) * Y_axe_of_the_scene;
+					PaningX += (H_input.Frame_delta[1].y * Pan_Speed) *  X_axe_of_the_scene + (H_input.Frame_delta[1].x * Pan_Speed) * Y_axe_of_the_scene;
+					PaningZ -= (H_input.Frame_delta[1].x * Pan_Speed) * X_axe_of_the_scene - (H_input.Frame_delta[1].y * Pan_Speed) * Y_axe_of_the_scene;
 				}
 				
 			}
@@ -1271,13 +1271,13 @@ public partial class H_camera : MonoBehaviour{
 			{
 				if(Pan_2D)
 				{
-					PaningX-=H_input.Frame_delta[0].x*Pan_Speed;
-					PaningY-=H_input.Frame_delta[0].y*Pan_Speed;
+					PaningX-=H_input.Frame_delta[1].x*Pan_Speed;
+					PaningY-=H_input.Frame_delta[1].y*Pan_Speed;
 				}
 				else
 				{
-					PaningX+=(H_input.Frame_delta[1].y*Pan_Speed*Grd0sinZ+H_input.Frame_delta[0].x*Pan_Speed*Grd0cosZ);
-					PaningZ-=(H_input.Frame_delta[0].x*Pan_Speed*Grd0sinZ-H_input.Frame_delta[0].y*Pan_Speed*Grd0cosZ);
+					PaningX+=(H_input.Frame_delta[1].y*Pan_Speed*Grd0sinZ+H_input.Frame_delta[1].x*Pan_Speed*Grd0cosZ);
+					PaningZ-=(H_input.Frame_delta[1].x*Pan_Speed*Grd0sinZ-H_input.Frame_delta[1].y*Pan_Speed*Grd0cosZ);
 				}
 			}
 	
