@@ -366,20 +366,20 @@ public partial class H_camera : MonoBehaviour
                 }
             }
 
-            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[0])
+            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (H_input.Invert_Y_axis)
                 {
-                    Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+                    Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
                 }
                 else
                 {
-                    Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+                    Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
                 }
 
                 if (H_input.Invert_X_axis)
                 {
-                    Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+                    Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
                 }
                 else
                 {

@@ -505,7 +505,7 @@ public class H_camera : MonoBehaviour
 			{
 				if (H_input.Invert_Y_axis)
 				{
-					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
 				}
 				else
 				{
@@ -517,7 +517,7 @@ public class H_camera : MonoBehaviour
 				}
 				else
 				{
-					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
 				}
 			}
 			float num13 = 1814f;

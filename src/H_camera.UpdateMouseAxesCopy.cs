@@ -376,9 +376,9 @@ public class H_camera : MonoBehaviour {
 			if ( Rot_By_RMB_or_TwoFingers == true ) {
 				if ( H_input.Moving[1]==true ) {
 					if ( H_input.Invert_Y_axis == true ) {
-						Rot_X+=H_input.Frame_delta[0].y*Rot_Speed;
+						Rot_X+=H_input.Frame_delta[1].y*Rot_Speed;
 					} else {
-						Rot_X-=H_input.Frame_delta[0].y*Rot_Speed;
+						Rot_X-=H_input.Frame_delta[1].y*Rot_Speed;
 					}
 					if ( H_input.Invert_X_axis == true ) {
 						Rot_Z-=H_input.Frame_delta[1].x*Rot_Speed;
