@@ -371,11 +371,11 @@ public partial class H_camera : MonoBehaviour {
             {
                 if (H_input.Invert_Y_axis == true)
                 {
-                    Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+                    Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
                 }
                 else
                 {
-                    Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+                    Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
                 }
                 if (H_input.Invert_X_axis == true)
                 {

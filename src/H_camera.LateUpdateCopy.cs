@@ -441,8 +441,8 @@ public class H_camera : MonoBehaviour
                 {
                     if (H_input.Moving[1])
                     {
-                        if (H_input.Invert_Y_axis) Rot_X = Rot_X + H_input.Frame_delta[0].y * Rot_Speed; else Rot_X = Rot_X - H_input.Frame_delta[0].y * Rot_Speed;
-                        if (H_input.Invert_X_axis) Rot_Z = Rot_Z - H_input.Frame_delta[0].x * Rot_Speed; else Rot_Z = Rot_Z + H_input.Frame_delta[1].x * Rot_Speed;
+                        if (H_input.Invert_Y_axis) Rot_X = Rot_X + H_input.Frame_delta[1].y * Rot_Speed; else Rot_X = Rot_X - H_input.Frame_delta[1].y * Rot_Speed;
+                        if (H_input.Invert_X_axis) Rot_Z = Rot_Z - H_input.Frame_delta[1].x * Rot_Speed; else Rot_Z = Rot_Z + H_input.Frame_delta[1].x * Rot_Speed;
                     }
                 }
                 //keyboard
