@@ -486,13 +486,13 @@ public partial class H_camera : MonoBehaviour
             H_math.Limit(ref Rot_Z, temp - Rot_Limit_Z_value, temp + Rot_Limit_Z_value);
             H_math.Limit(ref Targ_Rot_Z, temp - Rot_Limit_Z_value, temp + Rot_Limit_Z_value);
         }
-        else if (Rot_Z > 90f)
+        else if (Rot_Z > 180f)
         {
-            Rot_Z -= 60f;
+            Rot_Z -= 360f;
         }
-        else if (Rot_Z < -90)
+        else if (Rot_Z < -180)
         {
-            Rot_Z += 60f;
+            Rot_Z += 360f;
         }
 
         //camera rotation Smooth

@@ -171,10 +171,12 @@ public class VendoredTests : GameTest
         main.Rot_By_Gamepad_LStick = false;
         // The game paused: no FixedUpdate, and Update and LateUpdate steer the camera.
         Time.timeScale = 0f;
+        main.Rot_Z = 200f;
         Engine.Step();
         float pitch = main.Rot_X, x = main.PaningX, y = main.PaningY;
         Engine.Step();
         Assert.Equal(pitch, main.Rot_X);
+        Assert.Equal(200f, main.Rot_Z);
         Assert.Equal((x, y), (main.PaningX, main.PaningY));
 
         Engine.PressKey("UpArrow");
