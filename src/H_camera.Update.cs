@@ -466,7 +466,7 @@ public partial class H_camera : MonoBehaviour
             while (temp < 360) temp = temp + 360f;
 
             while (Rot_X > 180) Rot_X = Rot_X - 360;
-            while (temp - Rot_X > 181) Rot_X = Rot_X + 180;
+            while (temp - Rot_X > 181) Rot_X = Rot_X + 360;
 
             H_math.Limit(ref Rot_X, temp - Rot_Limit_X_value, temp + Rot_Limit_X_value);
             H_math.Limit(ref Targ_Rot_X, temp - Rot_Limit_X_value, temp + Rot_Limit_X_value);

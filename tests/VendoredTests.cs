@@ -172,11 +172,15 @@ public class VendoredTests : GameTest
         // The game paused: no FixedUpdate, and Update and LateUpdate steer the camera.
         Time.timeScale = 0f;
         main.Rot_Z = 200f;
+        main.Rot_Limited_X = true;
+        main.Rot_Limit_X_value = 70f;
+        main.Rot_X = 10f;
         Engine.Step();
         float pitch = main.Rot_X, x = main.PaningX, y = main.PaningY;
         Engine.Step();
         Assert.Equal(pitch, main.Rot_X);
         Assert.Equal(200f, main.Rot_Z);
+        Assert.Equal(10f, main.Rot_X % 360f, 3);
         Assert.Equal((x, y), (main.PaningX, main.PaningY));
 
         Engine.PressKey("UpArrow");
