@@ -183,20 +183,20 @@ public class VendoredTests : GameTest
         Assert.Equal(10f, main.Rot_X % 360f, 3);
         Assert.Equal((x, y), (main.PaningX, main.PaningY));
 
-        Engine.PressKey("UpArrow");
-        Engine.Step();
-        float up = main.Rot_X - pitch;
-        Engine.PressKey("DownArrow");
-        Engine.Step();
-        Assert.True(up < 0f);
-        Assert.Equal(-up, main.Rot_X - pitch - up, 3);
-        Engine.PressKey("A");
-        Engine.Step();
-        float left = main.PaningX - x;
-        Engine.PressKey("D");
-        Engine.Step();
-        Assert.True(left < 0f);
-        Assert.Equal(-left, main.PaningX - x - left, 3);
+        // One frame on each key of a pair: the first moves the value down, the second back by as much.
+        void AssertOppositeSteps(string first, string second, Func<float> value)
+        {
+            float start = value();
+            Engine.PressKey(first);
+            Engine.Step();
+            float step = value() - start;
+            Engine.PressKey(second);
+            Engine.Step();
+            Assert.True(step < 0f);
+            Assert.Equal(-step, value() - start - step, 3);
+        }
+        AssertOppositeSteps("UpArrow", "DownArrow", () => main.Rot_X);
+        AssertOppositeSteps("A", "D", () => main.PaningX);
         Assert.Equal(y, main.PaningY);
     }
 
