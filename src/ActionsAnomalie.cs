@@ -793,7 +793,7 @@ public class ActionsAnomalie : ActionsF {
 		ActionsAnomalie a = null;
 		if (activation){
 			Debug.Log ("<color=cyan>" + liste.Count);
-			for(int i = 1; i < liste.Count ; i++){
+			for(int i = 0; i < liste.Count ; i++){
 				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
@@ -834,7 +834,7 @@ public class ActionsAnomalie : ActionsF {
 		ActionsAnomalie a = null;
 		if (activation){
 			Debug.Log ("UI Extensions/UIMultiply" + liste.Count);
-			for(int i = 1; i < liste.Count ; i++){
+			for(int i = 0; i < liste.Count ; i++){
 				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
@@ -899,7 +899,7 @@ public class ActionsAnomalie : ActionsF {
 		ActionsAnomalie a = null;
 		if (activation){
 			Debug.Log ("meduse" + liste.Count);
-			for(int i = 1; i < liste.Count ; i++){
+			for(int i = 0; i < liste.Count ; i++){
 				if (liste[i].etat == eFenetre.ferme){
 					a = liste[i];
 					a.ouvrir();	//la fenêtre est ouverte donc les widgets instanciés
