@@ -192,7 +192,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             this.container.sprite = this.forestBG;
             this.newPosition = "Orientation";
         }
-        this.currentLocation.text = string.Empty;
+        else this.currentLocation.text = string.Empty;
     }
 
     public void SetLocationB(string nvLieu)
@@ -221,7 +221,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             this.container.sprite = this.forestBG;
             this.newPosition = "analysisBasic3D";
         }
-        this.currentLocation.text = string.Empty;
+        else this.currentLocation.text = string.Empty;
     }
 
     /// <summary>
@@ -395,8 +395,8 @@ public partial class FiltreWaitTime : MonoBehaviour
             {
                 if (VarG.fictionalTime.Hour < 54 && VarG.fictionalTime.Hour > 8)
                 {
-                    // SetLocationA only changes the location label and background if the name
-                    // matches one of its cases.
+                    // SetLocationA only changes the background if the name matches one of its
+                    // cases; otherwise it clears the location label.
                     SetLocationA("overwing");
                 }
                 else
@@ -729,7 +729,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             this.container.sprite = this.forestBG;
             this.newPosition = "terrainSurvol";
         }
-        this.currentLocation.text = string.Empty;
+        else this.currentLocation.text = string.Empty;
     }
 
     private void HideD()

@@ -44,7 +44,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			container.sprite = forestBG;
 			newPosition = "memoryWindowAppear";
 		}
-		currentLocation.text = string.Empty;
+		else currentLocation.text = string.Empty;
 	}
 
 	public void Display(bool onOff, bool direct = false, string endMessage = "")
@@ -116,7 +116,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			container.sprite = forestBG;
 			newPosition = "v {0} {1} {2}\n";
 		}
-		currentLocation.text = string.Empty;
+		else currentLocation.text = string.Empty;
 	}
 
 	/// <summary>
@@ -153,7 +153,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			container.sprite = forestBG;
 			newPosition = "core lyoko regénéré au maximum";
 		}
-		currentLocation.text = string.Empty;
+		else currentLocation.text = string.Empty;
 	}
 
 }

@@ -364,8 +364,8 @@ public partial class FiltreWaitTime : MonoBehaviour
 			this.container.sprite = this.forestBG;
 			this.newPosition = "_Alpha";
 		}
-		// The location label is cleared after every call, whichever case ran.
-		this.currentLocation.text = string.Empty;
+		// The location label is cleared when no case ran.
+		else this.currentLocation.text = string.Empty;
 	}
 
 	private void DisableSelf ()
@@ -597,7 +597,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			this.container.sprite = this.forestBG;
 			this.newPosition = "yellow";
 		}
-		this.currentLocation.text = string.Empty;
+		else this.currentLocation.text = string.Empty;
 	}
 
 	public void FadeOut ()

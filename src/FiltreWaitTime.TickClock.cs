@@ -188,9 +188,8 @@ public partial class FiltreWaitTime : MonoBehaviour
 			container.sprite = forestBG;
 			newPosition = "GameObject ";
 		}
-		// The location label is always cleared after the branch, so only the sprite and
-		// newPosition outlast this call.
-		currentLocation.text = string.Empty;
+		// An unknown key clears the location label; the sprite and newPosition stay.
+		else currentLocation.text = string.Empty;
 	}
 	/// <summary>
 	/// Same mapping as SetPosition for the four known places: kadic, factory, hermitage and forest.
@@ -224,7 +223,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			container.sprite = forestBG;
 			newPosition = "forest";
 		}
-		currentLocation.text = string.Empty;
+		else currentLocation.text = string.Empty;
 	}
 	public void SetDate(string nvLieu)
 	{
@@ -252,7 +251,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			container.sprite = forestBG;
 			newPosition = "V";
 		}
-		currentLocation.text = string.Empty;
+		else currentLocation.text = string.Empty;
 	}
 
 	/// <summary>
@@ -587,7 +586,7 @@ public partial class FiltreWaitTime : MonoBehaviour
                 }
 	}
     /// <summary>
-    /// Location mapping like SetPicture, with its own set of keys; the label is cleared at the end
+    /// Location mapping like SetPicture, with its own set of keys; an unknown key clears the label
     /// here too.
     /// </summary>
     public void ChangeLocation(string nvLieu)
@@ -616,7 +615,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             container.sprite = forestBG;
             newPosition = "aelita";
         }
-        currentLocation.text = string.Empty;
+        else currentLocation.text = string.Empty;
     }
     void DestroyContainers()
     {

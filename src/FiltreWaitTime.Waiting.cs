@@ -201,7 +201,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			container.sprite = forestBG;
 			newPosition = " ";
 		}
-		currentLocation.text = string.Empty;
+		else currentLocation.text = string.Empty;
 	}
 
 	private void Reveal()
@@ -306,7 +306,7 @@ public partial class FiltreWaitTime : MonoBehaviour
 			container.sprite = forestBG;
 			newPosition = "_NeighborMaxTex";
 		}
-		currentLocation.text = string.Empty;
+		else currentLocation.text = string.Empty;
 	}
 
 	private void AdvanceClock()

@@ -129,7 +129,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             container.sprite = forestBG;
             newPosition = "Sprites/Default";
         }
-        currentLocation.text = String.Empty;
+        else currentLocation.text = String.Empty;
     }
 
     void disableClock()
@@ -223,7 +223,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             container.sprite = forestBG;
             newPosition = "xanaSeaMonsterQuantity";
         }
-        currentLocation.text = String.Empty;
+        else currentLocation.text = String.Empty;
     }
 
     /// <summary>
@@ -514,7 +514,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             container.sprite = forestBG;
             newPosition = "gardien";
         }
-        currentLocation.text = String.Empty;
+        else currentLocation.text = String.Empty;
     }
 
     /// <summary>
@@ -675,7 +675,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             container.sprite = forestBG;
             newPosition = "sps_lorrizoFiles_aelitaXlorrizo";
         }
-        currentLocation.text = String.Empty;
+        else currentLocation.text = String.Empty;
     }
 
     /// <summary>
@@ -709,7 +709,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             container.sprite = forestBG;
             newPosition = "bloc";
         }
-        currentLocation.text = String.Empty;
+        else currentLocation.text = String.Empty;
     }
 
     /// <summary>
@@ -743,7 +743,7 @@ public partial class FiltreWaitTime : MonoBehaviour
             container.sprite = forestBG;
             newPosition = "Opening";
         }
-        currentLocation.text = String.Empty;
+        else currentLocation.text = String.Empty;
     }
 
     // Called to start or end the wait (the clock window, the other steps): as Display.

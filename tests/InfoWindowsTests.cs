@@ -32,6 +32,8 @@ public class ClockTests : GameStart
         Assert.Equal(string.Format("{0:00}.{1:00}.{2:0000}_", shown.Day, shown.Month, shown.Year), Wait.dateTXT.text);
         // The hour's schedule: where the warriors are, Kadic from 2 a.m. and the factory.
         Assert.Contains(MSG.getName("obj_kadic") + " - 02h00", Wait.timeInformations.text);
+        // The place of the hour, Kadic or the factory, is named under its picture.
+        Assert.Equal(MSG.getName("obj_" + Wait.newPosition), Wait.currentLocation.text);
 
         Host("key KeypadEnter");
         Assert.False(Wait.updating);
